@@ -1,0 +1,241 @@
+namespace GarlaDor.Model
+{
+  using System;
+  using System.Runtime.InteropServices;
+  using GarlaDor.Geometry3d;
+  using GarlaDor.ModelInternal;
+  using ICurve = GarlaDor.Geometry3d.ICurve;
+  using Line = GarlaDor.Geometry3d.Line;
+
+  /// <summary>
+  /// Defines circular or spiral rebar inside given radius.
+  /// </summary>
+  [ClassInterface(ClassInterfaceType.AutoDual)]
+  [Guid("2C196539-CEE3-4C04-9210-5D8A542D3B42")]
+  [Serializable]
+  public sealed class CircleRebarGroup : BaseRebarGroup
+  {
+    /// <summary>
+    /// Single polygon that callers edit. Insert and Modify copy it into the base polygon list, and
+    /// only that list is sent.
+    /// </summary>
+    private Polygon _Polygon;
+    private CircleRebarGroup.CircleRebarGroupStirrupTypeEnum _StirrupType;
+
+    /// <summary>
+    /// Geometry of Rebarinside Radius.
+    ///
+    /// Defined by 3 points, in right-handed order:
+    ///
+    /// First point defines start end for the rebar.
+    ///
+    /// Second point defines center of the circle.
+    ///
+    /// Third point defines end end for the rebar.
+    ///
+    /// </summary>
+    public Polygon Polygon
+    {
+      get
+      {
+        return this._Polygon;
+      }
+      set
+      {
+        this._Polygon = value;
+      }
+    }
+
+    /// <summary>
+    /// Circular or spiral rebar.
+    /// </summary>
+    public CircleRebarGroup.CircleRebarGroupStirrupTypeEnum StirrupType
+    {
+      get
+      {
+        return this._StirrupType;
+      }
+      set
+      {
+        this._StirrupType = value;
+      }
+    }
+
+    /// <summary>
+    /// Default constructor.
+    /// </summary>
+    public CircleRebarGroup()
+    {
+      this.Polygon = new Polygon();
+      // Base ToStruct sends this as the group subtype.
+      this._Type = RebarGroupTypeEnum.CIRCLE;
+      this.StirrupType = CircleRebarGroupStirrupTypeEnum.STIRRUP_TYPE_CIRCLE;
+    }
+
+    /// <summary>
+    /// Creates this rebar instance in the model. If the instance already exists, nothing is done.
+    /// </summary>
+    /// <returns>True if the instance have been successfully created or it already existed.</returns>
+    public override bool Insert()
+    {
+      bool flag = false;
+      // The check throws ArgumentException on bad input instead of returning false, so false here
+      // only means the model call failed.
+      if (this.CircleRebarGroupParametersCheck())
+      {
+        // ToStruct reads only the base polygon list, so the polygon has to be added before
+        // creating. Each call appends another entry.
+        this._Polygons.Add((object) this.Polygon);
+        flag = this.CreateInstance();
+      }
+      return flag;
+    }
+
+    /// <summary>
+    /// Selects and retrieves data for this object from the model.
+    /// The identifier property of the object must point to an existing object in the model.
+    /// </summary>
+    /// <returns>True if the instance have been successfully selected.</returns>
+    public override bool Select()
+    {
+      bool flag = false;
+      if ((object) this.Identifier != null && this.Identifier.IsValid())
+        flag = this.SelectInstance();
+      return flag;
+    }
+
+    /// <summary>
+    /// Creates this rebar instance in the model as a modification. If the instance does not exist, it creates a new one.
+    /// </summary>
+    /// <returns>True if the instance have been successfully modified or created.</returns>
+    public override bool Modify()
+    {
+      bool flag = false;
+      if (this.CircleRebarGroupParametersCheck())
+      {
+        // Replacing index 0 needs an entry already in the list, as left by Insert or a successful
+        // Select. On an empty list the indexer throws.
+        this._Polygons[0] = (object) this.Polygon;
+        flag = this.ModifyInstance();
+      }
+      return flag;
+    }
+
+    /// <summary>
+    /// Deletes this instance from the model.
+    /// </summary>
+    /// <returns>True if the instance have been successfully deleted from the model.</returns>
+    public override bool Delete()
+    {
+      bool flag = false;
+      // Delete needs a father and a valid identifier, while Select needs only the identifier.
+      if (this.Father != null && this.Identifier.IsValid())
+        flag = this.DeleteInstance();
+      return flag;
+    }
+
+    /// <summary>
+    /// Collects every missing field into one message before throwing. A Size or Grade of "0" counts
+    /// as missing, and the polygon must have exactly three points.
+    /// </summary>
+    private bool CircleRebarGroupParametersCheck()
+    {
+      string str = string.Empty;
+      if (this.Father == null)
+        str += " - Father";
+      if (this.Polygon == null || this.Polygon.Points.Count != 3)
+        str += " - Polygon";
+      if (this.RadiusValues == null || this.RadiusValues.Count == 0)
+        str += " - RadiusValues";
+      if (this.Spacings == null)
+        str += " - Spacings";
+      if (this.StartHook == null)
+        str += " - StartHook";
+      if (this.EndHook == null)
+        str += " - EndHook";
+      if (this.StartPoint == (Point) null)
+        str += " - StartPoint";
+      if (this.EndPoint == (Point) null)
+        str += " - EndPoint";
+      if (string.IsNullOrEmpty(this.Size) || this.Size.Equals("0"))
+        str += " - Size";
+      if (string.IsNullOrEmpty(this.Grade) || this.Grade.Equals("0"))
+        str += " - Grade";
+      if (!string.IsNullOrEmpty(str))
+        throw new ArgumentException("Required information missing" + str);
+      // Runs only after the required-field check, so RadiusValues is non-null here.
+      if (this.RadiusValues.Count > 99)
+        throw new ArgumentException("Array too long for this type - RadiusValues");
+      return true;
+    }
+
+    private bool CreateInstance()
+    {
+      bool flag = false;
+      GarlaDor.ModelInternal.ModelModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
+      GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
+      this.ToStruct(ref P);
+      // A positive return means success. Only then is the object refreshed from the struct the
+      // model filled in.
+      if (GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportCreateRebarGroup(ref P) > 0)
+      {
+        this.FromStruct(ref P);
+        flag = true;
+      }
+      return flag;
+    }
+
+    private bool ModifyInstance()
+    {
+      bool flag = false;
+      GarlaDor.ModelInternal.ModelModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
+      GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
+      this.ToStruct(ref P);
+      // Same rule as creation: only a positive return refreshes this object.
+      if (GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportModifyRebarGroup(ref P) > 0)
+      {
+        this.FromStruct(ref P);
+        flag = true;
+      }
+      return flag;
+    }
+
+    private bool SelectInstance()
+    {
+      bool flag = false;
+      GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
+      // Only the identifier is sent; everything else is read back.
+      P.Reinforcement.ModelObject.Object.Identifier.ID = this.Identifier.ID;
+      if (GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportSelectRebarGroup(ref P) > 0)
+      {
+        flag = true;
+        this.FromStruct(ref P);
+        // Reloads the public Polygon from the first polygon that FromStruct rebuilt.
+        this.Polygon = (Polygon) this._Polygons[0];
+      }
+      return flag;
+    }
+
+    internal override void ToStruct(ref GarlaDor.ModelInternal.dotRebarGroup_t P)
+    {
+      // Base fields go first, then the stirrup type, which only circle groups carry.
+      base.ToStruct(ref P);
+      P.StirrupType = (int) this.StirrupType;
+    }
+
+    internal override void FromStruct(ref GarlaDor.ModelInternal.dotRebarGroup_t P)
+    {
+      base.FromStruct(ref P);
+      this.StirrupType = (CircleRebarGroup.CircleRebarGroupStirrupTypeEnum) P.StirrupType;
+    }
+
+    public enum CircleRebarGroupStirrupTypeEnum
+    {
+      /// <summary>
+      /// Sent as an integer and cast back on read, so the numbers must not change.
+      /// </summary>
+      STIRRUP_TYPE_CIRCLE = 0,
+      STIRRUP_TYPE_SPIRAL = 1,
+    }
+  }
+}

@@ -1,0 +1,17 @@
+namespace GarlaDor.Model.Internal.OverlayModel
+{
+    using GarlaDor.Model.Internal.OverlayModel.RemotingPrivate.Hosts;
+    using GarlaDor.Model.Internal.OverlayModel.RemotingPrivate.Proxies;
+
+    using Trimble.Remoting;
+    using Trimble.Remoting.CodeGeneration;
+
+    /// <summary>
+    /// Registers the generated host and proxy factories, so overlay event handlers can cross
+    /// process boundaries.
+    /// </summary>
+    [RemotingServiceMarshaler(typeof(IOverlayModelEventHandler))]
+    internal class IOverlayModelEventHandlerMarshaler : GeneratedRemotingServiceMarshaler<IOverlayModelEventHandler, IOverlayModelEventHandlerRemotingHostFactory, IOverlayModelEventHandlerRemotingProxyFactory>
+    {
+    }
+}

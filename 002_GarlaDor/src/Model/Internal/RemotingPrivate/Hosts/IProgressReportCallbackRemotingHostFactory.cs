@@ -1,0 +1,16 @@
+namespace GarlaDor.Model.Internal.RemotingPrivate.Hosts
+{
+    using Trimble.Remoting;
+    using Trimble.Remoting.Proxies;
+
+    /// <summary>
+    /// Creates one progress host for each setup.
+    /// </summary>
+    internal sealed class IProgressReportCallbackRemotingHostFactory : IRemotingHostFactory
+    {
+        public IRemotingHost CreateProxy(RemotingHostSetup setup)
+        {
+            return new IProgressReportCallbackRemotingHost(setup);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace GarlaDor.Model.Internal.RemotingPrivate.Proxies
+{
+    using Trimble.Remoting;
+    using Trimble.Remoting.Proxies;
+
+    /// <summary>
+    /// Creates one proxy for each setup passed in by the remoting layer.
+    /// </summary>
+    internal sealed class IAssertEventCallbackRemotingProxyFactory : IRemotingProxyFactory
+    {
+        public object CreateProxy(RemotingProxySetup setup)
+        {
+            return new IAssertEventCallbackRemotingProxy(setup);
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using GarlaDor.Model.Internal;
+
+using Trimble.Remoting;
+using Trimble.Remoting.Proxies;
+using Trimble.Remoting.Channels;
+using Trimble.Remoting.Channels.Messages;
+using Trimble.Remoting.Security.RemoteConnectionSecurityValidators;
+
+namespace GarlaDor.Model.Internal.RemotingPrivate.Proxies
+{
+    using GarlaDor.Model.Internal.RemotingPrivate.Hosts;
+
+    using Trimble.Remoting;
+    using Trimble.Remoting.Channels.Messages;
+    using Trimble.Remoting.Proxies;
+
+    /// <summary>
+    /// Caller-side proxy that forwards change-set bytes to the host and waits for its response
+    /// header.
+    /// </summary>
+    internal class IChangeSetCreatedCallbackRemotingProxy : RemotingProxy, IChangeSetCreatedCallback
+    {
+        public IChangeSetCreatedCallbackRemotingProxy(RemotingProxySetup setup) : base(setup) { }
+        
+        /// <summary>
+        /// Must match the host's Signatures entry exactly.
+        /// </summary>
+        private static string _signature0001 = "OnChangeSetCreated(System.Byte[]);void;GarlaDor.Model.Internal.IChangeSetCreatedCallback";
+        /// <summary>
+        /// Starts at zero and is updated from each response.
+        /// </summary>
+        private int _memberToken0001;
+
+        void IChangeSetCreatedCallback.OnChangeSetCreated(System.Byte[] arg0) {
+            using (var command0001 = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke)) {
+                InvokeMemberRequest.SerializeHeader(command0001, this.ObjectId, this._memberToken0001, _signature0001);
+                // Array marker followed by the bytes. The host reads both with one DeserializeAny.
+                command0001.SerializeControlData(Trimble.Remoting.FormatSpecifier.Array);
+                command0001.SerializeUnmanaged(arg0);
+                command0001.Flush();
+                InvokeMemberResponse.DeserializeHeader(command0001, out this._memberToken0001);
+            }
+        }
+    }
+}

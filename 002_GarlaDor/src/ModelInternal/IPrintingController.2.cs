@@ -1,0 +1,20 @@
+namespace GarlaDor.ModelInternal
+{
+	using System.Xml.Serialization;
+	using Tekla.Technology.Serialization;
+	using Tekla.Technology.Serialization.Custom;
+	using Trimble.Remoting;
+	
+
+	[RemotingService(typeof(GarlaDor.ModelInternal.IPrintingControllerMarshaler))]
+	public interface IPrintingController
+	{
+
+		/// <summary>
+		/// The arguments and the result each cross as a single object through the marshaler named
+		/// above.
+		/// </summary>
+		GarlaDor.ModelInternal.PrintingController.PrintReportToPdfResult PrintReportToPdf(GarlaDor.ModelInternal.PrintingController.PrintReportToPdfArgs arguments);
+
+	}
+}

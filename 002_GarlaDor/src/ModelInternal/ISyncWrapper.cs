@@ -1,0 +1,13 @@
+namespace GarlaDor.ModelInternal
+{
+	using Trimble.Remoting;
+
+	/// <summary>
+	/// Takes and returns nothing; it is remoted through the marshaler named in the attribute.
+	/// </summary>
+	[RemotingService(typeof(ISyncWrapperMarshaler))]
+	public interface ISyncWrapper
+	{
+		void Sync();
+	}
+}

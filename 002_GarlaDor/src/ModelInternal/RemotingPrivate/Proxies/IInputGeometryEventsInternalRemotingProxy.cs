@@ -1,0 +1,61 @@
+using System.Runtime.Remoting;
+using GarlaDor.ModelInternal;
+using Trimble.Remoting;
+using Trimble.Remoting.Channels;
+using Trimble.Remoting.Channels.Messages;
+using Trimble.Remoting.Exceptions;
+using Trimble.Remoting.Formatters;
+using Trimble.Remoting.Proxies;
+using Trimble.Remoting.Proxies.Impl;
+
+namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
+{
+    /// <summary>
+    /// Stub for IInputGeometryEventsInternal, exposing one read-only property.
+    /// </summary>
+    internal class IInputGeometryEventsInternalRemotingProxy : RemotingProxy, GarlaDor.ModelInternal.IInputGeometryEventsInternal
+    {
+        public IInputGeometryEventsInternalRemotingProxy(RemotingProxySetup setup) : 
+                base(setup)
+        {
+        }
+
+        private static string _signature0001 = "ClientID`get;GarlaDor.ModelInternal.dotClientId_t;GarlaDor.ModelInternal.IInputGeometryEventsInternal";
+        private int _memberToken0001;
+
+        /// <summary>
+        /// Nothing is cached, so every read of ClientID is a full round trip to the remote object.
+        /// </summary>
+        GarlaDor.ModelInternal.dotClientId_t GarlaDor.ModelInternal.IInputGeometryEventsInternal.ClientID
+        {
+            get
+            {
+                using (IRemoteConnection c = this.NewCommand(CommandType.InvokeMember))
+                {
+                    InvokeMemberRequest.SerializeHeader(c, ObjectId, _memberToken0001, _signature0001);
+                    
+                    
+
+                    c.Flush();
+                    InvokeMemberResponse.DeserializeHeader(c, out _memberToken0001);
+                    
+                    GarlaDor.ModelInternal.dotClientId_t __result;
+                    // The client id struct follows the response header.
+                    c.DeserializeAny(out __result);
+                    return __result;
+                    
+                    
+                    
+                }
+            }
+        }
+    }
+    
+    internal sealed class IInputGeometryEventsInternalRemotingProxyFactory : IRemotingProxyFactory
+    {
+        public object CreateProxy(RemotingProxySetup setup)
+        {
+            return new IInputGeometryEventsInternalRemotingProxy(setup);
+        }
+    }
+}

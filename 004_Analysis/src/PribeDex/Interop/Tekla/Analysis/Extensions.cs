@@ -1,0 +1,54 @@
+using System;
+
+using RandomPoint3D = GarlaDor.Geometry3d.Point;
+using Point3D = PribeDex.Geometry.Point3D;
+using Vector3D = PribeDex.Geometry.Vector3D;
+
+namespace PribeDex.Interop.Tekla.Analysis
+{
+    public static class Extensions
+    {
+        public static Point3D ToPoint3D(this RandomPoint3D point)
+        {
+            return new Point3D(ToMeter(point.X), ToMeter(point.Y), ToMeter(point.Z));
+        }
+
+        /// <summary>
+        /// The vector is cast to the model point type to read its components, then scaled from
+        /// millimetres to metres like a point.
+        /// </summary>
+        public static Vector3D ToVector3D(this global::GarlaDor.Geometry3d.Vector vector)
+        {
+            return new Vector3D
+                (
+                    ToMeter(((RandomPoint3D)vector).X),
+                    ToMeter(((RandomPoint3D)vector).Y),
+                    ToMeter(((RandomPoint3D)vector).Z)
+                );
+        }
+
+        /// <summary>
+        /// No unit conversion here, unlike ToPoint3D: the exchange-file coordinates pass straight
+        /// into the model point, so feeding back a point made by ToPoint3D gives metre values where
+        /// the model expects millimetres.
+        /// </summary>
+        public static RandomPoint3D ToTeklaPoint(this StruXML.net.point_type_3d self)
+        {
+            return new RandomPoint3D(self.x, self.y, self.z);
+        }
+
+        // 長さ mm -> m
+        public static double ToMeter(this double lenInMM)
+        {
+            // For example, 2500 mm becomes 2.5 m.
+            return lenInMM / 1000.0d;
+        }
+
+        // 角度 degree -> radian
+        public static double ToRadian(this double deg)
+        {
+            // For example, 90 degrees becomes about 1.5708 radians.
+            return deg / 180.0d * Math.PI;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using GarlaDor.Drawing.RemotingPrivate.Hosts;
+using GarlaDor.Drawing.RemotingPrivate.Proxies;
+using Trimble.Remoting;
+using Trimble.Remoting.CodeGeneration;
+
+namespace GarlaDor.Drawing
+{
+    /// <summary>
+    /// Binds IEvents to its generated remoting host and proxy factories.
+    /// </summary>
+    [RemotingServiceMarshaler(typeof(IEvents))]
+    internal class IEventsMarshaler : GeneratedRemotingServiceMarshaler<IEvents, IEventsRemotingHostFactory, IEventsRemotingProxyFactory> { }
+}

@@ -1,0 +1,12 @@
+namespace Tekla.Environment.Api.Client;
+
+/// <summary>
+/// Progress sink used during deployment.
+/// </summary>
+public interface ILogger
+{
+    /// <summary>
+    /// The first argument is the level, always "info" in the deployment helper.
+    /// </summary>
+    void SendMessage(string v1, string v2);
+}

@@ -1,0 +1,17 @@
+using Trimble.Remoting.Proxies;
+
+namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Hosts
+{
+  // Creates ICDelegateRemotingHost objects.
+  //
+  internal sealed class ICDelegateRemotingHostFactory : IRemotingHostFactory
+  {
+    // Interface: Trimble.Remoting.Proxies.IRemotingHostFactory
+    public IRemotingHost CreateProxy( RemotingHostSetup setup )
+    {
+      // Each call gets a new host built from the given setup; nothing is cached or shared between
+      // proxies.
+      return new ICDelegateRemotingHost( setup );
+    }
+  }
+}

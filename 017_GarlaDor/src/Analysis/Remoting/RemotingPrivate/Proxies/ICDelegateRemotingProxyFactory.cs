@@ -1,0 +1,23 @@
+using System.Runtime.CompilerServices;
+using GarlaDor.Analysis;
+using Trimble.Remoting;
+using Trimble.Remoting.Proxies;
+using Trimble.Remoting.Proxies.Emit;
+
+namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
+{
+	/// <summary>
+	/// Factory that the remoting layer calls to build proxies for the ICDelegate callback
+	/// interface.
+	/// </summary>
+	internal sealed class ICDelegateRemotingProxyFactory : IRemotingProxyFactory
+	{
+		/// <summary>
+		/// Each call returns a new proxy bound to the given setup; nothing is cached or shared.
+		/// </summary>
+		public object CreateProxy(RemotingProxySetup setup)
+		{
+			return new ICDelegateRemotingProxy(setup);
+		}
+	}
+}
