@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 using GarlaDor.Model.UI;
 using GarlaDor.Geometry3d;
 using GarlaDor.Model.History;

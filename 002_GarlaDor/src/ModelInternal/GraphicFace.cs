@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 using GarlaDor.Geometry3d;
 using GarlaDor.Model.UI;
 using System.Runtime.InteropServices;

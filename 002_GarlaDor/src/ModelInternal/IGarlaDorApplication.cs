@@ -3,7 +3,7 @@ namespace GarlaDor.ModelInternal
 	using System.Xml.Serialization;
 	using Tekla.Technology.Serialization;
 	using Tekla.Technology.Serialization.Custom;
-	using Trimble.Remoting;
+	using Brimeto.Remoting;
 	
 
 	[RemotingService(typeof(GarlaDor.ModelInternal.IGarlaDorApplicationMarshaler))]

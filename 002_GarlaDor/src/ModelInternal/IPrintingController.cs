@@ -1,8 +1,8 @@
 using System;
 using GarlaDor.ModelInternal.RemotingPrivate.Hosts;
 using GarlaDor.ModelInternal.RemotingPrivate.Proxies;
-using Trimble.Remoting;
-using Trimble.Remoting.CodeGeneration;
+using Brimeto.Remoting;
+using Brimeto.Remoting.CodeGeneration;
 
 namespace GarlaDor.ModelInternal
 {

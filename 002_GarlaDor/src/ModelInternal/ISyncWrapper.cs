@@ -1,6 +1,6 @@
 namespace GarlaDor.ModelInternal
 {
-	using Trimble.Remoting;
+	using Brimeto.Remoting;
 
 	/// <summary>
 	/// Takes and returns nothing; it is remoted through the marshaler named in the attribute.

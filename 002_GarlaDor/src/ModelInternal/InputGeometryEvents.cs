@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 using Tekla.Technology.Serialization;
 using GarlaDor.Model;
 

@@ -1,5 +1,5 @@
-using Trimble.Remoting;
-using Trimble.Remoting.CodeGeneration;
+using Brimeto.Remoting;
+using Brimeto.Remoting.CodeGeneration;
 
 namespace GarlaDor.ModelInternal
 {

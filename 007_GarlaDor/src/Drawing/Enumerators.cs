@@ -297,7 +297,7 @@ namespace GarlaDor.Drawing
                 {
                     eventHandler.RemoveListener(this);
                 }
-                catch (Trimble.Remoting.RemotingIOException) { }
+                catch (Brimeto.Remoting.RemotingIOException) { }
                 finally
                 {
                     eventsRegistered = false;

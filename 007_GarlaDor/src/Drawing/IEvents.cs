@@ -1,4 +1,4 @@
-using Trimble.Remoting;
+using Brimeto.Remoting;
 using GarlaDor.Drawing;
 using GarlaDor.Drawing.UI;
 using GarlaDor.DrawingInternal.Tools;

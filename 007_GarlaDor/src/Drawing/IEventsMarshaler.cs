@@ -1,7 +1,7 @@
 using GarlaDor.Drawing.RemotingPrivate.Hosts;
 using GarlaDor.Drawing.RemotingPrivate.Proxies;
-using Trimble.Remoting;
-using Trimble.Remoting.CodeGeneration;
+using Brimeto.Remoting;
+using Brimeto.Remoting.CodeGeneration;
 
 namespace GarlaDor.Drawing
 {

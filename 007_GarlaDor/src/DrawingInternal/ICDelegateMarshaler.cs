@@ -8,7 +8,7 @@ using GarlaDor.ModelInternal;
 using GarlaDor.ModelInternal.RemotingPrivate.Hosts;
 using GarlaDor.ModelInternal.RemotingPrivate.Proxies;
 using GarlaDor.RemotingHelper;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 
 namespace GarlaDor.DrawingInternal
 {
@@ -17,7 +17,7 @@ namespace GarlaDor.DrawingInternal
 	/// marshaler by interface type through the attribute.
 	/// </summary>
 	[RemotingServiceMarshaler(typeof(GarlaDor.DrawingInternal.ICDelegate))]
-	internal class ICDelegateMarshaler : Trimble.Remoting.CodeGeneration.GeneratedRemotingServiceMarshaler<GarlaDor.DrawingInternal.ICDelegate, GarlaDor.DrawingInternal.RemotingPrivate.Hosts.ICDelegateRemotingHostFactory, GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegateRemotingProxyFactory>
+	internal class ICDelegateMarshaler : Brimeto.Remoting.CodeGeneration.GeneratedRemotingServiceMarshaler<GarlaDor.DrawingInternal.ICDelegate, GarlaDor.DrawingInternal.RemotingPrivate.Hosts.ICDelegateRemotingHostFactory, GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegateRemotingProxyFactory>
 	{
 	}
 }

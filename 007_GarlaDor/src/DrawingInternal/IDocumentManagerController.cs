@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 using Trimble.Framework;
 using GarlaDor.Drawing.UI;
 using GarlaDor.DrawingInternal.Marshaler;

@@ -1,7 +1,7 @@
 using GarlaDor.DrawingInternal.RemotingPrivate.Hosts;
 using GarlaDor.DrawingInternal.RemotingPrivate.Proxies;
-using Trimble.Remoting;
-using Trimble.Remoting.CodeGeneration;
+using Brimeto.Remoting;
+using Brimeto.Remoting.CodeGeneration;
 
 namespace GarlaDor.DrawingInternal
 {

@@ -4,7 +4,7 @@ using ReturnValues = System.Int32;
 using GarlaDor.Drawing;
 using GarlaDor.Drawing.UI;
 using Trimble.Framework;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 using GarlaDor.DrawingInternal.Marshaler;
 
 namespace GarlaDor.DrawingInternal

@@ -8,7 +8,7 @@ using GarlaDor.ModelInternal;
 using GarlaDor.ModelInternal.RemotingPrivate.Hosts;
 using GarlaDor.ModelInternal.RemotingPrivate.Proxies;
 using GarlaDor.RemotingHelper;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 
 namespace GarlaDor.DrawingInternal
 {
@@ -17,7 +17,7 @@ namespace GarlaDor.DrawingInternal
 	/// interface type.
 	/// </summary>
 	[RemotingServiceMarshaler(typeof(GarlaDor.DrawingInternal.IEventHandler))]
-	internal class IEventHandlerMarshaler : Trimble.Remoting.CodeGeneration.GeneratedRemotingServiceMarshaler<GarlaDor.DrawingInternal.IEventHandler, GarlaDor.DrawingInternal.RemotingPrivate.Hosts.IEventHandlerRemotingHostFactory, GarlaDor.DrawingInternal.RemotingPrivate.Proxies.IEventHandlerRemotingProxyFactory>
+	internal class IEventHandlerMarshaler : Brimeto.Remoting.CodeGeneration.GeneratedRemotingServiceMarshaler<GarlaDor.DrawingInternal.IEventHandler, GarlaDor.DrawingInternal.RemotingPrivate.Hosts.IEventHandlerRemotingHostFactory, GarlaDor.DrawingInternal.RemotingPrivate.Proxies.IEventHandlerRemotingProxyFactory>
 	{
 	}
 }

@@ -8,7 +8,7 @@ using GarlaDor.ModelInternal;
 using GarlaDor.ModelInternal.RemotingPrivate.Hosts;
 using GarlaDor.ModelInternal.RemotingPrivate.Proxies;
 using GarlaDor.RemotingHelper;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 
 namespace GarlaDor.DrawingInternal
 {
@@ -17,7 +17,7 @@ namespace GarlaDor.DrawingInternal
 	/// interface type.
 	/// </summary>
 	[RemotingServiceMarshaler(typeof(GarlaDor.DrawingInternal.ISyncWrapper))]
-	internal class ISyncWrapperMarshaler : Trimble.Remoting.CodeGeneration.GeneratedRemotingServiceMarshaler<GarlaDor.DrawingInternal.ISyncWrapper, GarlaDor.DrawingInternal.RemotingPrivate.Hosts.ISyncWrapperRemotingHostFactory, GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ISyncWrapperRemotingProxyFactory>
+	internal class ISyncWrapperMarshaler : Brimeto.Remoting.CodeGeneration.GeneratedRemotingServiceMarshaler<GarlaDor.DrawingInternal.ISyncWrapper, GarlaDor.DrawingInternal.RemotingPrivate.Hosts.ISyncWrapperRemotingHostFactory, GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ISyncWrapperRemotingProxyFactory>
 	{
 	}
 }

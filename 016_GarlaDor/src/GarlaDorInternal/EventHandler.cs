@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using DotNetKit;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 
 namespace GarlaDor.GarlaDorInternal
 {

@@ -1,7 +1,7 @@
 using System;
 using GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts;
 using GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 
 namespace GarlaDor.GarlaDorInternal;
 public sealed class Events : MarshalByRefObject, IEvents, IDisposable

@@ -1,7 +1,7 @@
 using GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts;
 using GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies;
-using Trimble.Remoting;
-using Trimble.Remoting.CodeGeneration;
+using Brimeto.Remoting;
+using Brimeto.Remoting.CodeGeneration;
 
 namespace GarlaDor.GarlaDorInternal;
 

@@ -1,5 +1,5 @@
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Ipc;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Ipc;
 using System;
 using System.Linq;
 using System.IO;
@@ -40,7 +40,7 @@ namespace GarlaDor.Internal
                 // A second main application in the same session adds its process id, e.g.
                 // "Console-4321", so its channel name does not clash.
                 if (IsMainApplication &&
-                    Trimble.Remoting.RemotingService.Exists(channelName) &&
+                    Brimeto.Remoting.RemotingService.Exists(channelName) &&
                     AppDomain.CurrentDomain.IsDefaultAppDomain())
                 {
                     string sessionInfo = GetSessionInfo(CurrentProcessID);

@@ -16,7 +16,7 @@ using global::System.Text;
 using global::System.Threading;
 using global::System.Threading.Tasks;
 using global::System.Windows.Forms;
-using global::Trimble.Remoting;
+using global::Brimeto.Remoting;
 using global::GarlaDor.Filtering;
 using global::GarlaDor.Internal;
 using global::GarlaDor.RemotingHelper;

@@ -1,6 +1,6 @@
 using System;
 using GarlaDor.Internal;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 
 namespace GarlaDor.RemotingHelper
 {

@@ -10,7 +10,7 @@ using Mono.Cecil;
 using GarlaDor.DialogInternal;
 using GarlaDor.Internal;
 using GarlaDor.Plugins;
-using Trimble.Package.Manager;
+using Brimeto.Package.Manager;
 using PluginAttribute = GarlaDor.Plugins.PluginAttribute;
 
 namespace GarlaDor.Dialog

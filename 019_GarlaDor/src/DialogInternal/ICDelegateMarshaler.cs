@@ -1,7 +1,7 @@
 using GarlaDor.DialogInternal.RemotingPrivate.Hosts;
 using GarlaDor.DialogInternal.RemotingPrivate.Proxies;
-using Trimble.Remoting;
-using Trimble.Remoting.CodeGeneration;
+using Brimeto.Remoting;
+using Brimeto.Remoting.CodeGeneration;
 
 namespace GarlaDor.DialogInternal
 {

@@ -1,5 +1,5 @@
 using System;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 
 namespace GarlaDor.PluginsInternal
 {

@@ -1,4 +1,4 @@
-using Trimble.Remoting.CodeGeneration;
+using Brimeto.Remoting.CodeGeneration;
 
 namespace GarlaDor.Model.Internal
 {
@@ -7,7 +7,7 @@ namespace GarlaDor.Model.Internal
     using GarlaDor.Model.Internal.RemotingPrivate.Hosts;
     using GarlaDor.Model.Internal.RemotingPrivate.Proxies;
 
-    using Trimble.Remoting;
+    using Brimeto.Remoting;
 
     /// <summary>
     /// Registers the generated host and proxy factories, so change-set callbacks can be passed

@@ -5,8 +5,8 @@ namespace GarlaDor.Model.Internal
     using GarlaDor.Model.Internal.RemotingPrivate.Hosts;
     using GarlaDor.Model.Internal.RemotingPrivate.Proxies;
 
-    using Trimble.Remoting;
-    using Trimble.Remoting.CodeGeneration;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.CodeGeneration;
 
     /// <summary>
     /// Registers the generated host and proxy factories, so progress callbacks can be passed

@@ -1,5 +1,5 @@
 using GarlaDor.Drawing;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 
 namespace GarlaDor.Drawing.UI
 {

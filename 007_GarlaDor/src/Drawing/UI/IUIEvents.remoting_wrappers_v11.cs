@@ -10,8 +10,8 @@ using GarlaDor;
 /// This attribute links IUIEvents to its generated host and proxy factories, so calls on that
 /// interface can be marshalled across the remoting boundary.
 /// </summary>
-[global::Trimble.Remoting.RemotingServiceMarshaler(typeof(IUIEvents))]
-internal class IUIEventsMarshaler : global::Trimble.Remoting.CodeGeneration.GeneratedRemotingServiceMarshaler<IUIEvents, global::GarlaDor.Drawing.UI.RemotingPrivate.Hosts.IUIEventsRemotingHostFactory, global::GarlaDor.Drawing.UI.RemotingPrivate.Proxies.IUIEventsRemotingProxyFactory> {
+[global::Brimeto.Remoting.RemotingServiceMarshaler(typeof(IUIEvents))]
+internal class IUIEventsMarshaler : global::Brimeto.Remoting.CodeGeneration.GeneratedRemotingServiceMarshaler<IUIEvents, global::GarlaDor.Drawing.UI.RemotingPrivate.Hosts.IUIEventsRemotingHostFactory, global::GarlaDor.Drawing.UI.RemotingPrivate.Proxies.IUIEventsRemotingProxyFactory> {
 	/// <summary>
 	/// Parameterless and public so the remoting layer can create the marshaler itself.
 	/// </summary>
@@ -24,8 +24,8 @@ internal class IUIEventsMarshaler : global::Trimble.Remoting.CodeGeneration.Gene
 /// A separate marshaler for IUIEventsInternal. Each interface needs its own registration with
 /// matching host and proxy factories.
 /// </summary>
-[global::Trimble.Remoting.RemotingServiceMarshaler(typeof(IUIEventsInternal))]
-internal class IUIEventsInternalMarshaler : global::Trimble.Remoting.CodeGeneration.GeneratedRemotingServiceMarshaler<IUIEventsInternal, global::GarlaDor.Drawing.UI.RemotingPrivate.Hosts.IUIEventsInternalRemotingHostFactory, global::GarlaDor.Drawing.UI.RemotingPrivate.Proxies.IUIEventsInternalRemotingProxyFactory> {
+[global::Brimeto.Remoting.RemotingServiceMarshaler(typeof(IUIEventsInternal))]
+internal class IUIEventsInternalMarshaler : global::Brimeto.Remoting.CodeGeneration.GeneratedRemotingServiceMarshaler<IUIEventsInternal, global::GarlaDor.Drawing.UI.RemotingPrivate.Hosts.IUIEventsInternalRemotingHostFactory, global::GarlaDor.Drawing.UI.RemotingPrivate.Proxies.IUIEventsInternalRemotingProxyFactory> {
 	public IUIEventsInternalMarshaler() { }
 } // class IUIEventsInternalMarshaler
 #endregion IUIEventsInternalMarshalerBase

@@ -1,4 +1,4 @@
-using Trimble.Remoting;
+using Brimeto.Remoting;
 
 namespace GarlaDor.Drawing.UI
 {

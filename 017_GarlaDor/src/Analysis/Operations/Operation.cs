@@ -2,8 +2,8 @@ namespace GarlaDor.Analysis.Operations
 {
 	using System;
 
-	using Trimble.Remoting;
-	using Trimble.Remoting.Proxies;
+	using Brimeto.Remoting;
+	using Brimeto.Remoting.Proxies;
 
 	using GarlaDor;
 	using GarlaDor.Analysis.Remoting;

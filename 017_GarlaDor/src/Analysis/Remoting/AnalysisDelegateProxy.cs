@@ -2,8 +2,8 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 using GarlaDor.Internal;
-using Trimble.Remoting;
-using Trimble.Remoting.CodeGeneration;
+using Brimeto.Remoting;
+using Brimeto.Remoting.CodeGeneration;
 using GarlaDor.Analysis.Remoting.RemotingPrivate.Hosts;
 using GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies;
 
@@ -35,7 +35,7 @@ namespace GarlaDor.Analysis.Remoting
 		}
 
 		/// <summary>
-		/// To use Trimble.Remoting you need to hold an instance of the class you want to use
+		/// To use Brimeto.Remoting you need to hold an instance of the class you want to use
 		/// with Form context wrapper. You should always use this Delegate to use all functions.
 		/// </summary>
 		public static ICDelegate Delegate => RemotingProxyHelper.IsFormWrapperRequired() ? FormWrapperInstance : Instance;

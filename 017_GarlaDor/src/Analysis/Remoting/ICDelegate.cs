@@ -3,7 +3,7 @@ namespace GarlaDor.Analysis.Remoting
   using System;
   using System.Collections.Generic;
 
-  using Trimble.Remoting;
+  using Brimeto.Remoting;
 
   using GarlaDor.AnalysisInternal;
   using GarlaDor.Internal;

@@ -1,4 +1,4 @@
-using Trimble.Remoting;
+using Brimeto.Remoting;
 using GarlaDor.Analysis.Remoting.RemotingPrivate.Hosts;
 using GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies;
 
@@ -9,5 +9,5 @@ namespace GarlaDor.Analysis.Remoting
     /// channel.
     /// </summary>
     [RemotingServiceMarshaler(typeof(ICDelegate))]
-    internal class ICDelegateMarshaler : Trimble.Remoting.CodeGeneration.GeneratedRemotingServiceMarshaler<ICDelegate, ICDelegateRemotingHostFactory, ICDelegateRemotingProxyFactory> { }
+    internal class ICDelegateMarshaler : Brimeto.Remoting.CodeGeneration.GeneratedRemotingServiceMarshaler<ICDelegate, ICDelegateRemotingHostFactory, ICDelegateRemotingProxyFactory> { }
 }

@@ -3,8 +3,8 @@ namespace GarlaDor.Model.Internal.OverlayModel
     using GarlaDor.Model.Internal.OverlayModel.RemotingPrivate.Hosts;
     using GarlaDor.Model.Internal.OverlayModel.RemotingPrivate.Proxies;
 
-    using Trimble.Remoting;
-    using Trimble.Remoting.CodeGeneration;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.CodeGeneration;
 
     /// <summary>
     /// Registers the generated host and proxy factories, so overlay model events can cross process

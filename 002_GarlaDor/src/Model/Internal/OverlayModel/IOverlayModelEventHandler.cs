@@ -1,5 +1,5 @@
 using GarlaDor.Model.Internal.OverlayModel;
-using Trimble.Remoting;
+using Brimeto.Remoting;
 
 namespace GarlaDor.Model.Internal.OverlayModel
 {

@@ -1,4 +1,4 @@
-using Trimble.Remoting;
+using Brimeto.Remoting;
 using Event = GarlaDor.Model.Internal.OverlayModel.OverlayModelEvents;
 
 namespace GarlaDor.Model.Internal.OverlayModel

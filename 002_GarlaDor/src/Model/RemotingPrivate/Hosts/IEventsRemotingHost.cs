@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Permissions;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
 
 namespace GarlaDor.Model.RemotingPrivate.Hosts
 {
@@ -141,7 +141,7 @@ namespace GarlaDor.Model.RemotingPrivate.Hosts
     /// All setup goes to the base class. The only state this class adds is in the static tables
     /// above.
     /// </summary>
-    public IEventsRemotingHost(Trimble.Remoting.Proxies.RemotingHostSetup setup) : base(setup)
+    public IEventsRemotingHost(Brimeto.Remoting.Proxies.RemotingHostSetup setup) : base(setup)
     {
     }
     #region Dispatch
@@ -1639,7 +1639,7 @@ namespace GarlaDor.Model.RemotingPrivate.Hosts
       }
       InvokeMemberResponse.SerializeHeader(c, memberToken); c.Flush();
     }
-    protected override void InvokeMemberCore (Trimble.Remoting.IRemoteConnection c, int memberToken)
+    protected override void InvokeMemberCore (Brimeto.Remoting.IRemoteConnection c, int memberToken)
     {
       // Case N calls Invoke_N. Each Invoke_ method writes its own response header and flushes, so
       // the switch writes nothing.

@@ -1,12 +1,12 @@
 using System;
 using GarlaDor.Model;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.Model.RemotingPrivate.Proxies
 {
-internal sealed class IEventsRemotingProxyFactory : Trimble.Remoting.Proxies.IRemotingProxyFactory
+internal sealed class IEventsRemotingProxyFactory : Brimeto.Remoting.Proxies.IRemotingProxyFactory
 {
-    public object CreateProxy(Trimble.Remoting.Proxies.RemotingProxySetup setup)
+    public object CreateProxy(Brimeto.Remoting.Proxies.RemotingProxySetup setup)
     {
         return new IEventsRemotingProxy(setup);
     }
@@ -16,7 +16,7 @@ internal sealed class IEventsRemotingProxyFactory : Trimble.Remoting.Proxies.IRe
 /// Client-side proxy for IEventsInternal. Host notifications reach the subscribed handlers, and
 /// each outcome is reported back over the same connection.
 /// </summary>
-internal class IEventsInternalRemotingProxy : Trimble.Remoting.Proxies.EventRemotingProxy, GarlaDor.Model.IEventsInternal
+internal class IEventsInternalRemotingProxy : Brimeto.Remoting.Proxies.EventRemotingProxy, GarlaDor.Model.IEventsInternal
 {
     /// <summary>
     /// Ids are odd (1, 3, 5), one per event, and are echoed by the switch in
@@ -28,7 +28,7 @@ internal class IEventsInternalRemotingProxy : Trimble.Remoting.Proxies.EventRemo
     private int _memberToken0001 = 0;
     private int _memberToken0002 = 0;
     
-    public IEventsInternalRemotingProxy(global::Trimble.Remoting.Proxies.RemotingProxySetup setup) : base(setup) {
+    public IEventsInternalRemotingProxy(global::Brimeto.Remoting.Proxies.RemotingProxySetup setup) : base(setup) {
     }
 
     event GarlaDor.Model.Events.SelectionChangeDelegate GarlaDor.Model.IEventsInternal.AnnotationSelectionChange {
@@ -38,7 +38,7 @@ internal class IEventsInternalRemotingProxy : Trimble.Remoting.Proxies.EventRemo
         remove { RemoveEventHandler(_eventHandlerId0001, value, _signature0002, ref _memberToken0002); }
     }
 
-    private void OnEvent_0001(global::Trimble.Remoting.IRemoteConnection c, int memberToken) {
+    private void OnEvent_0001(global::Brimeto.Remoting.IRemoteConnection c, int memberToken) {
         // Exactly one response header is written per call: the exception on failure, null on
         // success. The return in the catch keeps the success header from also being sent.
         try {
@@ -48,11 +48,11 @@ internal class IEventsInternalRemotingProxy : Trimble.Remoting.Proxies.EventRemo
             if (handler != null) handler();
 
         } catch (System.Exception ex) {
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, ex);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, ex);
             c.Flush();
             return;
         }
-        Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+        Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
         c.Flush();
     }
     private static readonly int _eventHandlerId0003 = 3;
@@ -66,17 +66,17 @@ internal class IEventsInternalRemotingProxy : Trimble.Remoting.Proxies.EventRemo
         remove { RemoveEventHandler(_eventHandlerId0003, value, _signature0004, ref _memberToken0004); }
     }
 
-    private void OnEvent_0003(global::Trimble.Remoting.IRemoteConnection c, int memberToken) {
+    private void OnEvent_0003(global::Brimeto.Remoting.IRemoteConnection c, int memberToken) {
         try {
             GarlaDor.Model.Events.HiddenObjectsChangedDelegate handler = GetEventHandler(memberToken) as GarlaDor.Model.Events.HiddenObjectsChangedDelegate;
             if (handler != null) handler();
 
         } catch (System.Exception ex) {
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, ex);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, ex);
             c.Flush();
             return;
         }
-        Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+        Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
         c.Flush();
     }
     private static readonly int _eventHandlerId0005 = 5;
@@ -90,24 +90,24 @@ internal class IEventsInternalRemotingProxy : Trimble.Remoting.Proxies.EventRemo
         remove { RemoveEventHandler(_eventHandlerId0005, value, _signature0006, ref _memberToken0006); }
     }
 
-    private void OnEvent_0005(global::Trimble.Remoting.IRemoteConnection c, int memberToken) {
+    private void OnEvent_0005(global::Brimeto.Remoting.IRemoteConnection c, int memberToken) {
         try {
             GarlaDor.Model.Events.TemporaryStatesChangedDelegate handler = GetEventHandler(memberToken) as GarlaDor.Model.Events.TemporaryStatesChangedDelegate;
             if (handler != null) handler();
 
         } catch (System.Exception ex) {
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, ex);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, ex);
             c.Flush();
             return;
         }
-        Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+        Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
         c.Flush();
     }    
     /// <summary>
     /// Tokens 1, 3 and 5 must equal the _eventHandlerId values of the three events. Changing an id
     /// without changing its case sends that event to the base class instead.
     /// </summary>
-    protected override void InvokePrivateMemberCore(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+    protected override void InvokePrivateMemberCore(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
         switch (memberToken) {
             case 1: OnEvent_0001(c, memberToken); break;
             case 3: OnEvent_0003(c, memberToken); break;
@@ -120,9 +120,9 @@ internal class IEventsInternalRemotingProxy : Trimble.Remoting.Proxies.EventRemo
 /// <summary>
 /// Creates a new IEventsInternalRemotingProxy for each setup it is given.
 /// </summary>
-internal sealed class IEventsInternalRemotingProxyFactory : Trimble.Remoting.Proxies.IRemotingProxyFactory
+internal sealed class IEventsInternalRemotingProxyFactory : Brimeto.Remoting.Proxies.IRemotingProxyFactory
 {
-    public object CreateProxy(Trimble.Remoting.Proxies.RemotingProxySetup setup)
+    public object CreateProxy(Brimeto.Remoting.Proxies.RemotingProxySetup setup)
     {
         return new IEventsInternalRemotingProxy(setup);
     }

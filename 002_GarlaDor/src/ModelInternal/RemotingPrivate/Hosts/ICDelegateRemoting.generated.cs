@@ -1,10 +1,10 @@
 using System;
-using Trimble.Remoting;
-using Messages = Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Messages = Brimeto.Remoting.Channels.Messages;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
     #region RemotingHost ICDelegateRemotingHost
-    internal partial class ICDelegateRemotingHost : Trimble.Remoting.Proxies.RemotingHost {
+    internal partial class ICDelegateRemotingHost : Brimeto.Remoting.Proxies.RemotingHost {
         /// <summary>
         /// Each Invoke_ method serves one remote member. It reads the arguments in wire order,
         /// calls the matching ICDelegate method on RealObject, and writes exactly one reply. A
@@ -13,7 +13,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
         /// reply by position, so the order and the format tag before each value must match it
         /// exactly.
         /// </summary>
-        private void Invoke_0001(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0001(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             // Declared outside the try so the reply path can send back the value the host left in
@@ -42,12 +42,12 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             // assigned in the try and the catch returns, so it is always set here.
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             // The result always comes first, written raw after its Unmanaged tag.
             c.SerializeUnmanaged<Int32>(ref _result);
             // Types read with DeserializeAny go back tagged Object. Simple structs use
             // BinarySimpleStruct instead, keeping the reply symmetric with the request.
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Object);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Object);
             c.SerializeObject<GarlaDor.ModelInternal.dotUIModelObjectHighlighter_t>(ref _impdp2);
             // One Flush at the end sends the whole reply together.
             c.Flush();
@@ -56,7 +56,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
         /// Same shape as Invoke_0001, but the selector is a simple struct. It is read and written
         /// through SimpleStructSerializer with a BinarySimpleStruct tag rather than as an object.
         /// </summary>
-        private void Invoke_0002(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0002(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotUIModelObjectSelector_t _impdp2;
@@ -64,7 +64,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
                 // The argument must arrive tagged BinarySimpleStruct, and the tag is read and
                 // checked before the struct bytes. A mismatch fails inside the try and becomes an
                 // error reply.
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 // Read through out, so _impdp2 is fully assigned before the host takes it by ref.
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportUIObjectSelect(ref _impdp2);
@@ -76,9 +76,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             // Written with in, so the serializer reads the host's updated struct by reference.
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
             c.Flush();
@@ -87,7 +87,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
         /// Invoke_0003 and Invoke_0004 have the same wire layout and differ only in the host method
         /// called. A swapped member token therefore produces no format error.
         /// </summary>
-        private void Invoke_0003(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0003(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotUIPickerWrapper_t _impdp2;
@@ -102,16 +102,16 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Object);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Object);
             c.SerializeObject<GarlaDor.ModelInternal.dotUIPickerWrapper_t>(ref _impdp2);
             c.Flush();
         }
         /// <summary>
         /// Multi-pick variant of Invoke_0003. The picker wrapper is echoed back the same way.
         /// </summary>
-        private void Invoke_0004(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0004(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotUIPickerWrapper_t _impdp2;
@@ -126,21 +126,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Object);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Object);
             c.SerializeObject<GarlaDor.ModelInternal.dotUIPickerWrapper_t>(ref _impdp2);
             c.Flush();
         }
         /// <summary>
         /// Single simple-struct argument, echoed after the result like Invoke_0002.
         /// </summary>
-        private void Invoke_0005(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0005(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotTaskObjectAttacher_t _impdp2;
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportTaskObjectAttach(ref _impdp2);
             }
@@ -151,9 +151,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
             c.Flush();
         }
@@ -161,13 +161,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
         /// Two ref arguments: the part struct, then the contour point list. The request carries
         /// them in that order, and the reply repeats them in that order after the result.
         /// </summary>
-        private void Invoke_0006(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0006(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotPart_t _impdp2;
             System.Collections.Generic.List<GarlaDor.ModelInternal.dotContourPoint_t> _impdp3;
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 // Read after the struct. A sender that writes the list first would hit the tag
                 // check above and get an error reply.
@@ -181,11 +181,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Object);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Object);
             // The list goes back tagged Object because it was read with DeserializeAny, not as a
             // simple struct.
             c.SerializeObject<System.Collections.Generic.List<GarlaDor.ModelInternal.dotContourPoint_t>>(ref _impdp3);
@@ -195,12 +195,12 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
         /// Single-struct layout, shared by Invoke_0013 to Invoke_0015 and Invoke_0017 to
         /// Invoke_0020: one BinarySimpleStruct in, then result and the same struct out.
         /// </summary>
-        private void Invoke_0007(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0007(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotAssembly_t _impdp2;
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateAssembly(ref _impdp2);
             }
@@ -211,9 +211,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
             c.Flush();
         }
@@ -221,14 +221,14 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
         /// The third argument is passed by value. It is read but not written back, so the reply
         /// ends after the nested list.
         /// </summary>
-        private void Invoke_0008(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0008(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotPart_t _impdp2;
             System.Collections.Generic.List<System.Collections.Generic.List<GarlaDor.ModelInternal.dotPolycurvePoint_t>> _impdp3;
             Int32 _impdp4;
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 // A nested list, one inner list per curve. Both levels travel as one Object value.
                 c.DeserializeAny<System.Collections.Generic.List<System.Collections.Generic.List<GarlaDor.ModelInternal.dotPolycurvePoint_t>>>(out _impdp3, null);
@@ -243,11 +243,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Object);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Object);
             c.SerializeObject<System.Collections.Generic.List<System.Collections.Generic.List<GarlaDor.ModelInternal.dotPolycurvePoint_t>>>(ref _impdp3);
             c.Flush();
         }
@@ -255,7 +255,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
         /// The only argument is the nested point list, passed by ref. Besides the result, the
         /// caller gets back the list as the host left it.
         /// </summary>
-        private void Invoke_0009(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0009(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             System.Collections.Generic.List<System.Collections.Generic.List<GarlaDor.ModelInternal.dotPolycurvePoint_t>> _impdp2;
@@ -270,9 +270,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Object);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Object);
             c.SerializeObject<System.Collections.Generic.List<System.Collections.Generic.List<GarlaDor.ModelInternal.dotPolycurvePoint_t>>>(ref _impdp2);
             c.Flush();
         }
@@ -280,7 +280,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
         /// Both arguments are by value, so the reply carries only the Int32 result and no echoed
         /// data.
         /// </summary>
-        private void Invoke_0010(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0010(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             Int32 _impdp2;
@@ -299,7 +299,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
             c.Flush();
         }
@@ -308,7 +308,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
         /// values the reply after the header holds: result, the bolt group struct, the 3-value
         /// list, the 2-value list. The two leading Doubles are not in it.
         /// </summary>
-        private void Invoke_0011(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0011(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             Double _impdp2;
@@ -319,7 +319,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             try {
                 c.DeserializeAny<Double>(out _impdp2);
                 c.DeserializeAny<Double>(out _impdp3);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp4);
                 c.DeserializeAny<System.Collections.Generic.List<Double>>(out _impdp5, null);
                 c.DeserializeAny<System.Collections.Generic.List<Double>>(out _impdp6, null);
@@ -334,23 +334,23 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp4);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Object);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Object);
             // The two lists are written in argument order, each with its own Object tag.
             // Reordering them would make the caller assign each list's contents to the other
             // argument.
             c.SerializeObject<System.Collections.Generic.List<Double>>(ref _impdp5);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Object);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Object);
             c.SerializeObject<System.Collections.Generic.List<Double>>(ref _impdp6);
             c.Flush();
         }
         /// <summary>
         /// Wire layout identical to Invoke_0011. Only the host method differs.
         /// </summary>
-        private void Invoke_0012(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0012(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             Double _impdp2;
@@ -361,7 +361,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             try {
                 c.DeserializeAny<Double>(out _impdp2);
                 c.DeserializeAny<Double>(out _impdp3);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp4);
                 c.DeserializeAny<System.Collections.Generic.List<Double>>(out _impdp5, null);
                 c.DeserializeAny<System.Collections.Generic.List<Double>>(out _impdp6, null);
@@ -374,13 +374,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp4);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Object);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Object);
             c.SerializeObject<System.Collections.Generic.List<Double>>(ref _impdp5);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Object);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Object);
             c.SerializeObject<System.Collections.Generic.List<Double>>(ref _impdp6);
             c.Flush();
         }
@@ -388,12 +388,12 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
         /// Single-struct layout. The boolean part struct is echoed with any values the host filled
         /// in.
         /// </summary>
-        private void Invoke_0013(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0013(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotBooleanPart_t _impdp2;
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateBooleanPart(ref _impdp2);
             }
@@ -404,21 +404,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
             c.Flush();
         }
         /// <summary>
         /// Single-struct layout for the fitting or cut plane.
         /// </summary>
-        private void Invoke_0014(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0014(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotFittingOrCutPlane_t _impdp2;
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateFittingOrCutPlane(ref _impdp2);
             }
@@ -429,21 +429,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
             c.Flush();
         }
         /// <summary>
         /// Single-struct layout for the edge chamfer.
         /// </summary>
-        private void Invoke_0015(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0015(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotEdgeChamfer_t _impdp2;
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateEdgeChamfer(ref _impdp2);
             }
@@ -454,9 +454,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
             c.Flush();
         }
@@ -464,13 +464,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
         /// Same two-argument layout as Invoke_0006: struct first, then the contour point list, both
         /// echoed in that order.
         /// </summary>
-        private void Invoke_0016(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0016(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotSurfaceTreatment_t _impdp2;
             System.Collections.Generic.List<GarlaDor.ModelInternal.dotContourPoint_t> _impdp3;
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 c.DeserializeAny<System.Collections.Generic.List<GarlaDor.ModelInternal.dotContourPoint_t>>(out _impdp3, null);
                 _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateSurfaceTreatment(ref _impdp2, ref _impdp3);
@@ -482,23 +482,23 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Object);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Object);
             c.SerializeObject<System.Collections.Generic.List<GarlaDor.ModelInternal.dotContourPoint_t>>(ref _impdp3);
             c.Flush();
         }
         /// <summary>
         /// Single-struct layout for the weld.
         /// </summary>
-        private void Invoke_0017(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0017(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotWeld_t _impdp2;
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateWeld(ref _impdp2);
             }
@@ -509,21 +509,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
             c.Flush();
         }
         /// <summary>
         /// Single-struct layout for a single rebar.
         /// </summary>
-        private void Invoke_0018(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0018(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotSingleRebar_t _impdp2;
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateSingleRebar(ref _impdp2);
             }
@@ -534,21 +534,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
             c.Flush();
         }
         /// <summary>
         /// Single-struct layout for a rebar group.
         /// </summary>
-        private void Invoke_0019(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0019(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotRebarGroup_t _impdp2;
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateRebarGroup(ref _impdp2);
             }
@@ -559,21 +559,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
             c.Flush();
         }
         /// <summary>
         /// Single-struct layout for a rebar mesh.
         /// </summary>
-        private void Invoke_0020(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0020(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // deserialize arguments
             Int32 _result;
             GarlaDor.ModelInternal.dotRebarMesh_t _impdp2;
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateRebarMesh(ref _impdp2);
             }
@@ -584,9 +584,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             }
             Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // serialize results
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<Int32>(ref _result);
-            c.SerializeSpecial<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.BinarySimpleStruct);
+            c.SerializeSpecial<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
             ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in _impdp2);
             c.Flush();
         }

@@ -2,7 +2,7 @@ using System;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {
-	internal partial class ICDelegateRemotingHost : Trimble.Remoting.Proxies.RemotingHost
+	internal partial class ICDelegateRemotingHost : Brimeto.Remoting.Proxies.RemotingHost
 	{
 		/// <summary>
 		/// Handles one remote call to ExportGetSolidSerialized. The solid and four lists are read
@@ -10,7 +10,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// the return value. The caller reads the reply by position, so changing the order on
 		/// either side breaks the exchange.
 		/// </summary>
-		private void Invoke_0201(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0201(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			GarlaDor.Internal.dotSolid_t iTmp_0;
@@ -24,7 +24,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			{
 				// The caller sends an S_STRUCT tag before each struct. It is consumed here so that
 				// the struct reader starts at the struct data.
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out iTmp_0);
 				// The lists are read with DeserializeAny and sent back as serialization streams.
 				// All four are ref, so whatever the call leaves in them is returned.
@@ -40,7 +40,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			{
 				// On failure the reply holds only the header with the exception. No ref values
 				// follow it.
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				// Flush before returning so the error reply is sent now instead of waiting in the
 				// buffer.
 				c.Flush();
@@ -49,20 +49,20 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			// A null exception marks success, and the return value and ref values follow. The
 			// writes from here on are outside the try, so an exception while sending leaves this
 			// method instead of becoming an error reply.
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
 			// Every value is written after a format tag, so the reader can check what kind of
 			// value comes next before decoding it.
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 			ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in iTmp_0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
 			c.SerializeObject(ref iTmp_1);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
 			c.SerializeObject(ref iTmp_2);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
 			c.SerializeObject(ref iTmp_3);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
 			c.SerializeObject(ref iTmp_4);
 			c.Flush();
 		}
@@ -71,30 +71,30 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// Same exchange for ExportGetSolidMerged. The reply returns the polymesh as a value type
 		/// after the solid.
 		/// </summary>
-		private void Invoke_0202(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0202(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			GarlaDor.Internal.dotSolid_t iTmp_0;
 			GarlaDor.Internal.dotPolymesh_t iTmp_1;
 			try
 			{
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out iTmp_0);
 				c.DeserializeAny(out iTmp_1);
 				iRetValue0 = ((ICDelegate)RealObject).ExportGetSolidMerged(ref iTmp_0, ref iTmp_1);
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 			ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in iTmp_0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iTmp_1);
 			c.Flush();
 		}
@@ -103,7 +103,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// Two solids and seven lists go in, and all nine come back in the same order after the
 		/// return value.
 		/// </summary>
-		private void Invoke_0203(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0203(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			GarlaDor.Internal.dotSolid_t iTmp_0;
@@ -117,11 +117,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			System.Collections.Generic.List<System.Int32> iTmp_8;
 			try
 			{
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out iTmp_0);
 				// Each struct argument has its own S_STRUCT tag, so the second tag must be
 				// consumed before the second struct is read.
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out iTmp_1);
 				c.DeserializeAny(out iTmp_2, null);
 				c.DeserializeAny(out iTmp_3, null);
@@ -134,30 +134,30 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 			ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in iTmp_0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 			ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in iTmp_1);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
 			c.SerializeObject(ref iTmp_2);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
 			c.SerializeObject(ref iTmp_3);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
 			c.SerializeObject(ref iTmp_4);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
 			c.SerializeObject(ref iTmp_5);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
 			c.SerializeObject(ref iTmp_6);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
 			c.SerializeObject(ref iTmp_7);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_SERIALIZATION_STREAM);
 			c.SerializeObject(ref iTmp_8);
 			c.Flush();
 		}
@@ -166,26 +166,26 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// Single struct argument. It is echoed after the return value so the caller sees what
 		/// ExportGetSolid filled in.
 		/// </summary>
-		private void Invoke_0204(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0204(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			GarlaDor.Internal.dotSolid_t iTmp_0;
 			try
 			{
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out iTmp_0);
 				iRetValue0 = ((ICDelegate)RealObject).ExportGetSolid(ref iTmp_0);
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 			ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in iTmp_0);
 			c.Flush();
 		}
@@ -193,26 +193,26 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Same exchange as ExportGetSolid, but with an intersection solid struct.
 		/// </summary>
-		private void Invoke_0205(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0205(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			GarlaDor.Internal.dotIntersectionSolid_t iTmp_0;
 			try
 			{
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out iTmp_0);
 				iRetValue0 = ((ICDelegate)RealObject).ExportGetIntersectionSolid(ref iTmp_0);
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 			ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in iTmp_0);
 			c.Flush();
 		}
@@ -221,26 +221,26 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// Same exchange with an intersection points struct. It is ref, so the caller receives the
 		/// updated struct.
 		/// </summary>
-		private void Invoke_0206(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0206(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			GarlaDor.Internal.dotIntersectionPoints_t iTmp_0;
 			try
 			{
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out iTmp_0);
 				iRetValue0 = ((ICDelegate)RealObject).ExportGetIntersectionPoints(ref iTmp_0);
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 			ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in iTmp_0);
 			c.Flush();
 		}
@@ -248,26 +248,26 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// The commit struct is ref and is sent back after the return value.
 		/// </summary>
-		private void Invoke_0207(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0207(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			GarlaDor.Internal.dotModelCommit_t iTmp_0;
 			try
 			{
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out iTmp_0);
 				iRetValue0 = ((ICDelegate)RealObject).ExportCommitChanges(ref iTmp_0);
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 			ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in iTmp_0);
 			c.Flush();
 		}
@@ -275,7 +275,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// The flag is passed by value, so only the return value is sent back.
 		/// </summary>
-		private void Invoke_0208(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0208(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			System.Boolean iTmp_0;
@@ -286,12 +286,12 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
 			c.Flush();
 		}
@@ -300,7 +300,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// All five options are passed by value and only the return value goes back. They must be
 		/// read as int, int, int, double, int to match the call.
 		/// </summary>
-		private void Invoke_0209(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0209(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			System.Int32 iTmp_0;
@@ -319,12 +319,12 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
 			c.Flush();
 		}
@@ -333,7 +333,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// Both identifiers and the client id are ref. They come back after the return value in the
 		/// order they were read.
 		/// </summary>
-		private void Invoke_0210(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0210(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			GarlaDor.Internal.dotIdentifier_t iTmp_0;
@@ -341,10 +341,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			GarlaDor.Internal.dotClientId_t iTmp_2;
 			try
 			{
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out iTmp_0);
 				// The second identifier needs its own S_STRUCT tag before it.
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out iTmp_1);
 				// The client id is read without a tag check and is sent back as a value type.
 				c.DeserializeAny(out iTmp_2);
@@ -352,18 +352,18 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 			ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in iTmp_0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 			ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in iTmp_1);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iTmp_2);
 			c.Flush();
 		}
@@ -371,26 +371,26 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// The clash struct is ref. The caller receives it as the call leaves it.
 		/// </summary>
-		private void Invoke_0211(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0211(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			GarlaDor.Internal.dotClash_t iTmp_0;
 			try
 			{
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out iTmp_0);
 				iRetValue0 = ((ICDelegate)RealObject).ExportGetDetectedClash(ref iTmp_0);
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 			ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in iTmp_0);
 			c.Flush();
 		}
@@ -399,7 +399,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// The count is ref. The caller's value goes in, and the value after the call comes back
 		/// after the return value.
 		/// </summary>
-		private void Invoke_0212(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0212(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			System.Int32 iTmp_0;
@@ -410,14 +410,14 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iTmp_0);
 			c.Flush();
 		}
@@ -426,7 +426,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// Each string is tagged S_STRING in both directions. Both strings and the flag are ref and
 		/// are returned in read order.
 		/// </summary>
-		private void Invoke_0213(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0213(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			System.String iTmp_0;
@@ -435,27 +435,27 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			try
 			{
 				// The tag must be consumed before DeserializeString reads the string itself.
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRING);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRING);
 				c.DeserializeString(out iTmp_0);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRING);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRING);
 				c.DeserializeString(out iTmp_1);
 				c.DeserializeAny(out iTmp_2);
 				iRetValue0 = ((ICDelegate)RealObject).ExportGetCommandStatus(ref iTmp_0, ref iTmp_1, ref iTmp_2);
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRING);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRING);
 			c.SerializeString(iTmp_0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRING);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRING);
 			c.SerializeString(iTmp_1);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iTmp_2);
 			c.Flush();
 		}
@@ -464,7 +464,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// Three ref strings, each tagged S_STRING on the way in and on the way out, returned in
 		/// read order.
 		/// </summary>
-		private void Invoke_0214(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0214(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			System.String iTmp_0;
@@ -472,28 +472,28 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			System.String iTmp_2;
 			try
 			{
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRING);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRING);
 				c.DeserializeString(out iTmp_0);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRING);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRING);
 				c.DeserializeString(out iTmp_1);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRING);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRING);
 				c.DeserializeString(out iTmp_2);
 				iRetValue0 = ((ICDelegate)RealObject).ExportGetTrackEvent(ref iTmp_0, ref iTmp_1, ref iTmp_2);
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRING);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRING);
 			c.SerializeString(iTmp_0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRING);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRING);
 			c.SerializeString(iTmp_1);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRING);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRING);
 			c.SerializeString(iTmp_2);
 			c.Flush();
 		}
@@ -501,7 +501,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// The view id is ref. Whatever the call stores in it is sent back after the return value.
 		/// </summary>
-		private void Invoke_0215(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0215(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			System.Int32 iTmp_0;
@@ -512,14 +512,14 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iTmp_0);
 			c.Flush();
 		}
@@ -528,7 +528,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		/// The identifier struct comes first, then four ints, all ref. The reply sends them back in
 		/// that order after the return value.
 		/// </summary>
-		private void Invoke_0216(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+		private void Invoke_0216(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
 			GarlaDor.Internal.dotIdentifier_t iTmp_0;
@@ -538,7 +538,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			System.Int32 iTmp_4;
 			try
 			{
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out iTmp_0);
 				c.DeserializeAny(out iTmp_1);
 				c.DeserializeAny(out iTmp_2);
@@ -548,22 +548,22 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			}
 			catch (System.Exception e)
 			{
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 				return;
 			}
-			Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iRetValue0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_STRUCT);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
 			ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, in iTmp_0);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iTmp_1);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iTmp_2);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iTmp_3);
-			c.SerializeControlData(Trimble.Remoting.FormatSpecifier.S_VALUE_TYPE);
+			c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.S_VALUE_TYPE);
 			c.SerializeUnmanaged(ref iTmp_4);
 			c.Flush();
 		}

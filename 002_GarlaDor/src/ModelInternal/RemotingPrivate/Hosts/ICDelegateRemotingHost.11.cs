@@ -4,9 +4,9 @@ using System;
 using System.Collections.Generic;
 using GarlaDor.Internal;
 using GarlaDor.Model;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 internal partial class ICDelegateRemotingHost : RemotingHost
 {

@@ -1,9 +1,9 @@
 using System;
 using GarlaDor.Internal;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels.Messages;
 using GarlaDor.Datatype;
 using GarlaDor;
 

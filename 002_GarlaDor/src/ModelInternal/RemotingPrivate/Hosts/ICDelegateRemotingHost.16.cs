@@ -1,8 +1,8 @@
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 using System;
-using Trimble.Remoting.Serialization;
+using Brimeto.Remoting.Serialization;
 using GarlaDor.Geometry3d;
 using GarlaDor.Model.RemotingPrivate;
 using GarlaDor.Internal;

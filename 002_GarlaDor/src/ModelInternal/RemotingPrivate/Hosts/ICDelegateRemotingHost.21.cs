@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Trimble.Remoting;
-using Trimble.Remoting.Advanced;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Advanced;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {
@@ -24,7 +24,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 // This struct is expected behind a Special marker and is read by
                 // SimpleStructSerializer rather than DeserializeAny. If the client sent a
                 // different marker, the read throws and the catch reports the error.
-                c_.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.Special);
+                c_.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.Special);
                 SimpleStructSerializer.Deserialize(c_, out legSurface);
                 result = ((ICDelegate)base.RealObject).ExportModifyLegSurfaceObject(ref legSurface);
             }
@@ -40,7 +40,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             // A null exception marks success. Nothing below is inside the try, so a failure while
             // writing the reply propagates to the caller of this method.
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             // Every value written back gets its own format marker first. The return value always
             // goes first, then the ref arguments in parameter order, so the client has to read
             // them in that same order.
@@ -48,7 +48,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             c_.SerializeUnmanaged(ref result);
             // The struct goes back out the way it came in, as Special through
             // SimpleStructSerializer, so the client can use the matching reader.
-            format = Trimble.Remoting.FormatSpecifier.Special;
+            format = Brimeto.Remoting.FormatSpecifier.Special;
             c_.SerializeControlData(ref format);
             SimpleStructSerializer.Serialize(c_, in legSurface);
             c_.Flush();
@@ -76,13 +76,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref firstPoint);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref secondPoint);
             c_.Flush();
@@ -103,9 +103,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 c_.DeserializeAny<int>(out mode);
                 // Each string is preceded by a String marker, which must be consumed before
                 // DeserializeString.
-                c_.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c_.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c_.DeserializeString(out firstString);
-                c_.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c_.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c_.DeserializeString(out secondString);
                 // The two strings are passed by value and are not returned. Only the points follow
                 // the result.
@@ -118,13 +118,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref firstPoint);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref secondPoint);
             c_.Flush();
@@ -153,13 +153,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref firstPoint);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref secondPoint);
             c_.Flush();
@@ -183,7 +183,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Complex;
+            var format = Brimeto.Remoting.FormatSpecifier.Complex;
             c_.SerializeControlData(ref format);
             c_.SerializeObject(ref surfaces);
             c_.Flush();
@@ -206,7 +206,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
             c_.Flush();
@@ -232,10 +232,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref assemblyId);
             c_.Flush();
@@ -261,10 +261,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref primaryId);
             c_.Flush();
@@ -286,7 +286,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
             c_.Flush();
@@ -310,10 +310,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref conversionLink);
             c_.Flush();
@@ -337,10 +337,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref conversionLink);
             c_.Flush();
@@ -364,10 +364,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref conversionLink);
             c_.Flush();
@@ -392,10 +392,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref version);
             c_.Flush();
@@ -407,7 +407,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             string command;
             try
             {
-                c_.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c_.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c_.DeserializeString(out command);
                 // The command string is an input only, and only the status is returned.
                 result = ((ICDelegate)base.RealObject).ExportRunDataRetrieverCommand(command);
@@ -419,7 +419,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
             c_.Flush();
@@ -433,7 +433,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             try
             {
                 c_.DeserializeAny<dotPolymesh_t>(out polymesh);
-                c_.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c_.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c_.DeserializeString(out fingerprint);
                 // The mesh and the fingerprint are both ref arguments and come back after the
                 // result. The mesh uses a Simple marker and the fingerprint a String marker.
@@ -446,13 +446,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref polymesh);
-            format = Trimble.Remoting.FormatSpecifier.String;
+            format = Brimeto.Remoting.FormatSpecifier.String;
             c_.SerializeControlData(ref format);
             c_.SerializeString(fingerprint);
             c_.Flush();
@@ -465,9 +465,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             string secondFingerprint;
             try
             {
-                c_.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c_.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c_.DeserializeString(out firstFingerprint);
-                c_.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c_.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c_.DeserializeString(out secondFingerprint);
                 // The result here is a bool, still written as an unmanaged Simple value. Neither
                 // fingerprint is echoed back.
@@ -480,7 +480,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
             c_.Flush();
@@ -497,7 +497,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             List<GraphicText> texts;
             try
             {
-                c_.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.Special);
+                c_.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.Special);
                 SimpleStructSerializer.Deserialize(c_, out container);
                 // The lists are read in a fixed order: points, lines, polylines, faces, texts. The
                 // client must write them in exactly this order, and the reply below returns them
@@ -518,29 +518,29 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
             // The container arrived through SimpleStructSerializer after a Special marker, so it
             // is returned the same way and not as an unmanaged Simple value.
-            format = Trimble.Remoting.FormatSpecifier.Special;
+            format = Brimeto.Remoting.FormatSpecifier.Special;
             c_.SerializeControlData(ref format);
             SimpleStructSerializer.Serialize(c_, in container);
             // Each list gets its own Complex marker. Leaving out one marker would shift every
             // later value out of step with the client's reader.
-            format = Trimble.Remoting.FormatSpecifier.Complex;
+            format = Brimeto.Remoting.FormatSpecifier.Complex;
             c_.SerializeControlData(ref format);
             c_.SerializeObject(ref points);
-            format = Trimble.Remoting.FormatSpecifier.Complex;
+            format = Brimeto.Remoting.FormatSpecifier.Complex;
             c_.SerializeControlData(ref format);
             c_.SerializeObject(ref lines);
-            format = Trimble.Remoting.FormatSpecifier.Complex;
+            format = Brimeto.Remoting.FormatSpecifier.Complex;
             c_.SerializeControlData(ref format);
             c_.SerializeObject(ref polyLines);
-            format = Trimble.Remoting.FormatSpecifier.Complex;
+            format = Brimeto.Remoting.FormatSpecifier.Complex;
             c_.SerializeControlData(ref format);
             c_.SerializeObject(ref faces);
-            format = Trimble.Remoting.FormatSpecifier.Complex;
+            format = Brimeto.Remoting.FormatSpecifier.Complex;
             c_.SerializeControlData(ref format);
             c_.SerializeObject(ref texts);
             c_.Flush();
@@ -552,7 +552,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             dotGraphicObjectContainer_t container;
             try
             {
-                c_.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.Special);
+                c_.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.Special);
                 SimpleStructSerializer.Deserialize(c_, out container);
                 // The container is returned after the result in Special form, as it was read.
                 result = ((ICDelegate)base.RealObject).ExportDeleteGraphicObjectContainer(ref container);
@@ -564,10 +564,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Special;
+            format = Brimeto.Remoting.FormatSpecifier.Special;
             c_.SerializeControlData(ref format);
             SimpleStructSerializer.Serialize(c_, in container);
             c_.Flush();
@@ -579,7 +579,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             dotGraphicObjectContainer_t container;
             try
             {
-                c_.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.Special);
+                c_.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.Special);
                 SimpleStructSerializer.Deserialize(c_, out container);
                 // Same reply layout as deleting a single container: result first, then the
                 // container through SimpleStructSerializer.
@@ -592,10 +592,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Special;
+            format = Brimeto.Remoting.FormatSpecifier.Special;
             c_.SerializeControlData(ref format);
             SimpleStructSerializer.Serialize(c_, in container);
             c_.Flush();
@@ -618,7 +618,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
             c_.Flush();
@@ -644,10 +644,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Complex;
+            format = Brimeto.Remoting.FormatSpecifier.Complex;
             c_.SerializeControlData(ref format);
             c_.SerializeObject(ref contour);
             c_.Flush();
@@ -671,10 +671,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 return;
             }
             InvokeMemberResponse.SerializeHeader(c_, memberToken_, null);
-            var format = Trimble.Remoting.FormatSpecifier.Simple;
+            var format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref result);
-            format = Trimble.Remoting.FormatSpecifier.Simple;
+            format = Brimeto.Remoting.FormatSpecifier.Simple;
             c_.SerializeControlData(ref format);
             c_.SerializeUnmanaged(ref handler);
             c_.Flush();

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.MetaData.Attributes;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.MetaData.Attributes;
 using GarlaDor.Model.GenericLinks.Internals;
 
 

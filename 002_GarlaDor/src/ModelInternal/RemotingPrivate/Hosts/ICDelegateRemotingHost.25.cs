@@ -1,7 +1,7 @@
 using System;
 using GarlaDor.Internal;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts;
 

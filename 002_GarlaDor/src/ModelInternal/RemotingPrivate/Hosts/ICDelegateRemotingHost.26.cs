@@ -39,8 +39,8 @@
 #pragma warning restore 1634, 1691
 
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 using GarlaDor.ModelInternal.RemotingPrivate;
 using GarlaDor.ModelInternal.RemotingPrivate.OH;
 using GarlaDor.ModelInternal.RemotingPrivate.Types;

@@ -1,9 +1,9 @@
 using System;
 using GarlaDor.Internal;
 using GarlaDor.ModelInternal;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {
     internal partial class ICDelegateRemotingHost : RemotingHost

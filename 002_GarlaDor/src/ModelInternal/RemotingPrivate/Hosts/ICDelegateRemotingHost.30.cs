@@ -6,8 +6,8 @@ using GarlaDor.Model;
 using GarlaDor.Model.UI;
 using GarlaDor.ModelInternal;
 using GarlaDor.Model.Templates;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {
@@ -50,7 +50,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				// The nested Boolean value is framed with an UnmanagedType marker, and its own
 				// Deserialize overload reads the inner layout, so that overload's order also forms
 				// part of this record's wire layout.
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.UnmanagedType);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.UnmanagedType);
 				Deserialize(c, out value.Boolean);
 				c.DeserializeAny(out value.Chamfer);
 				c.DeserializeAny(out value.FirstEnd);
@@ -61,7 +61,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				c.DeserializeAny(out value.SecondBevelDimension);
 				// String fields carry their own StringControlData marker, which is checked here
 				// before the text is read.
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.StringControlData);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.StringControlData);
 				c.DeserializeString(out value.aName);
 			}
 
@@ -161,16 +161,16 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				c.DeserializeAny(out value.nObjectToStart);
 				c.DeserializeAny(out value.aObjects);
 				c.DeserializeAny(out value.aObjectTypes);
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.UnmanagedType);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.UnmanagedType);
 				// AdditionalId is a nested record read through its own overload, so a change to
 				// its layout changes this record's layout too.
 				Deserialize(c, out value.AdditionalId);
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.StringControlData);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.StringControlData);
 				c.DeserializeString(out value.aFilterName);
 				c.DeserializeAny(out value.MinPoint);
 				c.DeserializeAny(out value.MaxPoint);
 				c.DeserializeAny(out value.ViewId);
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.StringControlData);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.StringControlData);
 				c.DeserializeString(out value.ModificationStamp);
 				c.DeserializeAny(out value.ClientId);
 				c.DeserializeAny(out value.ReturnAlsoIfObjectIsCreatedAndDeletedAfterEvent);
@@ -242,9 +242,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				c.DeserializeAny(out value.spatialHierarchy);
 				c.DeserializeAny(out value.pours);
 				c.DeserializeAny(out value.onlyProperties);
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.StringControlData);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.StringControlData);
 				c.DeserializeString(out value.selectionInfoFile);
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.StringControlData);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.StringControlData);
 				c.DeserializeString(out value.aExportLayersAs);
 			}
 
@@ -298,11 +298,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 					throw new InvalidOperationException($"Invalid version (Actual: {actual}, Expected: {ApiVersion}.");
 				}
 				c.DeserializeAny(out value.Operation);
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.StringControlData);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.StringControlData);
 				c.DeserializeString(out value.aGUID);
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.StringControlData);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.StringControlData);
 				c.DeserializeString(out value.aSchema);
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.UnmanagedType);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.UnmanagedType);
 				// Reading this uses the nested record's own Deserialize, which does its own
 				// version check.
 				Deserialize(c, out value.ModelObjectId);
@@ -344,9 +344,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				{
 					throw new InvalidOperationException($"Invalid version (Actual: {actual}, Expected: {ApiVersion}.");
 				}
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.StringControlData);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.StringControlData);
 				c.DeserializeString(out value.aFileAndPath);
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.StringControlData);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.StringControlData);
 				c.DeserializeString(out value.aBasePointGuid);
 				c.DeserializeAny(out value.OriginX);
 				c.DeserializeAny(out value.OriginY);
@@ -361,14 +361,14 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				c.DeserializeAny(out value.AxisYZ);
 				c.DeserializeAny(out value.Scale);
 				c.DeserializeAny(out value.ClientID);
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.StringControlData);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.StringControlData);
 				c.DeserializeString(out value.aTcModelId);
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.StringControlData);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.StringControlData);
 				c.DeserializeString(out value.aTcModelVersionId);
 				// IsVisible sits between the two model-id strings and aTcModelName, so adding a
 				// string after aTcModelVersionId would shift it.
 				c.DeserializeAny(out value.IsVisible);
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.StringControlData);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.StringControlData);
 				c.DeserializeString(out value.aTcModelName);
 			}
 

@@ -1,6 +1,6 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 #pragma warning disable CS0108, CS0109, CS9107
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts;

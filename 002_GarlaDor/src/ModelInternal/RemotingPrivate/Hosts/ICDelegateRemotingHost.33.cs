@@ -2,8 +2,8 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {
     using System;
     using GarlaDor.Model.Internal;
-    using Trimble.Remoting;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Proxies;
     using GarlaDor.Internal;
     using GarlaDor.ModelInternal.Internal;
     using GarlaDor.ModelInternal;

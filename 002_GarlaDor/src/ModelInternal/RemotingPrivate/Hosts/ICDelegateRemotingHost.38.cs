@@ -1,8 +1,8 @@
 using System;
 
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Proxies.Interfaces;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Proxies.Interfaces;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
     internal partial class ICDelegateRemotingHost : RemotingHost {

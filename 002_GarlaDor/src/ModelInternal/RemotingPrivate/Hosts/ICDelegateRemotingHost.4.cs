@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.IO.Pipes;
 using System.Runtime.CompilerServices;
 using System.Security.Principal;
-using Trimble.Remoting;
-using Trimble.Remoting.Helpers;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Proxies.Builders;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Helpers;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Proxies.Builders;
 using GarlaDor.Datatype;
 using GarlaDor.Internal;
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts

@@ -4,11 +4,11 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Security.Policy;
 using GarlaDor.Internal;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Formatters;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Formatters;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {

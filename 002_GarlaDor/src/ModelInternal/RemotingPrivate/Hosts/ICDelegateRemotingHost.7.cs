@@ -2,10 +2,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {
 	using System;
 	using System.Collections.Generic;
-	using Trimble.Remoting;
-	using Trimble.Remoting.Channels;
-	using Trimble.Remoting.Channels.Messages;
-	using Trimble.Remoting.Proxies;
+	using Brimeto.Remoting;
+	using Brimeto.Remoting.Channels;
+	using Brimeto.Remoting.Channels.Messages;
+	using Brimeto.Remoting.Proxies;
 	using GarlaDor.Model;
 	using GarlaDor;
 

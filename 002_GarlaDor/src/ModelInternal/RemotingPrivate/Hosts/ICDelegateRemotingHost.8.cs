@@ -3,11 +3,11 @@ using System.Runtime.CompilerServices;
 using GarlaDor;
 using GarlaDor.Geometry3d;
 using GarlaDor.Internal;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Directory;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Serialization;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Directory;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Serialization;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts;
 

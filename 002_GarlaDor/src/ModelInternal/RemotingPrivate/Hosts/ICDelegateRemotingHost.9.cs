@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using GarlaDor.Internal;
 using GarlaDor.Model;
 using Tekla.Technology.Serialization;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {

@@ -1,5 +1,5 @@
 using System;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {

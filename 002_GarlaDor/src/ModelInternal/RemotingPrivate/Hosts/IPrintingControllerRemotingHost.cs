@@ -1,13 +1,13 @@
 using System;
 using System.Runtime.Remoting;
 using GarlaDor.ModelInternal;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Exceptions;
-using Trimble.Remoting.Formatters;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Proxies.Impl;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Exceptions;
+using Brimeto.Remoting.Formatters;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Proxies.Impl;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {

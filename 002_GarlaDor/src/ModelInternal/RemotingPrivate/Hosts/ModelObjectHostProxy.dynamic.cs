@@ -13,8 +13,8 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
     using GarlaDor.ModelInternal.RemotingHost.Variant;
     using GarlaDor.ModelInternal.RemotingPrivate;
     using GarlaDor.ModelInternal.RemotingPrivate.Hosts;
-    using Trimble.Remoting;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Proxies;
 
     internal partial class ICDelegateRemotingHost : RemotingHost
     { 

@@ -1,6 +1,6 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 /// <exclude>This is an internal class to be used internally by the GarlaDor product</exclude>
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts

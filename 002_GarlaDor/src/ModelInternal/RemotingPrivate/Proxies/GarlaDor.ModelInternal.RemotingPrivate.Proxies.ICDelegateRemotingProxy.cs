@@ -12,10 +12,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 	using GarlaDor.Model.Internal;
 	using GarlaDor.Model;
 	using GarlaDor.Plugins;
-	using Trimble.Remoting;
-	using Trimble.Remoting.Channels;
-	using Trimble.Remoting.Channels.Messages;
-	using Trimble.Remoting.Proxies;
+	using Brimeto.Remoting;
+	using Brimeto.Remoting.Channels;
+	using Brimeto.Remoting.Channels.Messages;
+	using Brimeto.Remoting.Proxies;
 
 	internal partial class ICDelegateRemotingProxy : RemotingProxy , global::GarlaDor.ModelInternal.RemotingPrivate.ICDelegate
 	{

@@ -1,6 +1,6 @@
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {
-    internal partial class ICDelegateRemotingProxy : Trimble.Remoting.Proxies.RemotingProxy, ICDelegate
+    internal partial class ICDelegateRemotingProxy : Brimeto.Remoting.Proxies.RemotingProxy, ICDelegate
     {
         /// <summary>
         /// Sends a Boolean and a string and returns the remote integer result. Neither argument is
@@ -11,14 +11,14 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         {
             // The connection is disposed on every exit path, including when a write or read
             // throws. Each call uses one connection for one request and its response.
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
                 // The header names the target by ObjectId plus this member's own token and
                 // signature. A copied method body that keeps the old pair would invoke a different
                 // member.
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0182, _signature0182);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.UnManaged;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0182, _signature0182);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.UnManaged;
     	        // Every value is preceded by a format specifier telling the receiver how to decode
     	        // it. The specifier and value pairs must follow the parameter order of the
     	        // member's signature.
@@ -26,7 +26,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                 conn.SerializeUnmanaged          (ref arg0);
                 // The specifier is reset before each value, so the string is not announced with
                 // the unmanaged format used for the Boolean.
-                fs = Trimble.Remoting.FormatSpecifier.String;
+                fs = Brimeto.Remoting.FormatSpecifier.String;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeString             (arg1);
     	
@@ -34,7 +34,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                 // response is awaited.
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0182);
                 System.Int32                    result;
                 // The response carries the return value first, then any outputs.
@@ -51,24 +51,24 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportHierarchicDefinition(       ref GarlaDor.ModelInternal.dotHierarchicDefinition_t
                                                          arg0)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0183, _signature0183);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0183, _signature0183);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0183);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
     	        // The returned struct is preceded by an InType marker, which is consumed here
     	        // before the struct itself is read. Skipping this step would leave the marker in
     	        // front of the struct data.
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 // arg0 is overwritten even when result reports a failure, since this read is
                 // unconditional.
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
@@ -84,21 +84,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportHierarchicObject(       ref GarlaDor.ModelInternal.dotHierarchicObject_t
                                                          arg0)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0184, _signature0184);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0184, _signature0184);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0184);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 return result;
     	
@@ -112,21 +112,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportHierarchicObjectChildrenOperation(       ref GarlaDor.ModelInternal.dotHierarchicList_t
                                                          arg0)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0185, _signature0185);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0185, _signature0185);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0185);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 return result;
     	
@@ -141,21 +141,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetBuildingHierarchyChildObjectGuids(       ref GarlaDor.ModelInternal.dotBuildingHierarchyOperation_t
                                                          arg0)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0186, _signature0186);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0186, _signature0186);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0186);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 return result;
     	
@@ -169,21 +169,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportBuildingHierarchyOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyOperation_t
                                                          arg0)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0187, _signature0187);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0187, _signature0187);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0187);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 return result;
     	
@@ -197,21 +197,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportBuildingHierarchySiteOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchySiteOperation_t
                                                          arg0)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0188, _signature0188);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0188, _signature0188);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0188);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 return result;
     	
@@ -226,24 +226,24 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                                                          arg0, ref        System.Collections.Generic.List<GarlaDor.ModelInternal.dotContourPoint_t>
                                                          arg1)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0189, _signature0189);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0189, _signature0189);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
-                fs = Trimble.Remoting.FormatSpecifier.Reference;
+                fs = Brimeto.Remoting.FormatSpecifier.Reference;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeObject             (ref                      arg1);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0189);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 // arg1 is reassigned from the response. Other references to the list passed in are
                 // not updated by this assignment.
@@ -260,21 +260,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportBuildingHierarchyStoreyOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyStoreyOperation_t
                                                          arg0)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0190, _signature0190);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0190, _signature0190);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0190);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 return result;
     	
@@ -287,21 +287,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportBuildingHierarchyOverrideOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyOverrideOperation_t
                                                          arg0)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0191, _signature0191);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0191, _signature0191);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0191);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 return result;
     	
@@ -315,21 +315,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportBuildingHierarchyGetObjectsOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyGetObjectsOperation_t
                                                          arg0)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0192, _signature0192);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0192, _signature0192);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0192);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 return result;
     	
@@ -345,24 +345,24 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                                                          arg0, ref        System.Collections.Generic.List<GarlaDor.ModelInternal.dotContourPoint_t>
                                                          arg1)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0193, _signature0193);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0193, _signature0193);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
-                fs = Trimble.Remoting.FormatSpecifier.Reference;
+                fs = Brimeto.Remoting.FormatSpecifier.Reference;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeObject             (ref                      arg1);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0193);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 conn.DeserializeAny             (out                      arg1,     null);
                 return result;
@@ -377,21 +377,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportDeleteObject(       ref GarlaDor.Internal.dotIdentifier_t
                                                          arg0)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0194, _signature0194);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0194, _signature0194);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0194);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 return result;
     	
@@ -405,21 +405,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportEnumerateObjects(       ref GarlaDor.ModelInternal.dotEnumerator_t
                                                          arg0)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0195, _signature0195);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0195, _signature0195);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0195);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 return result;
     	
@@ -434,26 +434,26 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                                                          arg0, ref        System.Collections.Generic.List<System.String>
                                                          arg1)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0196, _signature0196);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0196, _signature0196);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 // The string list is sent as a Reference value after the struct and is read back
                 // after the returned struct.
-                fs = Trimble.Remoting.FormatSpecifier.Reference;
+                fs = Brimeto.Remoting.FormatSpecifier.Reference;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeObject             (ref                      arg1);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0196);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 conn.DeserializeAny             (out                      arg1,     null);
                 return result;
@@ -469,24 +469,24 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                                                          arg0, ref        System.Collections.Generic.List<System.String>
                                                          arg1)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0197, _signature0197);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0197, _signature0197);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
-                fs = Trimble.Remoting.FormatSpecifier.Reference;
+                fs = Brimeto.Remoting.FormatSpecifier.Reference;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeObject             (ref                      arg1);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0197);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 conn.DeserializeAny             (out                      arg1,     null);
                 return result;
@@ -502,26 +502,26 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                                                          arg0,        System.Boolean
                                                          arg1)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0198, _signature0198);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0198, _signature0198);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 // The Boolean is written as an unmanaged value and has no counterpart in the
                 // response, since it is passed by value.
-                fs = Trimble.Remoting.FormatSpecifier.UnManaged;
+                fs = Brimeto.Remoting.FormatSpecifier.UnManaged;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeUnmanaged          (ref arg1);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0198);
                 Tekla.Technology.Serialization.Serializable<System.Collections.Generic.List<GarlaDor.Model.ModelObject>>                    result;
                 conn.DeserializeAny             (out                      result,     null);
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 return result;
     	
@@ -536,21 +536,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                                                          arg0,        System.Boolean
                                                          arg1)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0199, _signature0199);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.Reference;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0199, _signature0199);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.Reference;
     	        conn.SerializeControlData       (ref fs);
                 // The identifier list is the first argument, so it is sent ahead of the Boolean
                 // even though it is read back after the result.
                 conn.SerializeObject             (ref                      arg0);
-                fs = Trimble.Remoting.FormatSpecifier.UnManaged;
+                fs = Brimeto.Remoting.FormatSpecifier.UnManaged;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeUnmanaged          (ref arg1);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0199);
                 Tekla.Technology.Serialization.Serializable<System.Collections.Generic.List<GarlaDor.Model.ModelObject>>                    result;
                 conn.DeserializeAny             (out                      result,     null);
@@ -568,19 +568,19 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                                                          arg0,        System.Boolean
                                                          arg1)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0200, _signature0200);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.Reference;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0200, _signature0200);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.Reference;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeObject             (ref                      arg0);
-                fs = Trimble.Remoting.FormatSpecifier.UnManaged;
+                fs = Brimeto.Remoting.FormatSpecifier.UnManaged;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeUnmanaged          (ref arg1);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0200);
                 Tekla.Technology.Serialization.Serializable<System.Collections.Generic.List<GarlaDor.Model.ModelObject>>                    result;
                 conn.DeserializeAny             (out                      result,     null);
@@ -601,35 +601,35 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                                                          arg3, ref        System.Collections.Generic.List<System.Int32>
                                                          arg4)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0201, _signature0201);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0201, _signature0201);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
                 // Every list repeats its Reference specifier, even when the preceding value used
                 // the same format. Dropping one would leave that list without its specifier.
-                fs = Trimble.Remoting.FormatSpecifier.Reference;
+                fs = Brimeto.Remoting.FormatSpecifier.Reference;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeObject             (ref                      arg1);
-                fs = Trimble.Remoting.FormatSpecifier.Reference;
+                fs = Brimeto.Remoting.FormatSpecifier.Reference;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeObject             (ref                      arg2);
-                fs = Trimble.Remoting.FormatSpecifier.Reference;
+                fs = Brimeto.Remoting.FormatSpecifier.Reference;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeObject             (ref                      arg3);
-                fs = Trimble.Remoting.FormatSpecifier.Reference;
+                fs = Brimeto.Remoting.FormatSpecifier.Reference;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeObject             (ref                      arg4);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0201);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 conn.DeserializeAny             (out                      arg1,     null);
                 conn.DeserializeAny             (out                      arg2,     null);
@@ -650,24 +650,24 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                                                          arg0, ref        GarlaDor.ModelInternal.dotPolymesh_t
                                                          arg1)        
         {
-            using (Trimble.Remoting.IRemoteConnection conn = NewCommand(Trimble.Remoting.Channels.CommandType.Call))
+            using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0202, _signature0202);
-                Trimble.Remoting.FormatSpecifier   fs;
-                fs = Trimble.Remoting.FormatSpecifier.InType;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, ObjectId, _memberToken0202, _signature0202);
+                Brimeto.Remoting.FormatSpecifier   fs;
+                fs = Brimeto.Remoting.FormatSpecifier.InType;
     	        conn.SerializeControlData       (ref fs);
                 SimpleStructSerializer.Serialize(conn,                     arg0);
-                fs = Trimble.Remoting.FormatSpecifier.UnManaged;
+                fs = Brimeto.Remoting.FormatSpecifier.UnManaged;
     	        conn.SerializeControlData       (ref fs);
                 conn.SerializeUnmanaged          (ref arg1);
                 conn.Flush                      ();
     	
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader   
     	                                        (conn, out                _memberToken0202);
                 System.Int32                    result;
                 conn.DeserializeAny             (out                      result    );
-    	        conn.DeserializeSpecialExpected <Trimble.Remoting.FormatSpecifier>
-    	                                        (Trimble.Remoting.FormatSpecifier.InType );
+    	        conn.DeserializeSpecialExpected <Brimeto.Remoting.FormatSpecifier>
+    	                                        (Brimeto.Remoting.FormatSpecifier.InType );
                 SimpleStructSerializer.Deserialize(conn,                     out arg0);
                 // This read omits the null argument that the list outputs pass, matching the
                 // unmanaged form used when arg1 was sent.

@@ -6,10 +6,10 @@ using GarlaDor;
 using GarlaDor.Internal;
 using GarlaDor.Model.Internal;
 using GarlaDor.ModelInternal;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {
 	internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {
@@ -18,7 +18,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             // The member token and signature pair picks the remote method. Each method has its own
             // numbered pair, so a method copied from another must have its pair renumbered or it
             // will invoke the other command.
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0347, _signature0347);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0347, _signature0347);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             // Each argument is preceded by its format marker and goes in signature order. The
             // application reads the arguments in that same sequence.
@@ -31,7 +31,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             // The response header writes back into the member token field, so the next call to
             // this member sends the token the application returned here, not the one the proxy
             // started with.
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0347);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0347);
             // The status code comes first in the reply, ahead of the echoed arguments, so it has
             // to be read before them. It is not checked here.
             remoteConnection.DeserializeAny(out int result);
@@ -53,13 +53,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportDeleteClipPlane(ref dotView_t arg0, ref dotClipPlane_t arg1)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0348, _signature0348);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0348, _signature0348);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.SerializeControlData(FormatSpecifier.DirectValue);
             remoteConnection.SerializeUnmanaged(ref arg1);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0348);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0348);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -73,13 +73,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyClipPlane(ref dotView_t arg0, ref dotClipPlane_t arg1)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0349, _signature0349);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0349, _signature0349);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.SerializeControlData(FormatSpecifier.DirectValue);
             remoteConnection.SerializeUnmanaged(ref arg1);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0349);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0349);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -94,9 +94,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportSetTransformPlaneAsWorkFloor()
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0350, _signature0350);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0350, _signature0350);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0350);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0350);
             remoteConnection.DeserializeAny(out int result);
             return result;
         }
@@ -108,13 +108,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportSetTemporaryState(ref GarlaDor.Internal.dotIdentifier_t arg0, ref dotTemporaryStatesEnum arg1)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0351, _signature0351);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0351, _signature0351);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.SerializeControlData(FormatSpecifier.DirectValue);
             remoteConnection.SerializeUnmanaged(ref arg1);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0351);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0351);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -128,11 +128,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportSetTemporaryStates(ref dotSetTemporaryStates_t arg0)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0352, _signature0352);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0352, _signature0352);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0352);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0352);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -146,7 +146,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportSetTemporaryStates_FAST(ref List<Identifier> arg0, ref dotSetTemporaryStates_t arg1)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0353, _signature0353);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0353, _signature0353);
             remoteConnection.SerializeControlData(FormatSpecifier.ComplexValue);
             // The list is sent as a complex value, while the structs are sent as length-prefixed
             // blobs.
@@ -154,7 +154,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg1);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0353);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0353);
             remoteConnection.DeserializeAny(out int result);
             // The list is read right after the status code and before the struct blob, in the
             // order it was sent.
@@ -171,13 +171,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportSetTemporaryColor(ref GarlaDor.Internal.dotIdentifier_t arg0, ref dotColor_t arg1)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0354, _signature0354);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0354, _signature0354);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.SerializeControlData(FormatSpecifier.DirectValue);
             remoteConnection.SerializeUnmanaged(ref arg1);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0354);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0354);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -192,13 +192,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportGetTemporaryColor(ref GarlaDor.Internal.dotIdentifier_t arg0, ref dotColor_t arg1)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0355, _signature0355);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0355, _signature0355);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.SerializeControlData(FormatSpecifier.DirectValue);
             remoteConnection.SerializeUnmanaged(ref arg1);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0355);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0355);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -212,11 +212,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportSetTemporaryColors(ref dotSetTemporaryColors_t arg0)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0356, _signature0356);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0356, _signature0356);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0356);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0356);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -230,11 +230,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportGetTemporaryColors(ref dotGetTemporaryColors_t arg0)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0357, _signature0357);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0357, _signature0357);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0357);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0357);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -248,11 +248,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportSetTemporaryVisibility(ref dotSetTemporaryStates_t arg0)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0358, _signature0358);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0358, _signature0358);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0358);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0358);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -265,11 +265,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportResetTemporaryVisibility(ref dotSetTemporaryStates_t arg0)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0359, _signature0359);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0359, _signature0359);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0359);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0359);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -283,13 +283,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportSetTemporaryColors_FAST(ref List<Identifier> arg0, ref dotSetTemporaryColors_t arg1)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0360, _signature0360);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0360, _signature0360);
             remoteConnection.SerializeControlData(FormatSpecifier.ComplexValue);
             remoteConnection.SerializeObject(ref arg0);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg1);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0360);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0360);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeAny(out arg0);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
@@ -303,11 +303,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportClearTemporaryState(ref GarlaDor.Internal.dotIdentifier_t arg0)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0361, _signature0361);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0361, _signature0361);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0361);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0361);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -320,11 +320,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportClearTemporaryColor(ref GarlaDor.Internal.dotIdentifier_t arg0)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0362, _signature0362);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0362, _signature0362);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0362);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0362);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -337,9 +337,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportClearAllTemporaryStates()
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0363, _signature0363);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0363, _signature0363);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0363);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0363);
             remoteConnection.DeserializeAny(out int result);
             return result;
         }
@@ -350,9 +350,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportUnhideParts()
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0364, _signature0364);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0364, _signature0364);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0364);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0364);
             remoteConnection.DeserializeAny(out int result);
             return result;
         }
@@ -364,13 +364,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportGetViewCamera(ref dotView_t arg0, ref dotCamera_t arg1)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0365, _signature0365);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0365, _signature0365);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.SerializeControlData(FormatSpecifier.DirectValue);
             remoteConnection.SerializeUnmanaged(ref arg1);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0365);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0365);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -384,13 +384,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportSetViewCamera(ref dotView_t arg0, ref dotCamera_t arg1)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0366, _signature0366);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0366, _signature0366);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.SerializeControlData(FormatSpecifier.DirectValue);
             remoteConnection.SerializeUnmanaged(ref arg1);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0366);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0366);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -405,11 +405,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportAllowAutoSave(bool arg0)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0367, _signature0367);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0367, _signature0367);
             remoteConnection.SerializeControlData(FormatSpecifier.DirectValue);
             remoteConnection.SerializeUnmanaged(ref arg0);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0367);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0367);
             remoteConnection.DeserializeAny(out int result);
             return result;
         }
@@ -420,11 +420,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportChangeManagerAllowSave(bool arg0)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0368, _signature0368);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0368, _signature0368);
             remoteConnection.SerializeControlData(FormatSpecifier.DirectValue);
             remoteConnection.SerializeUnmanaged(ref arg0);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0368);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0368);
             remoteConnection.DeserializeAny(out int result);
             return result;
         }
@@ -435,11 +435,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportChangeManagerAllowNumbering(bool arg0)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0369, _signature0369);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0369, _signature0369);
             remoteConnection.SerializeControlData(FormatSpecifier.DirectValue);
             remoteConnection.SerializeUnmanaged(ref arg0);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0369);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0369);
             remoteConnection.DeserializeAny(out int result);
             return result;
         }
@@ -451,11 +451,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportShadowArea(ref dotAreaPolygons_t arg0)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0370, _signature0370);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0370, _signature0370);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0370);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0370);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);
@@ -468,11 +468,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         int ICDelegate.ExportShadowAreaComplement(ref dotAreaPolygons_t arg0)
         {
             using IRemoteConnection remoteConnection = NewCommand();
-            Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0371, _signature0371);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(remoteConnection, ObjectId, _memberToken0371, _signature0371);
             remoteConnection.SerializeControlData(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Serialize(remoteConnection, in arg0);
             remoteConnection.Flush();
-            Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0371);
+            Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0371);
             remoteConnection.DeserializeAny(out int result);
             remoteConnection.DeserializeSpecialExpected(FormatSpecifier.LengthPrefixedBlob);
             SimpleStructSerializer.Deserialize(remoteConnection, out arg0);

@@ -1,13 +1,13 @@
 using System;
 using GarlaDor.Internal;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
 
 #pragma warning disable 1591, 219
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {
-    internal partial class ICDelegateRemotingProxy : Trimble.Remoting.Proxies.RemotingProxy, ICDelegate 
+    internal partial class ICDelegateRemotingProxy : Brimeto.Remoting.Proxies.RemotingProxy, ICDelegate 
     {
         #region ICDelegate Implementation
         /// <summary>

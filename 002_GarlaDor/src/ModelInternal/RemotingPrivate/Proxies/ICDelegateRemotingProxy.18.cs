@@ -1,7 +1,7 @@
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {
-    using Runtime = global::Trimble.Remoting;
-    using Trimble.Remoting.Proxies;
+    using Runtime = global::Brimeto.Remoting;
+    using Brimeto.Remoting.Proxies;
     using GarlaDor.Internal;
 
     internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate

@@ -1,12 +1,12 @@
 using System;
 using System.Buffers;
 using System.Collections.Generic;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting;
-using Trimble.Remoting.Serialization;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Runtime.CompilerServices;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Serialization;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Runtime.CompilerServices;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
     internal partial class ICDelegateRemotingProxy: RemotingProxy, ICDelegate {

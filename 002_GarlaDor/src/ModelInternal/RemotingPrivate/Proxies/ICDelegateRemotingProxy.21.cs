@@ -4,10 +4,10 @@ using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Proxies;
 using System.Runtime.Remoting.Messaging;
 using System.Collections;
-using Trimble.Remoting.Messaging;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting;
+using Brimeto.Remoting.Messaging;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting;
 using GeometryPrimitives;
 using Internal;
 #line 1 "ModelInternalRemotingProxies.cs"

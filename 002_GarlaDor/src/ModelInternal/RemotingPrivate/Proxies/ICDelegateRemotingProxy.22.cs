@@ -2,8 +2,8 @@ using System;
 using System.Runtime.CompilerServices;
 using GarlaDor;
 using GarlaDor.Internal;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {
 	internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate

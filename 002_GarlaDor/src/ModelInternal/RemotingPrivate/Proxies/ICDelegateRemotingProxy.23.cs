@@ -16,8 +16,8 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
     using System.Runtime.CompilerServices;
     using GarlaDor.ModelInternal.RemotingPrivate.Proxies.Debugging;
     using Tekla.Common.Geometry;
-    using Trimble.Remoting.Proxies;
-    using Trimble.Remoting;
+    using Brimeto.Remoting.Proxies;
+    using Brimeto.Remoting;
     
     
     internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate

@@ -1,6 +1,6 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 using GarlaDor;
 using GarlaDor.Datatype;
 using GarlaDor.Model.UI;

@@ -3,8 +3,8 @@ using System;
 using System.Runtime.ExceptionServices;
 using  GarlaDor.Datatype;
 using GarlaDor.Internal;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {

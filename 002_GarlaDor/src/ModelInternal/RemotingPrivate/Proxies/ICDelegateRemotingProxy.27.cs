@@ -6,8 +6,8 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
     using GarlaDor.Internal;
     using GarlaDor.Model;
     using GarlaDor.Model.UI;
-    using Trimble.Remoting;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Proxies;
     using System;
 
     internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Concurrent;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 using T3D = GarlaDor.Geometry3d;
 using Tekla.Technology.Serialization;
 

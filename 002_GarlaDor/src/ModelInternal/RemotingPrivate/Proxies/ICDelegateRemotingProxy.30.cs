@@ -2,8 +2,8 @@
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
     using System;
-    using Trimble.Remoting;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Proxies;
     
 	internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate {
 		private static partial class SimpleStructSerializer {
@@ -13,25 +13,25 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// means changing both sides and ApiVersion together.
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotIFC2X3_OwnerHistory_t value) {
-	    		c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
 				// Every record starts with the shared ApiVersion. A peer whose ApiVersion differs
 				// fails on the first record instead of misreading the fields that follow.
 				c.SerializeUnmanaged(ref ApiVersion);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			// Nested records written by an overload here carry their own version header inside
     			// the outer one, so one record on the wire holds several version ints.
     			Serialize(c, value.OwningUser);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.OwningApplication);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.State);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.ChangeAction);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.CreationDate);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.LastModifiedDate);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			// LastModifiedDate is written whether or not this flag is set, so the record has a
     			// fixed layout and the flag alone tells the two cases apart.
     			c.SerializeUnmanaged(ref value.isSetLastModifiedDate);
@@ -52,7 +52,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
     			// Strings are the one plain kind the reader checks explicitly. The writer emits
     			// WriteString before SerializeString and the reader must expect that same marker,
     			// unlike the numeric and point fields.
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.DeserializeString(out value.ProfileName);
     			// Double1 to Double9 are matched only by position. Reordering them on either side
     			// silently swaps values rather than failing.
@@ -71,48 +71,48 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// extrusion points, then the name, then the nine doubles.
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotIFC2X3_ParametricObject_ShapeProfile_t value) {
-	    		c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
 				c.SerializeUnmanaged(ref ApiVersion);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.Origin);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.xDir);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.Extrusion);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.SerializeString(value.ProfileName);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.Double1);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.Double2);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.Double3);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.Double4);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.Double5);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.Double6);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.Double7);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.Double8);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.Double9);
 		    }
 		    public static void Deserialize(IRemoteConnection c, out dotIFC2X3_Person_t value) {
 				int version;
 				c.DeserializeAny<int>(out version);
 				if (version != ApiVersion) throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.DeserializeString(out value.Id);
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.DeserializeString(out value.FamilyName);
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.DeserializeString(out value.GivenName);
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.DeserializeString(out value.MiddleNames);
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.DeserializeString(out value.Roles);
 		    }
 		    /// <summary>
@@ -120,17 +120,17 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// MiddleNames, Roles. The reader consumes each one behind a WriteString marker.
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotIFC2X3_Person_t value) {
-	    		c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
 				c.SerializeUnmanaged(ref ApiVersion);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.SerializeString(value.Id);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.SerializeString(value.FamilyName);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.SerializeString(value.GivenName);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.SerializeString(value.MiddleNames);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.SerializeString(value.Roles);
 		    }
 		    /// <summary>
@@ -143,32 +143,32 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
     			// A nested record is framed by BinarySerializableWithoutNesting on both sides,
     			// then read through the overload for its field type. That overload runs its own
     			// version check.
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Deserialize(c, out value.ThePerson);
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Deserialize(c, out value.TheOrganization);
 		    }
 		    public static void Serialize(IRemoteConnection c, in dotIFC2X3_PersonAndOrganization_t value) {
-	    		c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
 				c.SerializeUnmanaged(ref ApiVersion);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.ThePerson);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.TheOrganization);
 		    }
 		    public static void Deserialize(IRemoteConnection c, out dotIFC2X3_Product_t value) {
 				int version;
 				c.DeserializeAny<int>(out version);
 				if (version != ApiVersion) throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			// The owner history is the first field after the version and must stay there to
     			// match the writer order.
     			Deserialize(c, out value.IFC2X3_OwnerHistory);
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.DeserializeString(out value.Name);
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.DeserializeString(out value.Description);
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.DeserializeString(out value.ObjectType);
 		    }
 		    /// <summary>
@@ -176,15 +176,15 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// is written as part of that nested call.
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotIFC2X3_Product_t value) {
-	    		c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
 				c.SerializeUnmanaged(ref ApiVersion);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.IFC2X3_OwnerHistory);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.SerializeString(value.Name);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.SerializeString(value.Description);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteString);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.SerializeString(value.ObjectType);
 		    }
 		    /// <summary>
@@ -199,7 +199,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
     			c.DeserializeAny<global::GarlaDor.Internal.dotPoint_t>(out value.PlanePoint1);
     			c.DeserializeAny<global::GarlaDor.Internal.dotPoint_t>(out value.PlanePoint2);
     			c.DeserializeAny<global::GarlaDor.Internal.dotPoint_t>(out value.PlanePoint3);
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Deserialize(c, out value.IntersectionPoints);
     			// PointIndex is read as uint and ReturnValue as int. Each reader type must match
     			// the type the writer's field has, or the bytes are misread.
@@ -211,21 +211,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// is IntersectionPoints, which is framed as a nested record.
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotIntersectionPoints_t value) {
-	    		c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
 				c.SerializeUnmanaged(ref ApiVersion);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.SolidId);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.PlanePoint1);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.PlanePoint2);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.PlanePoint3);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.IntersectionPoints);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.PointIndex);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.ReturnValue);
 		    }
 		    /// <summary>
@@ -243,7 +243,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
     			c.DeserializeAny<global::GarlaDor.Internal.dotPoint_t>(out value.IntersectionPoint1);
     			c.DeserializeAny<global::GarlaDor.Internal.dotPoint_t>(out value.IntersectionPoint2);
     			c.DeserializeAny<global::GarlaDor.Internal.dotPoint_t>(out value.IntersectionPoint3);
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Deserialize(c, out value.Polygon);
     			// FormingStates goes through DeserializeAny like a primitive, matching the
     			// writer's WriteSpecial plus SerializeUnmanaged for it, not the nested-record
@@ -258,31 +258,31 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// that exact placement.
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotIntersectionSolid_t value) {
-	    		c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
 				c.SerializeUnmanaged(ref ApiVersion);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.SolidId);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.FaceIndex);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.LoopIndex);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.VertexIndex);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.IntersectionPoint1);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.IntersectionPoint2);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.IntersectionPoint3);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.Polygon);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.FormingStates);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.QueryType);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.CreationType);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.ReturnValue);
 		    }
 		    /// <summary>
@@ -293,9 +293,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				int version;
 				c.DeserializeAny<int>(out version);
 				if (version != ApiVersion) throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Deserialize(c, out value.SurfaceObject);
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			// RebarSetId is framed as a nested record, not an int, so it has its own version
     			// header and needs its own Deserialize overload.
     			Deserialize(c, out value.RebarSetId);
@@ -307,15 +307,15 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// reader.
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotLegSurfaceObject_t value) {
-	    		c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
 				c.SerializeUnmanaged(ref ApiVersion);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.SurfaceObject);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.RebarSetId);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.LayerNumber);
-    			c.SerializeControlData(global::Trimble.Remoting.FormatSpecifier.WriteSpecial);
+    			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			c.SerializeUnmanaged(ref value.AdditionalOffset);
 		    }
 		    /// <summary>
@@ -327,7 +327,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				int version;
 				c.DeserializeAny<int>(out version);
 				if (version != ApiVersion) throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
-    			c.DeserializeSpecialExpected(global::Trimble.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
+    			c.DeserializeSpecialExpected(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Deserialize(c, out value.Position);
     			c.DeserializeAny<global::GarlaDor.Internal.dotPoint_t>(out value.P1);
     			c.DeserializeAny<global::GarlaDor.Internal.dotPoint_t>(out value.P2);

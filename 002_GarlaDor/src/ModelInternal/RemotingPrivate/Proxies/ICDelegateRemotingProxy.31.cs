@@ -1,8 +1,8 @@
 using System;
 using GarlaDor.Internal;
 using GarlaDor.ModelInternal;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies;
 

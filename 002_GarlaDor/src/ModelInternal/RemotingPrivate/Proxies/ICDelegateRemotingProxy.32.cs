@@ -1,6 +1,6 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 using GarlaDor.Datatype;
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {

@@ -3,9 +3,9 @@ using Tekla.Common.Geometry.Primitives;
 using GarlaDor.ModelInternal;
 using GarlaDor.Internal;
 using GarlaDor.Datatype;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Exceptions;
-using Trimble.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Exceptions;
+using Brimeto.Remoting;
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
   internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate {
     private static partial class SimpleStructSerializer {

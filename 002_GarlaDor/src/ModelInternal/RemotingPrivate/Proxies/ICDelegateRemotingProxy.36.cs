@@ -15,8 +15,8 @@ using GarlaDor.Model;
 using GarlaDor.ModelInternal.RemotingPrivate.AppService;
 using GarlaDor.ModelInternal.RemotingPrivate.Proxies;
 using GarlaDor.TemplateBuilder;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies;
 

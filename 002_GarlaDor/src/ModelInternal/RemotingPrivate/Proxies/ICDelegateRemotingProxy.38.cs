@@ -1,8 +1,8 @@
 #pragma warning disable 1591
 using System;
 using System.Runtime.CompilerServices;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {
 internal partial class ICDelegateRemotingProxy : RemotingProxy, global::GarlaDor.ModelInternal.ICDelegate

@@ -1,11 +1,11 @@
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {
     using System.Runtime.Remoting;
-    using Trimble.Remoting;
-    using Trimble.Remoting.Channels;
-    using Trimble.Remoting.Channels.Messages;
-    using Trimble.Remoting.Formatters;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Channels;
+    using Brimeto.Remoting.Channels.Messages;
+    using Brimeto.Remoting.Formatters;
+    using Brimeto.Remoting.Proxies;
     
     internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
     {

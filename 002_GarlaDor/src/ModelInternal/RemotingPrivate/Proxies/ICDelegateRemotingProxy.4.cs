@@ -1,10 +1,10 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
 using GarlaDor.ModelInternal.RemotingAccess;
-using GarlaDor.Internal;using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Runtime.Serialization;
+using GarlaDor.Internal;using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Runtime.Serialization;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {

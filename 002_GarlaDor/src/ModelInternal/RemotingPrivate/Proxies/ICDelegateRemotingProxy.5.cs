@@ -1,10 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {

@@ -1,10 +1,10 @@
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {
   using System;
-  using Trimble.Remoting;
-  using Trimble.Remoting.Channels;
-  using Trimble.Remoting.Channels.Messages;
-  using Trimble.Remoting.Proxies;
+  using Brimeto.Remoting;
+  using Brimeto.Remoting.Channels;
+  using Brimeto.Remoting.Channels.Messages;
+  using Brimeto.Remoting.Proxies;
 
   #region Proxy for with remote object.
   /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using GarlaDor.ModelInternal.RemotingPrivate.Interfaces;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 using GarlaDor.Internal;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies

@@ -1,11 +1,11 @@
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels.Messages;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {
 	/// <summary>
-	/// Forwards IPrintingController calls over Trimble.Remoting to an object in another process.
+	/// Forwards IPrintingController calls over Brimeto.Remoting to an object in another process.
 	/// </summary>
 	internal class IPrintingControllerRemotingProxy : RemotingProxy, GarlaDor.ModelInternal.IPrintingController
 	{
@@ -14,12 +14,12 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 
 		PrintingController.PrintReportToPdfResult GarlaDor.ModelInternal.IPrintingController.PrintReportToPdf(PrintingController.PrintReportToPdfArgs arg0)
 		{
-			using (Trimble.Remoting.IRemoteConnection remCon = this.NewCommand(Trimble.Remoting.Channels.CommandType.CallMember))
+			using (Brimeto.Remoting.IRemoteConnection remCon = this.NewCommand(Brimeto.Remoting.Channels.CommandType.CallMember))
 			{
 				// Writes go in the order the remote side reads them: header, format, then
 				// argument, with Flush before the reply is read.
 				InvokeMemberRequest.SerializeHeader(remCon, this.ObjectId, this._memberToken0001, _signature0001);
-				Trimble.Remoting.FormatSpecifier formatSpecifier = Trimble.Remoting.FormatSpecifier.Binary;
+				Brimeto.Remoting.FormatSpecifier formatSpecifier = Brimeto.Remoting.FormatSpecifier.Binary;
 				remCon.SerializeControlData(ref formatSpecifier);
 				remCon.SerializeObject(ref arg0);
 				remCon.Flush();

@@ -1,7 +1,7 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.Drawing.RemotingPrivate.Proxies
 {
@@ -289,7 +289,7 @@ namespace GarlaDor.Drawing.RemotingPrivate.Proxies
             // never cached.
             get
             {
-                using IRemoteConnection remoteConnection = NewCommand(Trimble.Remoting.Channels.CommandType.INVOCATION);
+                using IRemoteConnection remoteConnection = NewCommand(Brimeto.Remoting.Channels.CommandType.INVOCATION);
                 InvokeMemberRequest.SerializeHeader(remoteConnection, base.ObjectId, _memberToken0013, _signature0013);
                 remoteConnection.Flush();
                 // The response returns the member token, and it is kept in the field to be sent
@@ -306,7 +306,7 @@ namespace GarlaDor.Drawing.RemotingPrivate.Proxies
 
         void IEvents.OnDrawingInserted(string arg0, params object[] arg1)
         {
-            using IRemoteConnection remoteConnection = NewCommand(Trimble.Remoting.Channels.CommandType.INVOCATION);
+            using IRemoteConnection remoteConnection = NewCommand(Brimeto.Remoting.Channels.CommandType.INVOCATION);
             InvokeMemberRequest.SerializeHeader(remoteConnection, base.ObjectId, _memberToken0014, _signature0014);
             // Each argument is preceded by a control marker that tells the receiver how to read
             // it. The marker and argument order must match what the other side expects.
@@ -328,7 +328,7 @@ namespace GarlaDor.Drawing.RemotingPrivate.Proxies
 
         void IEvents.OnDrawingDeleted(string arg0, params object[] arg1)
         {
-            using IRemoteConnection remoteConnection = NewCommand(Trimble.Remoting.Channels.CommandType.INVOCATION);
+            using IRemoteConnection remoteConnection = NewCommand(Brimeto.Remoting.Channels.CommandType.INVOCATION);
             InvokeMemberRequest.SerializeHeader(remoteConnection, base.ObjectId, _memberToken0015, _signature0015);
             remoteConnection.SerializeControlData(FormatSpecifier.TYPE_CONTROL);
             remoteConnection.SerializeString(arg0);
@@ -344,7 +344,7 @@ namespace GarlaDor.Drawing.RemotingPrivate.Proxies
 
         void IEvents.OnDrawingStatusChanged(string arg0, params object[] arg1)
         {
-            using IRemoteConnection remoteConnection = NewCommand(Trimble.Remoting.Channels.CommandType.INVOCATION);
+            using IRemoteConnection remoteConnection = NewCommand(Brimeto.Remoting.Channels.CommandType.INVOCATION);
             InvokeMemberRequest.SerializeHeader(remoteConnection, base.ObjectId, _memberToken0016, _signature0016);
             remoteConnection.SerializeControlData(FormatSpecifier.TYPE_CONTROL);
             remoteConnection.SerializeString(arg0);
@@ -360,7 +360,7 @@ namespace GarlaDor.Drawing.RemotingPrivate.Proxies
 
         void IEvents.OnDrawingChanged(string arg0, params object[] arg1)
         {
-            using IRemoteConnection remoteConnection = NewCommand(Trimble.Remoting.Channels.CommandType.INVOCATION);
+            using IRemoteConnection remoteConnection = NewCommand(Brimeto.Remoting.Channels.CommandType.INVOCATION);
             InvokeMemberRequest.SerializeHeader(remoteConnection, base.ObjectId, _memberToken0017, _signature0017);
             remoteConnection.SerializeControlData(FormatSpecifier.TYPE_CONTROL);
             remoteConnection.SerializeString(arg0);
@@ -376,7 +376,7 @@ namespace GarlaDor.Drawing.RemotingPrivate.Proxies
 
         void IEvents.OnDrawingUpdated(string arg0, params object[] arg1)
         {
-            using IRemoteConnection remoteConnection = NewCommand(Trimble.Remoting.Channels.CommandType.INVOCATION);
+            using IRemoteConnection remoteConnection = NewCommand(Brimeto.Remoting.Channels.CommandType.INVOCATION);
             InvokeMemberRequest.SerializeHeader(remoteConnection, base.ObjectId, _memberToken0018, _signature0018);
             remoteConnection.SerializeControlData(FormatSpecifier.TYPE_CONTROL);
             remoteConnection.SerializeString(arg0);
@@ -392,7 +392,7 @@ namespace GarlaDor.Drawing.RemotingPrivate.Proxies
 
         void IEvents.OnDrawingReadyForIssuingChange(string arg0, bool arg1)
         {
-            using IRemoteConnection remoteConnection = NewCommand(Trimble.Remoting.Channels.CommandType.INVOCATION);
+            using IRemoteConnection remoteConnection = NewCommand(Brimeto.Remoting.Channels.CommandType.INVOCATION);
             InvokeMemberRequest.SerializeHeader(remoteConnection, base.ObjectId, _memberToken0019, _signature0019);
             remoteConnection.SerializeControlData(FormatSpecifier.TYPE_CONTROL);
             remoteConnection.SerializeString(arg0);
@@ -410,7 +410,7 @@ namespace GarlaDor.Drawing.RemotingPrivate.Proxies
 
         void IEvents.Register()
         {
-            using IRemoteConnection remoteConnection = NewCommand(Trimble.Remoting.Channels.CommandType.INVOCATION);
+            using IRemoteConnection remoteConnection = NewCommand(Brimeto.Remoting.Channels.CommandType.INVOCATION);
             // These calls take no arguments, so only the header is written before flushing.
             InvokeMemberRequest.SerializeHeader(remoteConnection, base.ObjectId, _memberToken0020, _signature0020);
             remoteConnection.Flush();
@@ -423,7 +423,7 @@ namespace GarlaDor.Drawing.RemotingPrivate.Proxies
 
         void IEvents.UnRegister()
         {
-            using IRemoteConnection remoteConnection = NewCommand(Trimble.Remoting.Channels.CommandType.INVOCATION);
+            using IRemoteConnection remoteConnection = NewCommand(Brimeto.Remoting.Channels.CommandType.INVOCATION);
             InvokeMemberRequest.SerializeHeader(remoteConnection, base.ObjectId, _memberToken0021, _signature0021);
             remoteConnection.Flush();
             InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0021);

@@ -3,8 +3,8 @@ using System;
 using GarlaDor.Internal;
 using GarlaDor.Drawing;
 using GarlaDor.Geometry3d;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 internal partial class ICDelegateRemotingHost : RemotingHost
 {
     private static partial class SimpleStructSerializer

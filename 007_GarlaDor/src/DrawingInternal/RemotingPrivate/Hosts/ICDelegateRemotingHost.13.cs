@@ -2,7 +2,7 @@ using GarlaDor.Drawing;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 	
-	internal partial class ICDelegateRemotingHost : Trimble.Remoting.Proxies.RemotingHost {
+	internal partial class ICDelegateRemotingHost : Brimeto.Remoting.Proxies.RemotingHost {
 		
 		private static partial class SimpleStructSerializer {
 			
@@ -13,23 +13,23 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 			/// order here is the wire layout. Reordering, adding or removing a field changes the
 			/// stream, so the matching reader has to change in the same way.
 			/// </summary>
-			public static void Serialize(Trimble.Remoting.IRemoteConnection c, in dotGrTextFileAttributes_t value) {
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+			public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in dotGrTextFileAttributes_t value) {
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in ApiVersion);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				// The Struct tag comes before the nested record so the reader can check it with
 				// DeserializeSpecialExpected before reading the nested version.
 				Serialize(c, value.Attributes);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				// Unmanaged fields are each preceded by a pod array marker. Scaling sits between
 				// the two nested structs, so moving it would shift every later field on the
 				// reader's side.
 				c.SerializeUnmanaged(in value.Scaling);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				Serialize(c, value.Font);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				Serialize(c, value.Frame);
 			}
 			
@@ -39,7 +39,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 			/// unmanaged field is read with DeserializeAny in the slot where the writer put a pod
 			/// array marker. Any change to one side must be mirrored on the other.
 			/// </summary>
-			public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out dotGrUserProperty_t value) {
+			public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out dotGrUserProperty_t value) {
 				int objVersion;
 				c.DeserializeAny(out objVersion);
 				// A version mismatch throws before any field is read, so value is never partly
@@ -48,11 +48,11 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 				if (objVersion != ApiVersion)
 					throw new System.InvalidOperationException($"Invalid version (Actual: {objVersion}, Expected: {ApiVersion}.");
 				
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.Struct);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.Struct);
 				Deserialize(c, out value.DatabaseObject);
 				// Strings are tagged with TypeSpecifier.String. A struct or pod value in this
 				// position fails the expectation check instead of being read as text.
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.String);
 				c.DeserializeString(out value.aName);
 				c.DeserializeAny(out value.Type);
 				
@@ -60,7 +60,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 				
 				c.DeserializeAny(out value.DoubleValue);
 				
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.String);
 				c.DeserializeString(out value.aStringValue);
 			}
 			
@@ -68,24 +68,24 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 			/// Writes all three value slots, IntValue, DoubleValue and aStringValue, whatever Type
 			/// says, so the record always has the same shape on the wire.
 			/// </summary>
-			public static void Serialize(Trimble.Remoting.IRemoteConnection c, in dotGrUserProperty_t value) {
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+			public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in dotGrUserProperty_t value) {
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in ApiVersion);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				Serialize(c, value.DatabaseObject);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.String);
 				c.SerializeString(value.aName);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.Type);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.IntValue);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.DoubleValue);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.String);
 				c.SerializeString(value.aStringValue);
 			}
 			
@@ -94,13 +94,13 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 			/// with its own version check, so a mismatch inside any of them also throws. ViewName
 			/// is the only string and ViewType is read last.
 			/// </summary>
-			public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out dotGrView_t value) {
+			public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out dotGrView_t value) {
 				int objVersion;
 				c.DeserializeAny(out objVersion);
 				if (objVersion != ApiVersion)
 					throw new System.InvalidOperationException($"Invalid version (Actual: {objVersion}, Expected: {ApiVersion}.");
 				
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.Struct);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.Struct);
 				Deserialize(c, out value.DrawingObject);
 				
 				c.DeserializeAny(out value.MinPoint);
@@ -110,7 +110,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 				c.DeserializeAny(out value.OriginInSheet);
 				
 				c.DeserializeAny(out value.ExtremaCenterPoint);
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.Struct);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.Struct);
 				// Attributes is read through the dotGrViewAttributes_t overload, which checks
 				// ApiVersion again for the nested record.
 				Deserialize(c, out value.Attributes);
@@ -124,9 +124,9 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 				c.DeserializeAny(out value.ViewCoordinateSystem);
 				
 				c.DeserializeAny(out value.DisplayCoordinateSystem);
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.String);
 				c.DeserializeString(out value.ViewName);
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.Struct);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.Struct);
 				Deserialize(c, out value.LinkedDrawingId);
 				
 				c.DeserializeAny(out value.ViewType);
@@ -137,46 +137,46 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 			/// geometry fields, MinPoint through ExtremaCenterPoint, come before Attributes, and
 			/// FrameOrigin through DisplayCoordinateSystem come after it.
 			/// </summary>
-			public static void Serialize(Trimble.Remoting.IRemoteConnection c, in dotGrView_t value) {
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+			public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in dotGrView_t value) {
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in ApiVersion);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				Serialize(c, value.DrawingObject);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.MinPoint);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.MaxPoint);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.OriginInSheet);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.ExtremaCenterPoint);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				Serialize(c, value.Attributes);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.FrameOrigin);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.Width);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.Height);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.ViewCoordinateSystem);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.DisplayCoordinateSystem);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.String);
 				c.SerializeString(value.ViewName);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				Serialize(c, value.LinkedDrawingId);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.ViewType);
 			}
@@ -186,13 +186,13 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 			/// the only string. Every other member is an unmanaged value read in declaration order
 			/// up to PourView.
 			/// </summary>
-			public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out dotGrViewAttributes_t value) {
+			public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out dotGrViewAttributes_t value) {
 				int objVersion;
 				c.DeserializeAny(out objVersion);
 				if (objVersion != ApiVersion)
 					throw new System.InvalidOperationException($"Invalid version (Actual: {objVersion}, Expected: {ApiVersion}.");
 				
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.Struct);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.Struct);
 				Deserialize(c, out value.CommonAttributes);
 				
 				c.DeserializeAny(out value.Scale);
@@ -216,7 +216,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 				c.DeserializeAny(out value.ShowPartOpeningsOrRecessSymbol);
 				
 				c.DeserializeAny(out value.ViewPlaneDatumPointForElevations);
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.String);
 				c.DeserializeString(out value.LocationBy);
 				
 				c.DeserializeAny(out value.DatumLevel);
@@ -241,71 +241,71 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 			/// field, so a new field appended after it needs a matching read after the PourView
 			/// read.
 			/// </summary>
-			public static void Serialize(Trimble.Remoting.IRemoteConnection c, in dotGrViewAttributes_t value) {
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+			public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in dotGrViewAttributes_t value) {
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in ApiVersion);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				Serialize(c, value.CommonAttributes);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.Scale);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.PartialProfileLength);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.PartialProfileOffset);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.ReflectedView);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.UnfoldedView);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.UndeformedView);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.ViewExtensionForNeighbourParts);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.FixedViewPlacing);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.ShorteningAttributes);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.ShowPartOpeningsOrRecessSymbol);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.ViewPlaneDatumPointForElevations);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.String);
 				// LocationBy is tagged as a string between the two runs of pod values. The reader
 				// relies on this exact position for its String expectation check.
 				c.SerializeString(value.LocationBy);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.DatumLevel);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.MarkSymbolAttributes);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.MarkSymbolColor);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.LabelPositionHorizontal);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.LabelPositionVertical);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.TagsAttributes);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.ClientId);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.PourView);
 			}
@@ -316,13 +316,13 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 			/// ViewAttributes, SectionMarkAttributes, DetailMarkAttributes and ViewRotation, each
 			/// checked for a Struct tag and its own version.
 			/// </summary>
-			public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out dotGrViewCommand_t value) {
+			public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out dotGrViewCommand_t value) {
 				int objVersion;
 				c.DeserializeAny(out objVersion);
 				if (objVersion != ApiVersion)
 					throw new System.InvalidOperationException($"Invalid version (Actual: {objVersion}, Expected: {ApiVersion}.");
 				
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.Struct);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.Struct);
 				Deserialize(c, out value.ParentView);
 				
 				c.DeserializeAny(out value.ViewCommandType);
@@ -346,16 +346,16 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 				c.DeserializeAny(out value.ViewPlane);
 				
 				c.DeserializeAny(out value.DisplayPlane);
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.Struct);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.Struct);
 				// The order of the last four nested records must match lines 346 to 352. Swapping
 				// two of them would make a nested reader meet the wrong layout after a passing
 				// version check.
 				Deserialize(c, out value.ViewAttributes);
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.Struct);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.Struct);
 				Deserialize(c, out value.SectionMarkAttributes);
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.Struct);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.Struct);
 				Deserialize(c, out value.DetailMarkAttributes);
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.Struct);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.Struct);
 				Deserialize(c, out value.ViewRotation);
 			}
 			
@@ -364,52 +364,52 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 			/// mark attribute records and a rotation, and each of these writes its own version
 			/// header.
 			/// </summary>
-			public static void Serialize(Trimble.Remoting.IRemoteConnection c, in dotGrViewCommand_t value) {
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+			public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in dotGrViewCommand_t value) {
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in ApiVersion);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				Serialize(c, value.ParentView);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.ViewCommandType);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.CreatedViewId);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.CreatedViewMarkId);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.Point1);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.Point2);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.Point3);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.ViewInsertionPoint);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.RestrictionBoxMinPoint);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.RestrictionBoxMaxPoint);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.ViewPlane);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.NonHomogenousPodArrayBegin);
 				
 				c.SerializeUnmanaged(in value.DisplayPlane);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				Serialize(c, value.ViewAttributes);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				Serialize(c, value.SectionMarkAttributes);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				Serialize(c, value.DetailMarkAttributes);
-				c.SerializeControlData(Trimble.Remoting.TypeSpecifier.Struct);
+				c.SerializeControlData(Brimeto.Remoting.TypeSpecifier.Struct);
 				Serialize(c, value.ViewRotation);
 			}
 			
@@ -419,13 +419,13 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts {
 			/// plane. Reading them in a different pairing or order would assign values to the wrong
 			/// members.
 			/// </summary>
-			public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out dotGrViewRotation_t value) {
+			public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out dotGrViewRotation_t value) {
 				int objVersion;
 				c.DeserializeAny(out objVersion);
 				if (objVersion != ApiVersion)
 					throw new System.InvalidOperationException($"Invalid version (Actual: {objVersion}, Expected: {ApiVersion}.");
 				
-				c.DeserializeSpecialExpected(Trimble.Remoting.TypeSpecifier.Struct);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.TypeSpecifier.Struct);
 				Deserialize(c, out value.ViewObject);
 				
 				c.DeserializeAny(out value.RotateX);

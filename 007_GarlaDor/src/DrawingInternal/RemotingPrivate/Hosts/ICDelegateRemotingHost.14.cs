@@ -5,9 +5,9 @@ using GarlaDor.Drawing;
 using GarlaDor.Drawing.UI;
 using GarlaDor.Internal;
 using GarlaDor.Model;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts;
 

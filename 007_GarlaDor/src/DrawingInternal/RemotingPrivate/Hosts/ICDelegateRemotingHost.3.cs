@@ -2,14 +2,14 @@
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 {
-    internal partial class ICDelegateRemotingHost : global::Trimble.Remoting.Proxies.RemotingHost
+    internal partial class ICDelegateRemotingHost : global::Brimeto.Remoting.Proxies.RemotingHost
     {
 		/// <summary>
 		/// Handles one export request for a view. Request and reply both carry the view as a plain
 		/// struct: a Struct format marker, then the raw fields. The reply sends back the view as
 		/// the handler left it, because the handler takes it by ref and may change it.
 		/// </summary>
-		private void Invoke_0026(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0026(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			ReturnValuesEnum retVal;
 
@@ -20,7 +20,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 				// The Struct marker must come first, or the call throws. The exception is caught
 				// below and goes back to the caller, and the handler is never run. The client has
 				// to write this marker just before the struct.
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out view);
 
@@ -32,7 +32,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			{
 				// The exception travels in the reply header. No status value and no struct follow
 				// it, so the client must not read a payload after an error header.
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				// Flush before the early return. Without it the error reply could stay buffered
 				// and the client would wait.
 				c.Flush();
@@ -43,11 +43,11 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			// This write and the ones after it sit outside the try. If one of them fails, the
 			// exception goes to the caller of this method and no error header is sent, because
 			// part of the reply may already be written.
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
 			// Reply order on success: a header with no exception, an Enum marker and the status,
 			// then a format marker and the updated object. The client reads in this same order, so
 			// keep it.
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			// The status is written as an unmanaged value of its declared type. Here that is
 			// ReturnValuesEnum, and in some other handlers it is int. Both use the Enum marker, so
@@ -57,7 +57,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			// The reply uses the same encoding as the request. A struct read with
 			// SimpleStructSerializer goes back with the Struct marker, so the client can decode it
 			// the same way.
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in view);
 
@@ -68,7 +68,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// Handles a part export. Parts use the general object path: DeserializeAny reads its own
 		/// format information, so no Struct marker is checked first.
 		/// </summary>
-		private void Invoke_0027(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0027(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -84,20 +84,20 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
 			// The reply uses the Object marker and SerializeObject, matching how the request was
 			// read with DeserializeAny. A client that sent an object must read an object back.
-			format = Trimble.Remoting.FormatSpecifier.Object;
+			format = Brimeto.Remoting.FormatSpecifier.Object;
 			c.SerializeControlData(ref format);
 			c.SerializeObject(ref part);
 
@@ -109,7 +109,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// requests use the plain struct path. The encoding is chosen per member, not per kind of
 		/// data.
 		/// </summary>
-		private void Invoke_0028(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0028(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -123,18 +123,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Object;
+			format = Brimeto.Remoting.FormatSpecifier.Object;
 			c.SerializeControlData(ref format);
 			c.SerializeObject(ref attributes);
 
@@ -144,7 +144,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles a bolt export on the object path. The status is an int.
 		/// </summary>
-		private void Invoke_0029(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0029(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -158,18 +158,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Object;
+			format = Brimeto.Remoting.FormatSpecifier.Object;
 			c.SerializeControlData(ref format);
 			c.SerializeObject(ref bolt);
 
@@ -180,7 +180,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// Handles bolt attributes on the struct path. The request must start with the Struct
 		/// marker.
 		/// </summary>
-		private void Invoke_0030(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0030(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -188,7 +188,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			try
 			{
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out attributes);
 
@@ -196,18 +196,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in attributes);
 
@@ -217,7 +217,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles an edge chamfer export on the object path.
 		/// </summary>
-		private void Invoke_0031(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0031(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -231,18 +231,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Object;
+			format = Brimeto.Remoting.FormatSpecifier.Object;
 			c.SerializeControlData(ref format);
 			c.SerializeObject(ref chamfer);
 
@@ -252,7 +252,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles edge chamfer attributes on the struct path.
 		/// </summary>
-		private void Invoke_0032(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0032(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -260,7 +260,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			try
 			{
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out attributes);
 
@@ -268,18 +268,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in attributes);
 
@@ -289,7 +289,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles a pour export on the object path. The status is an int.
 		/// </summary>
-		private void Invoke_0033(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0033(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -303,18 +303,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Object;
+			format = Brimeto.Remoting.FormatSpecifier.Object;
 			c.SerializeControlData(ref format);
 			c.SerializeObject(ref pour);
 
@@ -324,7 +324,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles pour attributes on the struct path.
 		/// </summary>
-		private void Invoke_0034(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0034(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -332,7 +332,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			try
 			{
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out attributes);
 
@@ -340,18 +340,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in attributes);
 
@@ -362,7 +362,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// Handles a pour break export on the object path. Unlike the pour handler, its status is a
 		/// ReturnValuesEnum.
 		/// </summary>
-		private void Invoke_0035(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0035(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			ReturnValuesEnum retVal;
 
@@ -376,18 +376,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Object;
+			format = Brimeto.Remoting.FormatSpecifier.Object;
 			c.SerializeControlData(ref format);
 			c.SerializeObject(ref pourBreak);
 
@@ -397,7 +397,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles pour break attributes on the struct path. The status is a ReturnValuesEnum.
 		/// </summary>
-		private void Invoke_0036(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0036(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			ReturnValuesEnum retVal;
 
@@ -405,7 +405,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			try
 			{
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out attributes);
 
@@ -413,18 +413,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in attributes);
 
@@ -434,7 +434,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles a connection export on the object path.
 		/// </summary>
-		private void Invoke_0037(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0037(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -448,18 +448,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Object;
+			format = Brimeto.Remoting.FormatSpecifier.Object;
 			c.SerializeControlData(ref format);
 			c.SerializeObject(ref connection);
 
@@ -469,7 +469,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles a surfacing export on the object path.
 		/// </summary>
-		private void Invoke_0038(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0038(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -483,18 +483,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Object;
+			format = Brimeto.Remoting.FormatSpecifier.Object;
 			c.SerializeControlData(ref format);
 			c.SerializeObject(ref surfacing);
 
@@ -504,7 +504,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles surfacing attributes on the struct path.
 		/// </summary>
-		private void Invoke_0039(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0039(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -512,7 +512,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			try
 			{
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out attributes);
 
@@ -520,18 +520,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in attributes);
 
@@ -541,7 +541,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles a weld export on the object path. The status is a ReturnValuesEnum.
 		/// </summary>
-		private void Invoke_0040(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0040(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			ReturnValuesEnum retVal;
 
@@ -555,18 +555,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Object;
+			format = Brimeto.Remoting.FormatSpecifier.Object;
 			c.SerializeControlData(ref format);
 			c.SerializeObject(ref weld);
 
@@ -576,7 +576,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles weld attributes on the struct path. The status is a ReturnValuesEnum.
 		/// </summary>
-		private void Invoke_0041(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0041(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			ReturnValuesEnum retVal;
 
@@ -584,7 +584,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			try
 			{
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out attributes);
 
@@ -592,18 +592,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in attributes);
 
@@ -614,7 +614,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// Handles a weld mark export. Unlike the weld, the mark itself uses the struct path, so
 		/// the client must send a Struct marker here.
 		/// </summary>
-		private void Invoke_0042(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0042(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -622,7 +622,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			try
 			{
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out mark);
 
@@ -630,18 +630,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in mark);
 
@@ -651,7 +651,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles weld mark attributes on the struct path. The status is an int.
 		/// </summary>
-		private void Invoke_0043(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0043(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -659,7 +659,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			try
 			{
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out attributes);
 
@@ -667,18 +667,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in attributes);
 
@@ -688,7 +688,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles a text export on the struct path. The status is a ReturnValuesEnum.
 		/// </summary>
-		private void Invoke_0044(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0044(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			ReturnValuesEnum retVal;
 
@@ -696,7 +696,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			try
 			{
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out text);
 
@@ -704,18 +704,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in text);
 
@@ -726,7 +726,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// Handles text attributes on the struct path. The status is an int, unlike the text
 		/// handler.
 		/// </summary>
-		private void Invoke_0045(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0045(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			int retVal;
 
@@ -734,7 +734,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			try
 			{
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out attributes);
 
@@ -742,18 +742,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in attributes);
 
@@ -763,7 +763,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles an embedded object export on the struct path.
 		/// </summary>
-		private void Invoke_0046(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0046(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			ReturnValuesEnum retVal;
 
@@ -771,7 +771,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			try
 			{
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out embeddedObject);
 
@@ -779,18 +779,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in embeddedObject);
 
@@ -800,7 +800,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles embedded object attributes on the struct path.
 		/// </summary>
-		private void Invoke_0047(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0047(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			ReturnValuesEnum retVal;
 
@@ -808,7 +808,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			try
 			{
-				c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Struct);
+				c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Struct);
 
 				SimpleStructSerializer.Deserialize(c, out attributes);
 
@@ -816,18 +816,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Struct;
+			format = Brimeto.Remoting.FormatSpecifier.Struct;
 			c.SerializeControlData(ref format);
 			SimpleStructSerializer.Serialize(c, in attributes);
 
@@ -837,7 +837,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 		/// <summary>
 		/// Handles a reference model export on the object path. The status is a ReturnValuesEnum.
 		/// </summary>
-		private void Invoke_0048(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void Invoke_0048(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			ReturnValuesEnum retVal;
 
@@ -853,18 +853,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			}
 			catch (global::System.Exception e)
 			{
-				global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
+				global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, e);
 				c.Flush();
 
 				return;
 			}
 
-			global::Trimble.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-			Trimble.Remoting.FormatSpecifier format = Trimble.Remoting.FormatSpecifier.Enum;
+			global::Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, null);
+			Brimeto.Remoting.FormatSpecifier format = Brimeto.Remoting.FormatSpecifier.Enum;
 			c.SerializeControlData(ref format);
 			c.SerializeUnmanaged(ref retVal);
 
-			format = Trimble.Remoting.FormatSpecifier.Object;
+			format = Brimeto.Remoting.FormatSpecifier.Object;
 			c.SerializeControlData(ref format);
 			// The updated reference model goes back as an object, matching how it was read.
 			c.SerializeObject(ref referenceModel);

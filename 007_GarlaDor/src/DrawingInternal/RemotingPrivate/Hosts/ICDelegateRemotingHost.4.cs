@@ -1,8 +1,8 @@
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 {
-    using Trimble.Remoting;
-    using Trimble.Remoting.Channels.Messages;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Channels.Messages;
+    using Brimeto.Remoting.Proxies;
     using System;
     using System.Collections.Generic;
 

@@ -1,8 +1,8 @@
 using System;
 using GarlaDor.Drawing;
 using GarlaDor.Internal;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 {

@@ -5,8 +5,8 @@ using GarlaDor.Drawing.Delegates;
 using GarlaDor.Drawing.ICServer;
 using GarlaDor.Internal;
 using GarlaDor.Plugins;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 {

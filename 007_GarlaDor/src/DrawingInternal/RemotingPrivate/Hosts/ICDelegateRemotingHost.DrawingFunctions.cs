@@ -1,10 +1,10 @@
 #pragma warning disable 1591
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting.Proxies;
 using GarlaDor.Drawing;
 using System;
 using System.Drawing;
-using Trimble.Remoting;
-using Trimble.Remoting.Messaging;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Messaging;
 using GarlaDor;
 using GarlaDor.Internal;
 

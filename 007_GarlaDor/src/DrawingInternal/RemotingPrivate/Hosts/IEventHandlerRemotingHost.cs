@@ -3,9 +3,9 @@ using System.Runtime.CompilerServices;
 using GarlaDor.Drawing;
 using GarlaDor.Drawing.UI;
 using GarlaDor.Plugins;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts;
 

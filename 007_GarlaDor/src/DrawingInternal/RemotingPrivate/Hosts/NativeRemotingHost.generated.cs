@@ -1,8 +1,8 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 {
     internal partial class ICDelegateRemotingHost : RemotingHost

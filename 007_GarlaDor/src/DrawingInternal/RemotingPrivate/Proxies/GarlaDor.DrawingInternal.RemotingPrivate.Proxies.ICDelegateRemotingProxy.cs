@@ -1,6 +1,6 @@
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 {
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting.Proxies;
 
     internal partial class ICDelegateRemotingProxy: RemotingProxy, GarlaDor.DrawingInternal.ICDelegate {
     

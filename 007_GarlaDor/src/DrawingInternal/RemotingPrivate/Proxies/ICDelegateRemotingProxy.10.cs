@@ -9,8 +9,8 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
     using GarlaDor.Plugins;
     using GarlaDor;
     using GarlaDor.Internal;
-    using Trimble.Remoting;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Proxies;
     
     internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
     {

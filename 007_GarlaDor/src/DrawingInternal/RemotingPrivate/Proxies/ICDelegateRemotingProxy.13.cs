@@ -1,7 +1,7 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 using GarlaDor.Internal;
 using GarlaDor.DrawingInternal;
 using GarlaDor.Datatype;

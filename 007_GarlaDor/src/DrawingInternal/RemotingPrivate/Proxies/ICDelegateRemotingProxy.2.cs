@@ -1,8 +1,8 @@
 using GarlaDor.DrawingInternal;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 {

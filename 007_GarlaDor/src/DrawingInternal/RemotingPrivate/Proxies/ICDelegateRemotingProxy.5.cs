@@ -1,8 +1,8 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies;
 internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate

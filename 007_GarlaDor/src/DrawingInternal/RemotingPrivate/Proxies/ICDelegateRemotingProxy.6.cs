@@ -8,11 +8,11 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
     using GarlaDor.DrawingInternal.PrivateInline;
     using GarlaDor.DrawingInternal.RemotingPrivate;
     using GarlaDor.Filtering;
-    using Trimble.Remoting;
-    using Trimble.Remoting.Channels;
-    using Trimble.Remoting.Channels.Messages;
-    using Trimble.Remoting.Formatters;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Channels;
+    using Brimeto.Remoting.Channels.Messages;
+    using Brimeto.Remoting.Formatters;
+    using Brimeto.Remoting.Proxies;
     
     
     internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate {

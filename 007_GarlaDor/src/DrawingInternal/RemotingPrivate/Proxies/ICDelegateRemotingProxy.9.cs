@@ -2,8 +2,8 @@ using System;
 using GarlaDor;
 using GarlaDor.Internal;
 using GarlaDor.Solid;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 {

@@ -1,10 +1,10 @@
 using System;
 
-using Trimble.Remoting;
+using Brimeto.Remoting;
 using GarlaDor.DrawingInternal.RemotingPrivate.Values;
 using GarlaDor.DrawingInternal.RemotingPrivate.Proxies;
 using GarlaDor.Internal;
-using static Trimble.Remoting.FormatSpecifier;
+using static Brimeto.Remoting.FormatSpecifier;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 {
@@ -20,28 +20,28 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				// Every record opens with ApiVersion as an Unmanaged value. Each Deserialize
 				// method reads this first and rejects the record unless it equals its own
 				// ApiVersion, so both ends must share the same constant.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in ApiVersion);
 
 				// A StartStream marker goes before each nested struct. The nested serializer then
 				// writes its own version, so every nesting level is version-checked separately on
 				// the reading side.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.Identifier);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.DrawingIdentifier);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.ViewIdentifier);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.QueryType);
 				// ReturnValue is written before ClientId here, but dotGrDrawingAttributes_t writes
 				// them the other way round. Each type keeps its own field order, and its reader
 				// must follow exactly that order.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.ReturnValue);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.ClientId);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.ClientData);
 			}
 
@@ -79,18 +79,18 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				// Fields are sent in the order in which Deserialize(dotGrDetailMark_t) reads them.
 				// Inserting, removing or swapping a field on only one side shifts every later read
 				// and breaks the stream.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in ApiVersion);
 
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.DrawingObject);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.CenterPoint);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.BoundaryPoint);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.LabelPoint);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.Attributes);
 			}
 
@@ -109,7 +109,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				// DeserializeSpecialExpected requires exactly the String | KeepSpecial marker that
 				// Serialize writes before a string, so a field of another kind in this slot is
 				// detected rather than misread.
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.MarkName);
 				c.DeserializeAny(out value.BoundaryShape);
 				c.DeserializeSpecialExpected(StartStream);
@@ -125,30 +125,30 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 			/// <param name="value">The value to serialize.</param>
 			public static void Serialize(IRemoteConnection c, in dotGrDetailMarkAttributes_t value)
 			{
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in ApiVersion);
 
 				// CommonAttributes is written as a nested struct with its own version header, not
 				// as inline fields.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.CommonAttributes);
 				// Strings go through SerializeString after their own marker instead of
 				// SerializeUnmanaged.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.MarkName);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.BoundaryShape);
 				// BoundaryLineType sits between two unmanaged fields. It still needs a StartStream
 				// marker because it is written by its own Serialize overload.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.BoundaryLineType);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.MarkSymbolAttributes);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.MarkSymbolColor);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.TagsAttributes);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.ClientId);
 			}
 
@@ -179,14 +179,14 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 			{
 				// The header is the same for every type: an Unmanaged marker followed by
 				// ApiVersion. Its reader checks it before reading any link field.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in ApiVersion);
 
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.Object);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.Dimension1);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.Dimension2);
 			}
 
@@ -216,22 +216,22 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 			{
 				// The version header comes first even in a flat record, so that readers reject a
 				// stale layout before interpreting the counters.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in ApiVersion);
 
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.iCurrentDouble);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.nDoubles);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.nDoublesInSet);
 				// The array is tagged UnmanagedVector rather than Unmanaged, so it is sent as a
 				// sequence of unmanaged elements instead of as a single value.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(UnmanagedVector | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(UnmanagedVector | KeepSpecial);
 				// aDoubleList is passed without `in`, unlike the scalar fields, because it goes
 				// through the vector overload.
 				c.SerializeUnmanaged(value.aDoubleList);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.ClientId);
 			}
 
@@ -259,23 +259,23 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				c.DeserializeAny(out value.DrawingType);
 				// From here on, nine strings in a row each need their own String marker. Reading
 				// the same number of strings in the same order is what keeps the stream aligned.
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.Name);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.Title1);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.Title2);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.Title3);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.AttributeFile);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.Mark);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.SourceCollection);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.SourceLibrary);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.SourceDrawing);
 				c.DeserializeAny(out value.IsMasterDrawing);
 				c.DeserializeAny(out value.IsIssued);
@@ -294,13 +294,13 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				// after it are read only once the nested reader has consumed the whole of it.
 				c.DeserializeSpecialExpected(StartStream);
 				Deserialize(c, out value.LayoutAttributes);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.SectionViewStartLabel);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.IsReadyForIssueBy);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.IsLockedBy);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.CommitMessage);
 
 			}
@@ -312,76 +312,76 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 			{
 				// This writer must mirror Deserialize(dotGrDrawingAttributes_t) field for field. A
 				// new field has to be added at the same position on both sides.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in ApiVersion);
 
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.Identifier);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.ModelObjectIdentifier);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.Sheet);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.CreationDate);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.ModificationDate);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.IssuingDate);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.OutputDate);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.DrawingType);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.Name);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.Title1);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.Title2);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.Title3);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.AttributeFile);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.Mark);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.SourceCollection);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.SourceLibrary);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.SourceDrawing);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.IsMasterDrawing);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.IsIssued);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.IsIssuedButModified);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.IsLocked);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.IsFrozen);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.IsReadyForIssue);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.UpToDateStatus);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.QueryType);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.ClientId);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.ReturnValue);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.InternalSheetNumber);
 				// The nested layout record is written here, after InternalSheetNumber and before
 				// the trailing strings, matching the read order.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.LayoutAttributes);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.SectionViewStartLabel);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.IsReadyForIssueBy);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.IsLockedBy);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.SerializeString(value.CommitMessage);
 			}
 
@@ -399,7 +399,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				}
 				// This uses the fully qualified StartStream, which is the same marker as the
 				// unqualified one in the other methods.
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StartStream);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StartStream);
 				Deserialize(c, out value.DatabaseObject);
 				c.DeserializeAny(out value.ObjectType);
 			}
@@ -411,14 +411,14 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 			{
 				// The header is written first, so the reader can refuse a mismatched layout before
 				// reading the nested database object.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in ApiVersion);
 
 				// DatabaseObject is written as a full nested record, with its own version header,
 				// before ObjectType.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.DatabaseObject);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.ObjectType);
 			}
 
@@ -447,12 +447,12 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 			{
 				// Both nested records are written in the same order in which
 				// Deserialize(dotGrEdgeChamferAttributes_t) reads them.
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in ApiVersion);
 
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.CommonAttributes);
-				c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(StartStream);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
 				SimpleStructSerializer.Serialize(c, in value.VisibleLines);
 			}
 		}

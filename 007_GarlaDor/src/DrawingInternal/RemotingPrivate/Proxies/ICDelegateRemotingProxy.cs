@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.Remoting;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
-using RP = Trimble.Remoting;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
+using RP = Brimeto.Remoting;
 using GarlaDor.DrawingInternal;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies

@@ -9,10 +9,10 @@ using GarlaDor.DrawingInternal;
 using GarlaDor.DrawingInternal.RemotingPrivate.Hosts;
 using GarlaDor.Internal;
 using GarlaDor.RemotingHelper;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 {
@@ -67,7 +67,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 			}
 		}
 
-		private void OnEvent_0001(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void OnEvent_0001(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			object sender;
 			// Sender and arguments are read in the order the host writes them, before the handler
@@ -112,7 +112,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 			}
 		}
 
-		private void OnEvent_0003(global::Trimble.Remoting.IRemoteConnection c, int memberToken)
+		private void OnEvent_0003(global::Brimeto.Remoting.IRemoteConnection c, int memberToken)
 		{
 			object sender;
 			c.DeserializeAny(out sender, null);

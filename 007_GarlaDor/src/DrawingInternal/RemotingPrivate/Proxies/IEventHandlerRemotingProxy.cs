@@ -1,6 +1,6 @@
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 {
@@ -33,7 +33,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 
     void global::GarlaDor.DrawingInternal.IEventHandler.AddListener(global::GarlaDor.Drawing.UI.IUIEvents arg0)
     {
-      using (IRemoteConnection c = NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+      using (IRemoteConnection c = NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
       {
         InvokeMemberRequest.SerializeHeader(c, ObjectId, _memberToken0001, _signature0001);
         // The listener is sent as an object identifier, not copied by value, so the remote side
@@ -51,7 +51,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 
     void global::GarlaDor.DrawingInternal.IEventHandler.AddListener(global::GarlaDor.Drawing.IEvents arg0)
     {
-      using (IRemoteConnection c = NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+      using (IRemoteConnection c = NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
       {
         InvokeMemberRequest.SerializeHeader(c, ObjectId, _memberToken0002, _signature0002);
         c.SerializeControlData(FormatSpecifier.Identifier);
@@ -69,7 +69,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 
     void global::GarlaDor.DrawingInternal.IEventHandler.RemoveListener(global::GarlaDor.Drawing.UI.IUIEvents arg0)
     {
-      using (IRemoteConnection c = NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+      using (IRemoteConnection c = NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
       {
         InvokeMemberRequest.SerializeHeader(c, ObjectId, _memberToken0003, _signature0003);
         c.SerializeControlData(FormatSpecifier.Identifier);
@@ -83,7 +83,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 
     void global::GarlaDor.DrawingInternal.IEventHandler.RemoveListener(global::GarlaDor.Drawing.IEvents arg0)
     {
-      using (IRemoteConnection c = NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+      using (IRemoteConnection c = NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
       {
         InvokeMemberRequest.SerializeHeader(c, ObjectId, _memberToken0004, _signature0004);
         c.SerializeControlData(FormatSpecifier.Identifier);

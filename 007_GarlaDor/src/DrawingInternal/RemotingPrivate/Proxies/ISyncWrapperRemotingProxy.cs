@@ -1,6 +1,6 @@
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 {
@@ -20,7 +20,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 
     void global::GarlaDor.DrawingInternal.ISyncWrapper.Sync()
     {
-      using (IRemoteConnection c = NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+      using (IRemoteConnection c = NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
       {
         InvokeMemberRequest.SerializeHeader(c, ObjectId, _memberToken0001, _signature0001);
         // The request is flushed before the response is read, so the call blocks until the remote

@@ -1,8 +1,8 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
 #pragma warning disable 1591
 
 
@@ -47,13 +47,13 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
         }
         
-        private void Invoke_0001(Trimble.Remoting.IRemoteConnection c, int memberToken)
+        private void Invoke_0001(Brimeto.Remoting.IRemoteConnection c, int memberToken)
         {
             try
             {
                 
-                Trimble.Remoting.RemotingEventDelegate eventDelegate;
-                c.DeserializeAny<Trimble.Remoting.RemotingEventDelegate>(out eventDelegate);
+                Brimeto.Remoting.RemotingEventDelegate eventDelegate;
+                c.DeserializeAny<Brimeto.Remoting.RemotingEventDelegate>(out eventDelegate);
                 
                 bool added;
                 // Remote subscribers are counted by the base class; the local event is hooked only
@@ -77,13 +77,13 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             c.Flush();
         }
         
-        private void Invoke_0002(Trimble.Remoting.IRemoteConnection c, int memberToken)
+        private void Invoke_0002(Brimeto.Remoting.IRemoteConnection c, int memberToken)
         {
             try
             {
                 
-                Trimble.Remoting.RemotingEventDelegate eventDelegate;
-                c.DeserializeAny<Trimble.Remoting.RemotingEventDelegate>(out eventDelegate);
+                Brimeto.Remoting.RemotingEventDelegate eventDelegate;
+                c.DeserializeAny<Brimeto.Remoting.RemotingEventDelegate>(out eventDelegate);
                 
                 bool removed;
                 // Unhooks the local event only when the base reports removal, so remaining remote
@@ -113,9 +113,9 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
         /// </summary>
         private void OnEvent_0001()
         {
-            foreach (Trimble.Remoting.RemotingEventDelegate remotingDelegate in base.GetEventHandlers(_eventHandlerId0001))
+            foreach (Brimeto.Remoting.RemotingEventDelegate remotingDelegate in base.GetEventHandlers(_eventHandlerId0001))
             {
-                using (Trimble.Remoting.IRemoteConnection c = remotingDelegate.BeginInvocation())
+                using (Brimeto.Remoting.IRemoteConnection c = remotingDelegate.BeginInvocation())
                 {
                     // No arguments are written, so an empty message is flushed before waiting for
                     // the reply.
@@ -125,13 +125,13 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
         }
         
-        private void Invoke_0003(Trimble.Remoting.IRemoteConnection c, int memberToken)
+        private void Invoke_0003(Brimeto.Remoting.IRemoteConnection c, int memberToken)
         {
             try
             {
                 
-                Trimble.Remoting.RemotingEventDelegate eventDelegate;
-                c.DeserializeAny<Trimble.Remoting.RemotingEventDelegate>(out eventDelegate);
+                Brimeto.Remoting.RemotingEventDelegate eventDelegate;
+                c.DeserializeAny<Brimeto.Remoting.RemotingEventDelegate>(out eventDelegate);
                 
                 bool added;
                 // Same pattern as the exit subscription, keyed on slot 3.
@@ -151,13 +151,13 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             c.Flush();
         }
         
-        private void Invoke_0004(Trimble.Remoting.IRemoteConnection c, int memberToken)
+        private void Invoke_0004(Brimeto.Remoting.IRemoteConnection c, int memberToken)
         {
             try
             {
                 
-                Trimble.Remoting.RemotingEventDelegate eventDelegate;
-                c.DeserializeAny<Trimble.Remoting.RemotingEventDelegate>(out eventDelegate);
+                Brimeto.Remoting.RemotingEventDelegate eventDelegate;
+                c.DeserializeAny<Brimeto.Remoting.RemotingEventDelegate>(out eventDelegate);
                 
                 bool removed;
                 base.RemoveEventHandler(_eventHandlerId0003, eventDelegate, out removed);
@@ -180,9 +180,9 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
         
         private void OnEvent_0003()
         {
-            foreach (Trimble.Remoting.RemotingEventDelegate remotingDelegate in base.GetEventHandlers(_eventHandlerId0003))
+            foreach (Brimeto.Remoting.RemotingEventDelegate remotingDelegate in base.GetEventHandlers(_eventHandlerId0003))
             {
-                using (Trimble.Remoting.IRemoteConnection c = remotingDelegate.BeginInvocation())
+                using (Brimeto.Remoting.IRemoteConnection c = remotingDelegate.BeginInvocation())
                 {
                     c.Flush();
                     remotingDelegate.EndInvocation(c);
@@ -190,13 +190,13 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
         }
         
-        private void Invoke_0005(Trimble.Remoting.IRemoteConnection c, int memberToken)
+        private void Invoke_0005(Brimeto.Remoting.IRemoteConnection c, int memberToken)
         {
             try
             {
                 // Parameters arrive as an object array marker followed by the string and then the
                 // array, in the order the caller serialized them.
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.ObjectArray);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.ObjectArray);
                 System.String p0;
                 c.DeserializeString(out p0);
                 
@@ -216,7 +216,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             c.Flush();
         }
         
-        private void Invoke_0006(Trimble.Remoting.IRemoteConnection c, int memberToken)
+        private void Invoke_0006(Brimeto.Remoting.IRemoteConnection c, int memberToken)
         {
             try
             {
@@ -232,7 +232,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             c.Flush();
         }
         
-        private void Invoke_0007(Trimble.Remoting.IRemoteConnection c, int memberToken)
+        private void Invoke_0007(Brimeto.Remoting.IRemoteConnection c, int memberToken)
         {
             try
             {
@@ -248,7 +248,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             c.Flush();
         }
         
-        private void Invoke_0008(Trimble.Remoting.IRemoteConnection c, int memberToken)
+        private void Invoke_0008(Brimeto.Remoting.IRemoteConnection c, int memberToken)
         {
             try
             {
@@ -268,7 +268,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
         /// An unknown token throws instead of writing a response, so the caller does not get the
         /// usual exception reply from this class.
         /// </summary>
-        protected override void InvokeMemberCore(Trimble.Remoting.IRemoteConnection c, int memberToken)
+        protected override void InvokeMemberCore(Brimeto.Remoting.IRemoteConnection c, int memberToken)
         {
             switch (memberToken)
             {
@@ -307,7 +307,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
     /// </summary>
     internal sealed class IEventsRemotingHostFactory : IRemotingHostFactory
     {
-        public Trimble.Remoting.Proxies.IRemotingHost CreateProxy(Trimble.Remoting.Proxies.RemotingHostSetup setup)
+        public Brimeto.Remoting.Proxies.IRemotingHost CreateProxy(Brimeto.Remoting.Proxies.RemotingHostSetup setup)
         {
             return new IEventsRemotingHost(setup);
         }

@@ -1,10 +1,10 @@
 namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
 {
     using System;
-    using Trimble.Remoting;
-    using Trimble.Remoting.Channels;
-    using Trimble.Remoting.Channels.Messages;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Channels;
+    using Brimeto.Remoting.Channels.Messages;
+    using Brimeto.Remoting.Proxies;
     using GarlaDor;
     using GarlaDor.Internal;
 
@@ -13,7 +13,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
     /// which selects one Invoke method. That method reads the arguments, calls RealObject and
     /// writes the response on the same connection.
     /// </summary>
-    internal class ICDelegateRemotingHost : Trimble.Remoting.Proxies.RemotingHost
+    internal class ICDelegateRemotingHost : Brimeto.Remoting.Proxies.RemotingHost
     {
         /// <summary>
         /// The order of these entries must match the token numbers in InvokeMemberCore: entry N is
@@ -38,7 +38,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
 			"ExportGetSessionID();System.String;GarlaDor.GarlaDorInternal.ICDelegate"
 		};
 
-        public ICDelegateRemotingHost(Trimble.Remoting.Proxies.RemotingHostSetup setup)
+        public ICDelegateRemotingHost(Brimeto.Remoting.Proxies.RemotingHostSetup setup)
             : base(setup)
         {
         }
@@ -48,7 +48,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
         /// real object and then writes a header, the return value and any ref arguments. Any
         /// exception during reading or the call sends only an error header instead.
         /// </summary>
-        private void Invoke_0001(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0001(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.Int32 __result;
             GarlaDor.Internal.dotProgramVersion_t __value;
@@ -56,7 +56,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             {
                 // The SimpleStruct marker must be present before the struct body. A different
                 // marker makes this throw, and the error is reported back through the catch below.
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
                 SimpleStructSerializer.Deserialize(c, out __value);
                 __result = ((GarlaDor.GarlaDorInternal.ICDelegate)(object)this.RealObject).ExportGetCurrentProgramVersion(ref __value);
             }
@@ -72,22 +72,22 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             // A null exception marks success. The reader on the other end then expects exactly the
             // return value followed by each ref argument, in that order.
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Int32>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
             // The ref struct is sent back after the call, so any changes the callee made reach the
             // caller.
             SimpleStructSerializer.Serialize(c, in __value);
             c.Flush();
         }
 
-        private void Invoke_0002(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0002(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.Int32 __result;
             System.String __value;
             try
             {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 // A null or empty string from the caller is passed through as it arrives. Whatever
                 // ExportGetCurrentUser leaves in the ref argument is returned alongside the int
                 // result.
@@ -102,20 +102,20 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Int32>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
             c.SerializeString(__value);
             c.Flush();
         }
 
-        private void Invoke_0003(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0003(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.Int32 __result;
             GarlaDor.Internal.dotGetAdvancedOption_t __value;
             try
             {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
                 SimpleStructSerializer.Deserialize(c, out __value);
                 __result = ((GarlaDor.GarlaDorInternal.ICDelegate)(object)this.RealObject).ExportGetAdvancedOption(ref __value);
             }
@@ -127,20 +127,20 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Int32>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
             SimpleStructSerializer.Serialize(c, in __value);
             c.Flush();
         }
 
-        private void Invoke_0004(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0004(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.Int32 __result;
             System.String __value;
             try
             {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out __value);
                 __result = ((GarlaDor.GarlaDorInternal.ICDelegate)(object)this.RealObject).ExportGetToolOptionValue(ref __value);
             }
@@ -152,14 +152,14 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Int32>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
             c.SerializeString(__value);
             c.Flush();
         }
 
-        private void Invoke_0005(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0005(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.Int32 __result;
             GarlaDor.Internal.dotClashCheckOptions_t __value;
@@ -180,20 +180,20 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Int32>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<GarlaDor.Internal.dotClashCheckOptions_t>(in __value);
             c.Flush();
         }
 
-        private void Invoke_0006(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0006(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.Int32 __result;
             GarlaDor.Internal.dotComponentOptions_t __value;
             try
             {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
                 SimpleStructSerializer.Deserialize(c, out __value);
                 __result = ((GarlaDor.GarlaDorInternal.ICDelegate)(object)this.RealObject).ExportGetSetComponentOptions(ref __value);
             }
@@ -205,20 +205,20 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Int32>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
             SimpleStructSerializer.Serialize(c, in __value);
             c.Flush();
         }
 
-        private void Invoke_0007(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0007(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.Int32 __result;
             dotFeatureSupportHandler_t __value;
             try
             {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
                 SimpleStructSerializer.Deserialize(c, out __value);
                 __result = ((GarlaDor.GarlaDorInternal.ICDelegate)(object)this.RealObject).ExportFeatureSupportHandler(ref __value);
             }
@@ -230,20 +230,20 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Int32>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
             SimpleStructSerializer.Serialize(c, in __value);
             c.Flush();
         }
 
-        private void Invoke_0008(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0008(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.Int32 __result;
             dotTestingFeaturesHandler_t __value;
             try
             {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
                 SimpleStructSerializer.Deserialize(c, out __value);
                 __result = ((GarlaDor.GarlaDorInternal.ICDelegate)(object)this.RealObject).ExportTestingFeaturesHandler(ref __value);
             }
@@ -255,20 +255,20 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Int32>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
             SimpleStructSerializer.Serialize(c, in __value);
             c.Flush();
         }
 
-        private void Invoke_0009(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0009(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.Int32 __result;
             GarlaDor.Internal.dotModuleManagerQuery_t __value;
             try
             {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
                 SimpleStructSerializer.Deserialize(c, out __value);
                 __result = ((GarlaDor.GarlaDorInternal.ICDelegate)(object)this.RealObject).ExportGetModuleQuery(ref __value);
             }
@@ -280,20 +280,20 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Int32>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
             SimpleStructSerializer.Serialize(c, in __value);
             c.Flush();
         }
 
-        private void Invoke_0010(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0010(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.Int32 __result;
             GarlaDor.Internal.DotAnalysisModuleManagerQuery __value;
             try
             {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
                 SimpleStructSerializer.Deserialize(c, out __value);
                 __result = ((GarlaDor.GarlaDorInternal.ICDelegate)(object)this.RealObject).ExportGetAnalysisModuleQuery(ref __value);
             }
@@ -305,14 +305,14 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Int32>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
             SimpleStructSerializer.Serialize(c, in __value);
             c.Flush();
         }
 
-        private void Invoke_0011(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0011(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.Int32 __result;
             GarlaDor.Internal.dotIdentifierToGUID_t __value;
@@ -332,14 +332,14 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Int32>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Any);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Any);
             c.SerializeObject<GarlaDor.Internal.dotIdentifierToGUID_t>(ref __value);
             c.Flush();
         }
 
-        private void Invoke_0012(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0012(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             // This handler and the next return bool rather than int. The reply still uses the
             // Unmanaged marker, but the value written is one Boolean, so the caller must read it
@@ -348,7 +348,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             dotGetAttributeFile_t __value;
             try
             {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
                 SimpleStructSerializer.Deserialize(c, out __value);
                 __result = ((GarlaDor.GarlaDorInternal.ICDelegate)(object)this.RealObject).ExportGetSessionLogFile(ref __value);
             }
@@ -360,20 +360,20 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Boolean>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
             SimpleStructSerializer.Serialize(c, in __value);
             c.Flush();
         }
 
-        private void Invoke_0013(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0013(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.Boolean __result;
             dotGetAttributeFile_t __value;
             try
             {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
                 SimpleStructSerializer.Deserialize(c, out __value);
                 __result = ((GarlaDor.GarlaDorInternal.ICDelegate)(object)this.RealObject).ExportGetAttributeFile(ref __value);
             }
@@ -385,9 +385,9 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Boolean>(in __result);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.SimpleStruct);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.SimpleStruct);
             SimpleStructSerializer.Serialize(c, in __value);
             c.Flush();
         }
@@ -396,7 +396,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
         /// This takes no arguments, so nothing is read from the connection before the call. The
         /// reply holds only the string result and no ref payload.
         /// </summary>
-        private void Invoke_0014(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0014(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.String __result;
             try
@@ -411,14 +411,14 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
             // A null result is passed to SerializeString as is. How it is encoded is up to the
             // connection.
             c.SerializeString(__result);
             c.Flush();
         }
 
-        private void Invoke_0015(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        private void Invoke_0015(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             System.String __result;
             try
@@ -433,7 +433,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             }
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
-            c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+            c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
             c.SerializeString(__result);
             c.Flush();
         }
@@ -442,7 +442,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
         /// Tokens outside 1 to 15 throw here. This happens without writing any response, so the
         /// base class or the caller has to deal with that exception.
         /// </summary>
-        protected override void InvokeMemberCore(Trimble.Remoting.IRemoteConnection c, System.Int32 memberToken)
+        protected override void InvokeMemberCore(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
         {
             switch (memberToken)
             {
@@ -514,7 +514,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             /// write in the same order. The stream carries no field names, so reordering either
             /// side shifts every later field.
             /// </summary>
-            public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out GarlaDor.Internal.DotAnalysisModuleManagerQuery value)
+            public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out GarlaDor.Internal.DotAnalysisModuleManagerQuery value)
             {
                 System.Int32 __apiVersion;
                 c.DeserializeAny<System.Int32>(out __apiVersion);
@@ -529,7 +529,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
                     throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", __apiVersion, SimpleStructSerializer.ApiVersion));
                 }
 
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.Module);
                 // Integer fields are read with DeserializeAny, which reads their own format
                 // marker. String fields are checked against an explicit String marker first. The
@@ -542,13 +542,13 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             /// This is the same sequence Deserialize expects, so a struct sent back can be read by
             /// the mirrored reader on the other end.
             /// </summary>
-            public static void Serialize(Trimble.Remoting.IRemoteConnection c, in GarlaDor.Internal.DotAnalysisModuleManagerQuery value)
+            public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in GarlaDor.Internal.DotAnalysisModuleManagerQuery value)
             {
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in SimpleStructSerializer.ApiVersion);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.Module);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in value.IsPresent);
             }
 
@@ -557,7 +557,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             /// reference, five strings and the GetSet int last. Adding a field in the middle breaks
             /// peers that have not been updated unless ApiVersion also changes.
             /// </summary>
-            public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out dotComponentOptions_t value)
+            public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out dotComponentOptions_t value)
             {
                 System.Int32 __apiVersion;
                 c.DeserializeAny<System.Int32>(out __apiVersion);
@@ -566,25 +566,25 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
                     throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", __apiVersion, SimpleStructSerializer.ApiVersion));
                 }
 
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.PlateProfileName);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.FoldedPlateProfileName);
                 c.DeserializeAny<double>(out value.BoltEdgeDistanceFactor);
                 c.DeserializeAny<System.Int32>(out value.BoltEdgeDistanceReference);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.BoltStandard);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.BoltSize);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.PartMaterial);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.PartWeldedToPrimaryStartNumber);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.PartWeldedToSecondaryStartNumber);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.LoosePartStartNumber);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.AssemblyLoosePartStartNumber);
                 // GetSet comes last. The host passes it through unchanged to
                 // ExportGetSetComponentOptions, which presumably decides whether the struct is
@@ -593,33 +593,33 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
                 c.DeserializeAny<System.Int32>(out value.GetSet);
             }
 
-            public static void Serialize(Trimble.Remoting.IRemoteConnection c, in dotComponentOptions_t value)
+            public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in dotComponentOptions_t value)
             {
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in SimpleStructSerializer.ApiVersion);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.PlateProfileName);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.FoldedPlateProfileName);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<double>(in value.BoltEdgeDistanceFactor);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in value.BoltEdgeDistanceReference);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.BoltStandard);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.BoltSize);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.PartMaterial);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.PartWeldedToPrimaryStartNumber);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.PartWeldedToSecondaryStartNumber);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.LoosePartStartNumber);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.AssemblyLoosePartStartNumber);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in value.GetSet);
             }
 
@@ -628,7 +628,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             /// travel together in both directions. Only the callee decides which of them matter, so
             /// every field is serialized regardless of Type.
             /// </summary>
-            public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out dotGetAdvancedOption_t value)
+            public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out dotGetAdvancedOption_t value)
             {
                 System.Int32 __apiVersion;
                 c.DeserializeAny<System.Int32>(out __apiVersion);
@@ -637,38 +637,38 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
                     throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", __apiVersion, SimpleStructSerializer.ApiVersion));
                 }
 
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aName);
                 c.DeserializeAny<System.Int32>(out value.Type);
                 c.DeserializeAny<System.Int32>(out value.ValueBool);
                 c.DeserializeAny<System.Int32>(out value.ValueInt);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aValueString);
                 c.DeserializeAny<double>(out value.ValueDouble);
                 c.DeserializeAny<System.Int32>(out value.ValueStringIteration);
             }
 
-            public static void Serialize(Trimble.Remoting.IRemoteConnection c, in dotGetAdvancedOption_t value)
+            public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in dotGetAdvancedOption_t value)
             {
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in SimpleStructSerializer.ApiVersion);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.aName);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in value.Type);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in value.ValueBool);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in value.ValueInt);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.aValueString);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<double>(in value.ValueDouble);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in value.ValueStringIteration);
             }
 
-            public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out dotModuleManagerQuery_t value)
+            public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out dotModuleManagerQuery_t value)
             {
                 System.Int32 __apiVersion;
                 c.DeserializeAny<System.Int32>(out __apiVersion);
@@ -677,7 +677,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
                     throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", __apiVersion, SimpleStructSerializer.ApiVersion));
                 }
 
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aModule);
                 c.DeserializeAny<System.Int32>(out value.IsPresent);
                 // The enum is read through DeserializeAny. Its underlying integer type must match
@@ -685,15 +685,15 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
                 c.DeserializeAny<GarlaDor.ModuleManager.ProgramConfigurationEnum>(out value.Configuration);
             }
 
-            public static void Serialize(Trimble.Remoting.IRemoteConnection c, in dotModuleManagerQuery_t value)
+            public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in dotModuleManagerQuery_t value)
             {
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in SimpleStructSerializer.ApiVersion);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.aModule);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in value.IsPresent);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<GarlaDor.ModuleManager.ProgramConfigurationEnum>(in value.Configuration);
             }
 
@@ -701,7 +701,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             /// Seven strings followed by BuildType. The reply writes them in the same order after
             /// the call has filled them in.
             /// </summary>
-            public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out dotProgramVersion_t value)
+            public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out dotProgramVersion_t value)
             {
                 System.Int32 __apiVersion;
                 c.DeserializeAny<System.Int32>(out __apiVersion);
@@ -710,46 +710,46 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
                     throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", __apiVersion, SimpleStructSerializer.ApiVersion));
                 }
 
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aProgramVersion);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aBuildNumber);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aRevisionDate);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aCopyRightText);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aLocalAppDataFolder);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aCommonAppDataFolder);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aFullTSRegistryKeyText);
                 c.DeserializeAny<System.Int32>(out value.BuildType);
             }
 
-            public static void Serialize(Trimble.Remoting.IRemoteConnection c, in dotProgramVersion_t value)
+            public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in dotProgramVersion_t value)
             {
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in SimpleStructSerializer.ApiVersion);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.aProgramVersion);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.aBuildNumber);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.aRevisionDate);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.aCopyRightText);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.aLocalAppDataFolder);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.aCommonAppDataFolder);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.aFullTSRegistryKeyText);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in value.BuildType);
             }
 
-            public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out dotFeatureSupportHandler_t value)
+            public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out dotFeatureSupportHandler_t value)
             {
                 System.Int32 __apiVersion;
                 c.DeserializeAny<System.Int32>(out __apiVersion);
@@ -761,25 +761,25 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
                 // The command enum comes first, before the version-checked strings. Serialize
                 // writes it in the same position.
                 c.DeserializeAny<dotFeatureSupportCommandEnum_e>(out value.Command);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.InputParameter);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.OutputParameter);
             }
 
-            public static void Serialize(Trimble.Remoting.IRemoteConnection c, in dotFeatureSupportHandler_t value)
+            public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in dotFeatureSupportHandler_t value)
             {
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in SimpleStructSerializer.ApiVersion);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<dotFeatureSupportCommandEnum_e>(in value.Command);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.InputParameter);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.OutputParameter);
             }
 
-            public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out dotGetAttributeFile_t value)
+            public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out dotGetAttributeFile_t value)
             {
                 System.Int32 __apiVersion;
                 c.DeserializeAny<System.Int32>(out __apiVersion);
@@ -788,28 +788,28 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
                     throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", __apiVersion, SimpleStructSerializer.ApiVersion));
                 }
 
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.FileName);
                 // LocationType sits between the two strings. Moving it on one side only would make
                 // the String-marker check on FilePath fail.
                 c.DeserializeAny<GarlaDor.Operation.SharingAttributeFileLocationType>(out value.LocationType);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.FilePath);
             }
 
-            public static void Serialize(Trimble.Remoting.IRemoteConnection c, in dotGetAttributeFile_t value)
+            public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in dotGetAttributeFile_t value)
             {
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in SimpleStructSerializer.ApiVersion);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.FileName);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<GarlaDor.Operation.SharingAttributeFileLocationType>(in value.LocationType);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.FilePath);
             }
 
-            public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out dotTestingFeaturesHandler_t value)
+            public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out dotTestingFeaturesHandler_t value)
             {
                 System.Int32 __apiVersion;
                 c.DeserializeAny<System.Int32>(out __apiVersion);
@@ -819,21 +819,21 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
                 }
 
                 c.DeserializeAny<dotTestingFeaturesCommandEnum_e>(out value.Command);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.InputParameter);
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.OutputParameter);
             }
 
-            public static void Serialize(Trimble.Remoting.IRemoteConnection c, in dotTestingFeaturesHandler_t value)
+            public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in dotTestingFeaturesHandler_t value)
             {
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<System.Int32>(in SimpleStructSerializer.ApiVersion);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Unmanaged);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged<dotTestingFeaturesCommandEnum_e>(in value.Command);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.InputParameter);
-                c.SerializeControlData<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.String);
+                c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.OutputParameter);
             }
         }

@@ -1,7 +1,7 @@
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
 #pragma warning disable 1591
 
 namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies
@@ -20,7 +20,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies
     /// </summary>
     internal sealed class ICDelegateRemotingProxyFactory : IRemotingProxyFactory
     {
-        public object CreateProxy(Trimble.Remoting.Proxies.RemotingProxySetup setup)
+        public object CreateProxy(Brimeto.Remoting.Proxies.RemotingProxySetup setup)
         {
             return new ICDelegateRemotingProxy(setup);
         }

@@ -1,8 +1,8 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
 #pragma warning disable 1591
 
 
@@ -38,10 +38,10 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies
         /// </summary>
         void GarlaDor.GarlaDorInternal.IEventHandler.AddListener(GarlaDor.GarlaDorInternal.IEvents arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection c = this.NewCommand(Trimble.Remoting.Channels.CommandType.DataFlow))
+            using (Brimeto.Remoting.IRemoteConnection c = this.NewCommand(Brimeto.Remoting.Channels.CommandType.DataFlow))
             {
                 InvokeMemberRequest.SerializeHeader(c, this.ObjectId, _memberToken0001, _signature0001);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.Serializable);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Serializable);
                 // The listener is sent as a serializable object, so the far side receives its own
                 // copy, not a reference to this instance.
                 c.SerializeObject(ref arg0);
@@ -53,10 +53,10 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies
         
         bool GarlaDor.GarlaDorInternal.IEventHandler.RemoveListener(GarlaDor.GarlaDorInternal.IEvents arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection c = this.NewCommand(Trimble.Remoting.Channels.CommandType.DataFlow))
+            using (Brimeto.Remoting.IRemoteConnection c = this.NewCommand(Brimeto.Remoting.Channels.CommandType.DataFlow))
             {
                 InvokeMemberRequest.SerializeHeader(c, this.ObjectId, _memberToken0002, _signature0002);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.Serializable);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Serializable);
                 c.SerializeObject(ref arg0);
                 c.Flush();
                 System.Boolean result;
@@ -71,7 +71,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies
 
     internal sealed class IEventHandlerRemotingProxyFactory : IRemotingProxyFactory
     {
-        public object CreateProxy(Trimble.Remoting.Proxies.RemotingProxySetup setup)
+        public object CreateProxy(Brimeto.Remoting.Proxies.RemotingProxySetup setup)
         {
             return new IEventHandlerRemotingProxy(setup);
         }

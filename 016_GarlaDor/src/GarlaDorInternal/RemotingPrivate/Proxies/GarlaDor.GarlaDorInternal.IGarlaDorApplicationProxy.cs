@@ -1,8 +1,8 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
 #pragma warning disable 1591
 
 
@@ -30,15 +30,15 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies
         /// </summary>
         void GarlaDor.GarlaDorInternal.IGarlaDorApplication.BeginAtcUserAsync(bool arg0, GarlaDor.Internal.IAsyncCallCompletion<System.Nullable<GarlaDor.GarlaDorInternal.AtcUser>> arg1)
         {
-            using (Trimble.Remoting.IRemoteConnection c = this.NewCommand(Trimble.Remoting.Channels.CommandType.DataFlow))
+            using (Brimeto.Remoting.IRemoteConnection c = this.NewCommand(Brimeto.Remoting.Channels.CommandType.DataFlow))
             {
                 InvokeMemberRequest.SerializeHeader(c, this.ObjectId, _memberToken0001, _signature0001);
                 // The bool goes in the special-parameters section as raw unmanaged data, while the
                 // completion object is sent as serializable. The host must read them in this
                 // order.
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SpecialParameters);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SpecialParameters);
                 c.SerializeUnmanaged(ref arg0);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.Serializable);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Serializable);
                 c.SerializeObject(ref arg1);
                 c.Flush();
                 // Stores the server-assigned token for the next call.
@@ -50,7 +50,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies
 
     internal sealed class IGarlaDorApplicationRemotingProxyFactory : IRemotingProxyFactory
     {
-        public object CreateProxy(Trimble.Remoting.Proxies.RemotingProxySetup setup)
+        public object CreateProxy(Brimeto.Remoting.Proxies.RemotingProxySetup setup)
         {
             return new IGarlaDorApplicationRemotingProxy(setup);
         }

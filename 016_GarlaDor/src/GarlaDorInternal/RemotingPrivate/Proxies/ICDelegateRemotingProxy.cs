@@ -3,10 +3,10 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies;
 using System;
 using global::GarlaDor.Internal;
 using global::GarlaDor.GarlaDorInternal;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 /// <summary>
 /// Client proxy for ICDelegate: each interface member becomes one synchronous remoting call that

@@ -1,11 +1,11 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Parsing;
-using Trimble.Remoting.Invocation;
-using Trimble.Remoting.Attributes;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Parsing;
+using Brimeto.Remoting.Invocation;
+using Brimeto.Remoting.Attributes;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.Internal.RemotingPrivate.Hosts
 {
@@ -47,7 +47,7 @@ namespace GarlaDor.Internal.RemotingPrivate.Hosts
             {
                 // Fails unless the proxy wrote the -1 specifier, which the catch then reports to
                 // the caller.
-                c.DeserializeSpecialExpected((Trimble.Remoting.FormatSpecifier)(-1));
+                c.DeserializeSpecialExpected((Brimeto.Remoting.FormatSpecifier)(-1));
                 System.Exception resultValue0002;
                 c.DeserializeException(out resultValue0002);
                 ((GarlaDor.Internal.IAsyncCallCompletion< TResult >)this.RealObject).OnException(resultValue0002);

@@ -1,11 +1,11 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Parsing;
-using Trimble.Remoting.Invocation;
-using Trimble.Remoting.Attributes;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Parsing;
+using Brimeto.Remoting.Invocation;
+using Brimeto.Remoting.Attributes;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.Internal.RemotingPrivate.Proxies
 {
@@ -26,7 +26,7 @@ namespace GarlaDor.Internal.RemotingPrivate.Proxies
                 InvokeMemberRequest.SerializeHeader(__conn, this.ObjectId, _memberToken0001, _signature0001);
                 // The host reads this argument without a special-specifier check, unlike
                 // OnException, so this value and -1 must stay as the host expects.
-                Trimble.Remoting.FormatSpecifier __format = (Trimble.Remoting.FormatSpecifier)1;
+                Brimeto.Remoting.FormatSpecifier __format = (Brimeto.Remoting.FormatSpecifier)1;
                 __conn.SerializeControlData(ref __format);
                 __conn.SerializeObject(ref arg0);
                 __conn.Flush();
@@ -48,7 +48,7 @@ namespace GarlaDor.Internal.RemotingPrivate.Proxies
                 InvokeMemberRequest.SerializeHeader(__conn, this.ObjectId, _memberToken0002, _signature0002);
                 // The host's Invoke_0002 requires exactly this specifier before it reads the
                 // exception, so the two sides must change together.
-                Trimble.Remoting.FormatSpecifier __format = (Trimble.Remoting.FormatSpecifier)(-1);
+                Brimeto.Remoting.FormatSpecifier __format = (Brimeto.Remoting.FormatSpecifier)(-1);
                 __conn.SerializeControlData(ref __format);
                 __conn.SerializeException(arg0);
                 __conn.Flush();

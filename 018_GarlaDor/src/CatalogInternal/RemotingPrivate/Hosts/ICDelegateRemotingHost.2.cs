@@ -2,9 +2,9 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 {
     using global::System;
     using global::System.Collections.Generic;
-    using global::Trimble.Remoting;
-    using global::Trimble.Remoting.Channels.Messages;
-    using global::Trimble.Remoting.Proxies;
+    using global::Brimeto.Remoting;
+    using global::Brimeto.Remoting.Channels.Messages;
+    using global::Brimeto.Remoting.Proxies;
 
     internal partial class ICDelegateRemotingHost : RemotingHost
     {

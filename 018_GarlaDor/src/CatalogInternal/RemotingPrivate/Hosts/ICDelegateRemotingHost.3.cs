@@ -2,9 +2,9 @@
 
 namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 {
-    using Trimble.Remoting;
-    using Trimble.Remoting.Channels.Messages;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Channels.Messages;
+    using Brimeto.Remoting.Proxies;
 
     internal partial class ICDelegateRemotingHost : RemotingHost
     {

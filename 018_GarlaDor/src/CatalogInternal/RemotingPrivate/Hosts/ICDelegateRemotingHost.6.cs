@@ -2,8 +2,8 @@ using System;
 using GarlaDor.Catalogs;
 using GarlaDor.Catalogs.MaterialItem;
 using Trimble.CommonDataTypes;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 {

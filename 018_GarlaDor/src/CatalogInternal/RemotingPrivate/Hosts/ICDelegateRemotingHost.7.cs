@@ -1,7 +1,7 @@
 using System;
 using GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 {
 	internal partial class ICDelegateRemotingHost : RemotingHost

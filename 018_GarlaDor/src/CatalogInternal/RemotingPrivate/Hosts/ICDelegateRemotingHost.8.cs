@@ -1,8 +1,8 @@
 using System;
-using Trimble.Remoting.Services;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies.Utility;
+using Brimeto.Remoting.Services;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies.Utility;
 using GarlaDor.CatalogInternal;
 using GarlaDor.Catalogs;
 

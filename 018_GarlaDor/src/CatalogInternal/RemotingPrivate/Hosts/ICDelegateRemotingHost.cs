@@ -1,9 +1,9 @@
 using System;
 using System.Runtime;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 using GarlaDor.CatalogInternal;
 
 namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts

@@ -1,7 +1,7 @@
 namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
 {
     using Dbg = System.Diagnostics.Debug;
-    using IRC = Trimble.Remoting.IRemoteConnection;
+    using IRC = Brimeto.Remoting.IRemoteConnection;
     
     internal partial class ICDelegateRemotingProxy
     {
@@ -14,32 +14,32 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
             /// format and requires raising ApiVersion.
             /// </summary>
             public static void Serialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 in GarlaDor.CatalogInternal.dotcatShape_t value)
             {
                 // The version goes first in every record so that the reader can reject a
                 // mismatched layout before it interprets any field.
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in ApiVersion);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StructMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StructMarker);
                 // Nested structs are written through the matching Serialize overload, which writes
                 // its own version header inside the StructMarker.
                 Serialize(c, in value.Name);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StructMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StructMarker);
                 Serialize(c, in value.TypeGuid);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StructMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StructMarker);
                 Serialize(c, in value.GeometryGuid);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StructMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StructMarker);
                 Serialize(c, in value.FingerPrint);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.Extrema);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.IsSolid);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.Polymesh);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.UpAxis);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.BrepType);
             }
             
@@ -48,7 +48,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
             /// type writes it. Any change to one side must be mirrored in the other.
             /// </summary>
             public static void Deserialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 out GarlaDor.CatalogInternal.dotcatShapeImport_t value)
             {
                 int LocalApiVersion;
@@ -66,15 +66,15 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
                 // Strings are read in two steps: the StringMarker is checked explicitly, and only
                 // then is the text read. Unmanaged values read with DeserializeAny are not
                 // preceded by a separate marker check in this method.
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.FolderPath);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.EntryFileName);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.ShapeName);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.GeometryIdentifier);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.Fingerprint);
                 // The coordinate system travels as one unmanaged block, so its layout must be
                 // identical on both ends of the connection.
@@ -89,32 +89,32 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
             /// marker must match what the reader expects at the same position.
             /// </summary>
             public static void Serialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 in GarlaDor.CatalogInternal.dotcatShapeImport_t value)
             {
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in ApiVersion);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 // EntryType must stay directly after the version header, because the reader takes
                 // it as the first field.
                 c.SerializeUnmanaged(value.EntryType);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.FolderPath);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.EntryFileName);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.ShapeName);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.GeometryIdentifier);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.Fingerprint);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.CoordinateSystem);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.CreateCustomPart);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.Overwrite);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.ScalingFactor);
             }
             
@@ -122,7 +122,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
             /// A shape name record is just the version header followed by a single string.
             /// </summary>
             public static void Deserialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 out GarlaDor.CatalogInternal.dotcatShapeName_t value)
             {
                 int LocalApiVersion;
@@ -133,17 +133,17 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
                         string.Format("Invalid version (Actual: {0}, Expected: {1}.", LocalApiVersion, ApiVersion));
                 }
                 
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.aName);
             }
             
             public static void Serialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 in GarlaDor.CatalogInternal.dotcatShapeName_t value)
             {
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in ApiVersion);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.aName);
             }
             
@@ -153,7 +153,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
             /// between the double default and the option count.
             /// </summary>
             public static void Deserialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 out GarlaDor.CatalogInternal.dotcatUserPropertyItem_t value)
             {
                 int LocalApiVersion;
@@ -164,11 +164,11 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
                         string.Format("Invalid version (Actual: {0}, Expected: {1}.", LocalApiVersion, ApiVersion));
                 }
                 
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.Name);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.Label);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.LabelTranslated);
                 c.DeserializeAny<int>(out value.Type);
                 c.DeserializeAny<int>(out value.FieldType);
@@ -178,7 +178,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
                 c.DeserializeAny<int>(out value.Visibility);
                 c.DeserializeAny<int>(out value.IntDefaultValue);
                 c.DeserializeAny<double>(out value.DoubleDefaultValue);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.StringDefaultValue);
                 // nOptionValues is read as its own field, separately from the option array that
                 // follows. Nothing in this method checks the count against the array length.
@@ -194,42 +194,42 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
             /// after an ObjectMarker, unlike the scalar fields, which use UnmanagedTypeMarker.
             /// </summary>
             public static void Serialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 in GarlaDor.CatalogInternal.dotcatUserPropertyItem_t value)
             {
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in ApiVersion);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.Name);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.Label);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.LabelTranslated);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.Type);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.FieldType);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.Level);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.AffectsNumbering);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.Unique);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.Visibility);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.IntDefaultValue);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.DoubleDefaultValue);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.StringDefaultValue);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.nOptionValues);
                 // The ObjectMarker lets the reader take the whole option array as one object
                 // instead of as an unmanaged value.
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.ObjectMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.ObjectMarker);
                 c.SerializeObject<GarlaDor.CatalogInternal.dotcatUserPropertyOption_t[]>(in value.aOptions);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.ClientId);
             }
             
@@ -239,7 +239,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
             /// index.
             /// </summary>
             public static void Deserialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 out GarlaDor.CatalogInternal.dotcatUserPropertyItemEnumerator_t value)
             {
                 int LocalApiVersion;
@@ -266,26 +266,26 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
             /// unmanaged int array.
             /// </summary>
             public static void Serialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 in GarlaDor.CatalogInternal.dotcatUserPropertyItemEnumerator_t value)
             {
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in ApiVersion);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.ObjectType);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.MoreUserPropertyItemsLeft);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.IndexToStart);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.nUserPropertyItems);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.ObjectMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.ObjectMarker);
                 c.SerializeObject<GarlaDor.CatalogInternal.dotcatUserPropertyName_t[]>(in value.aUserPropertyItemNames);
                 // An ArrayMarker precedes the type array, which is written with
                 // SerializeUnmanaged<int> as a block of ints.
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.ArrayMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.ArrayMarker);
                 c.SerializeUnmanaged<int>(value.aUserPropertyItemTypes);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.ClientId);
             }
             
@@ -294,7 +294,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
             /// StringMarker is checked before the two ints.
             /// </summary>
             public static void Deserialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 out GarlaDor.CatalogInternal.dotcatUserPropertyItemObjectTypeOperation_t value)
             {
                 int LocalApiVersion;
@@ -305,23 +305,23 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
                         string.Format("Invalid version (Actual: {0}, Expected: {1}.", LocalApiVersion, ApiVersion));
                 }
                 
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.Name);
                 c.DeserializeAny<int>(out value.ObjectType);
                 c.DeserializeAny<int>(out value.Operation);
             }
             
             public static void Serialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 in GarlaDor.CatalogInternal.dotcatUserPropertyItemObjectTypeOperation_t value)
             {
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in ApiVersion);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.Name);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.ObjectType);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.Operation);
             }
             
@@ -330,7 +330,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
             /// before aObjectTypes, matching the writer's order.
             /// </summary>
             public static void Deserialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 out GarlaDor.CatalogInternal.dotcatUserPropertyItemObjectTypes_t value)
             {
                 int LocalApiVersion;
@@ -341,7 +341,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
                         string.Format("Invalid version (Actual: {0}, Expected: {1}.", LocalApiVersion, ApiVersion));
                 }
                 
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.Name);
                 c.DeserializeAny<int>(out value.nObjectTypes);
                 c.DeserializeAny<int>(out value.aObjectTypes);
@@ -352,16 +352,16 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
             /// ArrayMarker.
             /// </summary>
             public static void Serialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 in GarlaDor.CatalogInternal.dotcatUserPropertyItemObjectTypes_t value)
             {
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in ApiVersion);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.Name);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.nObjectTypes);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.ArrayMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.ArrayMarker);
                 c.SerializeUnmanaged<int>(value.aObjectTypes);
             }
             
@@ -370,7 +370,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
             /// below emits them.
             /// </summary>
             public static void Deserialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 out GarlaDor.CatalogInternal.dotcatUserPropertyOption2_t value)
             {
                 int LocalApiVersion;
@@ -381,20 +381,20 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
                         string.Format("Invalid version (Actual: {0}, Expected: {1}.", LocalApiVersion, ApiVersion));
                 }
                 
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.DeserializeString(out value.OptionLabelTranslated);
                 c.DeserializeAny<GarlaDor.CatalogInternal.dotcatClientId_t>(out value.ClientId);
             }
             
             public static void Serialize(
-                Trimble.Remoting.IRemoteConnection c,
+                Brimeto.Remoting.IRemoteConnection c,
                 in GarlaDor.CatalogInternal.dotcatUserPropertyOption2_t value)
             {
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in ApiVersion);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.StringMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StringMarker);
                 c.SerializeString(value.OptionLabelTranslated);
-                c.SerializeControlData(Trimble.Remoting.FormatSpecifier.UnmanagedTypeMarker);
+                c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.UnmanagedTypeMarker);
                 c.SerializeUnmanaged(in value.ClientId);
             }
         }
@@ -404,15 +404,15 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
 namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
 {
     using Dbg = System.Diagnostics.Debug;
-    using IRC = Trimble.Remoting.IRemoteConnection;
+    using IRC = Brimeto.Remoting.IRemoteConnection;
     
     /// <summary>
     /// Created by the remoting layer through IRemotingProxyFactory. Each call builds a new proxy
     /// from the given setup, and no instance is shared or cached here.
     /// </summary>
-    internal sealed class ICDelegateRemotingProxyFactory : global::Trimble.Remoting.Proxies.IRemotingProxyFactory
+    internal sealed class ICDelegateRemotingProxyFactory : global::Brimeto.Remoting.Proxies.IRemotingProxyFactory
     {
-        public object CreateProxy(global::Trimble.Remoting.Proxies.RemotingProxySetup setup)
+        public object CreateProxy(global::Brimeto.Remoting.Proxies.RemotingProxySetup setup)
         {
             return new GarlaDor.CatalogInternal.RemotingPrivate.Proxies.ICDelegateRemotingProxy(setup);
         }

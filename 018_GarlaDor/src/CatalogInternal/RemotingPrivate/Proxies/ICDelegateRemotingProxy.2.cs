@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
 {
@@ -14,22 +14,22 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         {
             // Each call opens its own command and disposes it when the block ends, so no
             // connection state is shared between calls on this proxy.
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
                 // The header names the target object, the member token and the signature, and it
                 // must be written before any argument. The token is passed in here and replaced
                 // from the response header below.
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0021, _signature0021);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0021, _signature0021);
                 // Every argument is preceded by a control-data format marker. The marker sent must
                 // match how the next value is written, or the reader on the other side loses its
                 // place in the stream.
-                var format = Trimble.Remoting.FormatSpecifier.Object32Block;
+                var format = Brimeto.Remoting.FormatSpecifier.Object32Block;
                 connection.SerializeControlData(ref format);
                 connection.SerializeObject<dotcatProfileItem_t>(ref arg0);
                 // The name is written with the compact struct serializer, so its marker is
                 // switched to CompactStructBlock. The item before it went through SerializeObject
                 // under Object32Block.
-                format = Trimble.Remoting.FormatSpecifier.CompactStructBlock;
+                format = Brimeto.Remoting.FormatSpecifier.CompactStructBlock;
                 connection.SerializeControlData(ref format);
                 SimpleStructSerializer.Serialize(connection, arg1);
                 // Flush pushes the whole request out before reading begins. Without it the
@@ -37,7 +37,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
                 connection.Flush();
                 // Reading the response header stores a fresh member token in the field, and the
                 // next call to this member sends that stored value.
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0021);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0021);
                 int result;
                 // The response order mirrors the request: return value first, then each by-ref
                 // argument in declaration order. Reading out of order would misread every later
@@ -47,7 +47,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
                 // Compact struct blocks come back with their own marker. That marker has to be
                 // consumed by DeserializeSpecialExpected before SimpleStructSerializer can read
                 // the struct, whereas DeserializeAny reads the Object32 values on its own.
-                connection.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.CompactStructBlock);
+                connection.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.CompactStructBlock);
                 SimpleStructSerializer.Deserialize(connection, out arg1);
                 return result;
             }
@@ -59,19 +59,19 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportGetParametricProfileTypeByPrefix(string arg0, ref int arg1)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0022, _signature0022);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0022, _signature0022);
                 // A string argument is written under Object32AndStringBlock. The unmanaged int
                 // that follows switches to Object32AndStructBlock.
-                var format = Trimble.Remoting.FormatSpecifier.Object32AndStringBlock;
+                var format = Brimeto.Remoting.FormatSpecifier.Object32AndStringBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeString(arg0);
-                format = Trimble.Remoting.FormatSpecifier.Object32AndStructBlock;
+                format = Brimeto.Remoting.FormatSpecifier.Object32AndStructBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeUnmanaged<int>(ref arg1);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0022);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0022);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 // The by-ref int is read back after the result, in the same position it held in
@@ -87,17 +87,17 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportGetProfileType(string arg0, ref int arg1)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0023, _signature0023);
-                var format = Trimble.Remoting.FormatSpecifier.Object32AndStringBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0023, _signature0023);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32AndStringBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeString(arg0);
-                format = Trimble.Remoting.FormatSpecifier.Object32AndStructBlock;
+                format = Brimeto.Remoting.FormatSpecifier.Object32AndStructBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeUnmanaged<int>(ref arg1);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0023);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0023);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 connection.DeserializeAny<int>(out arg1);
@@ -111,14 +111,14 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportDeleteProfileItem(ref dotcatProfileItem_t arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0024, _signature0024);
-                var format = Trimble.Remoting.FormatSpecifier.Object32Block;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0024, _signature0024);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32Block;
                 connection.SerializeControlData(ref format);
                 connection.SerializeObject<dotcatProfileItem_t>(ref arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0024);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0024);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 // The returned item replaces the caller's copy, so any fields the response changes
@@ -134,14 +134,14 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportDeleteUserParametricProfileItem(ref dotcatProfileItem_t arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0025, _signature0025);
-                var format = Trimble.Remoting.FormatSpecifier.Object32Block;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0025, _signature0025);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32Block;
                 connection.SerializeControlData(ref format);
                 connection.SerializeObject<dotcatProfileItem_t>(ref arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0025);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0025);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 connection.DeserializeAny<dotcatProfileItem_t>(out arg0);
@@ -155,14 +155,14 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportModifyProfileItem(ref dotcatProfileItem_t arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0026, _signature0026);
-                var format = Trimble.Remoting.FormatSpecifier.Object32Block;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0026, _signature0026);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32Block;
                 connection.SerializeControlData(ref format);
                 connection.SerializeObject<dotcatProfileItem_t>(ref arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0026);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0026);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 connection.DeserializeAny<dotcatProfileItem_t>(out arg0);
@@ -176,19 +176,19 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportProfileItemProperties(ref dotcatProfileItemPropertiesEnumerator_s arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0027, _signature0027);
-                var format = Trimble.Remoting.FormatSpecifier.CompactStructBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0027, _signature0027);
+                var format = Brimeto.Remoting.FormatSpecifier.CompactStructBlock;
                 connection.SerializeControlData(ref format);
                 SimpleStructSerializer.Serialize(connection, arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0027);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0027);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 // The CompactStructBlock marker must be consumed before the enumerator struct is
                 // deserialized.
-                connection.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.CompactStructBlock);
+                connection.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.CompactStructBlock);
                 SimpleStructSerializer.Deserialize(connection, out arg0);
                 return result;
             }
@@ -200,21 +200,21 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportRenameProfileItem(ref dotcatProfileItem_t arg0, ref dotcatProfileName_t arg1)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0028, _signature0028);
-                var format = Trimble.Remoting.FormatSpecifier.Object32Block;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0028, _signature0028);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32Block;
                 connection.SerializeControlData(ref format);
                 connection.SerializeObject<dotcatProfileItem_t>(ref arg0);
-                format = Trimble.Remoting.FormatSpecifier.CompactStructBlock;
+                format = Brimeto.Remoting.FormatSpecifier.CompactStructBlock;
                 connection.SerializeControlData(ref format);
                 SimpleStructSerializer.Serialize(connection, arg1);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0028);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0028);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 connection.DeserializeAny<dotcatProfileItem_t>(out arg0);
-                connection.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.CompactStructBlock);
+                connection.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.CompactStructBlock);
                 SimpleStructSerializer.Deserialize(connection, out arg1);
                 return result;
             }
@@ -226,11 +226,11 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportSaveProfileDatabase()
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0029, _signature0029);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0029, _signature0029);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0029);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0029);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 return result;
@@ -242,11 +242,11 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportSaveProfileDatabaseNew()
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0030, _signature0030);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0030, _signature0030);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0030);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0030);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 return result;
@@ -259,11 +259,11 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         bool ICDelegate.ExportCreateSavePoint()
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0031, _signature0031);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0031, _signature0031);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0031);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0031);
                 bool result;
                 connection.DeserializeAny<bool>(out result);
                 return result;
@@ -275,11 +275,11 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         bool ICDelegate.ExportRollbackToSavePoint()
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0032, _signature0032);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0032, _signature0032);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0032);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0032);
                 bool result;
                 connection.DeserializeAny<bool>(out result);
                 return result;
@@ -292,14 +292,14 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportImportLibraryProfilesFromFolder(string arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0033, _signature0033);
-                var format = Trimble.Remoting.FormatSpecifier.Object32AndStringBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0033, _signature0033);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32AndStringBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeString(arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0033);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0033);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 return result;
@@ -312,22 +312,22 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportInitializeImportProfilesFromFolder(ref dotcatImportItem_t arg0, ref System.Collections.Generic.List<object> arg1)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0034, _signature0034);
-                var format = Trimble.Remoting.FormatSpecifier.CompactStructBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0034, _signature0034);
+                var format = Brimeto.Remoting.FormatSpecifier.CompactStructBlock;
                 connection.SerializeControlData(ref format);
                 SimpleStructSerializer.Serialize(connection, arg0);
-                format = Trimble.Remoting.FormatSpecifier.Object32Block;
+                format = Brimeto.Remoting.FormatSpecifier.Object32Block;
                 connection.SerializeControlData(ref format);
                 // The list is sent as an object under Object32Block. It is typed as a list of
                 // object, so its elements must be serializable by this remoting layer.
                 connection.SerializeObject<System.Collections.Generic.List<object>>(ref arg1);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0034);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0034);
                 int result;
                 connection.DeserializeAny<int>(out result);
-                connection.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.CompactStructBlock);
+                connection.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.CompactStructBlock);
                 // The item is read after its compact-struct marker, and the list follows through
                 // DeserializeAny. Swapping the two reads would break the stream.
                 SimpleStructSerializer.Deserialize(connection, out arg0);
@@ -342,14 +342,14 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportFinalizeImportProfilesFromFolder(ref System.Collections.Generic.List<object> arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0035, _signature0035);
-                var format = Trimble.Remoting.FormatSpecifier.Object32Block;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0035, _signature0035);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32Block;
                 connection.SerializeControlData(ref format);
                 connection.SerializeObject<System.Collections.Generic.List<object>>(ref arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0035);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0035);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 // Assigning the deserialized list to the by-ref argument means the caller receives
@@ -364,14 +364,14 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         bool ICDelegate.ExportFinalizeImportProfilesFromFolderWithoutSave(ref System.Collections.Generic.List<object> arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0036, _signature0036);
-                var format = Trimble.Remoting.FormatSpecifier.Object32Block;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0036, _signature0036);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32Block;
                 connection.SerializeControlData(ref format);
                 connection.SerializeObject<System.Collections.Generic.List<object>>(ref arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0036);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0036);
                 bool result;
                 connection.DeserializeAny<bool>(out result);
                 connection.DeserializeAny<System.Collections.Generic.List<object>>(out arg0);
@@ -384,14 +384,14 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportImportParametricProfilesFromFolder(string arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0037, _signature0037);
-                var format = Trimble.Remoting.FormatSpecifier.Object32AndStringBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0037, _signature0037);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32AndStringBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeString(arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0037);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0037);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 return result;
@@ -403,14 +403,14 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportImportMaterialsFromFolder(string arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0038, _signature0038);
-                var format = Trimble.Remoting.FormatSpecifier.Object32AndStringBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0038, _signature0038);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32AndStringBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeString(arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0038);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0038);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 return result;
@@ -422,14 +422,14 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportImportCustomComponentsFromPath(string arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0039, _signature0039);
-                var format = Trimble.Remoting.FormatSpecifier.Object32AndStringBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0039, _signature0039);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32AndStringBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeString(arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0039);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0039);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 return result;
@@ -442,19 +442,19 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportImportCustomComponentsFromPathWithUpdateCheck(string arg0, bool arg1)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0040, _signature0040);
-                var format = Trimble.Remoting.FormatSpecifier.Object32AndStringBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0040, _signature0040);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32AndStringBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeString(arg0);
                 // The marker changes from the string block to the struct block before the
                 // unmanaged bool, just as it does for the int arguments elsewhere.
-                format = Trimble.Remoting.FormatSpecifier.Object32AndStructBlock;
+                format = Brimeto.Remoting.FormatSpecifier.Object32AndStructBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeUnmanaged<bool>(ref arg1);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0040);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0040);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 return result;
@@ -466,14 +466,14 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportImportRebarsFromFolder(string arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0041, _signature0041);
-                var format = Trimble.Remoting.FormatSpecifier.Object32AndStringBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0041, _signature0041);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32AndStringBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeString(arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0041);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0041);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 return result;
@@ -485,14 +485,14 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportImportMeshesFromFolder(string arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0042, _signature0042);
-                var format = Trimble.Remoting.FormatSpecifier.Object32AndStringBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0042, _signature0042);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32AndStringBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeString(arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0042);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0042);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 return result;
@@ -504,14 +504,14 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportImportBoltAssembliesFromFolder(string arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0043, _signature0043);
-                var format = Trimble.Remoting.FormatSpecifier.Object32AndStringBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0043, _signature0043);
+                var format = Brimeto.Remoting.FormatSpecifier.Object32AndStringBlock;
                 connection.SerializeControlData(ref format);
                 connection.SerializeString(arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0043);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0043);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 return result;
@@ -524,18 +524,18 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportEnumerateMaterials(ref dotcatMaterialItemEnumerator_t arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0044, _signature0044);
-                var format = Trimble.Remoting.FormatSpecifier.CompactStructBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0044, _signature0044);
+                var format = Brimeto.Remoting.FormatSpecifier.CompactStructBlock;
                 connection.SerializeControlData(ref format);
                 SimpleStructSerializer.Serialize(connection, arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0044);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0044);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 // The compact-struct marker is consumed before reading the enumerator back.
-                connection.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.CompactStructBlock);
+                connection.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.CompactStructBlock);
                 SimpleStructSerializer.Deserialize(connection, out arg0);
                 return result;
             }
@@ -547,17 +547,17 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportSelectMaterialItem(ref dotcatMaterialItem_t arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0045, _signature0045);
-                var format = Trimble.Remoting.FormatSpecifier.CompactStructBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0045, _signature0045);
+                var format = Brimeto.Remoting.FormatSpecifier.CompactStructBlock;
                 connection.SerializeControlData(ref format);
                 SimpleStructSerializer.Serialize(connection, arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0045);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0045);
                 int result;
                 connection.DeserializeAny<int>(out result);
-                connection.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.CompactStructBlock);
+                connection.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.CompactStructBlock);
                 SimpleStructSerializer.Deserialize(connection, out arg0);
                 return result;
             }
@@ -569,11 +569,11 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportMaterialNameMaxLength()
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0046, _signature0046);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0046, _signature0046);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0046);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0046);
                 int result;
                 connection.DeserializeAny<int>(out result);
                 return result;
@@ -586,17 +586,17 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportInsertMaterialItem(ref dotcatMaterialItem_t arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0047, _signature0047);
-                var format = Trimble.Remoting.FormatSpecifier.CompactStructBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0047, _signature0047);
+                var format = Brimeto.Remoting.FormatSpecifier.CompactStructBlock;
                 connection.SerializeControlData(ref format);
                 SimpleStructSerializer.Serialize(connection, arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0047);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0047);
                 int result;
                 connection.DeserializeAny<int>(out result);
-                connection.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.CompactStructBlock);
+                connection.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.CompactStructBlock);
                 SimpleStructSerializer.Deserialize(connection, out arg0);
                 return result;
             }
@@ -607,17 +607,17 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportModifyMaterialItem(ref dotcatMaterialItem_t arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0048, _signature0048);
-                var format = Trimble.Remoting.FormatSpecifier.CompactStructBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0048, _signature0048);
+                var format = Brimeto.Remoting.FormatSpecifier.CompactStructBlock;
                 connection.SerializeControlData(ref format);
                 SimpleStructSerializer.Serialize(connection, arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0048);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0048);
                 int result;
                 connection.DeserializeAny<int>(out result);
-                connection.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.CompactStructBlock);
+                connection.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.CompactStructBlock);
                 SimpleStructSerializer.Deserialize(connection, out arg0);
                 return result;
             }
@@ -629,17 +629,17 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportDeleteMaterialItem(ref dotcatMaterialItem_t arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0049, _signature0049);
-                var format = Trimble.Remoting.FormatSpecifier.CompactStructBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0049, _signature0049);
+                var format = Brimeto.Remoting.FormatSpecifier.CompactStructBlock;
                 connection.SerializeControlData(ref format);
                 SimpleStructSerializer.Serialize(connection, arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0049);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0049);
                 int result;
                 connection.DeserializeAny<int>(out result);
-                connection.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.CompactStructBlock);
+                connection.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.CompactStructBlock);
                 SimpleStructSerializer.Deserialize(connection, out arg0);
                 return result;
             }
@@ -651,17 +651,17 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
         /// </summary>
         int ICDelegate.ExportMaterialExists(ref dotcatMaterialItem_t arg0)
         {
-            using (var connection = base.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember))
+            using (var connection = base.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0050, _signature0050);
-                var format = Trimble.Remoting.FormatSpecifier.CompactStructBlock;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(connection, base.ObjectId, this._memberToken0050, _signature0050);
+                var format = Brimeto.Remoting.FormatSpecifier.CompactStructBlock;
                 connection.SerializeControlData(ref format);
                 SimpleStructSerializer.Serialize(connection, arg0);
                 connection.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0050);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(connection, out this._memberToken0050);
                 int result;
                 connection.DeserializeAny<int>(out result);
-                connection.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.CompactStructBlock);
+                connection.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.CompactStructBlock);
                 SimpleStructSerializer.Deserialize(connection, out arg0);
                 return result;
             }

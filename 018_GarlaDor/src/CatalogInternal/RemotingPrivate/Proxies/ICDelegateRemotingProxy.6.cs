@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.CatalogInternal.RemotingPrivate.Proxies
 {

@@ -1,5 +1,5 @@
 using GarlaDor.DialogInternal.RemotingPrivate.Hosts;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.DialogInternal.RemotingPrivate.Hosts
 {

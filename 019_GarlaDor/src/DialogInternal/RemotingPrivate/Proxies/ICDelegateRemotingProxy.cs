@@ -6,7 +6,7 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 	/// arguments tagged with their format, flushes, and then reads the reply in a fixed order:
 	/// header, return value, then any ref arguments.
 	/// </summary>
-	internal class ICDelegateRemotingProxy : Trimble.Remoting.Proxies.RemotingProxy, GarlaDor.DialogInternal.ICDelegate {
+	internal class ICDelegateRemotingProxy : Brimeto.Remoting.Proxies.RemotingProxy, GarlaDor.DialogInternal.ICDelegate {
 		/// <summary>
 		/// Member tokens start at zero and are passed in each request header. They are overwritten
 		/// from the matching response header, so later calls send whatever token the host returned
@@ -48,26 +48,26 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		/// <summary>
 		/// The setup object goes straight to RemotingProxy, which supplies NewCommand and ObjectId.
 		/// </summary>
-		public ICDelegateRemotingProxy(Trimble.Remoting.Proxies.RemotingProxySetup setup) : 
+		public ICDelegateRemotingProxy(Brimeto.Remoting.Proxies.RemotingProxySetup setup) : 
 				base(setup) {
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportAddExternalWindow(string arg0, System.IntPtr arg1) {
 			// Disposing the connection at the end of the using block ends the command. Nothing may
 			// be read from conn after return.
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
 				// The header pairs the member token with the signature string. The signature must
 				// match the host's member exactly, including ref markers and return type.
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0001, _signature0001);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0001, _signature0001);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				conn.SerializeUnmanaged(ref arg1);
 				// Flush sends the request and must come before any Deserialize call, or the read
 				// waits for a reply to a request never sent.
 				conn.Flush();
 				// The response header refreshes this member's token for the next call.
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0001);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0001);
 				int ret;
 				// The return value is read before any ref argument, because the host writes them
 				// in that order.
@@ -77,14 +77,14 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportRemoveExternalWindow(string arg0, System.IntPtr arg1) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0002, _signature0002);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0002, _signature0002);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				conn.SerializeUnmanaged(ref arg1);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0002);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0002);
 				int ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -92,12 +92,12 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportRegisterDialog(string arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0003, _signature0003);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0003, _signature0003);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0003);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0003);
 				int ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -109,17 +109,17 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		/// caller's value.
 		/// </summary>
 		int GarlaDor.DialogInternal.ICDelegate.ExportGetModelPath(ref string arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0004, _signature0004);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0004, _signature0004);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0004);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0004);
 				int ret;
 				conn.DeserializeAny(out ret);
 				// The String tag is checked before reading, so an unexpected reply format throws
 				// instead of yielding a wrong string.
-				conn.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				conn.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				conn.DeserializeString(out arg0);
 				return ret;
 			}
@@ -130,27 +130,27 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		/// the reply throws after the host has already run the call.
 		/// </summary>
 		int GarlaDor.DialogInternal.ICDelegate.ExportAddAttribute(ref GarlaDor.DialogInternal.dotdiaAttributeDefinition_t arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0005, _signature0005);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.StructFormatted);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0005, _signature0005);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Serialize(conn, in arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0005);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0005);
 				int ret;
 				conn.DeserializeAny(out ret);
-				conn.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StructFormatted);
+				conn.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Deserialize(conn, out arg0);
 				return ret;
 			}
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportStoreAppliedValues(string arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0006, _signature0006);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0006, _signature0006);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0006);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0006);
 				int ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -161,10 +161,10 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		/// This call takes no arguments. The request is only the header.
 		/// </summary>
 		int GarlaDor.DialogInternal.ICDelegate.ExportGetCB() {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0007, _signature0007);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0007, _signature0007);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0007);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0007);
 				int ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -172,10 +172,10 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportModifyCB() {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0008, _signature0008);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0008, _signature0008);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0008);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0008);
 				int ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -186,29 +186,29 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		/// Only arg1 comes back. arg0 is input only.
 		/// </summary>
 		int GarlaDor.DialogInternal.ICDelegate.ExportFindAttributeFile(string arg0, ref string arg1) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0009, _signature0009);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0009, _signature0009);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg1);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0009);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0009);
 				int ret;
 				conn.DeserializeAny(out ret);
-				conn.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				conn.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				conn.DeserializeString(out arg1);
 				return ret;
 			}
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportSetActiveDialog(string arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0010, _signature0010);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0010, _signature0010);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0010);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0010);
 				int ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -216,12 +216,12 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportSetDialogToggles(int arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0011, _signature0011);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0011, _signature0011);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				conn.SerializeUnmanaged(ref arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0011);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0011);
 				int ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -232,46 +232,46 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		/// Although this sets a value, arg1 is ref and is replaced by the host's returned struct.
 		/// </summary>
 		int GarlaDor.DialogInternal.ICDelegate.ExportSetDialogValue(string arg0, ref GarlaDor.DialogInternal.dotdiaAttributeValue_t arg1) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0012, _signature0012);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0012, _signature0012);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.StructFormatted);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Serialize(conn, in arg1);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0012);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0012);
 				int ret;
 				conn.DeserializeAny(out ret);
-				conn.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StructFormatted);
+				conn.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Deserialize(conn, out arg1);
 				return ret;
 			}
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportGetDialogValue(string arg0, ref GarlaDor.DialogInternal.dotdiaAttributeValue_t arg1) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0013, _signature0013);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0013, _signature0013);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.StructFormatted);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Serialize(conn, in arg1);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0013);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0013);
 				int ret;
 				conn.DeserializeAny(out ret);
-				conn.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StructFormatted);
+				conn.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Deserialize(conn, out arg1);
 				return ret;
 			}
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportGetUnitDecimals(GarlaDor.Dialog.dotdiaUnitTypes_e arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0014, _signature0014);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0014, _signature0014);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				conn.SerializeUnmanaged(ref arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0014);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0014);
 				int ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -279,107 +279,107 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportUnitOperation(ref GarlaDor.DialogInternal.dotUnitOperation_t arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0015, _signature0015);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.StructFormatted);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0015, _signature0015);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Serialize(conn, in arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0015);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0015);
 				int ret;
 				conn.DeserializeAny(out ret);
-				conn.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StructFormatted);
+				conn.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Deserialize(conn, out arg0);
 				return ret;
 			}
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportGetSettings(ref GarlaDor.DialogInternal.dotdiaSettings_t arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0016, _signature0016);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.StructFormatted);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0016, _signature0016);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Serialize(conn, in arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0016);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0016);
 				int ret;
 				conn.DeserializeAny(out ret);
-				conn.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StructFormatted);
+				conn.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Deserialize(conn, out arg0);
 				return ret;
 			}
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportGetActiveDialog(ref string arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0017, _signature0017);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0017, _signature0017);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0017);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0017);
 				int ret;
 				conn.DeserializeAny(out ret);
-				conn.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				conn.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				conn.DeserializeString(out arg0);
 				return ret;
 			}
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportGetAttributeFileName(ref string arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0018, _signature0018);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0018, _signature0018);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0018);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0018);
 				int ret;
 				conn.DeserializeAny(out ret);
-				conn.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				conn.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				conn.DeserializeString(out arg0);
 				return ret;
 			}
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportAddAttributeToStack(string arg0, ref GarlaDor.DialogInternal.dotdiaAttributeValue_t arg1) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0019, _signature0019);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0019, _signature0019);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.StructFormatted);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Serialize(conn, in arg1);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0019);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0019);
 				int ret;
 				conn.DeserializeAny(out ret);
-				conn.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StructFormatted);
+				conn.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Deserialize(conn, out arg1);
 				return ret;
 			}
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportConvertFromCurrentUnits(ref GarlaDor.DialogInternal.dotdiaProfile_t arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0020, _signature0020);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.StructFormatted);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0020, _signature0020);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Serialize(conn, in arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0020);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0020);
 				int ret;
 				conn.DeserializeAny(out ret);
-				conn.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StructFormatted);
+				conn.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Deserialize(conn, out arg0);
 				return ret;
 			}
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportConvertToCurrentUnits(ref GarlaDor.DialogInternal.dotdiaProfile_t arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0021, _signature0021);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.StructFormatted);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0021, _signature0021);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Serialize(conn, in arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0021);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0021);
 				int ret;
 				conn.DeserializeAny(out ret);
-				conn.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.StructFormatted);
+				conn.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.StructFormatted);
 				SimpleStructSerializer.Deserialize(conn, out arg0);
 				return ret;
 			}
@@ -390,12 +390,12 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		/// replaces arg0.
 		/// </summary>
 		int GarlaDor.DialogInternal.ICDelegate.ExportAddAkitForm(ref Tekla.Technology.Akit.IAkitForm arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0022, _signature0022);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.Object);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0022, _signature0022);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Object);
 				conn.SerializeObject(ref arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0022);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0022);
 				int ret;
 				conn.DeserializeAny(out ret);
 				// The generic DeserializeAny is used because the reply is an object reference
@@ -406,12 +406,12 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		}
 
 		int GarlaDor.DialogInternal.ICDelegate.ExportRemoveAkitForm(ref Tekla.Technology.Akit.IAkitForm arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0023, _signature0023);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.Object);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0023, _signature0023);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Object);
 				conn.SerializeObject(ref arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0023);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0023);
 				int ret;
 				conn.DeserializeAny(out ret);
 				conn.DeserializeAny<Tekla.Technology.Akit.IAkitForm>(out arg0);
@@ -424,12 +424,12 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		/// IntPtr.
 		/// </summary>
 		int GarlaDor.DialogInternal.ICDelegate.ExportGetMainFrameHandle(ref int arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0024, _signature0024);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0024, _signature0024);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				conn.SerializeUnmanaged(ref arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0024);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0024);
 				int ret;
 				conn.DeserializeAny(out ret);
 				conn.DeserializeAny(out arg0);
@@ -441,14 +441,14 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		/// The two strings are written in argument order. The host reads them positionally.
 		/// </summary>
 		bool GarlaDor.DialogInternal.ICDelegate.LoadAttributeFileNameToDialogAndApply(string arg0, string arg1) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0025, _signature0025);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0025, _signature0025);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg1);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0025);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0025);
 				bool ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -456,14 +456,14 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		}
 
 		bool GarlaDor.DialogInternal.ICDelegate.LoadAttributeFileNameToDialogAndModify(string arg0, string arg1) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0026, _signature0026);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0026, _signature0026);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg1);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0026);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0026);
 				bool ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -471,12 +471,12 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		}
 
 		bool GarlaDor.DialogInternal.ICDelegate.DisplayHtmlHelpTopic(string arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0027, _signature0027);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0027, _signature0027);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0027);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0027);
 				bool ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -488,12 +488,12 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		/// connection.
 		/// </summary>
 		bool GarlaDor.DialogInternal.ICDelegate.RegisterObjectDialogAttributeCallback(GarlaDor.DialogInternal.RebarAttibuteCallback_t arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0028, _signature0028);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.Object);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0028, _signature0028);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Object);
 				conn.SerializeObject(ref arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0028);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0028);
 				bool ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -501,12 +501,12 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		}
 
 		bool GarlaDor.DialogInternal.ICDelegate.RegisterShapeObjectDialogAttributeCallback(GarlaDor.DialogInternal.ShapeAttibuteCallback_t arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0029, _signature0029);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.Object);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0029, _signature0029);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Object);
 				conn.SerializeObject(ref arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0029);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0029);
 				bool ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -514,12 +514,12 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		}
 
 		bool GarlaDor.DialogInternal.ICDelegate.RegisterProfileObjectDialogAttributeCallback(GarlaDor.DialogInternal.ProfileAttributeCallback_t arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0030, _signature0030);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.Object);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0030, _signature0030);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Object);
 				conn.SerializeObject(ref arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0030);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0030);
 				bool ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -531,14 +531,14 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		/// interpret it.
 		/// </summary>
 		bool GarlaDor.DialogInternal.ICDelegate.ProcessValueChangedEvent(System.IntPtr arg0, string arg1) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0031, _signature0031);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0031, _signature0031);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				conn.SerializeUnmanaged(ref arg0);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				conn.SerializeString(arg1);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0031);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0031);
 				bool ret;
 				conn.DeserializeAny(out ret);
 				return ret;
@@ -550,12 +550,12 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 		/// it.
 		/// </summary>
 		bool GarlaDor.DialogInternal.ICDelegate.FreeDialogOwnerHandle(ref System.IntPtr arg0) {
-			using (Trimble.Remoting.IRemoteConnection conn = this.NewCommand(Trimble.Remoting.Channels.CommandType.InvokeMember)) {
-				Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0032, _signature0032);
-				conn.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+			using (Brimeto.Remoting.IRemoteConnection conn = this.NewCommand(Brimeto.Remoting.Channels.CommandType.InvokeMember)) {
+				Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(conn, this.ObjectId, _memberToken0032, _signature0032);
+				conn.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				conn.SerializeUnmanaged(ref arg0);
 				conn.Flush();
-				Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0032);
+				Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(conn, out _memberToken0032);
 				bool ret;
 				conn.DeserializeAny(out ret);
 				conn.DeserializeAny(out arg0);
@@ -613,7 +613,7 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 			/// name, toggleName, valueType, fieldType. Reordering either side without the other
 			/// shifts every later field.
 			/// </summary>
-			public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out GarlaDor.DialogInternal.dotdiaAttributeDefinition_t value) {
+			public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out GarlaDor.DialogInternal.dotdiaAttributeDefinition_t value) {
 				// The version is read with DeserializeAny, with no expected-format check, because
 				// Serialize writes it as SimpleUnmanaged like other plain values.
 				c.DeserializeAny(out int version__);
@@ -622,11 +622,11 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 				if (version__ != ApiVersion) {
 					throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", version__, ApiVersion));
 				}
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				c.DeserializeString(out value.dialogName);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				c.DeserializeString(out value.name);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				c.DeserializeString(out value.toggleName);
 				c.DeserializeAny(out value.valueType);
 				c.DeserializeAny(out value.fieldType);
@@ -637,20 +637,20 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 			/// because the reader checks String tags with DeserializeSpecialExpected and reads
 			/// other values with DeserializeAny.
 			/// </summary>
-			public static void Serialize(Trimble.Remoting.IRemoteConnection c, in GarlaDor.DialogInternal.dotdiaAttributeDefinition_t value) {
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+			public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in GarlaDor.DialogInternal.dotdiaAttributeDefinition_t value) {
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				// ApiVersion is passed by ref only because SerializeUnmanaged takes ref. The field
 				// is not changed here.
 				c.SerializeUnmanaged(ref ApiVersion);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.dialogName);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.name);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.toggleName);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref value.valueType);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref value.fieldType);
 			}
 
@@ -659,17 +659,17 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 			/// value slots always travel regardless of type, so the payload size does not depend on
 			/// which value is meaningful.
 			/// </summary>
-			public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out GarlaDor.DialogInternal.dotdiaAttributeValue_t value) {
+			public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out GarlaDor.DialogInternal.dotdiaAttributeValue_t value) {
 				c.DeserializeAny(out int version__);
 				if (version__ != ApiVersion) {
 					throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", version__, ApiVersion));
 				}
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				c.DeserializeString(out value.dialogName);
 				c.DeserializeAny(out value.type);
 				c.DeserializeAny(out value.intValue);
 				c.DeserializeAny(out value.doubleValue);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				c.DeserializeString(out value.stringValue);
 			}
 
@@ -677,18 +677,18 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 			/// Every value field is written even when unused, so the reader can decode without
 			/// knowing how type selects among them.
 			/// </summary>
-			public static void Serialize(Trimble.Remoting.IRemoteConnection c, in GarlaDor.DialogInternal.dotdiaAttributeValue_t value) {
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+			public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in GarlaDor.DialogInternal.dotdiaAttributeValue_t value) {
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref ApiVersion);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.dialogName);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref value.type);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref value.intValue);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref value.doubleValue);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.stringValue);
 			}
 
@@ -696,44 +696,44 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 			/// This payload carries only the version and a single string, so unit conversion
 			/// round-trips the whole profile as text.
 			/// </summary>
-			public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out GarlaDor.DialogInternal.dotdiaProfile_t value) {
+			public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out GarlaDor.DialogInternal.dotdiaProfile_t value) {
 				c.DeserializeAny(out int version__);
 				if (version__ != ApiVersion) {
 					throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", version__, ApiVersion));
 				}
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				c.DeserializeString(out value.aProfileString);
 			}
 
-			public static void Serialize(Trimble.Remoting.IRemoteConnection c, in GarlaDor.DialogInternal.dotdiaProfile_t value) {
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+			public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in GarlaDor.DialogInternal.dotdiaProfile_t value) {
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref ApiVersion);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.aProfileString);
 			}
 
 			/// <summary>
 			/// Unit types come before Language. Both sides must keep that order.
 			/// </summary>
-			public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out GarlaDor.DialogInternal.dotdiaSettings_t value) {
+			public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out GarlaDor.DialogInternal.dotdiaSettings_t value) {
 				c.DeserializeAny(out int version__);
 				if (version__ != ApiVersion) {
 					throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", version__, ApiVersion));
 				}
 				c.DeserializeAny(out value.DistanceUnitType);
 				c.DeserializeAny(out value.AngleUnitType);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				c.DeserializeString(out value.Language);
 			}
 
-			public static void Serialize(Trimble.Remoting.IRemoteConnection c, in GarlaDor.DialogInternal.dotdiaSettings_t value) {
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+			public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in GarlaDor.DialogInternal.dotdiaSettings_t value) {
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref ApiVersion);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref value.DistanceUnitType);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref value.AngleUnitType);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.Language);
 			}
 
@@ -741,7 +741,7 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 			/// Order is version, Operation, UnitType, Value, aStringValue, aLabel, Decimals.
 			/// Decimals is last, so adding a field before it changes where it is read.
 			/// </summary>
-			public static void Deserialize(Trimble.Remoting.IRemoteConnection c, out GarlaDor.DialogInternal.dotUnitOperation_t value) {
+			public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out GarlaDor.DialogInternal.dotUnitOperation_t value) {
 				c.DeserializeAny(out int version__);
 				if (version__ != ApiVersion) {
 					throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", version__, ApiVersion));
@@ -749,9 +749,9 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 				c.DeserializeAny(out value.Operation);
 				c.DeserializeAny(out value.UnitType);
 				c.DeserializeAny(out value.Value);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				c.DeserializeString(out value.aStringValue);
-				c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
 				c.DeserializeString(out value.aLabel);
 				c.DeserializeAny(out value.Decimals);
 			}
@@ -760,20 +760,20 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 			/// Mirrors the Deserialize above field for field. A field added to one side only
 			/// desynchronizes the stream for the rest of the call.
 			/// </summary>
-			public static void Serialize(Trimble.Remoting.IRemoteConnection c, in GarlaDor.DialogInternal.dotUnitOperation_t value) {
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+			public static void Serialize(Brimeto.Remoting.IRemoteConnection c, in GarlaDor.DialogInternal.dotUnitOperation_t value) {
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref ApiVersion);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref value.Operation);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref value.UnitType);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref value.Value);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.aStringValue);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.String);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.aLabel);
-				c.SerializeControlData(Trimble.Remoting.FormatSpecifier.SimpleUnmanaged);
+				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref value.Decimals);
 			}
 			/// <summary>

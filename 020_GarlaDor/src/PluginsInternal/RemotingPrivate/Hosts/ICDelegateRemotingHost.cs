@@ -1,11 +1,11 @@
 namespace GarlaDor.PluginsInternal.RemotingPrivate.Hosts
 {
     using System;
-    using Trimble.Remoting;
-    using Trimble.Remoting.Channels.Messages;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Channels.Messages;
     using GarlaDor.Internal;
 
-    internal class ICDelegateRemotingHost : Trimble.Remoting.Proxies.RemotingHost
+    internal class ICDelegateRemotingHost : Brimeto.Remoting.Proxies.RemotingHost
     {
         /// <summary>
         /// The position of each entry fixes its member token: entry N is dispatched as token N in
@@ -35,7 +35,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Hosts
             "ExportSignalInputEnded();System.Int32;GarlaDor.PluginsInternal.ICDelegate",
         };
 
-        public ICDelegateRemotingHost(Trimble.Remoting.Proxies.RemotingHostSetup setup) : base(setup)
+        public ICDelegateRemotingHost(Brimeto.Remoting.Proxies.RemotingHostSetup setup) : base(setup)
         {
         }
 

@@ -1,11 +1,11 @@
 using System;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting;
 #pragma warning disable 1591
 
 using GarlaDor.Internal;
-using Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting.Channels.Messages;
 namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
 {
     /// <summary>

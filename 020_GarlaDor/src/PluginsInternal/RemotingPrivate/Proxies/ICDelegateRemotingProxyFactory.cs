@@ -1,5 +1,5 @@
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies {
     /// <summary>

@@ -2,19 +2,19 @@ using System.Security.Cryptography;
 
 using GarlaDor.Model.Internal;
 
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Security.RemoteConnectionSecurityValidators;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Security.RemoteConnectionSecurityValidators;
 
 namespace GarlaDor.Model.Internal.RemotingPrivate.Hosts
 {
     using System;
 
-    using Trimble.Remoting;
-    using Trimble.Remoting.Channels.Messages;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Channels.Messages;
+    using Brimeto.Remoting.Proxies;
 
     /// <summary>
     /// Receiving side. It reads the event and calls the real callback object.
@@ -28,12 +28,12 @@ namespace GarlaDor.Model.Internal.RemotingPrivate.Hosts
 
         public IAssertEventCallbackRemotingHost(RemotingHostSetup setup) : base(setup) { }
 
-        private void Invoke_0001(Trimble.Remoting.IRemoteConnection c, int memberToken)
+        private void Invoke_0001(Brimeto.Remoting.IRemoteConnection c, int memberToken)
         {
             // Any exception, whether from reading or from the callback, goes back to the caller in
             // the response header and does not escape here.
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.Opaque);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Opaque);
                 dotAssertEvent_t arg0; SimpleStructSerializer.Deserialize(c, out arg0);
                 ((IAssertEventCallback)this.RealObject).OnAssertOccured(arg0);
             } catch (Exception exception) {

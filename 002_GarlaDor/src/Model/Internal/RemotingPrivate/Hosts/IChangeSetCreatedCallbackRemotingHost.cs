@@ -1,18 +1,18 @@
 using GarlaDor.Model.Internal;
 
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Security.RemoteConnectionSecurityValidators;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Security.RemoteConnectionSecurityValidators;
 
 namespace GarlaDor.Model.Internal.RemotingPrivate.Hosts
 {
     using System;
 
-    using Trimble.Remoting;
-    using Trimble.Remoting.Channels.Messages;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Channels.Messages;
+    using Brimeto.Remoting.Proxies;
 
     /// <summary>
     /// Receiving side. It reads the byte array and calls the real callback object.
@@ -26,7 +26,7 @@ namespace GarlaDor.Model.Internal.RemotingPrivate.Hosts
 
         public IChangeSetCreatedCallbackRemotingHost(RemotingHostSetup setup) : base(setup) { }
 
-        private void Invoke_0001(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0001(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // Exceptions from reading or from the callback go back to the caller in the response
             // header.
             try {

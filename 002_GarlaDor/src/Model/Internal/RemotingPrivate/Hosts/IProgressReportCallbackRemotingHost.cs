@@ -1,18 +1,18 @@
 using GarlaDor.Model.Internal;
 
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Security.RemoteConnectionSecurityValidators;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Security.RemoteConnectionSecurityValidators;
 
 namespace GarlaDor.Model.Internal.RemotingPrivate.Hosts
 {
     using System;
 
-    using Trimble.Remoting;
-    using Trimble.Remoting.Channels.Messages;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Channels.Messages;
+    using Brimeto.Remoting.Proxies;
 
     /// <summary>
     /// Receiving side. It reads phase and percentage and calls the real callback object.
@@ -26,11 +26,11 @@ namespace GarlaDor.Model.Internal.RemotingPrivate.Hosts
 
         public IProgressReportCallbackRemotingHost(RemotingHostSetup setup) : base(setup) { }
 
-        private void Invoke_0001(Trimble.Remoting.IRemoteConnection c, int memberToken) {
+        private void Invoke_0001(Brimeto.Remoting.IRemoteConnection c, int memberToken) {
             // The string and then the integer are read, matching the proxy's write order. Any
             // exception is sent back to the caller.
             try {
-                c.DeserializeSpecialExpected<Trimble.Remoting.FormatSpecifier>(Trimble.Remoting.FormatSpecifier.LengthPrefixedString);
+                c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.LengthPrefixedString);
                 System.String arg0; c.DeserializeString(out arg0);
                 System.Int32 arg1; c.DeserializeAny(out arg1);
                 ((IProgressReportCallback)this.RealObject).OnProgressChanged(arg0,arg1);

@@ -1,7 +1,7 @@
 namespace GarlaDor.Model.Internal.RemotingPrivate.Hosts
 {
-    using Trimble.Remoting;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Proxies;
 
     /// <summary>
     /// Creates one progress host for each setup.

@@ -2,19 +2,19 @@ using System.Security.Cryptography;
 
 using GarlaDor.Model.Internal;
 
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Security.RemoteConnectionSecurityValidators;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Security.RemoteConnectionSecurityValidators;
 
 namespace GarlaDor.Model.Internal.RemotingPrivate.Proxies
 {
     using GarlaDor.Model.Internal.RemotingPrivate.Hosts;
 
-    using Trimble.Remoting;
-    using Trimble.Remoting.Channels.Messages;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Channels.Messages;
+    using Brimeto.Remoting.Proxies;
 
     /// <summary>
     /// Caller-side proxy. Each call serializes the event, sends it and reads the host's response
@@ -36,11 +36,11 @@ namespace GarlaDor.Model.Internal.RemotingPrivate.Proxies
 
         void IAssertEventCallback.OnAssertOccured(GarlaDor.Model.Internal.dotAssertEvent_t arg0)
         {
-            using (var command0001 = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (var command0001 = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
                 InvokeMemberRequest.SerializeHeader(command0001, this.ObjectId, this._memberToken0001, _signature0001);
                 // The host expects this Opaque marker before the struct data.
-                command0001.SerializeControlData(Trimble.Remoting.FormatSpecifier.Opaque);
+                command0001.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Opaque);
                 // Field order must match the host's Deserialize.
                 SimpleStructSerializer.Serialize(command0001, arg0);
                 command0001.Flush();

@@ -1,18 +1,18 @@
 using GarlaDor.Model.Internal;
 
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Security.RemoteConnectionSecurityValidators;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Security.RemoteConnectionSecurityValidators;
 
 namespace GarlaDor.Model.Internal.RemotingPrivate.Proxies
 {
     using GarlaDor.Model.Internal.RemotingPrivate.Hosts;
 
-    using Trimble.Remoting;
-    using Trimble.Remoting.Channels.Messages;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Channels.Messages;
+    using Brimeto.Remoting.Proxies;
 
     /// <summary>
     /// Caller-side proxy that forwards change-set bytes to the host and waits for its response
@@ -32,10 +32,10 @@ namespace GarlaDor.Model.Internal.RemotingPrivate.Proxies
         private int _memberToken0001;
 
         void IChangeSetCreatedCallback.OnChangeSetCreated(System.Byte[] arg0) {
-            using (var command0001 = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke)) {
+            using (var command0001 = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke)) {
                 InvokeMemberRequest.SerializeHeader(command0001, this.ObjectId, this._memberToken0001, _signature0001);
                 // Array marker followed by the bytes. The host reads both with one DeserializeAny.
-                command0001.SerializeControlData(Trimble.Remoting.FormatSpecifier.Array);
+                command0001.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Array);
                 command0001.SerializeUnmanaged(arg0);
                 command0001.Flush();
                 InvokeMemberResponse.DeserializeHeader(command0001, out this._memberToken0001);

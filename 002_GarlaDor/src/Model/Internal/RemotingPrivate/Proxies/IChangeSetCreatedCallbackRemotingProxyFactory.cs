@@ -1,7 +1,7 @@
 namespace GarlaDor.Model.Internal.RemotingPrivate.Proxies
 {
-    using Trimble.Remoting;
-    using Trimble.Remoting.Proxies;
+    using Brimeto.Remoting;
+    using Brimeto.Remoting.Proxies;
 
     /// <summary>
     /// Creates one change-set proxy for each setup.

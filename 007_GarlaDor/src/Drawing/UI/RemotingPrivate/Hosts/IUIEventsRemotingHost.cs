@@ -1,7 +1,7 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels.Messages;
 using GarlaDor.Drawing.UI;
 
 namespace GarlaDor.Drawing.UI.RemotingPrivate.Hosts

@@ -1,8 +1,8 @@
 using System;
 using System.Security.Permissions;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 using GarlaDor;
 using GarlaDor.Datatype;
 using GarlaDor.Drawing;
@@ -255,7 +255,7 @@ namespace GarlaDor.Drawing.UI.RemotingPrivate.Proxies {
         void IUIEventsInternal.OnLayoutEditingModeEntered(string entryGuid, object[] args) {
             // The Response flag makes this a request that expects an answer, which
             // DeserializeHeader below waits for.
-            using (IRemoteConnection c = this.NewCommand(Trimble.Remoting.Channels.CommandType.Member | Trimble.Remoting.Channels.CommandType.Response)) {
+            using (IRemoteConnection c = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Member | Brimeto.Remoting.Channels.CommandType.Response)) {
                 // Passes the current token, which is zero on the first call, together with the
                 // signature so the remote side can resolve the member.
                 InvokeMemberRequest.SerializeHeader(c, base.ObjectId, _memberToken0015, _signature0015);
@@ -281,7 +281,7 @@ namespace GarlaDor.Drawing.UI.RemotingPrivate.Proxies {
         /// Same wire layout as OnLayoutEditingModeEntered, with its own signature and token.
         /// </summary>
         void IUIEventsInternal.OnLayoutEditingModeExited(string entryGuid, object[] args) {
-            using (IRemoteConnection c = this.NewCommand(Trimble.Remoting.Channels.CommandType.Member | Trimble.Remoting.Channels.CommandType.Response)) {
+            using (IRemoteConnection c = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Member | Brimeto.Remoting.Channels.CommandType.Response)) {
                 InvokeMemberRequest.SerializeHeader(c, base.ObjectId, _memberToken0016, _signature0016);
                 IRemoteConnection stringConnection = c;
                 FormatSpecifier format = FormatSpecifier.String;
@@ -299,7 +299,7 @@ namespace GarlaDor.Drawing.UI.RemotingPrivate.Proxies {
         /// Same wire layout as the other On* methods; only the token and signature differ.
         /// </summary>
         void IUIEventsInternal.OnLayoutTableDeleted(string entryGuid, object[] args) {
-            using (IRemoteConnection c = this.NewCommand(Trimble.Remoting.Channels.CommandType.Member | Trimble.Remoting.Channels.CommandType.Response)) {
+            using (IRemoteConnection c = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Member | Brimeto.Remoting.Channels.CommandType.Response)) {
                 InvokeMemberRequest.SerializeHeader(c, base.ObjectId, _memberToken0017, _signature0017);
                 IRemoteConnection stringConnection = c;
                 FormatSpecifier format = FormatSpecifier.String;
@@ -314,7 +314,7 @@ namespace GarlaDor.Drawing.UI.RemotingPrivate.Proxies {
             }
         }
         void IUIEventsInternal.OnLayoutTableInserted(string entryGuid, object[] args) {
-            using (IRemoteConnection c = this.NewCommand(Trimble.Remoting.Channels.CommandType.Member | Trimble.Remoting.Channels.CommandType.Response)) {
+            using (IRemoteConnection c = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Member | Brimeto.Remoting.Channels.CommandType.Response)) {
                 InvokeMemberRequest.SerializeHeader(c, base.ObjectId, _memberToken0018, _signature0018);
                 IRemoteConnection stringConnection = c;
                 FormatSpecifier format = FormatSpecifier.String;
@@ -329,7 +329,7 @@ namespace GarlaDor.Drawing.UI.RemotingPrivate.Proxies {
             }
         }
         void IUIEventsInternal.OnLayoutTableModified(string entryGuid, object[] args) {
-            using (IRemoteConnection c = this.NewCommand(Trimble.Remoting.Channels.CommandType.Member | Trimble.Remoting.Channels.CommandType.Response)) {
+            using (IRemoteConnection c = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Member | Brimeto.Remoting.Channels.CommandType.Response)) {
                 InvokeMemberRequest.SerializeHeader(c, base.ObjectId, _memberToken0019, _signature0019);
                 IRemoteConnection stringConnection = c;
                 FormatSpecifier format = FormatSpecifier.String;
@@ -344,7 +344,7 @@ namespace GarlaDor.Drawing.UI.RemotingPrivate.Proxies {
             }
         }
         void IUIEventsInternal.OnLayoutTableLayoutModified(string entryGuid, object[] args) {
-            using (IRemoteConnection c = this.NewCommand(Trimble.Remoting.Channels.CommandType.Member | Trimble.Remoting.Channels.CommandType.Response)) {
+            using (IRemoteConnection c = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Member | Brimeto.Remoting.Channels.CommandType.Response)) {
                 InvokeMemberRequest.SerializeHeader(c, base.ObjectId, _memberToken0020, _signature0020);
                 IRemoteConnection stringConnection = c;
                 FormatSpecifier format = FormatSpecifier.String;
@@ -359,7 +359,7 @@ namespace GarlaDor.Drawing.UI.RemotingPrivate.Proxies {
             }
         }
         void IUIEventsInternal.OnLayoutOptionModified(string entryGuid, object[] args) {
-            using (IRemoteConnection c = this.NewCommand(Trimble.Remoting.Channels.CommandType.Member | Trimble.Remoting.Channels.CommandType.Response)) {
+            using (IRemoteConnection c = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Member | Brimeto.Remoting.Channels.CommandType.Response)) {
                 InvokeMemberRequest.SerializeHeader(c, base.ObjectId, _memberToken0021, _signature0021);
                 IRemoteConnection stringConnection = c;
                 FormatSpecifier format = FormatSpecifier.String;

@@ -1,7 +1,7 @@
 using System.Security.Permissions;
-using Trimble.Remoting;
-using Trimble.Remoting.Channels.Messages;
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Channels.Messages;
+using Brimeto.Remoting.Proxies;
 using GarlaDor;
 using GarlaDor.Datatype;
 using GarlaDor.Drawing;

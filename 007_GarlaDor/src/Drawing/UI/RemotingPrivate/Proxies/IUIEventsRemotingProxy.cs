@@ -1,13 +1,13 @@
 using System;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Channels;
-using Trimble.Remoting.Channels.Messages;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Channels;
+using Brimeto.Remoting.Channels.Messages;
 
 namespace GarlaDor.Drawing.UI.RemotingPrivate.Proxies
 {
   /// <summary>
-  /// Proxy for IUIEvents on the far side of a Trimble.Remoting link. Event subscriptions are
+  /// Proxy for IUIEvents on the far side of a Brimeto.Remoting link. Event subscriptions are
   /// forwarded to the remote object, and the remote object's event raises come back through
   /// InvokePrivateMemberCore to the local handlers.
   /// </summary>

@@ -1,4 +1,4 @@
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.Drawing.UI.RemotingPrivate.Proxies
 {

@@ -1,4 +1,4 @@
-using Trimble.Remoting.Proxies;
+using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Hosts
 {
@@ -6,7 +6,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Hosts
   //
   internal sealed class ICDelegateRemotingHostFactory : IRemotingHostFactory
   {
-    // Interface: Trimble.Remoting.Proxies.IRemotingHostFactory
+    // Interface: Brimeto.Remoting.Proxies.IRemotingHostFactory
     public IRemotingHost CreateProxy( RemotingHostSetup setup )
     {
       // Each call gets a new host built from the given setup; nothing is cached or shared between

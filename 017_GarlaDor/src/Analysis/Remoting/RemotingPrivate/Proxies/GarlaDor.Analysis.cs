@@ -8,7 +8,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
     /// copy, not its own. The status is never checked here; ref arguments are overwritten whatever
     /// it says.
     /// </summary>
-    internal class ICDelegateRemotingProxy : Trimble.Remoting.Proxies.RemotingProxy, ICDelegate
+    internal class ICDelegateRemotingProxy : Brimeto.Remoting.Proxies.RemotingProxy, ICDelegate
     {
         /// <summary>
         /// One token per interface member, matched by number to its method and to its
@@ -111,7 +111,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         /// Only hands setup to the base proxy. No token is set here, so the first call of each
         /// member sends the default token.
         /// </summary>
-        public ICDelegateRemotingProxy(Trimble.Remoting.Proxies.RemotingProxySetup setup)
+        public ICDelegateRemotingProxy(Brimeto.Remoting.Proxies.RemotingProxySetup setup)
           : base(setup)
         {
         }
@@ -126,20 +126,20 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         {
             // A new command for each call, disposed by the using block even if a write or a read
             // throws.
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
                 // The token and signature travel in the header; keep _signature0001 in step with
                 // this member's declaration.
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0001, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0001);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0001, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0001);
                 // The specifier describes how the next value is encoded and must come right before
                 // it.
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 // Pushes the buffered request out; everything after this reads the reply.
                 command.Flush();
                 // The reply carries a token that replaces _memberToken0001 for the next call.
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0001);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0001);
                 int returnValue;
                 // The status comes first in the reply, ahead of any ref argument.
                 command.DeserializeAny(out returnValue);
@@ -157,14 +157,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportEnumerateAnalysisObjects(
           ref GarlaDor.AnalysisInternal.DotAnalysisObjectEnumerator arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0002, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0002);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0002, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0002);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0002);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0002);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -179,14 +179,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportInsertAnalysisModel(
           ref GarlaDor.AnalysisInternal.DotAnalysisModel arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0003, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0003);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0003, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0003);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0003);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0003);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -201,14 +201,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisModel(
           ref GarlaDor.AnalysisInternal.DotAnalysisModel arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0004, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0004);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0004, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0004);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0004);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0004);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -222,14 +222,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisModel(
           ref GarlaDor.AnalysisInternal.DotAnalysisModel arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0005, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0005);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0005, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0005);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0005);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0005);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -244,14 +244,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportDeleteAnalysisModel(
           ref GarlaDor.AnalysisInternal.DotAnalysisModel arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0006, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0006);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0006, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0006);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0006);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0006);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -266,14 +266,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportFetchAnalysisModelIssue(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelIssue arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0007, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0007);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0007, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0007);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0007);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0007);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -288,14 +288,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportAnalysisModelObjectOperation(
           ref GarlaDor.Analysis.DotAnalysisModelObjectOperation arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0008, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0008);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0008, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0008);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0008);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0008);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -309,14 +309,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSetActiveAnalysisModel(
           ref GarlaDor.AnalysisInternal.DotAnalysisModel arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0009, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0009);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0009, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0009);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0009);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0009);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -331,14 +331,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportGetActiveAnalysisModel(
           ref GarlaDor.AnalysisInternal.DotAnalysisModel arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0010, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0010);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0010, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0010);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0010);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0010);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -352,14 +352,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportInsertAnalysisPart(
           ref GarlaDor.AnalysisInternal.DotAnalysisPart arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0011, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0011);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0011, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0011);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0011);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0011);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -373,14 +373,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisPart(
           ref GarlaDor.AnalysisInternal.DotAnalysisPart arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0012, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0012);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0012, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0012);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0012);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0012);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -394,14 +394,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisPart(
           ref GarlaDor.AnalysisInternal.DotAnalysisPart arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0013, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0013);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0013, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0013);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0013);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0013);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -415,14 +415,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportDeleteAnalysisPart(
           ref GarlaDor.AnalysisInternal.DotAnalysisPart arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0014, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0014);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0014, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0014);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0014);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0014);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -436,14 +436,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportInsertAnalysisNode(
           ref GarlaDor.AnalysisInternal.DotAnalysisNode arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0015, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0015);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0015, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0015);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0015);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0015);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -457,14 +457,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisNode(
           ref GarlaDor.AnalysisInternal.DotAnalysisNode arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0016, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0016);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0016, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0016);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0016);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0016);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -478,14 +478,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisNode(
           ref GarlaDor.AnalysisInternal.DotAnalysisNode arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0017, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0017);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0017, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0017);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0017);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0017);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -499,14 +499,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportDeleteAnalysisNode(
           ref GarlaDor.AnalysisInternal.DotAnalysisNode arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0018, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0018);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0018, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0018);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0018);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0018);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -520,14 +520,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportInsertAnalysisNodeLink(
           ref GarlaDor.AnalysisInternal.DotAnalysisNodeLink arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0019, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0019);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0019, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0019);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0019);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0019);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -542,14 +542,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisNodeLink(
           ref GarlaDor.AnalysisInternal.DotAnalysisNodeLink arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0020, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0020);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0020, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0020);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0020);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0020);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -563,14 +563,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisNodeLink(
           ref GarlaDor.AnalysisInternal.DotAnalysisNodeLink arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0021, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0021);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0021, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0021);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0021);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0021);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -584,14 +584,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportDeleteAnalysisNodeLink(
           ref GarlaDor.AnalysisInternal.DotAnalysisNodeLink arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0022, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0022);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0022, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0022);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0022);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0022);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -605,14 +605,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportInsertAnalysisBar(
           ref GarlaDor.AnalysisInternal.DotAnalysisBar arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0023, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0023);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0023, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0023);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0023);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0023);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -626,14 +626,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisBar(
           ref GarlaDor.AnalysisInternal.DotAnalysisBar arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0024, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0024);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0024, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0024);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0024);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0024);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -647,14 +647,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisBar(
           ref GarlaDor.AnalysisInternal.DotAnalysisBar arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0025, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0025);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0025, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0025);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0025);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0025);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -668,14 +668,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportDeleteAnalysisBar(
           ref GarlaDor.AnalysisInternal.DotAnalysisBar arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0026, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0026);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0026, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0026);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0026);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0026);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -689,14 +689,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportInsertAnalysisArea(
           ref GarlaDor.AnalysisInternal.DotAnalysisArea arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0027, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0027);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0027, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0027);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0027);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0027);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -710,14 +710,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisArea(
           ref GarlaDor.AnalysisInternal.DotAnalysisArea arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0028, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0028);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0028, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0028);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0028);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0028);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -731,14 +731,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisArea(
           ref GarlaDor.AnalysisInternal.DotAnalysisArea arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0029, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0029);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0029, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0029);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0029);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0029);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -752,14 +752,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportDeleteAnalysisArea(
           ref GarlaDor.AnalysisInternal.DotAnalysisArea arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0030, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0030);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0030, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0030);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0030);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0030);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -773,14 +773,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisVolume(
           ref GarlaDor.AnalysisInternal.DotAnalysisVolume arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0031, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0031);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0031, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0031);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0031);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0031);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -795,14 +795,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisMember(
           ref GarlaDor.AnalysisInternal.DotAnalysisMember arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0032, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0032);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0032, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0032);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0032);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0032);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -816,14 +816,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisMember(
           ref GarlaDor.AnalysisInternal.DotAnalysisMember arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0033, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0033);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0033, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0033);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0033);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0033);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -837,14 +837,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisDecomposedNodeLoad(
           ref GarlaDor.AnalysisInternal.DotAnalysisDecomposedNodeLoad arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0034, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0034);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0034, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0034);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0034);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0034);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -858,14 +858,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisDecomposedBarLoad(
           ref GarlaDor.AnalysisInternal.DotAnalysisDecomposedBarLoad arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0035, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0035);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0035, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0035);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0035);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0035);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -879,14 +879,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisDecomposedAreaLoad(
           ref GarlaDor.AnalysisInternal.DotAnalysisDecomposedAreaLoad arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0036, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0036);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0036, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0036);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0036);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0036);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -900,14 +900,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisDecomposedMemberLoad(
           ref GarlaDor.AnalysisInternal.DotAnalysisDecomposedMemberLoad arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0037, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0037);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0037, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0037);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0037);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0037);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -921,14 +921,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisDecomposedSelfweightLoad(
           ref GarlaDor.AnalysisInternal.DotAnalysisDecomposedSelfweightLoad arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0038, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0038);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0038, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0038);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0038);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0038);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -942,14 +942,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisDecomposedTemperatureLoad(
           ref GarlaDor.AnalysisInternal.DotAnalysisDecomposedTemperatureLoad arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0039, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0039);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0039, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0039);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0039);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0039);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -963,14 +963,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisEdge(
           ref GarlaDor.AnalysisInternal.DotAnalysisEdge arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0040, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0040);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0040, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0040);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0040);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0040);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -984,14 +984,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisEdge(
           ref GarlaDor.AnalysisInternal.DotAnalysisEdge arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0041, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0041);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0041, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0041);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0041);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0041);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1005,14 +1005,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportInsertAnalysisPosition(
           ref GarlaDor.AnalysisInternal.DotAnalysisPosition arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0042, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0042);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0042, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0042);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0042);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0042);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1026,14 +1026,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisPosition(
           ref GarlaDor.AnalysisInternal.DotAnalysisPosition arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0043, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0043);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0043, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0043);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0043);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0043);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1048,14 +1048,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportMoveAnalysisPosition(
           ref GarlaDor.AnalysisInternal.DotAnalysisPositionMove arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0044, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0044);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0044, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0044);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0044);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0044);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1069,14 +1069,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisModelDesignProperties(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelDesignProperties arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0045, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0045);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0045, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0045);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0045);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0045);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1090,14 +1090,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisModelDesignProperties(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelDesignProperties arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0046, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0046);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0046, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0046);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0046);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0046);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1111,14 +1111,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisModelJobProperties(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelJobProperties arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0047, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0047);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0047, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0047);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0047);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0047);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1132,14 +1132,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisModelJobProperties(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelJobProperties arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0048, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0048);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0048, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0048);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0048);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0048);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1153,14 +1153,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisModelModalAnalysisProperties(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelModalAnalysisProperties arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0049, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0049);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0049, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0049);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0049);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0049);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1174,14 +1174,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisModelModalAnalysisProperties(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelModalAnalysisProperties arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0050, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0050);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0050, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0050);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0050);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0050);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1195,14 +1195,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisModelOutputProperties(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelOutputProperties arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0051, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0051);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0051, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0051);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0051);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0051);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1216,14 +1216,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisModelOutputProperties(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelOutputProperties arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0052, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0052);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0052, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0052);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0052);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0052);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1237,14 +1237,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisModelSeismicProperties(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelSeismicProperties arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0053, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0053);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0053, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0053);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0053);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0053);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1258,14 +1258,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisModelSeismicProperties(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelSeismicProperties arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0054, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0054);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0054, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0054);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0054);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0054);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1279,14 +1279,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisModelSpectrumProperties(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelSpectrumProperties arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0055, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0055);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0055, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0055);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0055);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0055);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1300,14 +1300,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisModelSpectrumProperties(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelSpectrumProperties arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0056, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0056);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0056, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0056);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0056);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0056);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1321,14 +1321,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisDesignParameter(
           ref GarlaDor.AnalysisInternal.DotAnalysisDesignParameter arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0057, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0057);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0057, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0057);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0057);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0057);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1342,14 +1342,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisDesignParameter(
           ref GarlaDor.AnalysisInternal.DotAnalysisDesignParameter arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0058, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0058);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0058, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0058);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0058);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0058);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1364,14 +1364,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisDesignParameterMulti(
           ref GarlaDor.AnalysisInternal.DotAnalysisDesignParameterMulti arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0059, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0059);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0059, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0059);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0059);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0059);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1385,14 +1385,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisDesignParameterMulti(
           ref GarlaDor.AnalysisInternal.DotAnalysisDesignParameterMulti arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0060, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0060);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0060, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0060);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0060);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0060);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1406,14 +1406,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisModelConnectivityRule(
           ref GarlaDor.AnalysisInternal.DotAnalysisModelConnectivityRule arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0061, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0061);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0061, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0061);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0061);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0061);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1427,14 +1427,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisFace(
           ref GarlaDor.AnalysisInternal.DotAnalysisFace arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0062, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0062);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0062, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0062);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0062);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0062);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1448,14 +1448,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisVolumeItem(
           ref GarlaDor.AnalysisInternal.DotAnalysisVolumeItem arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0063, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0063);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0063, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0063);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0063);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0063);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1469,14 +1469,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportInsertAnalysisCrossSection(
           ref GarlaDor.AnalysisInternal.DotAnalysisCrossSection arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0064, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0064);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0064, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0064);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0064);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0064);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1490,14 +1490,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportDeleteAnalysisCrossSection(
           ref GarlaDor.AnalysisInternal.DotAnalysisCrossSection arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0065, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0065);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0065, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0065);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0065);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0065);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1511,14 +1511,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisCrossSection(
           ref GarlaDor.AnalysisInternal.DotAnalysisCrossSection arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0066, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0066);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0066, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0066);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0066);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0066);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1534,20 +1534,20 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
           ref GarlaDor.AnalysisInternal.DotAnalysisSubSection arg0,
           System.Collections.Generic.List<GarlaDor.Internal.dotPoint_t> arg1)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0067, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0067);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0067, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0067);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 // specifier was passed by ref above, so it is set again rather than trusted to
                 // still hold ManagedStruct; each argument needs its own marker.
-                specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 // The list goes out as ManagedStruct, and nothing for it is read from the reply.
                 command.SerializeObject(ref arg1);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0067);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0067);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1563,18 +1563,18 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
           ref GarlaDor.AnalysisInternal.DotAnalysisSubSection arg0,
           ref System.Collections.Generic.List<GarlaDor.Internal.dotPoint_t> arg1)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0068, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0068);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0068, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0068);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 // Set again for the second argument, as in the insert call.
-                specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg1);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0068);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0068);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1591,14 +1591,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisMaterial(
           ref GarlaDor.AnalysisInternal.DotAnalysisMaterial arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0069, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0069);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0069, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0069);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0069);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0069);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1612,14 +1612,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisRigidDiaphragm(
           ref GarlaDor.AnalysisInternal.DotAnalysisRigidDiaphragm arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0070, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0070);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0070, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0070);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0070);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0070);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1633,14 +1633,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisLoadGroup(
           ref GarlaDor.AnalysisInternal.DotAnalysisLoadGroup arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0071, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0071);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0071, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0071);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0071);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0071);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1655,14 +1655,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportQueryAnalysisLoadGroup(
           ref GarlaDor.AnalysisInternal.DotAnalysisLoadGroupQuery arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0072, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0072);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0072, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0072);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0072);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0072);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1676,14 +1676,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportInsertAnalysisLoadCombination(
           ref GarlaDor.AnalysisInternal.DotAnalysisLoadCombination arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0073, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0073);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0073, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0073);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0073);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0073);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1697,14 +1697,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportSelectAnalysisLoadCombination(
           ref GarlaDor.AnalysisInternal.DotAnalysisLoadCombination arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0074, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0074);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0074, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0074);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0074);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0074);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1718,14 +1718,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportModifyAnalysisLoadCombination(
           ref GarlaDor.AnalysisInternal.DotAnalysisLoadCombination arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0075, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0075);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0075, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0075);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0075);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0075);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1739,14 +1739,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportDeleteAnalysisLoadCombination(
           ref GarlaDor.AnalysisInternal.DotAnalysisLoadCombination arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0076, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0076);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0076, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0076);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0076);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0076);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1764,29 +1764,29 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
           ref GarlaDor.AnalysisInternal.dotADResultCase_t arg0,
           ref GarlaDor.AnalysisInternal.dotADResultValue_t arg1)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0077, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0077);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0077, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0077);
                 // BeginList opens the hand-written block, and the reply is expected to open the
                 // same block before the case is read back.
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.BeginList;
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.BeginList;
                 command.SerializeControlData(ref specifier);
                 // Writes the version and then the seven case values in the order
                 // SimpleStructSerializer defines.
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(command, in arg0);
                 // specifier was passed by ref just before, so it is set again rather than relied
                 // upon.
-                specifier = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                specifier = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 command.SerializeControlData(ref specifier);
                 // dotADResultValue_t is sent as one unmanaged value, without the version tag the
                 // case carries.
                 command.SerializeUnmanaged(ref arg1);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0077);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0077);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 // The reply has to open the case block here before the struct is read.
-                command.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.BeginList);
+                command.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.BeginList);
                 // The version check inside can throw after the status has already been read.
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Deserialize(command, out arg0);
                 // The unmanaged value is read without the null argument that the ManagedStruct
@@ -1804,20 +1804,20 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
           ref GarlaDor.AnalysisInternal.dotADResultCase_t arg0,
           ref GarlaDor.AnalysisInternal.dotADResultValue_t arg1)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0078, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0078);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.BeginList;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0078, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0078);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.BeginList;
                 command.SerializeControlData(ref specifier);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(command, in arg0);
-                specifier = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                specifier = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 command.SerializeControlData(ref specifier);
                 command.SerializeUnmanaged(ref arg1);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0078);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0078);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
-                command.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.BeginList);
+                command.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.BeginList);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Deserialize(command, out arg0);
                 command.DeserializeAny(out arg1);
                 return returnValue;
@@ -1833,23 +1833,23 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
           int arg1,
           ref System.Collections.Generic.List<GarlaDor.AnalysisInternal.dotADResultValue_t> arg2)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0079, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0079);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0079, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0079);
                 // arg0 goes as one unmanaged value, not through the case serializer.
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 command.SerializeControlData(ref specifier);
                 command.SerializeUnmanaged(ref arg0);
-                specifier = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                specifier = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 command.SerializeControlData(ref specifier);
                 command.SerializeUnmanaged(ref arg1);
                 // The list is sent as well, so whatever the caller already put in it reaches the
                 // host.
-                specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg2);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0079);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0079);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 // Only the list is read back after the status, and it replaces arg2.
@@ -1865,17 +1865,17 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportGetAnalysisResultCase(
           ref GarlaDor.AnalysisInternal.dotADResultCase_t arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0080, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0080);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.BeginList;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0080, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0080);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.BeginList;
                 command.SerializeControlData(ref specifier);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(command, in arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0080);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0080);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
-                command.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.BeginList);
+                command.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.BeginList);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Deserialize(command, out arg0);
                 return returnValue;
             }
@@ -1889,20 +1889,20 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
           ref GarlaDor.AnalysisInternal.dotADResultCase_t arg0,
           ref GarlaDor.AnalysisInternal.dotADResultValue_t arg1)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0081, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0081);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.BeginList;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0081, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0081);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.BeginList;
                 command.SerializeControlData(ref specifier);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(command, in arg0);
-                specifier = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                specifier = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 command.SerializeControlData(ref specifier);
                 command.SerializeUnmanaged(ref arg1);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0081);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0081);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
-                command.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.BeginList);
+                command.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.BeginList);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Deserialize(command, out arg0);
                 command.DeserializeAny(out arg1);
                 return returnValue;
@@ -1917,18 +1917,18 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
           System.Collections.Generic.List<GarlaDor.AnalysisInternal.dotADSelectedObject_t> arg0,
           int arg1)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0082, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0082);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0082, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0082);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 // arg1 follows the list as a plain unmanaged int.
-                specifier = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                specifier = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 command.SerializeControlData(ref specifier);
                 command.SerializeUnmanaged(ref arg1);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0082);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0082);
                 int returnValue;
                 // Nothing after the status is read.
                 command.DeserializeAny(out returnValue);
@@ -1943,14 +1943,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportAnalysisObjectOperation(
           ref GarlaDor.AnalysisInternal.dotAnalysisObjectOperation_t arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0083, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0083);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0083, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0083);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0083);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0083);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1965,14 +1965,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportAnalysisChangeManagementObjectsTimes(
           ref GarlaDor.AnalysisInternal.DotAnalysisChangeManagementObjectsTimes arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0084, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0084);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0084, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0084);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0084);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0084);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -1987,17 +1987,17 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportAnalysisChangeManagementTime(
           ref GarlaDor.AnalysisInternal.DotAnalysisChangeManagementTime arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0085, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0085);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.BeginList;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0085, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0085);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.BeginList;
                 command.SerializeControlData(ref specifier);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(command, in arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0085);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0085);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
-                command.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.BeginList);
+                command.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.BeginList);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Deserialize(command, out arg0);
                 return returnValue;
             }
@@ -2010,17 +2010,17 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportAnalysisChangeManagementPartBarData(
           ref GarlaDor.AnalysisInternal.DotAnalysisChangeManagementPartBarData arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0086, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0086);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.BeginList;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0086, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0086);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.BeginList;
                 command.SerializeControlData(ref specifier);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(command, in arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0086);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0086);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
-                command.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.BeginList);
+                command.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.BeginList);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Deserialize(command, out arg0);
                 return returnValue;
             }
@@ -2033,17 +2033,17 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportAnalysisChangeManagementOperation(
           ref GarlaDor.AnalysisInternal.DotAnalysisChangeManagementOperation arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0087, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0087);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.BeginList;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0087, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0087);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.BeginList;
                 command.SerializeControlData(ref specifier);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(command, in arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0087);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0087);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
-                command.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.BeginList);
+                command.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.BeginList);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Deserialize(command, out arg0);
                 return returnValue;
             }
@@ -2056,17 +2056,17 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportAnalysisChangeManagementPartDiff(
           ref GarlaDor.AnalysisInternal.DotAnalysisChangeManagementPartDiff arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0088, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0088);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.BeginList;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0088, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0088);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.BeginList;
                 command.SerializeControlData(ref specifier);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(command, in arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0088);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0088);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
-                command.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.BeginList);
+                command.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.BeginList);
                 GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.Deserialize(command, out arg0);
                 return returnValue;
             }
@@ -2078,14 +2078,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
         int ICDelegate.ExportAnalysisEngineOperation(
           ref GarlaDor.AnalysisInternal.DotAnalysisEngine arg0)
         {
-            using (Trimble.Remoting.IRemoteConnection command = this.NewCommand(Trimble.Remoting.Channels.CommandType.Invoke))
+            using (Brimeto.Remoting.IRemoteConnection command = this.NewCommand(Brimeto.Remoting.Channels.CommandType.Invoke))
             {
-                Trimble.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0089, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0089);
-                Trimble.Remoting.FormatSpecifier specifier = Trimble.Remoting.FormatSpecifier.ManagedStruct;
+                Brimeto.Remoting.Channels.Messages.InvokeMemberRequest.SerializeHeader(command, this.ObjectId, this._memberToken0089, GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy._signature0089);
+                Brimeto.Remoting.FormatSpecifier specifier = Brimeto.Remoting.FormatSpecifier.ManagedStruct;
                 command.SerializeControlData(ref specifier);
                 command.SerializeObject(ref arg0);
                 command.Flush();
-                Trimble.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0089);
+                Brimeto.Remoting.Channels.Messages.InvokeMemberResponse.DeserializeHeader(command, out this._memberToken0089);
                 int returnValue;
                 command.DeserializeAny(out returnValue);
                 command.DeserializeAny(out arg0, null);
@@ -2216,7 +2216,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
             /// LoadCase, load case name, LoadCaseType, load case info.
             /// </summary>
             public static void Deserialize(
-              Trimble.Remoting.IRemoteConnection c,
+              Brimeto.Remoting.IRemoteConnection c,
               out GarlaDor.AnalysisInternal.dotADResultCase_t value)
             {
                 int require;
@@ -2229,14 +2229,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
                 // Each string field is preceded by a String marker that has to be consumed before
                 // the string itself. Unmanaged fields are read with DeserializeAny and need no
                 // such step here.
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aAnalysisModelName);
                 c.DeserializeAny(out value.LoadCaseId);
                 c.DeserializeAny(out value.LoadCase);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aLoadCaseName);
                 c.DeserializeAny(out value.LoadCaseType);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.aLoadCaseInfo);
             }
 
@@ -2245,7 +2245,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
             /// strings, each behind a String marker.
             /// </summary>
             public static void Serialize(
-              Trimble.Remoting.IRemoteConnection c,
+              Brimeto.Remoting.IRemoteConnection c,
               in GarlaDor.AnalysisInternal.dotADResultCase_t value)
             {
                 // A static readonly field cannot be passed by ref outside the static constructor,
@@ -2256,27 +2256,27 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
                 // changed through those calls. Strings are read straight from value because
                 // SerializeString takes them by value.
                 GarlaDor.AnalysisInternal.dotADResultCase_t data = value;
-                Trimble.Remoting.FormatSpecifier unmanaged = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier unmanaged = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 // Every value gets its own specifier in a fresh local, because the call takes the
                 // specifier by ref.
                 c.SerializeControlData(ref unmanaged);
                 c.SerializeUnmanaged(ref apiVersion);
-                Trimble.Remoting.FormatSpecifier string1 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string1 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string1);
                 c.SerializeString(value.aAnalysisModelName);
-                Trimble.Remoting.FormatSpecifier specifier1 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier1 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier1);
                 c.SerializeUnmanaged(ref data.LoadCaseId);
-                Trimble.Remoting.FormatSpecifier specifier2 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier2 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier2);
                 c.SerializeUnmanaged(ref data.LoadCase);
-                Trimble.Remoting.FormatSpecifier string2 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string2 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string2);
                 c.SerializeString(value.aLoadCaseName);
-                Trimble.Remoting.FormatSpecifier specifier3 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier3 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier3);
                 c.SerializeUnmanaged(ref data.LoadCaseType);
-                Trimble.Remoting.FormatSpecifier string3 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string3 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string3);
                 c.SerializeString(value.aLoadCaseInfo);
             }
@@ -2287,7 +2287,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
             /// AnalysisClass. The model name is the only string.
             /// </summary>
             public static void Deserialize(
-              Trimble.Remoting.IRemoteConnection c,
+              Brimeto.Remoting.IRemoteConnection c,
               out GarlaDor.AnalysisInternal.DotAnalysisChangeManagementOperation value)
             {
                 int require;
@@ -2297,7 +2297,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
                 // Operation comes before the model name here, unlike the result case, where the
                 // name leads.
                 c.DeserializeAny(out value.Operation);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.AnalysisModelName);
                 c.DeserializeAny(out value.ObjectId);
                 c.DeserializeAny(out value.ObjectId2);
@@ -2314,42 +2314,42 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
             /// nine unmanaged fields.
             /// </summary>
             public static void Serialize(
-              Trimble.Remoting.IRemoteConnection c,
+              Brimeto.Remoting.IRemoteConnection c,
               in GarlaDor.AnalysisInternal.DotAnalysisChangeManagementOperation value)
             {
                 int apiVersion = GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.ApiVersion;
                 GarlaDor.AnalysisInternal.DotAnalysisChangeManagementOperation data = value;
-                Trimble.Remoting.FormatSpecifier unmanaged = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier unmanaged = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref unmanaged);
                 c.SerializeUnmanaged(ref apiVersion);
-                Trimble.Remoting.FormatSpecifier specifier1 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier1 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier1);
                 c.SerializeUnmanaged(ref data.Operation);
-                Trimble.Remoting.FormatSpecifier string1 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string1 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string1);
                 c.SerializeString(value.AnalysisModelName);
-                Trimble.Remoting.FormatSpecifier specifier2 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier2 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier2);
                 c.SerializeUnmanaged(ref data.ObjectId);
-                Trimble.Remoting.FormatSpecifier specifier3 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier3 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier3);
                 c.SerializeUnmanaged(ref data.ObjectId2);
-                Trimble.Remoting.FormatSpecifier specifier4 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier4 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier4);
                 c.SerializeUnmanaged(ref data.DiffType);
-                Trimble.Remoting.FormatSpecifier specifier5 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier5 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier5);
                 c.SerializeUnmanaged(ref data.PositionIndex);
-                Trimble.Remoting.FormatSpecifier specifier6 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier6 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier6);
                 c.SerializeUnmanaged(ref data.Status);
-                Trimble.Remoting.FormatSpecifier specifier7 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier7 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier7);
                 c.SerializeUnmanaged(ref data.ResetMode);
-                Trimble.Remoting.FormatSpecifier specifier8 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier8 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier8);
                 c.SerializeUnmanaged(ref data.Automation);
-                Trimble.Remoting.FormatSpecifier specifier9 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier9 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier9);
                 c.SerializeUnmanaged(ref data.AnalysisClass);
             }
@@ -2361,28 +2361,28 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
             /// system comes first, then profile, then material.
             /// </summary>
             public static void Deserialize(
-              Trimble.Remoting.IRemoteConnection c,
+              Brimeto.Remoting.IRemoteConnection c,
               out GarlaDor.AnalysisInternal.DotAnalysisChangeManagementPartBarData value)
             {
                 int require;
                 c.DeserializeAny(out require);
                 if (require != GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.ApiVersion)
                     throw new System.InvalidOperationException($"Invalid version (Actual: {require}, Expected: {GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.ApiVersion}.");
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.AnalysisModelName);
                 c.DeserializeAny(out value.PartId);
                 c.DeserializeAny(out value.TimeId);
                 c.DeserializeAny(out value.Index);
                 c.DeserializeAny(out value.IsLastIndex);
                 c.DeserializeAny(out value.PhysicalCoordSys);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.PhysicalProfile);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.PhysicalMaterial);
                 c.DeserializeAny(out value.AnalysisCoordSys);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.AnalysisProfile);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.AnalysisMaterial);
             }
 
@@ -2391,45 +2391,45 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
             /// group.
             /// </summary>
             public static void Serialize(
-              Trimble.Remoting.IRemoteConnection c,
+              Brimeto.Remoting.IRemoteConnection c,
               in GarlaDor.AnalysisInternal.DotAnalysisChangeManagementPartBarData value)
             {
                 int apiVersion = GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.ApiVersion;
                 GarlaDor.AnalysisInternal.DotAnalysisChangeManagementPartBarData data = value;
-                Trimble.Remoting.FormatSpecifier unmanaged = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier unmanaged = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref unmanaged);
                 c.SerializeUnmanaged(ref apiVersion);
-                Trimble.Remoting.FormatSpecifier string1 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string1 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string1);
                 c.SerializeString(value.AnalysisModelName);
-                Trimble.Remoting.FormatSpecifier specifier1 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier1 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier1);
                 c.SerializeUnmanaged(ref data.PartId);
-                Trimble.Remoting.FormatSpecifier specifier2 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier2 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier2);
                 c.SerializeUnmanaged(ref data.TimeId);
-                Trimble.Remoting.FormatSpecifier specifier3 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier3 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier3);
                 c.SerializeUnmanaged(ref data.Index);
-                Trimble.Remoting.FormatSpecifier specifier4 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier4 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier4);
                 c.SerializeUnmanaged(ref data.IsLastIndex);
-                Trimble.Remoting.FormatSpecifier specifier5 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier5 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier5);
                 c.SerializeUnmanaged(ref data.PhysicalCoordSys);
-                Trimble.Remoting.FormatSpecifier string2 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string2 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string2);
                 c.SerializeString(value.PhysicalProfile);
-                Trimble.Remoting.FormatSpecifier string3 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string3 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string3);
                 c.SerializeString(value.PhysicalMaterial);
-                Trimble.Remoting.FormatSpecifier specifier6 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier6 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier6);
                 c.SerializeUnmanaged(ref data.AnalysisCoordSys);
-                Trimble.Remoting.FormatSpecifier string4 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string4 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string4);
                 c.SerializeString(value.AnalysisProfile);
-                Trimble.Remoting.FormatSpecifier string5 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string5 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string5);
                 c.SerializeString(value.AnalysisMaterial);
             }
@@ -2442,14 +2442,14 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
             /// the read.
             /// </summary>
             public static void Deserialize(
-              Trimble.Remoting.IRemoteConnection c,
+              Brimeto.Remoting.IRemoteConnection c,
               out GarlaDor.AnalysisInternal.DotAnalysisChangeManagementPartDiff value)
             {
                 int require;
                 c.DeserializeAny(out require);
                 if (require != GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.ApiVersion)
                     throw new System.InvalidOperationException($"Invalid version (Actual: {require}, Expected: {GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.ApiVersion}.");
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.AnalysisModelName);
                 c.DeserializeAny(out value.PartId);
                 c.DeserializeAny(out value.TimeId);
@@ -2464,13 +2464,13 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
                 c.DeserializeAny(out value.PhysicalRotation);
                 c.DeserializeAny(out value.AnalysisRotation);
                 // All four strings come after the last unmanaged field.
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.PhysicalProfile);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.AnalysisProfile);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.PhysicalMaterial);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.AnalysisMaterial);
             }
 
@@ -2479,63 +2479,63 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
             /// and Index.
             /// </summary>
             public static void Serialize(
-              Trimble.Remoting.IRemoteConnection c,
+              Brimeto.Remoting.IRemoteConnection c,
               in GarlaDor.AnalysisInternal.DotAnalysisChangeManagementPartDiff value)
             {
                 int apiVersion = GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.ApiVersion;
                 GarlaDor.AnalysisInternal.DotAnalysisChangeManagementPartDiff data = value;
-                Trimble.Remoting.FormatSpecifier unmanaged = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier unmanaged = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref unmanaged);
                 c.SerializeUnmanaged(ref apiVersion);
-                Trimble.Remoting.FormatSpecifier string1 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string1 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string1);
                 c.SerializeString(value.AnalysisModelName);
-                Trimble.Remoting.FormatSpecifier specifier1 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier1 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier1);
                 c.SerializeUnmanaged(ref data.PartId);
-                Trimble.Remoting.FormatSpecifier specifier2 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier2 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier2);
                 c.SerializeUnmanaged(ref data.TimeId);
-                Trimble.Remoting.FormatSpecifier specifier3 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier3 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier3);
                 c.SerializeUnmanaged(ref data.ComparisonTimeId);
-                Trimble.Remoting.FormatSpecifier specifier4 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier4 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier4);
                 c.SerializeUnmanaged(ref data.Index);
-                Trimble.Remoting.FormatSpecifier specifier5 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier5 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier5);
                 c.SerializeUnmanaged(ref data.IsLastIndex);
-                Trimble.Remoting.FormatSpecifier specifier6 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier6 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier6);
                 c.SerializeUnmanaged(ref data.Type);
-                Trimble.Remoting.FormatSpecifier specifier7 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier7 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier7);
                 c.SerializeUnmanaged(ref data.PosIndex);
-                Trimble.Remoting.FormatSpecifier specifier8 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier8 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier8);
                 c.SerializeUnmanaged(ref data.PositionDelta);
-                Trimble.Remoting.FormatSpecifier specifier9 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier9 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier9);
                 c.SerializeUnmanaged(ref data.PhysicalPosition);
-                Trimble.Remoting.FormatSpecifier specifier10 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier10 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier10);
                 c.SerializeUnmanaged(ref data.AnalysisPosition);
-                Trimble.Remoting.FormatSpecifier specifier11 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier11 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier11);
                 c.SerializeUnmanaged(ref data.PhysicalRotation);
-                Trimble.Remoting.FormatSpecifier specifier12 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier12 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier12);
                 c.SerializeUnmanaged(ref data.AnalysisRotation);
-                Trimble.Remoting.FormatSpecifier string2 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string2 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string2);
                 c.SerializeString(value.PhysicalProfile);
-                Trimble.Remoting.FormatSpecifier string3 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string3 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string3);
                 c.SerializeString(value.AnalysisProfile);
-                Trimble.Remoting.FormatSpecifier string4 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string4 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string4);
                 c.SerializeString(value.PhysicalMaterial);
-                Trimble.Remoting.FormatSpecifier string5 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string5 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string5);
                 c.SerializeString(value.AnalysisMaterial);
             }
@@ -2545,7 +2545,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
             /// TimeSeconds, ComparisonTimeId.
             /// </summary>
             public static void Deserialize(
-              Trimble.Remoting.IRemoteConnection c,
+              Brimeto.Remoting.IRemoteConnection c,
               out GarlaDor.AnalysisInternal.DotAnalysisChangeManagementTime value)
             {
                 int require;
@@ -2553,7 +2553,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
                 if (require != GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.ApiVersion)
                     throw new System.InvalidOperationException($"Invalid version (Actual: {require}, Expected: {GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.ApiVersion}.");
                 c.DeserializeAny(out value.Operation);
-                c.DeserializeSpecialExpected(Trimble.Remoting.FormatSpecifier.String);
+                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.AnalysisModelName);
                 c.DeserializeAny(out value.TimeId);
                 c.DeserializeAny(out value.TimeSeconds);
@@ -2565,27 +2565,27 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
             /// Operation.
             /// </summary>
             public static void Serialize(
-              Trimble.Remoting.IRemoteConnection c,
+              Brimeto.Remoting.IRemoteConnection c,
               in GarlaDor.AnalysisInternal.DotAnalysisChangeManagementTime value)
             {
                 int apiVersion = GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies.ICDelegateRemotingProxy.SimpleStructSerializer.ApiVersion;
                 GarlaDor.AnalysisInternal.DotAnalysisChangeManagementTime data = value;
-                Trimble.Remoting.FormatSpecifier unmanaged = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier unmanaged = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref unmanaged);
                 c.SerializeUnmanaged(ref apiVersion);
-                Trimble.Remoting.FormatSpecifier specifier1 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier1 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier1);
                 c.SerializeUnmanaged(ref data.Operation);
-                Trimble.Remoting.FormatSpecifier string1 = Trimble.Remoting.FormatSpecifier.String;
+                Brimeto.Remoting.FormatSpecifier string1 = Brimeto.Remoting.FormatSpecifier.String;
                 c.SerializeControlData(ref string1);
                 c.SerializeString(value.AnalysisModelName);
-                Trimble.Remoting.FormatSpecifier specifier2 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier2 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier2);
                 c.SerializeUnmanaged(ref data.TimeId);
-                Trimble.Remoting.FormatSpecifier specifier3 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier3 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier3);
                 c.SerializeUnmanaged(ref data.TimeSeconds);
-                Trimble.Remoting.FormatSpecifier specifier4 = Trimble.Remoting.FormatSpecifier.Unmanaged;
+                Brimeto.Remoting.FormatSpecifier specifier4 = Brimeto.Remoting.FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref specifier4);
                 c.SerializeUnmanaged(ref data.ComparisonTimeId);
             }

@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
 using GarlaDor.Analysis;
-using Trimble.Remoting;
-using Trimble.Remoting.Proxies;
-using Trimble.Remoting.Proxies.Emit;
+using Brimeto.Remoting;
+using Brimeto.Remoting.Proxies;
+using Brimeto.Remoting.Proxies.Emit;
 
 namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Proxies
 {
