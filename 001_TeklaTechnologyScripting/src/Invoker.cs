@@ -469,9 +469,7 @@ namespace Tekla.Technology.Scripting
                 BindingFlags invokeFlags,
                 object[] parameters)
         {
-            // The type name is not passed to the proxy; only the assembly name, member name, flags
-            // and parameters are sent.
-            return _proxy.InvokeMember(assemblyName, memberName, invokeFlags, parameters);
+            return _proxy.InvokeMember(assemblyName, typeName, memberName, invokeFlags, parameters);
         }
 
         /// <summary>

@@ -142,6 +142,26 @@ namespace Tekla.Technology.Scripting
         }
 
         /// <summary>
+        /// Registers a sandbox of this sandbox process with the process that started it, which waits for it.
+        /// </summary>
+        /// <param name="channelType">Channel type used for communication</param>
+        /// <param name="sandbox">Sandbox.</param>
+        /// <remarks>
+        /// The sandbox process is started with "pid id channel url" arguments (see <see cref="GetProcessStartInfo"/>).
+        /// </remarks>
+        [SecuritySafeCritical]
+        internal static void RegisterSandbox(InvokerChannelType channelType, ISandbox sandbox)
+        {
+            string[] args = Environment.GetCommandLineArgs();
+
+            // The sandbox is handed over by reference, so it needs a channel of its own.
+            GetChannel(channelType);
+
+            Remote remote = (Remote)Activator.GetObject(typeof(Remote), args[args.Length - 1]);
+            remote.RegisterSandbox(int.Parse(args[args.Length - 3]), sandbox);
+        }
+
+        /// <summary>
         /// Creates IPC or TCP channel.
         /// </summary>
         /// <param name="baseName">Base name used for generating a unique channel name.</param>
