@@ -115,8 +115,8 @@ namespace Tekla.Technology.Serialization.IO
         public void WriteDecimal(decimal value)
         {
             int[] data = decimal.GetBits(value);
-            this.WriteVarUInt64((ulong) (data[0] | data[1]));
-            this.WriteVarUInt64((ulong) (data[3] | data[2]));
+            this.WriteVarUInt64((uint) data[0] | ((ulong) (uint) data[1] << 32));
+            this.WriteVarUInt64((uint) data[3] | ((ulong) (uint) data[2] << 32));
         }
 
         public void WriteSingle(float value)
