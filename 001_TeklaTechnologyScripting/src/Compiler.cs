@@ -393,7 +393,8 @@ namespace Tekla.Technology.Scripting
             // References defined via attributes follow.
             foreach (string reference in GetAttributeReferences())
             {
-                string resolvedLocation = _resolver.ResolveLocation(reference);
+                // Looked up like the parameters: a bare "X.dll" would otherwise be loaded from the current folder.
+                string resolvedLocation = _resolver.ResolveLocation(AssemblyNameLookup.Find(reference) ?? reference);
 
                 if (!references.Contains(resolvedLocation))
                 {

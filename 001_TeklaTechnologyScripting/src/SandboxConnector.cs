@@ -92,7 +92,8 @@ namespace Tekla.Technology.Scripting
                         sandboxConnection.Dispose();
                         sandboxConnection = null;
                     }
-                    else if (!process.Responding)
+                    // A process without a main window counts as responding; Mono reports false for every process.
+                    else if (process.MainWindowHandle != IntPtr.Zero && !process.Responding)
                     {
                         process.Kill();
                         SharedSandboxes.Remove(channelType);
@@ -275,8 +276,9 @@ namespace Tekla.Technology.Scripting
                 }
             }
 
+            // The code base is a file URI; Mono starts only a local path.
             ProcessStartInfo processInfo = new ProcessStartInfo(
-                !string.IsNullOrEmpty(assembly.CodeBase) ? assembly.CodeBase : assembly.Location, args);
+                !string.IsNullOrEmpty(assembly.CodeBase) ? new Uri(assembly.CodeBase).LocalPath : assembly.Location, args);
             processInfo.WindowStyle = DefaultProcessWindowStyle;
             processInfo.ErrorDialog = true;
 
@@ -312,6 +314,12 @@ namespace Tekla.Technology.Scripting
         /// </summary>
         private static void RegisterServiceTypes()
         {
+            // Mono refuses to register a URI twice, where .NET replaces the entry; once is enough.
+            if (RemotingServices.GetServerTypeForUri(Remote.ObjectUri) != null)
+            {
+                return;
+            }
+
             RemotingConfiguration.RegisterWellKnownServiceType(
                 typeof(Remote), Remote.ObjectUri, WellKnownObjectMode.Singleton);
         }
