@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Text.Json;
 using Tekla.Environment.Api.ContractTypes;
-using Tekla.Environment.Api.CLient.Helpers;
+using Tekla.Environment.Api.Client.Helpers;
 
 namespace Tekla.Environment.Api.Client
 {

@@ -4,7 +4,6 @@ using System.Text.Json;
 using System.Threading.Tasks;
 using Tekla.Environment.Api.Client.Helpers;
 using Tekla.Environment.Api.Client.Types;
-using Tekla.Environment.Api.CLient.Helpers;
 
 using Tekla.Environment.Api.ContractTypes;
 using Tekla.Environment.Api.ExceptionTypes;

@@ -4,7 +4,7 @@ using System.Text.Json;
 
 using Tekla.Environment.Api.ContractTypes;
 using Tekla.Environment.Api.Client.Types;
-using Tekla.Environment.Api.CLient.Helpers;
+using Tekla.Environment.Api.Client.Helpers;
 
 namespace Tekla.Environment.Api.Client
 {

@@ -8,7 +8,7 @@ using Microsoft.Extensions.Logging;
 
 using Tekla.Environment.Api.ContractTypes;
 using Tekla.Environment.Api.Client.Types;
-using Tekla.Environment.Api.CLient.Helpers;
+using Tekla.Environment.Api.Client.Helpers;
 using System.Collections.Specialized;
 using System.IO.Compression;
 
@@ -51,7 +51,7 @@ namespace Tekla.Environment.Api.Client
         /// The same request body serves both create (POST to the collection) and update (PATCH to
         /// the id path), chosen by updateInsteadOfCreate.
         /// </summary>
-        public async Task<bool> CreateOrUpdatePackageDefinitionAsync(string brimetoAccessToken, string id, string displayName, string description, string blobStorageSettingsDefinitionStorageId, byte[] thumbnail, string organizationId, List<MetadataPair> metadata, ILogger? logger = null, bool updateInsteadOfCreate = false)
+        public async Task<bool> CreateOrUpdatePackageDefinitionAsync(string brimetoAccessToken, string id, string displayName, string description, string blobStorageSettingsDefinitionStorageId, byte[] thumbnail, string organizationId, List<MetadataPair> metadata, Microsoft.Extensions.Logging.ILogger? logger = null, bool updateInsteadOfCreate = false)
         {
             try
             {

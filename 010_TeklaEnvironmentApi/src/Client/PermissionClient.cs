@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text.Json;
 using System.Threading.Tasks;
 using Tekla.Environment.Api.Client.Types;
-using Tekla.Environment.Api.CLient.Helpers;
+using Tekla.Environment.Api.Client.Helpers;
 using Tekla.Environment.Api.ContractTypes;
 
 namespace Tekla.Environment.Api.Client

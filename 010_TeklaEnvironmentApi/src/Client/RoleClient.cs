@@ -4,7 +4,7 @@ using System.Net;
 using System.Text.Json;
 using System.Threading.Tasks;
 using Tekla.Environment.Api.Client.Types;
-using Tekla.Environment.Api.CLient.Helpers;
+using Tekla.Environment.Api.Client.Helpers;
 using Tekla.Environment.Api.ContractTypes;
 using static System.Net.Mime.MediaTypeNames;
 

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Net.WebSockets;
 using System.Text.Json;
 using Tekla.Environment.Api.ContractTypes;
-using Tekla.Environment.Api.CLient.Helpers;
 using Tekla.Environment.Api.ExceptionTypes;
 using Trace = System.Diagnostics.Trace;
 

@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Tekla.Environment.Api.ExceptionTypes;
 
-namespace Tekla.Environment.Api.CLient.Helpers
+namespace Tekla.Environment.Api.Client.Helpers
 {
     /// <summary>
     /// Static helpers that send one HTTP request per call, each on a new HttpClient carrying the
@@ -87,6 +87,64 @@ namespace Tekla.Environment.Api.CLient.Helpers
             CheckErrorResponse(response, fullApiUrl, responseData);
             return responseData;
         }
+        /// <summary>
+        /// PostAsync that also sends the caller's API key in the x-api-key header.
+        /// </summary>
+        internal static async Task<string> PostAsync(string fullApiUrl, string bearerToken, string jsonBody, string apiKey)
+        {
+            HttpClient client = new();
+            client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
+            if (!string.IsNullOrEmpty(apiKey))
+            {
+                client.DefaultRequestHeaders.Add("x-api-key", apiKey);
+            }
+            StringContent content = new(jsonBody, Encoding.UTF8, "application/json");
+            HttpResponseMessage response = await client.PostAsync(fullApiUrl, content);
+
+            var responseData = await response.Content.ReadAsStringAsync();
+            CheckErrorResponse(response, fullApiUrl, responseData);
+            return responseData;
+        }
+
+        internal static async Task<string> PatchAsync(string fullApiUrl, string bearerToken, string jsonBody, string mediaType = "application/json")
+        {
+            HttpClient client = new();
+            client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
+            HttpRequestMessage request = new(new HttpMethod("PATCH"), fullApiUrl)
+            {
+                Content = new StringContent(jsonBody, Encoding.UTF8, mediaType)
+            };
+            HttpResponseMessage response = await client.SendAsync(request);
+
+            var responseData = await response.Content.ReadAsStringAsync();
+            CheckErrorResponse(response, fullApiUrl, responseData);
+            return responseData;
+        }
+
+        internal static Task<string> DeleteAsync(string fullApiUrl, string bearerToken)
+        {
+            return DeleteAsync(fullApiUrl, null, bearerToken);
+        }
+
+        /// <summary>
+        /// DELETE with an optional JSON body naming what to remove.
+        /// </summary>
+        internal static async Task<string> DeleteAsync(string fullApiUrl, string jsonBody, string bearerToken)
+        {
+            HttpClient client = new();
+            client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
+            HttpRequestMessage request = new(HttpMethod.Delete, fullApiUrl);
+            if (jsonBody != null)
+            {
+                request.Content = new StringContent(jsonBody, Encoding.UTF8, "application/json");
+            }
+            HttpResponseMessage response = await client.SendAsync(request);
+
+            var responseData = await response.Content.ReadAsStringAsync();
+            CheckErrorResponse(response, fullApiUrl, responseData);
+            return responseData;
+        }
+
         internal static async Task<bool> DownloadFileAsync(string fullApiUrl, string destinationDirectory, string fileName)
         {
             HttpClient client = new();

@@ -21,7 +21,7 @@ namespace Tekla.Environment.Api.Client.Types
         /// <param name="blobStorageSettingsDefinitionStorageId"></param>
         /// <param name="thumbnail"></param>
         /// <returns></returns>
-        Task<bool> CreateOrUpdatePackageDefinitionAsync(string brimetoAccessToken, string id, string displayName, string description, string blobStorageSettingsDefinitionStorageId, byte[] thumbnail, string organizationId, List<MetadataPair> metadata, ILogger logger = null, bool updateInsteadOfCreate = false);
+        Task<bool> CreateOrUpdatePackageDefinitionAsync(string brimetoAccessToken, string id, string displayName, string description, string blobStorageSettingsDefinitionStorageId, byte[] thumbnail, string organizationId, List<MetadataPair> metadata, Microsoft.Extensions.Logging.ILogger logger = null, bool updateInsteadOfCreate = false);
 
         /// <summary>
         /// Return  a list of package definitions with keys that begin with query
