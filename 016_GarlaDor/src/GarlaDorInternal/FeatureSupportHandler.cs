@@ -20,7 +20,7 @@ public static class FeatureSupportHandler
     };
 
     // The struct is passed by ref because the handler writes OutputParameter back into it.
-    DelegateProxy.DelegateProxy.Delegate.ExportFeatureSupportHandler(ref dotFeatureSupportHandler);
+    DelegateProxy.Delegate.ExportFeatureSupportHandler(ref dotFeatureSupportHandler);
     return dotFeatureSupportHandler.OutputParameter;
   }
 }

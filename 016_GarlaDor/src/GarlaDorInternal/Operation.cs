@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using GarlaDor.DelegateProxy;
 using GarlaDor.Internal;
 using GarlaDor.GarlaDorInternal.RemotingPrivate;
 
@@ -60,7 +59,7 @@ public static class Operation
       LocationType = SharingAttributeFileLocationType.ANY,
       FilePath = string.Empty,
     };
-    if (DelegateProxy.DelegateProxy.Delegate.ExportGetSessionLogFile(ref file_path))
+    if (DelegateProxy.Delegate.ExportGetSessionLogFile(ref file_path))
     {
       return file_path.FilePath;
     }
@@ -86,7 +85,7 @@ public static class Operation
       LocationType = locationType,
       FilePath = string.Empty,
     };
-    if (DelegateProxy.DelegateProxy.Delegate.ExportGetAttributeFile(ref file_path))
+    if (DelegateProxy.Delegate.ExportGetAttributeFile(ref file_path))
     {
       return file_path.FilePath;
     }

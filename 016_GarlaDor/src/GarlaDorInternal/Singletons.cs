@@ -4,7 +4,7 @@ using GarlaDor.GarlaDorInternal;
 using GarlaDor.Internal;
 using Tekla.Common.Geometry;
 
-using GarlaDorSettings = GarlaDor.GarlaDorInternal.GarlaDorSettings;
+using GarlaDorSettings = GarlaDor.GarlaDorSettings;
 
 namespace GarlaDor.GarlaDorInternal
 {

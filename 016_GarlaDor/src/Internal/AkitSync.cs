@@ -8,7 +8,7 @@ namespace GarlaDor.Internal
     /// Runs each call on the automation thread, queuing and waiting when the caller is elsewhere,
     /// and passing results and by-reference arguments back.
     /// </summary>
-    public class AkitSync : WrapperFunctionalityBase
+    public class AkitSync : SynchronizeInvokeFunctionality, System.ComponentModel.ISynchronizeInvoke
     {
         // Garlador AKiT synchronization will be always true.
         private bool AKitSynchronization = true;
@@ -20,17 +20,17 @@ namespace GarlaDor.Internal
         /// <summary>
         /// When synchronization is off, every call runs directly on the calling thread.
         /// </summary>
-        private bool InvokeRequired
+        public bool InvokeRequired
         {
             get
             {
                 if (!AKitSynchronization) { return false; }
 
-                return !Technology.Akit.Synchronize.RunningInAkitThread();
+                return !Tekla.Technology.Akit.Synchronize.RunningInAkitThread();
             }
         }
 
-        private IAsyncResult BeginInvoke(Delegate method, object[] args)
+        public IAsyncResult BeginInvoke(Delegate method, object[] args)
         {
             var result = new AsyncResult(method, args);
             Synchronize.Enqueue(result);
@@ -40,7 +40,7 @@ namespace GarlaDor.Internal
         /// <summary>
         /// Blocks the caller until the queued call has finished, then disposes the wait handle.
         /// </summary>
-        private object EndInvoke(IAsyncResult result)
+        public object EndInvoke(IAsyncResult result)
         {
             using (var waitHandle = result.AsyncWaitHandle)
             {
@@ -54,7 +54,7 @@ namespace GarlaDor.Internal
             return asyncResult.Result;
         }
 
-        private object Invoke(Delegate method, object[] args)
+        public object Invoke(Delegate method, object[] args)
         {
             var asyncResult = BeginInvoke(method, args);
             return EndInvoke(asyncResult);

@@ -1,6 +1,6 @@
 using System;
 using GarlaDor;
-using GarlaDor.GarlaDorInternal.DelegateProxy;
+using static GarlaDor.GarlaDorInternal.DelegateProxy;
 
 namespace GarlaDor.Internal
 {

@@ -30,6 +30,14 @@ namespace GarlaDor.Internal
         }
 
         /// <summary>
+        /// For a subclass that is its own synchronizing object.
+        /// </summary>
+        protected SynchronizeInvokeFunctionality()
+        {
+            this.instance = (ISynchronizeInvoke)this;
+        }
+
+        /// <summary>
         /// This is read fresh on every call and never cached, because the answer depends on which
         /// thread is asking. The same wrapper can be used from both the owning thread and worker
         /// threads.

@@ -5,7 +5,7 @@ namespace GarlaDor.GarlaDorInternal.Filtering.Parsers
     using System.Reflection;
     using System.IO;
     using GarlaDor.Filtering;
-    using GarlaDor.Filtering.Categories.TemplateFilterExpressions;
+    using static GarlaDor.Filtering.Categories.TemplateFilterExpressions;
 
     /// <summary>
     /// Parses saved selection filter text into filter expressions. ParseString strips the file

@@ -335,7 +335,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
             c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
             c.SerializeUnmanaged<System.Int32>(in __result);
             c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Any);
-            c.SerializeObject<GarlaDor.Internal.dotIdentifierToGUID_t>(ref __value);
+            c.SerializeObject<GarlaDor.Internal.dotIdentifierToGUID_t>(in __value);
             c.Flush();
         }
 
@@ -792,7 +792,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
                 c.DeserializeString(out value.FileName);
                 // LocationType sits between the two strings. Moving it on one side only would make
                 // the String-marker check on FilePath fail.
-                c.DeserializeAny<GarlaDor.Operation.SharingAttributeFileLocationType>(out value.LocationType);
+                c.DeserializeAny<GarlaDor.GarlaDorInternal.Operation.SharingAttributeFileLocationType>(out value.LocationType);
                 c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.DeserializeString(out value.FilePath);
             }
@@ -804,7 +804,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Hosts
                 c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.FileName);
                 c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged<GarlaDor.Operation.SharingAttributeFileLocationType>(in value.LocationType);
+                c.SerializeUnmanaged<GarlaDor.GarlaDorInternal.Operation.SharingAttributeFileLocationType>(in value.LocationType);
                 c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.FilePath);
             }

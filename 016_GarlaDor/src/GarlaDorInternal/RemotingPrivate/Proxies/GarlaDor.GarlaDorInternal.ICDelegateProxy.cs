@@ -6,15 +6,6 @@ using Brimeto.Remoting.Channels.Messages;
 
 namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies
 {
-    internal class ICDelegateRemotingProxy : RemotingProxy, GarlaDor.GarlaDorInternal.ICDelegate
-    {
-        
-        public ICDelegateRemotingProxy(RemotingProxySetup setup) : 
-                base(setup)
-        {
-        }
-    }
-
     /// <summary>
     /// Hands the remoting layer a new proxy per setup; nothing is cached or shared between calls.
     /// </summary>

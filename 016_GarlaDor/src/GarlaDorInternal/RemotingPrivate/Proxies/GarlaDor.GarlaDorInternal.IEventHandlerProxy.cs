@@ -44,7 +44,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Serializable);
                 // The listener is sent as a serializable object, so the far side receives its own
                 // copy, not a reference to this instance.
-                c.SerializeObject(ref arg0);
+                c.SerializeObject(in arg0);
                 c.Flush();
                 InvokeMemberResponse.DeserializeHeader(c, out _memberToken0001);
                 return;
@@ -57,7 +57,7 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies
             {
                 InvokeMemberRequest.SerializeHeader(c, this.ObjectId, _memberToken0002, _signature0002);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Serializable);
-                c.SerializeObject(ref arg0);
+                c.SerializeObject(in arg0);
                 c.Flush();
                 System.Boolean result;
                 InvokeMemberResponse.DeserializeHeader(c, out _memberToken0002);

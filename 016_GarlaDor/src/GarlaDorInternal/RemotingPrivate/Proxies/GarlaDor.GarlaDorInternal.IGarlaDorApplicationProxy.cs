@@ -37,9 +37,9 @@ namespace GarlaDor.GarlaDorInternal.RemotingPrivate.Proxies
                 // completion object is sent as serializable. The host must read them in this
                 // order.
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SpecialParameters);
-                c.SerializeUnmanaged(ref arg0);
+                c.SerializeUnmanaged(in arg0);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Serializable);
-                c.SerializeObject(ref arg1);
+                c.SerializeObject(in arg1);
                 c.Flush();
                 // Stores the server-assigned token for the next call.
                 InvokeMemberResponse.DeserializeHeader(c, out _memberToken0001);

@@ -198,7 +198,7 @@ internal class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		// Sent in Object format with SerializeObject by ref, unlike the SimpleStruct members; the
 		// reply is read back with DeserializeAny.
 		c.SerializeControlData<FormatSpecifier>(FormatSpecifier.Object);
-		c.SerializeObject(ref arg0);
+		c.SerializeObject(in arg0);
 		c.Flush();
 		InvokeMemberResponse.DeserializeHeader(c, out this._memberToken0011);
 		c.DeserializeAny(out int _returnValF1);

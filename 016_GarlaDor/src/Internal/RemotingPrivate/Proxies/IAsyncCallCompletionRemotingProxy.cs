@@ -27,8 +27,8 @@ namespace GarlaDor.Internal.RemotingPrivate.Proxies
                 // The host reads this argument without a special-specifier check, unlike
                 // OnException, so this value and -1 must stay as the host expects.
                 Brimeto.Remoting.FormatSpecifier __format = (Brimeto.Remoting.FormatSpecifier)1;
-                __conn.SerializeControlData(ref __format);
-                __conn.SerializeObject(ref arg0);
+                __conn.SerializeControlData(in __format);
+                __conn.SerializeObject(in arg0);
                 __conn.Flush();
                 // The response header writes back the member token, so later calls send the value
                 // the host returned instead of the initial zero.
@@ -49,7 +49,7 @@ namespace GarlaDor.Internal.RemotingPrivate.Proxies
                 // The host's Invoke_0002 requires exactly this specifier before it reads the
                 // exception, so the two sides must change together.
                 Brimeto.Remoting.FormatSpecifier __format = (Brimeto.Remoting.FormatSpecifier)(-1);
-                __conn.SerializeControlData(ref __format);
+                __conn.SerializeControlData(in __format);
                 __conn.SerializeException(arg0);
                 __conn.Flush();
                 InvokeMemberResponse.DeserializeHeader(__conn, out _memberToken0002);
