@@ -1,6 +1,7 @@
 // Stand-in for the host application's managed kit (DotNetKit): the synchronization thread, queued calls and callback entry names.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Reflection;
 using System.Threading;
 
@@ -55,7 +56,7 @@ namespace DotNetKit
 
         public bool IsCompleted { get; private set; }
 
-        internal void Run()
+        public void Run()
         {
             try
             {
@@ -74,6 +75,52 @@ namespace DotNetKit
         }
     }
 
+    /// <summary>A thread that runs queued calls one at a time, in order; it starts with the first call.</summary>
+    public sealed class CallQueue
+    {
+        private readonly Queue<AsyncResult> queue = new Queue<AsyncResult>();
+        private readonly string name;
+        private Thread thread;
+
+        public CallQueue(string name)
+        {
+            this.name = name;
+        }
+
+        public bool IsCurrentThread => Thread.CurrentThread == thread;
+
+        public void Enqueue(AsyncResult result)
+        {
+            lock (queue)
+            {
+                queue.Enqueue(result);
+                if (thread == null)
+                {
+                    thread = new Thread(Run) { IsBackground = true, Name = name };
+                    thread.Start();
+                }
+                Monitor.Pulse(queue);
+            }
+        }
+
+        private void Run()
+        {
+            while (true)
+            {
+                AsyncResult next;
+                lock (queue)
+                {
+                    while (queue.Count == 0)
+                    {
+                        Monitor.Wait(queue);
+                    }
+                    next = queue.Dequeue();
+                }
+                next.Run();
+            }
+        }
+    }
+
     /// <summary>The host's synchronization thread: queued calls run there one at a time, in order.</summary>
     public static class Synchronize
     {
@@ -81,28 +128,18 @@ namespace DotNetKit
 
         public delegate void IdleCall(IdleHandler handler);
 
-        private static readonly Queue<AsyncResult> Queue = new Queue<AsyncResult>();
-        private static Thread thread;
+        private static readonly CallQueue Calls = new CallQueue("Synchronization");
         private static IdleCall idleCallback;
 
         public static bool RunningInSynchronizationThread()
         {
-            return Thread.CurrentThread == thread;
+            return Calls.IsCurrentThread;
         }
 
         /// <summary>Queues the call; the synchronization thread starts with the first call.</summary>
         public static void Enqueue(AsyncResult result)
         {
-            lock (Queue)
-            {
-                Queue.Enqueue(result);
-                if (thread == null)
-                {
-                    thread = new Thread(Run) { IsBackground = true, Name = "Synchronization" };
-                    thread.Start();
-                }
-                Monitor.Pulse(Queue);
-            }
+            Calls.Enqueue(result);
         }
 
         public static void SetIdleCallbackHandler(IdleCall callback)
@@ -114,22 +151,31 @@ namespace DotNetKit
         {
             return idleCallback;
         }
+    }
 
-        private static void Run()
+    /// <summary>Runs calls on the synchronization thread; the API's host-side delegates derive from it.</summary>
+    public class SynchronizeInvoke : ISynchronizeInvoke
+    {
+        /// <summary>Off the synchronization thread, calls are queued to it.</summary>
+        public bool InvokeRequired => !Synchronize.RunningInSynchronizationThread();
+
+        public IAsyncResult BeginInvoke(Delegate method, object[] args)
         {
-            while (true)
-            {
-                AsyncResult next;
-                lock (Queue)
-                {
-                    while (Queue.Count == 0)
-                    {
-                        Monitor.Wait(Queue);
-                    }
-                    next = Queue.Dequeue();
-                }
-                next.Run();
-            }
+            var result = new AsyncResult(method, args);
+            Synchronize.Enqueue(result);
+            return result;
+        }
+
+        /// <summary>Waits until the synchronization thread has run the call.</summary>
+        public object EndInvoke(IAsyncResult result)
+        {
+            result.AsyncWaitHandle.WaitOne();
+            return ((AsyncResult)result).Result;
+        }
+
+        public object Invoke(Delegate method, object[] args)
+        {
+            return EndInvoke(BeginInvoke(method, args));
         }
     }
 }

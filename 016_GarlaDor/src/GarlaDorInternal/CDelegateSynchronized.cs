@@ -11,7 +11,7 @@ namespace GarlaDor.GarlaDorInternal
     /// same name with a "dot" prefix. Calls must run on the host's synchronization thread; as
     /// ISynchronizeInvoke this queues them there.
     /// </summary>
-    public sealed class CDelegateSynchronized : ISynchronizeInvoke, ICDelegate
+    public sealed class CDelegateSynchronized : DotNetKit.SynchronizeInvoke, ICDelegate
     {
         private const string Application = "garlador_application.dll";
         private const int SessionIdLength = 256;
@@ -138,28 +138,6 @@ namespace GarlaDor.GarlaDorInternal
         {
             var buffer = new StringBuilder(SessionIdLength);
             return dotExportGetSessionID(buffer, buffer.Capacity) != 0 ? buffer.ToString() : string.Empty;
-        }
-
-        /// <summary>Off the synchronization thread, calls are queued to it.</summary>
-        public bool InvokeRequired => !DotNetKit.Synchronize.RunningInSynchronizationThread();
-
-        public IAsyncResult BeginInvoke(Delegate method, object[] args)
-        {
-            var result = new DotNetKit.AsyncResult(method, args);
-            DotNetKit.Synchronize.Enqueue(result);
-            return result;
-        }
-
-        /// <summary>Waits until the synchronization thread has run the call.</summary>
-        public object EndInvoke(IAsyncResult result)
-        {
-            result.AsyncWaitHandle.WaitOne();
-            return ((DotNetKit.AsyncResult)result).Result;
-        }
-
-        public object Invoke(Delegate method, object[] args)
-        {
-            return EndInvoke(BeginInvoke(method, args));
         }
     }
 }
