@@ -209,6 +209,9 @@ namespace GarlaDor.Geometry3d
 			curves = curve is Polycurve polycurve ? new List<ICurve>(polycurve) : new List<ICurve> { curve };
 		}
 
+		/// <summary>The curves of the chain, in order.</summary>
+		internal List<ICurve> InternalGeometry => curves;
+
 		public Point StartPoint => curves.Count == 0 ? null : curves[0].StartPoint;
 
 		public Point EndPoint => curves.Count == 0 ? null : curves[curves.Count - 1].EndPoint;

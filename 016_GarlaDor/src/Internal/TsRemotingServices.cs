@@ -43,7 +43,8 @@ namespace GarlaDor.Internal
 		DAILY,
 		BETA_VERSION,
 		TESTPACKAGE_VERSION,
-		RC_SP_FINAL_VERSION
+		RC_SP_FINAL_VERSION,
+		RELEASE
 	}
 
 	/// <summary>
