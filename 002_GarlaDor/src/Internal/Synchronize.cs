@@ -1,4 +1,5 @@
 using System.Threading;
+using GarlaDor.ModelInternal;
 
 namespace GarlaDor.Internal
 {

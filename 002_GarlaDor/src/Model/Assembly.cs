@@ -586,7 +586,7 @@ namespace GarlaDor.Model
             bool result = true;
             if (part != null)
             {
-                ArrayList bolts = part.GetBolts();
+                ModelObjectEnumerator bolts = part.GetBolts();
                 foreach (BoltGroup bolt in bolts)
                 {
                     if (bolt.BoltType == BoltGroup.BoltTypeEnum.BOLT_TYPE_WORKSHOP)
@@ -609,7 +609,7 @@ namespace GarlaDor.Model
                         }
                     }
                 }
-                ArrayList welds = part.GetWelds();
+                ModelObjectEnumerator welds = part.GetWelds();
                 foreach (BaseWeld weld in welds)
                 {
                     if (weld.ShopWeld)

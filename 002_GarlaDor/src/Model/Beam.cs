@@ -327,7 +327,7 @@ namespace GarlaDor.Model
         {
             bool returnValue = false;
             this.BeamParametersCheck();
-            ModelModuleManager.CheckModules(ModelObjectEnum.BEAM);
+            ModuleManager.CheckModules(ModelObjectEnum.BEAM);
             System.Collections.Generic.List<dotContourPoint_t> Contourpoints = new System.Collections.Generic.List<dotContourPoint_t>();
             dotContourPoint_t contourpoint = new dotContourPoint_t();
             contourpoint.Point.ToStruct(StartPoint);
@@ -369,7 +369,7 @@ namespace GarlaDor.Model
         {
             bool returnValue = false;
             this.BeamParametersCheck();
-            ModelModuleManager.CheckModules(ModelObjectEnum.BEAM);
+            ModuleManager.CheckModules(ModelObjectEnum.BEAM);
             System.Collections.Generic.List<dotContourPoint_t> Contourpoints = new System.Collections.Generic.List<dotContourPoint_t>();
             dotContourPoint_t contourpoint = new dotContourPoint_t();
             contourpoint.Point.ToStruct(StartPoint);

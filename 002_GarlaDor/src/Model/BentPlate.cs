@@ -189,7 +189,7 @@ namespace GarlaDor.Model
 
             BentPlateParametersCheck();
             ClearPositioning();
-            TeklaInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.BENT_PLATE);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.BENT_PLATE);
 
             var p = new TeklaInternal.dotPart_t();
             ToStruct(ref p);
@@ -216,7 +216,7 @@ namespace GarlaDor.Model
             BentPlateParametersCheck();
             ClearPositioning();
 
-            TeklaInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.BENT_PLATE);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.BENT_PLATE);
 
             var p = new TeklaInternal.dotPart_t();
             ToStruct(ref p);

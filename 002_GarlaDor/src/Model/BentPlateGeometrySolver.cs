@@ -882,10 +882,10 @@ namespace GarlaDor.Model
             // Segment end points are taken in the current work plane and converted to global
             // before marshalling, like the polygon and boundary points elsewhere in this class.
             // segment1 marks the existing section and segment2 the new leg.
-            var point11 = new Internal.dotPoint_t(TransformPointToGlobal(segment1.Point1));
-            var point12 = new Internal.dotPoint_t(TransformPointToGlobal(segment1.Point2));
-            var point21 = new Internal.dotPoint_t(TransformPointToGlobal(segment2.Point1));
-            var point22 = new Internal.dotPoint_t(TransformPointToGlobal(segment2.Point2));
+            var point11 = new GarlaDor.Internal.dotPoint_t(TransformPointToGlobal(segment1.Point1));
+            var point12 = new GarlaDor.Internal.dotPoint_t(TransformPointToGlobal(segment1.Point2));
+            var point21 = new GarlaDor.Internal.dotPoint_t(TransformPointToGlobal(segment2.Point1));
+            var point22 = new GarlaDor.Internal.dotPoint_t(TransformPointToGlobal(segment2.Point2));
 
             var operationStatus = DelegateProxy.Delegate.ExportConnectGeometryTreesByPoints(
                 ref point11, ref point12, ref point21, ref point22, ref id, (int)bendShape);
@@ -917,10 +917,10 @@ namespace GarlaDor.Model
             var exporter = new GeometryExporter();
             exporter.ExportGeometries(trees);
 
-            var point11 = new Internal.dotPoint_t(TransformPointToGlobal(segment1.Point1));
-            var point12 = new Internal.dotPoint_t(TransformPointToGlobal(segment1.Point2));
-            var point21 = new Internal.dotPoint_t(TransformPointToGlobal(segment2.Point1));
-            var point22 = new Internal.dotPoint_t(TransformPointToGlobal(segment2.Point2));
+            var point11 = new GarlaDor.Internal.dotPoint_t(TransformPointToGlobal(segment1.Point1));
+            var point12 = new GarlaDor.Internal.dotPoint_t(TransformPointToGlobal(segment1.Point2));
+            var point21 = new GarlaDor.Internal.dotPoint_t(TransformPointToGlobal(segment2.Point1));
+            var point22 = new GarlaDor.Internal.dotPoint_t(TransformPointToGlobal(segment2.Point2));
 
             var operationStatus = DelegateProxy.Delegate.ExportConnectGeometryTreesByPointsWithRadius(
                 radius, ref point11, ref point12, ref point21, ref point22, ref id);
@@ -952,10 +952,10 @@ namespace GarlaDor.Model
             var exporter = new GeometryExporter();
             exporter.ExportGeometries(trees);
 
-            var point11 = new Internal.dotPoint_t(TransformPointToGlobal(segment1.Point1));
-            var point12 = new Internal.dotPoint_t(TransformPointToGlobal(segment1.Point2));
-            var point21 = new Internal.dotPoint_t(TransformPointToGlobal(segment2.Point1));
-            var point22 = new Internal.dotPoint_t(TransformPointToGlobal(segment2.Point2));
+            var point11 = new GarlaDor.Internal.dotPoint_t(TransformPointToGlobal(segment1.Point1));
+            var point12 = new GarlaDor.Internal.dotPoint_t(TransformPointToGlobal(segment1.Point2));
+            var point21 = new GarlaDor.Internal.dotPoint_t(TransformPointToGlobal(segment2.Point1));
+            var point22 = new GarlaDor.Internal.dotPoint_t(TransformPointToGlobal(segment2.Point2));
 
             var operationStatus = DelegateProxy.Delegate.ExportConnectGeometryTreesByPointsWithRadiusAperture(
                 largestRadius, halfAperture, ref point11, ref point12, ref point21, ref point22, ref id);

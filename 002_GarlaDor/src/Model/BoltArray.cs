@@ -365,7 +365,7 @@ namespace GarlaDor.Model
             bool resultOk = false;
 
             // The module check runs on every create, before the parameters are checked.
-            ModelModuleManager.CheckModules(ModelObjectEnum.BOLT_ARRAY);
+            ModuleManager.CheckModules(ModelObjectEnum.BOLT_ARRAY);
 
             // If the parameter check fails, false is returned before anything is sent to the
             // model.
@@ -393,7 +393,7 @@ namespace GarlaDor.Model
         {
             bool resultOk = false;
 
-            ModelModuleManager.CheckModules(ModelObjectEnum.BOLT_ARRAY);
+            ModuleManager.CheckModules(ModelObjectEnum.BOLT_ARRAY);
 
             if (!BoltGroupParametersCheck())
             {
@@ -446,7 +446,7 @@ namespace GarlaDor.Model
         {
             bool resultOk = false;
 
-            ModelModuleManager.CheckModules(ModelObjectEnum.BOLT_ARRAY);
+            ModuleManager.CheckModules(ModelObjectEnum.BOLT_ARRAY);
 
             if (!BoltGroupParametersCheck())
             {

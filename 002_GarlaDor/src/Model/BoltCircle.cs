@@ -221,7 +221,7 @@ namespace GarlaDor.Model
             bool retValue = false;
             // The module check runs before the parameter check, so it happens even when the method
             // then returns false.
-            ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.BOLT_CIRCLE);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.BOLT_CIRCLE);
 
             // Check that model object has enough information for creating it into database
             if (!BoltGroupParametersCheck())
@@ -259,7 +259,7 @@ namespace GarlaDor.Model
         private bool CreateSplitBoltInstance()
         {
             bool retValue = false;
-            ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.BOLT_CIRCLE);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.BOLT_CIRCLE);
 
             // Check that model object has enough information for creating it into database
             if (!BoltGroupParametersCheck())
@@ -331,7 +331,7 @@ namespace GarlaDor.Model
             bool retValue = false;
             // The module check and the parameter check happen again here, after Modify has already
             // validated the references.
-            ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.BOLT_CIRCLE);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.BOLT_CIRCLE);
 
             // Check that model object has enough information for modifying it in database
             if (!BoltGroupParametersCheck())

@@ -131,7 +131,7 @@ namespace GarlaDor.Model
             bool del_ret = false;
 
             BrepParametersCheck();
-            TeklaInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.BREP);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.BREP);
 
             // Contour points
             var cs = new List<TeklaInternal.dotContourPoint_t>();
@@ -189,7 +189,7 @@ namespace GarlaDor.Model
 
             BrepParametersCheck();
 
-            TeklaInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.BREP);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.BREP);
 
             // contour points
             var cs = new List<TeklaInternal.dotContourPoint_t>();

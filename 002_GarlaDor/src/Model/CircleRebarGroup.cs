@@ -172,7 +172,7 @@ namespace GarlaDor.Model
     private bool CreateInstance()
     {
       bool flag = false;
-      GarlaDor.ModelInternal.ModelModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
+      ModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
       GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
       this.ToStruct(ref P);
       // A positive return means success. Only then is the object refreshed from the struct the
@@ -188,7 +188,7 @@ namespace GarlaDor.Model
     private bool ModifyInstance()
     {
       bool flag = false;
-      GarlaDor.ModelInternal.ModelModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
+      ModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
       GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
       this.ToStruct(ref P);
       // Same rule as creation: only a positive return refreshes this object.

@@ -151,7 +151,7 @@ namespace GarlaDor.Model
             bool del_ret = false;
 
             ContourPlateParametersCheck();
-            TeklaInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.CONTOURPLATE);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.CONTOURPLATE);
 
             List<TeklaInternal.dotContourPoint_t> cs;
             // Points are sent in list order, so the order of Contour.ContourPoints sets the order
@@ -195,7 +195,7 @@ namespace GarlaDor.Model
 
             ContourPlateParametersCheck();
 
-            TeklaInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.CONTOURPLATE);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.CONTOURPLATE);
 
             List<TeklaInternal.dotContourPoint_t> cs;
             Contour.ToList(out cs);

@@ -145,7 +145,7 @@ namespace GarlaDor.Model
     private bool CreateInstance()
     {
       bool flag = false;
-      GarlaDor.ModelInternal.ModelModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
+      ModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
       GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
       this.ToStruct(ref P);
       // Only a positive return refreshes this object from the filled struct.
@@ -160,7 +160,7 @@ namespace GarlaDor.Model
     private bool ModifyInstance()
     {
       bool flag = false;
-      GarlaDor.ModelInternal.ModelModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
+      ModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
       GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
       this.ToStruct(ref P);
       if (GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportModifyRebarGroup(ref P) > 0)

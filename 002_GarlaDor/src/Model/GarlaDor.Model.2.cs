@@ -426,7 +426,7 @@ namespace GarlaDor.Model {
     {
       bool Success = false;
       // Create and modify check the modules first; SelectInstance does not.
-      GarlaDor.ModelInternal.ModelModuleManager.CheckModules(GarlaDor.Model.ModelObject.ModelObjectEnum.LOAD_AREA);
+      ModuleManager.CheckModules(GarlaDor.Model.ModelObject.ModelObjectEnum.LOAD_AREA);
       GarlaDor.ModelInternal.dotLoadCommonAttributes_t L = new GarlaDor.ModelInternal.dotLoadCommonAttributes_t();
       GarlaDor.ModelInternal.dotLoadClassAttributes_t LPoint = new GarlaDor.ModelInternal.dotLoadClassAttributes_t();
       ToStruct(ref L, ref LPoint);
@@ -457,7 +457,7 @@ namespace GarlaDor.Model {
     private bool ModifyInstance()
     {
       bool Success = false;
-      GarlaDor.ModelInternal.ModelModuleManager.CheckModules(GarlaDor.Model.ModelObject.ModelObjectEnum.LOAD_AREA);
+      ModuleManager.CheckModules(GarlaDor.Model.ModelObject.ModelObjectEnum.LOAD_AREA);
       GarlaDor.ModelInternal.dotLoadCommonAttributes_t L = new GarlaDor.ModelInternal.dotLoadCommonAttributes_t();
       GarlaDor.ModelInternal.dotLoadClassAttributes_t LPoint = new GarlaDor.ModelInternal.dotLoadClassAttributes_t();
       ToStruct(ref L, ref LPoint);
@@ -849,7 +849,7 @@ namespace GarlaDor.Model {
     private bool CreateInstance()
     {
       bool Success = false;
-      GarlaDor.ModelInternal.ModelModuleManager.CheckModules(GarlaDor.Model.ModelObject.ModelObjectEnum.LOAD_GROUP);
+      ModuleManager.CheckModules(GarlaDor.Model.ModelObject.ModelObjectEnum.LOAD_GROUP);
       GarlaDor.ModelInternal.dotLoadGroup_t Group = new GarlaDor.ModelInternal.dotLoadGroup_t();
       ToStruct(ref Group);
       if (DelegateProxy.Delegate.ExportCreateLoadGroup(ref Group) > 0) {
@@ -875,7 +875,7 @@ namespace GarlaDor.Model {
     private bool ModifyInstance()
     {
       bool Success = false;
-      GarlaDor.ModelInternal.ModelModuleManager.CheckModules(GarlaDor.Model.ModelObject.ModelObjectEnum.LOAD_GROUP);
+      ModuleManager.CheckModules(GarlaDor.Model.ModelObject.ModelObjectEnum.LOAD_GROUP);
       GarlaDor.ModelInternal.dotLoadGroup_t Group = new GarlaDor.ModelInternal.dotLoadGroup_t();
       ToStruct(ref Group);
       if (DelegateProxy.Delegate.ExportModifyLoadGroup(ref Group) > 0) {

@@ -234,7 +234,7 @@ namespace GarlaDor.Model
 		private bool CreateInstance()
 		{
 			int num = 0;
-			ModelModuleManager.CheckModules(ModelObjectEnum.LOGICAL_WELD);
+			ModuleManager.CheckModules(ModelObjectEnum.LOGICAL_WELD);
 			// Unused slots stay 0; the select side reads 0 as the end of the list.
 			dotWeld_t dotObject = new dotWeld_t { LogicalWeld = new int[100] };
 			for (int i = 0; i < _LogicalWeldList.Count; i++)
@@ -273,7 +273,7 @@ namespace GarlaDor.Model
 		private bool ModifyInstance()
 		{
 			int num = 0;
-			ModelModuleManager.CheckModules(ModelObjectEnum.LOGICAL_WELD);
+			ModuleManager.CheckModules(ModelObjectEnum.LOGICAL_WELD);
 			dotWeld_t dotObject = new dotWeld_t { LogicalWeld = new int[100] };
 			for (int i = 0; i < _LogicalWeldList.Count; i++)
 			{

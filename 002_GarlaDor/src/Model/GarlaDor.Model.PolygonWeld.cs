@@ -100,7 +100,7 @@ namespace GarlaDor.Model
 		private bool CreateInstance()
 		{
 			int num = 0;
-			ModelModuleManager.CheckModules(ModelObjectEnum.POLYGON_WELD);
+			ModuleManager.CheckModules(ModelObjectEnum.POLYGON_WELD);
 			dotWeld_t dotObject = default(dotWeld_t);
 			ToStruct(ref dotObject);
 			if (DelegateProxy.Delegate.ExportCreateWeld(ref dotObject) > 0)
@@ -127,7 +127,7 @@ namespace GarlaDor.Model
 		private bool ModifyInstance()
 		{
 			int num = 0;
-			ModelModuleManager.CheckModules(ModelObjectEnum.POLYGON_WELD);
+			ModuleManager.CheckModules(ModelObjectEnum.POLYGON_WELD);
 			dotWeld_t dotObject = default(dotWeld_t);
 			ToStruct(ref dotObject);
 			if (DelegateProxy.Delegate.ExportModifyWeld(ref dotObject) > 0)

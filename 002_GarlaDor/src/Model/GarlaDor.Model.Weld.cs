@@ -143,7 +143,7 @@ namespace GarlaDor.Model
 		private bool CreateInstance()
 		{
 			int num = 0;
-			ModelModuleManager.CheckModules(ModelObjectEnum.WELD);
+			ModuleManager.CheckModules(ModelObjectEnum.WELD);
 			dotWeld_t dotObject = default(dotWeld_t);
 			ToStruct(ref dotObject);
 			if (DelegateProxy.Delegate.ExportCreateWeld(ref dotObject) > 0)
@@ -170,7 +170,7 @@ namespace GarlaDor.Model
 		private bool ModifyInstance()
 		{
 			int num = 0;
-			ModelModuleManager.CheckModules(ModelObjectEnum.WELD);
+			ModuleManager.CheckModules(ModelObjectEnum.WELD);
 			dotWeld_t dotObject = default(dotWeld_t);
 			ToStruct(ref dotObject);
 			if (DelegateProxy.Delegate.ExportModifyWeld(ref dotObject) > 0)

@@ -256,7 +256,7 @@ namespace GarlaDor.Model
 
             // The module check runs before any struct is built. Create and modify both pass
             // through it, but select does not.
-            ModelModuleManager.CheckModules(ModelObjectEnum.LOAD_LINE);
+            ModuleManager.CheckModules(ModelObjectEnum.LOAD_LINE);
 
             dotLoadCommonAttributes_t LCommon = new dotLoadCommonAttributes_t();
             dotLoadClassAttributes_t LLine = new dotLoadClassAttributes_t();
@@ -300,7 +300,7 @@ namespace GarlaDor.Model
         {
             bool    bResult = false;
 
-            ModelModuleManager.CheckModules(ModelObjectEnum.LOAD_LINE);
+            ModuleManager.CheckModules(ModelObjectEnum.LOAD_LINE);
 
             dotLoadCommonAttributes_t LCommon = new dotLoadCommonAttributes_t();
             dotLoadClassAttributes_t LLine = new dotLoadClassAttributes_t();

@@ -171,7 +171,7 @@ namespace GarlaDor.Model
         {
             bool    bResult = false;
 
-            ModelModuleManager.CheckModules(ModelObjectEnum.LOAD_POINT);
+            ModuleManager.CheckModules(ModelObjectEnum.LOAD_POINT);
 
             dotLoadCommonAttributes_t LCommon = new dotLoadCommonAttributes_t();
             dotLoadClassAttributes_t LPoint = new dotLoadClassAttributes_t();
@@ -213,7 +213,7 @@ namespace GarlaDor.Model
         {
             bool    bResult = false;
 
-            ModelModuleManager.CheckModules(ModelObjectEnum.LOAD_POINT);
+            ModuleManager.CheckModules(ModelObjectEnum.LOAD_POINT);
 
             dotLoadCommonAttributes_t LCommon = new dotLoadCommonAttributes_t();
             dotLoadClassAttributes_t LPoint = new dotLoadClassAttributes_t();

@@ -290,7 +290,7 @@ namespace GarlaDor.Model
             bool    bResult = false;
 
             // The module check runs for create and modify but not for select.
-            ModelModuleManager.CheckModules(ModelObjectEnum.LOAD_TEMPERATURE);
+            ModuleManager.CheckModules(ModelObjectEnum.LOAD_TEMPERATURE);
 
             dotLoadCommonAttributes_t LCommon = new dotLoadCommonAttributes_t();
             dotLoadClassAttributes_t LTemperature = new dotLoadClassAttributes_t();
@@ -332,7 +332,7 @@ namespace GarlaDor.Model
         {
             bool    bResult = false;
 
-            ModelModuleManager.CheckModules(ModelObjectEnum.LOAD_TEMPERATURE);
+            ModuleManager.CheckModules(ModelObjectEnum.LOAD_TEMPERATURE);
 
             dotLoadCommonAttributes_t LCommon = new dotLoadCommonAttributes_t();
             dotLoadClassAttributes_t LTemperature = new dotLoadClassAttributes_t();

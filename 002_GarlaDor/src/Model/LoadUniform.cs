@@ -159,7 +159,7 @@ namespace GarlaDor.Model
         {
             bool    bResult = false;
 
-            ModelModuleManager.CheckModules(ModelObjectEnum.LOAD_UNIFORM);
+            ModuleManager.CheckModules(ModelObjectEnum.LOAD_UNIFORM);
 
             dotLoadCommonAttributes_t LCommon = new dotLoadCommonAttributes_t();
             dotLoadClassAttributes_t LUniform = new dotLoadClassAttributes_t();
@@ -202,7 +202,7 @@ namespace GarlaDor.Model
         {
             bool    bResult = false;
 
-            ModelModuleManager.CheckModules(ModelObjectEnum.LOAD_UNIFORM);
+            ModuleManager.CheckModules(ModelObjectEnum.LOAD_UNIFORM);
 
             dotLoadCommonAttributes_t LCommon = new dotLoadCommonAttributes_t();
             dotLoadClassAttributes_t LUniform = new dotLoadClassAttributes_t();

@@ -189,7 +189,7 @@ namespace GarlaDor.Model
         {
             CheckParameterCorrectness();
             SetNeutralPositioning();
-            TeklaInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.LOFTED_PLATE);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.LOFTED_PLATE);
 
             var p = new TeklaInternal.dotPart_t();
             ToStruct(ref p);
@@ -216,7 +216,7 @@ namespace GarlaDor.Model
         {
             CheckParameterCorrectness();
             SetNeutralPositioning();
-            TeklaInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.LOFTED_PLATE);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.LOFTED_PLATE);
 
             var p = new TeklaInternal.dotPart_t();
             ToStruct(ref p);
@@ -234,7 +234,7 @@ namespace GarlaDor.Model
 
         private static void ValidateOperationStatus(TeklaInternal.LoftedPlateValidityStatus status)
         {
-            if (status == TeklaInternal.LoftedPlateValidityStatus.OK)
+            if (status == TeklaInternal.LoftedPlateValidityStatus.Valid)
             {
                 return;
             }

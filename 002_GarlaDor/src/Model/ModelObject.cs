@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System;
 using GarlaDor.Geometry3d;
 using System.Collections.Generic;
-using GarlaDor.Model.Remoting;
 using System.Text;
 using GarlaDor.Internal;
 using GarlaDor.ModelInternal;
@@ -128,7 +127,9 @@ namespace GarlaDor.Model
 			STOREY,
 			SPACE,
 			BUILDING,
-			BUILDING_SITE
+			BUILDING_SITE,
+			PLATE_DEVELOPMENT,
+			TRUSS_DEVELOPMENT
 		}
 
 		/// <summary>
@@ -1428,7 +1429,7 @@ namespace GarlaDor.Model
 				Phase.PhaseNumber = phase.PhaseNumber;
 				// The manipulation type tells the shared phase struct that this call writes the
 				// phase.
-				Phase.PhaseManipulationType = (int)dotPhase_t.PhaseManipulation.MODIFY_OBJECT_PHASE_TYPE;
+				Phase.PhaseManipulationType = (int)PhaseManipulationTypeEnum.DOT_SET_OBJECT_PHASE;
 				retVal = DelegateProxy.Delegate.ExportSetObjectPhase(ref Phase);
 				// Success needs both a nonzero call result and a nonzero Phase.Result from the
 				// native side.
@@ -1456,7 +1457,7 @@ namespace GarlaDor.Model
 			if (Identifier.IsValid())
 			{
 				Phase.Id.ToStruct(this.Identifier);
-				Phase.PhaseManipulationType = (int)dotPhase_t.PhaseManipulation.GET_OBJECT_PHASE_TYPE;
+				Phase.PhaseManipulationType = (int)PhaseManipulationTypeEnum.DOT_GET_OBJECT_PHASE;
 				retVal = DelegateProxy.Delegate.ExportGetObjectPhase(ref Phase);
 				if (retVal != 0)
 				{

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using GarlaDor.Internal;
 using GarlaDor.ModelInternal;
 using GarlaDor.Filtering;
-using GarlaDor.InternalBaseComponents;
 using GarlaDor.Geometry3d;
 using GarlaDor.Filtering.Categories;
 

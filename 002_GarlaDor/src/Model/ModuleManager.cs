@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 using GarlaDor.Internal;
+using GarlaDor.GarlaDorInternal;
 
 namespace GarlaDor.Model
 {
@@ -100,7 +101,7 @@ namespace GarlaDor.Model
                 Delegate.ExportGetModuleQuery(ref ModuleManagerQuery);
                 _TaskManagement = Convert.ToBoolean(ModuleManagerQuery.IsPresent);
 
-                _Configuration = ModuleManagerQuery.Configuration;
+                _Configuration = (ProgramConfigurationEnum)ModuleManagerQuery.Configuration;
 			}
 		}
 

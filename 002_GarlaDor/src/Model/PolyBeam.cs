@@ -168,7 +168,7 @@ namespace GarlaDor.Model
 		{
 			bool result = false;
 			this.PolyBeamParametersCheck();
-			ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.POLYBEAM);
+			ModuleManager.CheckModules(ModelObject.ModelObjectEnum.POLYBEAM);
 			List<dotContourPoint_t> list;
 			this.Contour.ToList(out list);
 			dotPart_t dotPart_t = default(dotPart_t);
@@ -206,7 +206,7 @@ namespace GarlaDor.Model
 		{
 			bool result = false;
 			this.PolyBeamParametersCheck();
-			ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.POLYBEAM);
+			ModuleManager.CheckModules(ModelObject.ModelObjectEnum.POLYBEAM);
 			List<dotContourPoint_t> list;
 			this.Contour.ToList(out list);
 			dotPart_t dotPart_t = default(dotPart_t);

@@ -54,8 +54,8 @@ namespace GarlaDor.Model
                 // Entries are summed into cumulative angles. The span between the smallest and
                 // largest cumulative angle must stay below 360.1.
                 DistanceList dl = DistanceList.Parse(value);
-                double minAngle = Double.MaxValue;
-                double maxAngle = Double.MinValue;
+                double minAngle = double.MaxValue;
+                double maxAngle = double.MinValue;
                 double sum = 0;
 
                 for (int i = 0; i < dl.Count; ++i)

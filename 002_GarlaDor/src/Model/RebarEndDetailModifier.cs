@@ -87,7 +87,7 @@ namespace GarlaDor.Model
         protected override bool CreateInstance()
         {
             // throws exception if module not initialized
-            ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBAR_END_DETAIL_MODIFIER);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBAR_END_DETAIL_MODIFIER);
             dotRebarEndDetailStrip_t dotStrip = new dotRebarEndDetailStrip_t();
             ToStruct(ref dotStrip);
             bool success = DelegateProxy.Delegate.ExportCreateRebarEndDetailStrip(ref dotStrip) > 0;
@@ -100,7 +100,7 @@ namespace GarlaDor.Model
         }
         protected override bool ModifyInstance()
         {
-            ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBAR_END_DETAIL_MODIFIER);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBAR_END_DETAIL_MODIFIER);
             dotRebarEndDetailStrip_t dotStrip = new dotRebarEndDetailStrip_t();
             ToStruct(ref dotStrip);
             return DelegateProxy.Delegate.ExportModifyRebarEndDetailStrip(ref dotStrip) > 0;

@@ -239,7 +239,7 @@ namespace GarlaDor.Model
 		{
 			bool success = false;
 
-			GarlaDor.ModelInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBARGROUP);
+			ModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBARGROUP);
 
 			GarlaDor.ModelInternal.dotRebarGroup_t Struct = new GarlaDor.ModelInternal.dotRebarGroup_t();
 
@@ -261,7 +261,7 @@ namespace GarlaDor.Model
 		{
 			bool success = false;
 
-			GarlaDor.ModelInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBARGROUP);
+			ModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBARGROUP);
 
 			GarlaDor.ModelInternal.dotRebarGroup_t Struct = new GarlaDor.ModelInternal.dotRebarGroup_t();
 

@@ -837,7 +837,7 @@ namespace GarlaDor.Model
 		{
 			bool success = false;
 
-			GarlaDor.ModelInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBARMESH);
+			ModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBARMESH);
 
 			GarlaDor.ModelInternal.dotRebarMesh_t Struct = new GarlaDor.ModelInternal.dotRebarMesh_t();
 
@@ -856,7 +856,7 @@ namespace GarlaDor.Model
 		{
 			bool success = false;
 
-			GarlaDor.ModelInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBARMESH);
+			ModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBARMESH);
 
 			GarlaDor.ModelInternal.dotRebarMesh_t Struct = new GarlaDor.ModelInternal.dotRebarMesh_t();
 

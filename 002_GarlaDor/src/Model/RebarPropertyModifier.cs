@@ -64,7 +64,7 @@ namespace GarlaDor.Model
         #region ModelObject Abstracts
         protected override bool CreateInstance()
         {
-            ModelInternal.ModelModuleManager.CheckModules(ModelObjectEnum.REBAR_PROPERTY_MODIFIER);
+            ModuleManager.CheckModules(ModelObjectEnum.REBAR_PROPERTY_MODIFIER);
             ModelInternal.dotRebarPropertyStrip_t dotStrip = new ModelInternal.dotRebarPropertyStrip_t();
             var dotSpacingElementList = new System.Collections.Generic.List<ModelInternal.dotSpacingElement_t>();
             ToStruct(ref dotStrip, dotSpacingElementList);
@@ -82,7 +82,7 @@ namespace GarlaDor.Model
 
         protected override bool ModifyInstance()
         {
-            ModelInternal.ModelModuleManager.CheckModules(ModelObjectEnum.REBAR_PROPERTY_MODIFIER);
+            ModuleManager.CheckModules(ModelObjectEnum.REBAR_PROPERTY_MODIFIER);
             ModelInternal.dotRebarPropertyStrip_t dotStrip = new ModelInternal.dotRebarPropertyStrip_t();
             var SpacingElementList = new System.Collections.Generic.List<ModelInternal.dotSpacingElement_t>();
             ToStruct(ref dotStrip, SpacingElementList);

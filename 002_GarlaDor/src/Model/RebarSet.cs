@@ -168,14 +168,14 @@ namespace GarlaDor.Model
             // length.
             if (BarOrientation != null)
             {
-                ok = (BarOrientation.Length() > 0.0001);
+                ok = (BarOrientation.Length > 0.0001);
             }
             return ok;
         }
 
         private bool CreateInstance()
         {
-            ModelInternal.ModelModuleManager.CheckModules(ModelObjectEnum.REBAR_SET);
+            ModuleManager.CheckModules(ModelObjectEnum.REBAR_SET);
             ModelInternal.dotRebarSet_t dotRebarSet = new ModelInternal.dotRebarSet_t();
             var dotLegFaceList = new List<ModelInternal.dotLegFace_t>();
             var dotGuidelineList = new List<ModelInternal.dotGuideline_t>();
@@ -216,7 +216,7 @@ namespace GarlaDor.Model
 
         private bool ModifyInstance()
         {
-            ModelInternal.ModelModuleManager.CheckModules(ModelObjectEnum.REBAR_SET);
+            ModuleManager.CheckModules(ModelObjectEnum.REBAR_SET);
             ModelInternal.dotRebarSet_t dotRebarSet = new ModelInternal.dotRebarSet_t();
             var dotLegFaceList = new List<ModelInternal.dotLegFace_t>();
             var dotGuidelineList = new List<ModelInternal.dotGuideline_t>();
@@ -395,7 +395,7 @@ namespace GarlaDor.Model
             var line = new LineSegment(pt1, pt2);
             // A line of 0.0001 or less counts as no orientation. This is the same limit
             // CheckOrientationLine applies on write.
-            if (line.Length() > 0.0001)
+            if (line.Length > 0.0001)
             {
                 BarOrientation = line;
             }
@@ -461,7 +461,7 @@ namespace GarlaDor.Model
 
         private bool CreateInstance()
         {
-            ModelInternal.ModelModuleManager.CheckModules(ModelObjectEnum.REBAR_SET);
+            ModuleManager.CheckModules(ModelObjectEnum.REBAR_SET);
             ModelInternal.dotRebarSetAddition_t dotRebarSetAddition = new ModelInternal.dotRebarSetAddition_t();
             var dotLegFaceList = new List<ModelInternal.dotLegFace_t>();
             var dotContourPointList = new List<ModelInternal.dotContourPoint_t>();
@@ -484,7 +484,7 @@ namespace GarlaDor.Model
 
         private bool ModifyInstance()
         {
-            ModelInternal.ModelModuleManager.CheckModules(ModelObjectEnum.REBAR_SET);
+            ModuleManager.CheckModules(ModelObjectEnum.REBAR_SET);
             ModelInternal.dotRebarSetAddition_t dotRebarSetAddition = new ModelInternal.dotRebarSetAddition_t();
             var dotLegFaceList = new List<ModelInternal.dotLegFace_t>();
             var dotContourPointList = new List<ModelInternal.dotContourPoint_t>();

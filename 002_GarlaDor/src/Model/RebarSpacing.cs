@@ -87,7 +87,7 @@ namespace GarlaDor.Model
                 Distance = distance;
             }
 
-            internal void ToStruct(ref Structures.ModelInternal.dotRebarSpacingOffset_t dotOffset)
+            internal void ToStruct(ref GarlaDor.ModelInternal.dotRebarSpacingOffset_t dotOffset)
             {
                 // The native flag is an int. FromStruct reads only positive values as true, so a
                 // negative flag reads back as false.
@@ -96,7 +96,7 @@ namespace GarlaDor.Model
                 dotOffset.Distance = Distance;
             }
 
-            internal void FromStruct(ref Structures.ModelInternal.dotRebarSpacingOffset_t dotOffset)
+            internal void FromStruct(ref GarlaDor.ModelInternal.dotRebarSpacingOffset_t dotOffset)
             {
                 Automatic = dotOffset.Automatic > 0;
                 Type = (OffsetEnum)dotOffset.Type;
@@ -146,7 +146,7 @@ namespace GarlaDor.Model
                     set { distance = value; }
                 }
 
-                internal static Element FromStruct(Structures.ModelInternal.dotSpacingElement_t dotElement)
+                internal static Element FromStruct(GarlaDor.ModelInternal.dotSpacingElement_t dotElement)
                 {
                     Element element = new Element();
 
@@ -156,9 +156,9 @@ namespace GarlaDor.Model
                     return element;
                 }
 
-                internal Structures.ModelInternal.dotSpacingElement_t ToStruct()
+                internal GarlaDor.ModelInternal.dotSpacingElement_t ToStruct()
                 {
-                    Structures.ModelInternal.dotSpacingElement_t dotElement = new Structures.ModelInternal.dotSpacingElement_t();
+                    GarlaDor.ModelInternal.dotSpacingElement_t dotElement = new GarlaDor.ModelInternal.dotSpacingElement_t();
 
                     dotElement.Number = Number;
                     dotElement.Distance = Distance;
@@ -433,9 +433,9 @@ namespace GarlaDor.Model
         /// starting at FirstZone of length NumberZones. For example, FirstZone 3 with NumberZones 2
         /// reads entries 3 and 4. An index past the list end throws ArgumentOutOfRangeException.
         /// </summary>
-        internal static RebarSpacing FromStructs(ref Structures.ModelInternal.dotRebarSpacing_t dotSpacing,
-            List<Structures.ModelInternal.dotSpacingZone_t> dotSpacingZoneList,
-            List<Structures.ModelInternal.dotSpacingElement_t> dotSpacingElementList)
+        internal static RebarSpacing FromStructs(ref GarlaDor.ModelInternal.dotRebarSpacing_t dotSpacing,
+            List<GarlaDor.ModelInternal.dotSpacingZone_t> dotSpacingZoneList,
+            List<GarlaDor.ModelInternal.dotSpacingElement_t> dotSpacingElementList)
         {
             if (dotSpacing.SpacingType == (int)SpacingType.UNDEFINED)
                 return null;
@@ -464,7 +464,7 @@ namespace GarlaDor.Model
             {
                 RebarSpacingZone spacingZone = new RebarSpacingZone();
 
-                Structures.ModelInternal.dotSpacingZone_t dotZone = dotSpacingZoneList[i];
+                GarlaDor.ModelInternal.dotSpacingZone_t dotZone = dotSpacingZoneList[i];
                 spacingZone.FromStruct(ref dotZone);
 
                 rSpacing.Zones.Add(spacingZone);
@@ -484,9 +484,9 @@ namespace GarlaDor.Model
         /// with 3 zones already in the list and 2 here, FirstZone is 3 and NumberZones is 2, and
         /// the list grows to 5.
         /// </summary>
-        internal void ToStructs(ref Structures.ModelInternal.dotRebarSpacing_t dotSpacing,
-            List<Structures.ModelInternal.dotSpacingZone_t> dotSpacingZoneList,
-            List<Structures.ModelInternal.dotSpacingElement_t> dotSpacingElementList)
+        internal void ToStructs(ref GarlaDor.ModelInternal.dotRebarSpacing_t dotSpacing,
+            List<GarlaDor.ModelInternal.dotSpacingZone_t> dotSpacingZoneList,
+            List<GarlaDor.ModelInternal.dotSpacingElement_t> dotSpacingElementList)
         {
             startOffset.ToStruct(ref dotSpacing.StartOffset);
             endOffset.ToStruct(ref dotSpacing.EndOffset);
@@ -508,7 +508,7 @@ namespace GarlaDor.Model
                 dotSpacing.NumberZones = Zones.Count;
                 foreach (RebarSpacingZone spacingZone in Zones)
                 {
-                    Structures.ModelInternal.dotSpacingZone_t dotSpacingZone = new Structures.ModelInternal.dotSpacingZone_t();
+                    GarlaDor.ModelInternal.dotSpacingZone_t dotSpacingZone = new GarlaDor.ModelInternal.dotSpacingZone_t();
                     spacingZone.ToStruct(ref dotSpacingZone);
 
                     dotSpacingZoneList.Add(dotSpacingZone);

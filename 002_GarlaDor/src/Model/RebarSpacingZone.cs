@@ -57,7 +57,7 @@ namespace GarlaDor.Model
         /// <summary>
         /// The enums are reduced to fixed flags. Only EXACT and ABSOLUTE give 1.
         /// </summary>
-        internal void ToStruct(ref Structures.ModelInternal.dotSpacingZone_t dotZone)
+        internal void ToStruct(ref GarlaDor.ModelInternal.dotSpacingZone_t dotZone)
         {
             dotZone.Number = NumberOfSpaces;
             dotZone.Spacing = Spacing;
@@ -70,7 +70,7 @@ namespace GarlaDor.Model
         /// <summary>
         /// Any non-zero flag reads as EXACT or ABSOLUTE, not only 1.
         /// </summary>
-        internal void FromStruct(ref Structures.ModelInternal.dotSpacingZone_t dotZone)
+        internal void FromStruct(ref GarlaDor.ModelInternal.dotSpacingZone_t dotZone)
         {
             NumberOfSpaces = dotZone.Number;
             Spacing = dotZone.Spacing;

@@ -4,7 +4,6 @@ namespace GarlaDor.Model
     using System.Runtime.InteropServices;
     using GarlaDor.Datatype;
     using GarlaDor.Geometry3d;
-    using GarlaDor.Model.StructuralIdentification;
     using GarlaDor.ModelInternal;
     
     /// <summary>
@@ -293,7 +292,7 @@ namespace GarlaDor.Model
         {
             bool ret = false;
             // check that the module is licensed
-            ModelModuleManager.CheckModules(ModelObjectEnum.REBAR_SPLICE);
+            ModuleManager.CheckModules(ModelObjectEnum.REBAR_SPLICE);
 
             dotRebarSplice_t rebarSplice = new dotRebarSplice_t();
             this.ToStruct(ref rebarSplice);
@@ -313,7 +312,7 @@ namespace GarlaDor.Model
         {
             bool ret = false;
             // check that the module is licensed
-            ModelModuleManager.CheckModules(ModelObjectEnum.REBAR_SPLICE);
+            ModuleManager.CheckModules(ModelObjectEnum.REBAR_SPLICE);
 
             dotRebarSplice_t rebarSplice = new dotRebarSplice_t();
             this.ToStruct(ref rebarSplice);

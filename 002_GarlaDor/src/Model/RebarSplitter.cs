@@ -94,13 +94,13 @@ namespace GarlaDor.Model
         protected override bool CreateInstance()
         {
             // The module check runs before any record is built or sent.
-            Structures.ModelInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBAR_SPLITTER);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBAR_SPLITTER);
 
-            Structures.ModelInternal.dotRebarSplitter_t dotStrip = new Structures.ModelInternal.dotRebarSplitter_t();
+            GarlaDor.ModelInternal.dotRebarSplitter_t dotStrip = new GarlaDor.ModelInternal.dotRebarSplitter_t();
             ToStruct(ref dotStrip);
 
             // The native call returns an int, and only a positive value counts as success.
-            bool val = Structures.ModelInternal.DelegateProxy.Delegate.ExportCreateRebarSplitter(ref dotStrip) > 0;
+            bool val = GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportCreateRebarSplitter(ref dotStrip) > 0;
             // Identifier is only touched after a successful create; a failed call leaves it as it
             // was.
             if (val)
@@ -113,21 +113,21 @@ namespace GarlaDor.Model
 
         protected override bool ModifyInstance()
         {
-            Structures.ModelInternal.ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBAR_SPLITTER);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.REBAR_SPLITTER);
 
-            Structures.ModelInternal.dotRebarSplitter_t dotStrip = new Structures.ModelInternal.dotRebarSplitter_t();
+            GarlaDor.ModelInternal.dotRebarSplitter_t dotStrip = new GarlaDor.ModelInternal.dotRebarSplitter_t();
             ToStruct(ref dotStrip);
 
-            return Structures.ModelInternal.DelegateProxy.Delegate.ExportModifyRebarSplitter(ref dotStrip) > 0;
+            return GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportModifyRebarSplitter(ref dotStrip) > 0;
         }
 
         protected override bool SelectInstance()
         {
-            Structures.ModelInternal.dotRebarSplitter_t dotStrip = new Structures.ModelInternal.dotRebarSplitter_t();
+            GarlaDor.ModelInternal.dotRebarSplitter_t dotStrip = new GarlaDor.ModelInternal.dotRebarSplitter_t();
             // Only the ID is filled in for the lookup; every other field is taken from the result.
             dotStrip.RebarStrip.ModelObject.Object.Identifier.ID = this.Identifier.ID;
 
-            bool val = Structures.ModelInternal.DelegateProxy.Delegate.ExportSelectRebarSplitter(ref dotStrip) > 0;
+            bool val = GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportSelectRebarSplitter(ref dotStrip) > 0;
             // On failure nothing is copied, so this object keeps its previous values.
             if (val)
             {
@@ -140,7 +140,7 @@ namespace GarlaDor.Model
 
         #region Private functions
 
-        private void ToStruct(ref Structures.ModelInternal.dotRebarSplitter_t dotStrip)
+        private void ToStruct(ref GarlaDor.ModelInternal.dotRebarSplitter_t dotStrip)
         {
             base.ToStruct(ref dotStrip.RebarStrip);
             // Set after base.ToStruct so the record is always typed as a splitter, whatever the
@@ -168,7 +168,7 @@ namespace GarlaDor.Model
             }
         }
 
-        private void FromStruct(ref Structures.ModelInternal.dotRebarSplitter_t dotStrip)
+        private void FromStruct(ref GarlaDor.ModelInternal.dotRebarSplitter_t dotStrip)
         {
             base.FromStruct(ref dotStrip.RebarStrip);
             this.StaggerType = (StaggerTypeEnum)dotStrip.StaggerType;

@@ -6,7 +6,6 @@ namespace GarlaDor.Model
     using GarlaDor;
     using GarlaDor.Datatype;
     using GarlaDor.Geometry3d;
-    using GarlaDor.Model.StructuralIdentification;
     using GarlaDor.ModelInternal;
     using System.Runtime.InteropServices;
 
@@ -308,7 +307,7 @@ namespace GarlaDor.Model
         {
             bool ret = false;
             // check that the module is licensed
-            ModelModuleManager.CheckModules(ModelObjectEnum.REBARSTRAND);
+            ModuleManager.CheckModules(ModelObjectEnum.REBARSTRAND);
 
             dotRebarStrand_t rebarStrand = new dotRebarStrand_t();
             this.ToStruct(ref rebarStrand);
@@ -328,7 +327,7 @@ namespace GarlaDor.Model
         {
             bool ret = false;
             // check that the module is licensed
-            ModelModuleManager.CheckModules(ModelObjectEnum.REBARSTRAND);
+            ModuleManager.CheckModules(ModelObjectEnum.REBARSTRAND);
 
             dotRebarStrand_t rebarStrand = new dotRebarStrand_t();
             this.ToStruct(ref rebarStrand);

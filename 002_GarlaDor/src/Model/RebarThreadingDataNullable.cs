@@ -44,14 +44,14 @@ namespace GarlaDor.Model
         /// Null is written as an empty string or as int.MinValue (-2147483648 once stored as a
         /// double), because the native record has no null.
         /// </summary>
-        internal void ToStruct(ref Structures.ModelInternal.dotRebarThreading_t dotThread)
+        internal void ToStruct(ref GarlaDor.ModelInternal.dotRebarThreading_t dotThread)
         {
             dotThread.ThreadingType = ThreadingType ?? string.Empty;
             dotThread.Length = Length ?? int.MinValue;
             dotThread.ExtraFabLength = ExtraFabricationLength ?? int.MinValue;
         }
 
-        internal void FromStruct(ref Structures.ModelInternal.dotRebarThreading_t dotThread)
+        internal void FromStruct(ref GarlaDor.ModelInternal.dotRebarThreading_t dotThread)
         {
             ThreadingType = dotThread.ThreadingType;
             Length = dotThread.Length;

@@ -194,7 +194,7 @@ namespace GarlaDor.Model
 
           
             // The module check runs before any data is built or sent.
-            ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.SINGLEREBAR);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.SINGLEREBAR);
 
             dotSingleRebar_t structSingleRebar = new dotSingleRebar_t();
 
@@ -220,7 +220,7 @@ namespace GarlaDor.Model
         {
             bool returnValue = false;
 
-            ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.SINGLEREBAR);
+            ModuleManager.CheckModules(ModelObject.ModelObjectEnum.SINGLEREBAR);
 
             dotSingleRebar_t structSingleRebar = new dotSingleRebar_t();
 

@@ -248,7 +248,7 @@ namespace GarlaDor.Model
 					{
 						foreach (Point itemPoint in points)
 						{
-							if (Distance.PointToPoint(point1, point) < Distance.PointToPoint(point1, itemPoint))
+							if (GarlaDor.Geometry3d.Distance.PointToPoint(point1, point) < GarlaDor.Geometry3d.Distance.PointToPoint(point1, itemPoint))
 							{
 								break;
 							}

@@ -256,7 +256,7 @@ namespace GarlaDor.Model
 		{
 			bool result = false;
 			this.SpiralBeamParametersCheck();
-			ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.SPIRAL_BEAM);
+			ModuleManager.CheckModules(ModelObject.ModelObjectEnum.SPIRAL_BEAM);
 			dotPart_t dotPart_t = default(dotPart_t);
 			this.ToStruct(ref dotPart_t);
 			// The spiral geometry is exported separately before the create call. The contour list
@@ -282,7 +282,7 @@ namespace GarlaDor.Model
 		{
 			bool result = false;
 			this.SpiralBeamParametersCheck();
-			ModelModuleManager.CheckModules(ModelObject.ModelObjectEnum.SPIRAL_BEAM);
+			ModuleManager.CheckModules(ModelObject.ModelObjectEnum.SPIRAL_BEAM);
 			dotPart_t dotPart_t = default(dotPart_t);
 			this.ToStruct(ref dotPart_t);
 			new GeometryExporter().ExportGeometry(this.Geometry.InternalGeometry);

@@ -209,7 +209,7 @@ namespace GarlaDor.Model
         {
             bool Result = false;
 
-            ModelModuleManager.CheckModules(ModelObjectEnum.SURFACE_TREATMENT);
+            ModuleManager.CheckModules(ModelObjectEnum.SURFACE_TREATMENT);
             List<dotContourPoint_t> VectorSeek;
             this.Polygon.ToList(out VectorSeek);
             dotSurfaceTreatment_t P_SurfaceTreatment;
@@ -245,7 +245,7 @@ namespace GarlaDor.Model
         {
             bool Result = false;
 
-            ModelModuleManager.CheckModules(ModelObjectEnum.SURFACE_TREATMENT);
+            ModuleManager.CheckModules(ModelObjectEnum.SURFACE_TREATMENT);
             List<dotContourPoint_t> VectorSeek;
             this.Polygon.ToList(out VectorSeek);
             dotSurfaceTreatment_t P_SurfaceTreatment;

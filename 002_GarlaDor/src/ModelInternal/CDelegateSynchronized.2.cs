@@ -5,11 +5,8 @@ using System.Text;
 using GarlaDor.Internal;
 using DotNetKit;
 using System.Linq;
-using GarlaDor.ModelInternal.Render;
-using GarlaDor.Render;
 using GarlaDor.Model;
 using GarlaDor.Model.UI;
-using GarlaDor.Model.Img;
 
 namespace GarlaDor.ModelInternal
 {
@@ -218,7 +215,7 @@ namespace GarlaDor.ModelInternal
             // This method blocks until the command has returned and has signalled through the sync
             // callback. It is therefore refused on the synchronization thread rather than left to
             // wait on itself.
-            if (Synchronize.RunningInSynchronizationThread())
+            if (DotNetKit.Synchronize.RunningInSynchronizationThread())
             {
                 throw new ApplicationException(
                     "StartCommand cannot be called from UI thread");
@@ -228,15 +225,15 @@ namespace GarlaDor.ModelInternal
                 // Reset comes before the invoke so that a signal left from an earlier command is
                 // not taken as this command finishing. A callback that fires quickly is still
                 // seen, because the reset has already happened.
-                Synchronize.Reset();
+                GarlaDor.Internal.Synchronize.Reset();
                 int retVal = (int)base.EndInvoke(
                     base.BeginInvoke(
                         new ExportSyncedHandlerDelegate<string, string, SyncHandler>(
                             dotExportDasStartCommand),
-                        CommandName, Parameter, Synchronize.GetSyncCallback()));
+                        new object[] { CommandName, Parameter, GarlaDor.Internal.Synchronize.GetSyncCallback() }));
                 // The return value is held until the callback signals, so callers see the
                 // command's effects only after it has completed.
-                Synchronize.WaitForSynchronization();
+                GarlaDor.Internal.Synchronize.WaitForSynchronization();
                 return retVal;
             }
         }

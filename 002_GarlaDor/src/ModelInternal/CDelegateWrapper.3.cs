@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using GarlaDor.Geometry3d;
 using GarlaDor.Internal;
-using GarlaDor.Internal.WrapperFunctionalityBase;
+using static GarlaDor.Internal.WrapperFunctionalityBase;
 using GarlaDor.Model;
 using GarlaDor.Model.UI;
 using GarlaDor.ModelInternal;

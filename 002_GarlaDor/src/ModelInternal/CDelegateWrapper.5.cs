@@ -13,7 +13,6 @@ namespace GarlaDor.ModelInternal
   /// <remarks>This class is derived from 'MarshalByRefObject' in order to be able to create an object of type
   /// 'CDelegateWrapper' in another application domain, which enables the communication with the core host through
   /// a proxy core object in the second app domain.</remarks>
-  [Serializable]
   public partial class CDelegateWrapper : MarshalByRefObject, ICDelegate
   {
     /// <inheritdoc/>

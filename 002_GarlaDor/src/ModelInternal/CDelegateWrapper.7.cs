@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GarlaDor;
 using GarlaDor.Internal;
-using GarlaDor.Model.Internal.Authoring;
 using static GarlaDor.Internal.WrapperFunctionalityBase;
 
 

@@ -7,11 +7,10 @@ using GarlaDor.Internal;
 using GarlaDor.Geometry3d;
 using Tekla.Technology.Serialization;
 using GarlaDor.Datatype;
-using GarlaDor.Internal.WrapperFunctionalityBase;
+using static GarlaDor.Internal.WrapperFunctionalityBase;
 using GarlaDor.Model;
 using VectorInternal = GarlaDor.Geometry3d.Vector;
 using CoordinateSystemInternal = GarlaDor.Geometry3d.CoordinateSystem;
-using AxesInternal = GarlaDor.Geometry3d.Axes;
 
 namespace GarlaDor.ModelInternal
 {

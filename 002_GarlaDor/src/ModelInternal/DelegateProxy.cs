@@ -26,7 +26,7 @@ namespace GarlaDor.ModelInternal
             proxy = new GenericDelegateProxy<ICDelegate, CDelegate>(
                 Remoter.ChannelName,
                 (i, wf) => new CDelegateWrapper(i, wf),
-                AreWeUnitTesting.Value);
+                GarlaDor.GarlaDorInternal.AreWeUnitTesting.Value);
         }
 
         public static ICDelegate Delegate
@@ -58,7 +58,7 @@ namespace GarlaDor.ModelInternal
         {
             // A null argument turns the unit-testing flag off, but the null is still stored as the
             // delegate.
-            AreWeUnitTesting.Value = cdelegate != null;
+            GarlaDor.GarlaDorInternal.AreWeUnitTesting.Value = cdelegate != null;
             DelegateProxy.Delegate = cdelegate;
         }
 
@@ -69,7 +69,7 @@ namespace GarlaDor.ModelInternal
         {
             // The flag is cleared before Initialize, because Initialize passes it into the new
             // proxy.
-            AreWeUnitTesting.Value = false;
+            GarlaDor.GarlaDorInternal.AreWeUnitTesting.Value = false;
             DelegateProxy.Initialize();
         }
     }

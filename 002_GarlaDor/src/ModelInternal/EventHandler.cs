@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using DotNetKit;
 using GarlaDor.Internal;
 using GarlaDor.Model;
-using GarlaDor.Model.ChangeData;
+using static GarlaDor.Model.ChangeData;
 using GarlaDor.RemotingHelper;
 using Brimeto.Remoting;
 
@@ -607,7 +607,7 @@ namespace GarlaDor.ModelInternal
                     // Split wide modelobject commits to smaller lists for better performance
                     if (numberedObjects.Count > MAX_0BJECT_COUNT_IN_LIST || changedObjects.Count > MAX_0BJECT_COUNT_IN_LIST)
                     {
-                        Task eventTask = new Task(() =>
+                        System.Threading.Tasks.Task eventTask = new System.Threading.Tasks.Task(() =>
                         {
                             OnModelObjectChangedEvent(param, changedObjects, numberedObjects, commitTypes, commitSourceTypes);
                         });
@@ -622,7 +622,7 @@ namespace GarlaDor.ModelInternal
                 }
                 // This final dispatch always runs, even with empty lists.
                 // OnModelObjectChangedEvent then raises nothing.
-                Task taskt = new Task(() =>
+                System.Threading.Tasks.Task taskt = new System.Threading.Tasks.Task(() =>
                 {
                     OnModelObjectChangedEvent(param, changedObjects, numberedObjects, commitTypes, commitSourceTypes);
                 });

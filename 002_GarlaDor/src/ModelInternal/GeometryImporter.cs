@@ -287,9 +287,9 @@ namespace GarlaDor.ModelInternal
 
 			Point centerPoint = matrixToCurrent.Transform(pointList[pointIndex]);
 			Point startPoint = matrixToCurrent.Transform(pointList[pointIndex + 1]);
-			Structures.Geometry3d.Vector originVector = new Structures.Geometry3d.Vector(matrixToCurrent.Transform(new Point(0, 0, 0)));
+			GarlaDor.Geometry3d.Vector originVector = new GarlaDor.Geometry3d.Vector(matrixToCurrent.Transform(new Point(0, 0, 0)));
 			// The origin is subtracted to drop the plane's translation, mirroring the exporter.
-			Structures.Geometry3d.Vector rotationVector = new Structures.Geometry3d.Vector(matrixToCurrent.Transform(pointList[pointIndex + 2]) - originVector);
+			GarlaDor.Geometry3d.Vector rotationVector = new GarlaDor.Geometry3d.Vector(matrixToCurrent.Transform(pointList[pointIndex + 2]) - originVector);
 
 			// X and Y of this point carry the values the exporter wrote from TotalRise and
 			// RotationAngle.

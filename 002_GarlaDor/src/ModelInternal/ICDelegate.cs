@@ -10,9 +10,7 @@ using GarlaDor.Model.Internal;
 using GarlaDor.Model.UI;
 using GarlaDor.Geometry3d;
 using Tekla.Technology.Serialization;
-using GarlaDor.Model.Logging;
 using Brimeto.Remoting;
-using GarlaDor.Internal.LinSupport;
 
 
 namespace GarlaDor.ModelInternal

@@ -2,7 +2,6 @@ namespace GarlaDor.ModelInternal
 {
 	using System.Xml.Serialization;
 	using Tekla.Technology.Serialization;
-	using Tekla.Technology.Serialization.Custom;
 	using Brimeto.Remoting;
 	
 

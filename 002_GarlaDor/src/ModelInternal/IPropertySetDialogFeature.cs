@@ -17,6 +17,6 @@ namespace GarlaDor.ModelInternal
 		/// <summary>
 		/// Raised when the dialog is closed.
 		/// </summary>
-		event EventHandler DialogClosed;
+		event System.EventHandler DialogClosed;
 	}
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using GarlaDor.Datatype;
 using GarlaDor.Internal;
+using GarlaDor.Model;
 using GarlaDor.Model.Internal;
 using GarlaDor.Model.UI;
 using GarlaDor.RemotingHelper;
@@ -3147,5 +3148,20 @@ namespace GarlaDor.ModelInternal
 		{
 			return new ReturnStrategy().Return<int>();
 		}
-    }
+    
+        public virtual int ExportSetUserDefinedAssemblyCoordSys(ref dotAssembly_t pAssembly, ref dotCoordinateSystem_t pCoordinateSystem)
+        {
+            return new ReturnStrategy().Return<int>();
+        }
+
+        public virtual int ExportHasUserDefinedAssemblyCoordSys(ref dotAssembly_t pAssembly)
+        {
+            return new ReturnStrategy().Return<int>();
+        }
+
+        public virtual int ExportDeleteUserDefinedAssemblyCoordSys(ref dotAssembly_t pAssembly)
+        {
+            return new ReturnStrategy().Return<int>();
+        }
+}
 }

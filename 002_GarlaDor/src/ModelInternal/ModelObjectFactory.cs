@@ -2,7 +2,6 @@ using GarlaDor.Model;
 using GarlaDor.Model.UI;
 using System;
 using GarlaDor.ModelInternal.BuildingHierarchy;
-using GarlaDor.ModelInternal.BuildingSpaces;
 
 namespace GarlaDor.ModelInternal
 {

@@ -52,7 +52,7 @@ namespace GarlaDor.ModelInternal
         {
             bool createSucceeded = false;
 
-            dotPourBreak_t output = new dotPourBreak_t();
+            dotPolymeshObject_t output = new dotPolymeshObject_t();
             this.ToStruct(ref output);
 
             int insertResult = DelegateProxy.Delegate.ExportCreatePourBreak(ref output);
@@ -69,7 +69,7 @@ namespace GarlaDor.ModelInternal
         private bool SelectInstance()
         {
             bool selectSucceeded = false;
-            dotPourBreak_t output = new dotPourBreak_t();
+            dotPolymeshObject_t output = new dotPolymeshObject_t();
             this.ToStruct(ref output);
 
             int selectResult = DelegateProxy.Delegate.ExportSelectPourBreak(ref output);
@@ -86,13 +86,13 @@ namespace GarlaDor.ModelInternal
 
         private bool ModifyInstance()
         {
-            dotPourBreak_t output = new dotPourBreak_t();
+            dotPolymeshObject_t output = new dotPolymeshObject_t();
             this.ToStruct(ref output);
 
             return (DelegateProxy.Delegate.ExportModifyPourBreak(ref output) > 0);
         }
 
-        internal void ToStruct(ref dotPourBreak_t output)
+        internal void ToStruct(ref dotPolymeshObject_t output)
         {
             base.ToStruct(ref output.ModelObject);
 
@@ -165,7 +165,7 @@ namespace GarlaDor.ModelInternal
             ListExporter.ExportPointList(Points);
         }
 
-        internal void FromStruct(ref dotPourBreak_t input)
+        internal void FromStruct(ref dotPolymeshObject_t input)
         {
             base.FromStruct(ref input.ModelObject);
 

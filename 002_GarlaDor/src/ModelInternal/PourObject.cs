@@ -121,7 +121,7 @@ namespace GarlaDor.ModelInternal
 			base.ToStruct(ref P.ModelObject);
 			// The type tag is set after the base copy so the core always receives this as a pour
 			// object.
-			P.ModelObject.Type = (int)GarlaDor.Model.ModelObject.ModelObjectEnum.POUR_OBJECT;
+			P.ModelObject.Type.PrimaryType = GarlaDor.Model.ModelObject.ModelObjectEnum.POUR_OBJECT;
             P.Class = Class;
         }
 

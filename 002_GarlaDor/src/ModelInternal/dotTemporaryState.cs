@@ -90,7 +90,7 @@ namespace GarlaDor.ModelInternal
 					{
 						
 						objectInfo.aObjectIDs[num] = (uint)mOb.Identifier.ID;
-						objectInfo.aObjectSubIDs[num] = (uint)mOb.Identifier.Id2;
+						objectInfo.aObjectSubIDs[num] = (uint)mOb.Identifier.ID2;
 						objectInfo.nObjects++;
 						num++;
 						// A full batch is sent early only when the list is longer than one batch,
@@ -250,7 +250,7 @@ namespace GarlaDor.ModelInternal
 					if (mod != null)
 					{
 						objectInfo.aObjectIDs[num] = (uint)mod.Identifier.ID;
-						objectInfo.aObjectSubIDs[num] = (uint)mod.Identifier.Id2;
+						objectInfo.aObjectSubIDs[num] = (uint)mod.Identifier.ID2;
 						objectInfo.nObjects++;
 						num++;
 						if (num == OBJECT_MAX_SIZE && ModelObjects.Count > OBJECT_MAX_SIZE)
@@ -382,7 +382,7 @@ namespace GarlaDor.ModelInternal
 				for (int i = 0; i < GetTemporaryColors.nObjects; i++)
 				{
 					// These identifiers carry only ID and Id2, with no GUID.
-					Identifier id = new Identifier(GetTemporaryColors.aObjectIDs[i], GetTemporaryColors.aObjectSubIDs[i], Guid.Empty);
+					Identifier id = new Identifier(GetTemporaryColors.aObjectIDs[i]) { ID2 = (int)GetTemporaryColors.aObjectSubIDs[i] };
 
 					Model.UI.Color color=new Model.UI.Color();
 					color.FromStruct(ref GetTemporaryColors.Color[i]);
@@ -447,7 +447,7 @@ namespace GarlaDor.ModelInternal
 				for (int i = 0; i < setTemp.nObjects; i++)
 				{
 					setTemp.aObjectIDs[i] = (uint)modelObjects[i].Identifier.ID;
-					setTemp.aObjectSubIDs[i] = (uint)modelObjects[i].Identifier.Id2;
+					setTemp.aObjectSubIDs[i] = (uint)modelObjects[i].Identifier.ID2;
 				}
 
 				result |= ck(Visibility, ref setTemp);
@@ -477,7 +477,7 @@ namespace GarlaDor.ModelInternal
 			}
 
 			SetTemporaryState.Transparency = (Visibility == false) ?
-				dotTemporaryTransparenciesEnum.DOT_TEMPORARY_TRANSPARENCY_INVISIBLE :
+				dotTemporaryTransparenciesEnum.DOT_TEMPORARY_TRANSPARENCY_HIDDEN :
 				dotTemporaryTransparenciesEnum.DOT_TEMPORARY_TRANSPARENCY_VISIBLE;
 
 			return DelegateProxy.Delegate.ExportSetTemporaryVisibility(ref SetTemporaryState) > 0;

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Runtime.InteropServices;
 using GarlaDor.Internal;
+using GarlaDor.ModelInternal;
 
 namespace GarlaDor.Model.Collaboration
 {
@@ -68,7 +69,7 @@ namespace GarlaDor.Model.Collaboration
 			tEnumerateObjects.AdditionalId.ToStruct(new Identifier(ReferenceModelId));
       
 			// filter set to get model objects
-			tEnumerateObjects.Filter = 8;
+			tEnumerateObjects.Filter = ModelObjectEnumerator.EnumeratorTypeEnum.REFERENCE_MODEL_OBJECTS;
       
 			// sub types
 			switch (EnumType)
@@ -104,7 +105,7 @@ namespace GarlaDor.Model.Collaboration
 			if (ok)
 			{
 				// A new wrapper is built on every step, even for the same ID after Reset.
-				CurrentObject = new ReferenceModelObject((int)ReferenceModelId, (int)Enumerator.Current);
+				CurrentObject = new ReferenceModelObject((int)ReferenceModelId, new Identifier((int)Enumerator.Current));
 			}
 			else
 			{
@@ -127,7 +128,7 @@ namespace GarlaDor.Model.Collaboration
 		private bool GetAllFromDB(ref dotEnumerator_t Enumerator)
 		{
 			bool info = false;
-			CDelegate CommonDelegate = DelegateProxy.Delegate;
+			ICDelegate CommonDelegate = DelegateProxy.Delegate;
 
 			// Set ClientId
 			Enumerator.ClientId = GarlaDor.Model.Model.GetClientId();
@@ -140,7 +141,7 @@ namespace GarlaDor.Model.Collaboration
 				// batch instead of fetching it again.
 				for (int i = 0; i < Enumerator.nObjects; i++)
 				{
-					IDs.Add(Enumerator.aObjects[i]);
+					IDs.Add(Enumerator.aObjects[i].ID);
 					// There is no other easy way to get the next object id.
 					Enumerator.nObjectToStart += 1;
 				}

@@ -189,7 +189,7 @@ namespace GarlaDor.Model.History
             // The reference point is the write-out stamp, not a named stamp, so no stored stamp is
             // read or advanced.
             ModelInternal.DelegateProxy.Delegate.ExportGetWriteOutStampGuid(ref Guid);
-            return new ModelObjectEnumerator(ModelObjectEnumerator.EnumeratorTypeEnum.MODIFIED_OBJECTS_AFTER_STAMP, null, Guid);
+            return new ModelObjectEnumerator(ModelObjectEnumerator.EnumeratorTypeEnum.MODIFIED_OBJECTS_AFTER_STAMP, (string)null, Guid);
         }
 
         /// <summary>

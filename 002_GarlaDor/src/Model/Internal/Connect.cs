@@ -2,7 +2,6 @@ namespace GarlaDor.Model.Internal
 {
     using System;
 
-    using GarlaDor.Internal.ConnectUploads;
 
     /// <summary>
     /// Helper methods for project hub uploads.

@@ -1447,7 +1447,7 @@ namespace GarlaDor.Model.Operations
                 // as a BentPlate. If the selection fails, the result is null.
                 BentPlateGeometrySolver.OperationStatus consolidatedStatus = (BentPlateGeometrySolver.OperationStatus)DelegateProxy.Delegate.ExportCreateBentPlateByParts(part1.Identifier.ID, part2.Identifier.ID, (int)bendShape);
 
-                if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.OK)
+                if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.Success)
                 {
                     result = new BentPlate();
                     result.Identifier = part1.Identifier;
@@ -1494,7 +1494,7 @@ namespace GarlaDor.Model.Operations
             if (part1 != null && part2 != null)
             {
                 BentPlateGeometrySolver.OperationStatus consolidatedStatus = (BentPlateGeometrySolver.OperationStatus)DelegateProxy.Delegate.ExportCreateBentPlateByPartsAndRadius(part1.Identifier.ID, part2.Identifier.ID, radius);
-                if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.OK)
+                if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.Success)
                 {
                     result = new BentPlate();
                     result.Identifier = part1.Identifier;
@@ -1535,7 +1535,7 @@ namespace GarlaDor.Model.Operations
                     part2.Identifier.ID,
                     largestRadius,
                     halfAperture);
-                if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.OK)
+                if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.Success)
                 {
                     result = new BentPlate();
                     result.Identifier = part1.Identifier;
@@ -1574,7 +1574,7 @@ namespace GarlaDor.Model.Operations
                     part2.Identifier.ID,
                     firstRadius,
                     secondRadius);
-                if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.OK)
+                if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.Success)
                 {
                     result = new BentPlate();
                     result.Identifier = part1.Identifier;
@@ -1621,7 +1621,7 @@ namespace GarlaDor.Model.Operations
                     int firstPartID = part1.Identifier.ID;
                     int secondPartID = part2.Identifier.ID;
                     BentPlateGeometrySolver.OperationStatus consolidatedStatus = (BentPlateGeometrySolver.OperationStatus)DelegateProxy.Delegate.ExportCreateBentPlateByFaces(firstPartID, secondPartID, ref facePolygon1, ref facePolygon2, (int)bendShape);
-                    if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.OK)
+                    if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.Success)
                     {
                         result = new BentPlate();
                         // The bent plate is read back under the first part's ID, captured before
@@ -1730,7 +1730,7 @@ namespace GarlaDor.Model.Operations
                     int firstPartID = part1.Identifier.ID;
                     int secondPartID = part2.Identifier.ID;
                     BentPlateGeometrySolver.OperationStatus consolidatedStatus = (BentPlateGeometrySolver.OperationStatus)DelegateProxy.Delegate.ExportCreateBentPlateByFacesAndRadius(firstPartID, secondPartID, ref facePolygon1, ref facePolygon2, radius);
-                    if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.OK)
+                    if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.Success)
                     {
                         result = new BentPlate();
                         result.Identifier = new Identifier(firstPartID);
@@ -1816,7 +1816,7 @@ namespace GarlaDor.Model.Operations
                         ref facePolygon2,
                         largestRadius,
                         halfAperture);
-                    if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.OK)
+                    if (consolidatedStatus == BentPlateGeometrySolver.OperationStatus.Success)
                     {
                         result = new BentPlate();
                         result.Identifier = new Identifier(firstPartID);

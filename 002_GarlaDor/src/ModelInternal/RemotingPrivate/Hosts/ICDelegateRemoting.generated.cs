@@ -27,7 +27,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
                 c.DeserializeAny<GarlaDor.ModelInternal.dotUIModelObjectHighlighter_t>(out _impdp2, null);
                 // Passed by ref, so changes the host makes to the highlighter object are what gets
                 // written back below.
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportUIObjectHighlight(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportUIObjectHighlight(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 // On failure only the header with the exception is written. No result and no ref
@@ -67,7 +67,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
                 c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 // Read through out, so _impdp2 is fully assigned before the host takes it by ref.
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportUIObjectSelect(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportUIObjectSelect(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -93,7 +93,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             GarlaDor.ModelInternal.dotUIPickerWrapper_t _impdp2;
             try {
                 c.DeserializeAny<GarlaDor.ModelInternal.dotUIPickerWrapper_t>(out _impdp2, null);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportUIObjectPick(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportUIObjectPick(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -117,7 +117,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             GarlaDor.ModelInternal.dotUIPickerWrapper_t _impdp2;
             try {
                 c.DeserializeAny<GarlaDor.ModelInternal.dotUIPickerWrapper_t>(out _impdp2, null);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportUIObjectsPick(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportUIObjectsPick(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -142,7 +142,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             try {
                 c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportTaskObjectAttach(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportTaskObjectAttach(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -172,7 +172,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
                 // Read after the struct. A sender that writes the list first would hit the tag
                 // check above and get an error reply.
                 c.DeserializeAny<System.Collections.Generic.List<GarlaDor.ModelInternal.dotContourPoint_t>>(out _impdp3, null);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreatePart(ref _impdp2, ref _impdp3);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreatePart(ref _impdp2, ref _impdp3);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -202,7 +202,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             try {
                 c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateAssembly(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreateAssembly(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -234,7 +234,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
                 c.DeserializeAny<System.Collections.Generic.List<System.Collections.Generic.List<GarlaDor.ModelInternal.dotPolycurvePoint_t>>>(out _impdp3, null);
                 c.DeserializeAny<Int32>(out _impdp4);
                 // _impdp4 has no ref, so any change the host makes to it is not sent back.
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateLoftedPlate(ref _impdp2, ref _impdp3, _impdp4);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreateLoftedPlate(ref _impdp2, ref _impdp3, _impdp4);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -261,7 +261,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             System.Collections.Generic.List<System.Collections.Generic.List<GarlaDor.ModelInternal.dotPolycurvePoint_t>> _impdp2;
             try {
                 c.DeserializeAny<System.Collections.Generic.List<System.Collections.Generic.List<GarlaDor.ModelInternal.dotPolycurvePoint_t>>>(out _impdp2, null);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportValidateLoftedPlate(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportValidateLoftedPlate(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -290,7 +290,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
                 c.DeserializeAny<Int32>(out _impdp3);
                 // The first Int32 read becomes the first parameter, so swapping the two on the
                 // wire swaps the operands.
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCompareObjects(_impdp2, _impdp3);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCompareObjects(_impdp2, _impdp3);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -325,7 +325,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
                 c.DeserializeAny<System.Collections.Generic.List<Double>>(out _impdp6, null);
                 // Only the ref arguments _impdp4, _impdp5 and _impdp6 are echoed below. The
                 // Doubles are consumed here.
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateBoltGroup(_impdp2, _impdp3, ref _impdp4, ref _impdp5, ref _impdp6);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreateBoltGroup(_impdp2, _impdp3, ref _impdp4, ref _impdp5, ref _impdp6);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -365,7 +365,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp4);
                 c.DeserializeAny<System.Collections.Generic.List<Double>>(out _impdp5, null);
                 c.DeserializeAny<System.Collections.Generic.List<Double>>(out _impdp6, null);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateSplitBoltGroup(_impdp2, _impdp3, ref _impdp4, ref _impdp5, ref _impdp6);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreateSplitBoltGroup(_impdp2, _impdp3, ref _impdp4, ref _impdp5, ref _impdp6);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -395,7 +395,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             try {
                 c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateBooleanPart(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreateBooleanPart(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -420,7 +420,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             try {
                 c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateFittingOrCutPlane(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreateFittingOrCutPlane(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -445,7 +445,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             try {
                 c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateEdgeChamfer(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreateEdgeChamfer(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -473,7 +473,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
                 c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
                 c.DeserializeAny<System.Collections.Generic.List<GarlaDor.ModelInternal.dotContourPoint_t>>(out _impdp3, null);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateSurfaceTreatment(ref _impdp2, ref _impdp3);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreateSurfaceTreatment(ref _impdp2, ref _impdp3);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -500,7 +500,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             try {
                 c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateWeld(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreateWeld(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -525,7 +525,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             try {
                 c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateSingleRebar(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreateSingleRebar(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -550,7 +550,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             try {
                 c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateRebarGroup(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreateRebarGroup(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);
@@ -575,7 +575,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
             try {
                 c.DeserializeSpecialExpected<Brimeto.Remoting.FormatSpecifier>(Brimeto.Remoting.FormatSpecifier.BinarySimpleStruct);
                 ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out _impdp2);
-                _result = ((GarlaDor.Model.ModelInternal.CSharpDelegates.ICDelegate)RealObject).ExportCreateRebarMesh(ref _impdp2);
+                _result = ((GarlaDor.ModelInternal.ICDelegate)RealObject).ExportCreateRebarMesh(ref _impdp2);
             }
             catch (System.Exception _exc) {
                 Messages.InvokeMemberResponse.SerializeHeader(c, memberToken, _exc);

@@ -1,8 +1,6 @@
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {
     using System;
-    using FS = GarlaDor.ModelInternal.RemotingPrivate.FuncSimplifier;
-    using T = GarlaDor.ModelInternal.RemotingPrivate.Types;
     
     internal partial class ICDelegateRemotingHost : Brimeto.Remoting.Proxies.RemotingHost {
         #region IDispatcher Interface: ICDelegateRemotingHost

@@ -13,7 +13,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		private void Invoke_0201(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
-			GarlaDor.Internal.dotSolid_t iTmp_0;
+			GarlaDor.ModelInternal.dotSolid_t iTmp_0;
 			System.Collections.Generic.List<System.Collections.Generic.List<System.Collections.Generic.List<GarlaDor.Internal.dotPoint_t>>> iTmp_1;
 			System.Collections.Generic.List<GarlaDor.Internal.dotPoint_t> iTmp_2;
 			System.Collections.Generic.List<System.Int32> iTmp_3;
@@ -74,8 +74,8 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		private void Invoke_0202(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
-			GarlaDor.Internal.dotSolid_t iTmp_0;
-			GarlaDor.Internal.dotPolymesh_t iTmp_1;
+			GarlaDor.ModelInternal.dotSolid_t iTmp_0;
+			GarlaDor.ModelInternal.dotPolymesh_t iTmp_1;
 			try
 			{
 				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
@@ -106,8 +106,8 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		private void Invoke_0203(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
-			GarlaDor.Internal.dotSolid_t iTmp_0;
-			GarlaDor.Internal.dotSolid_t iTmp_1;
+			GarlaDor.ModelInternal.dotSolid_t iTmp_0;
+			GarlaDor.ModelInternal.dotSolid_t iTmp_1;
 			System.Collections.Generic.List<System.Collections.Generic.List<System.Collections.Generic.List<GarlaDor.Internal.dotPoint_t>>> iTmp_2;
 			System.Collections.Generic.List<GarlaDor.Internal.dotPoint_t> iTmp_3;
 			System.Collections.Generic.List<System.Int32> iTmp_4;
@@ -169,7 +169,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		private void Invoke_0204(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
-			GarlaDor.Internal.dotSolid_t iTmp_0;
+			GarlaDor.ModelInternal.dotSolid_t iTmp_0;
 			try
 			{
 				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
@@ -196,7 +196,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		private void Invoke_0205(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
-			GarlaDor.Internal.dotIntersectionSolid_t iTmp_0;
+			GarlaDor.ModelInternal.dotIntersectionSolid_t iTmp_0;
 			try
 			{
 				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
@@ -224,7 +224,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		private void Invoke_0206(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
-			GarlaDor.Internal.dotIntersectionPoints_t iTmp_0;
+			GarlaDor.ModelInternal.dotIntersectionPoints_t iTmp_0;
 			try
 			{
 				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
@@ -251,7 +251,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		private void Invoke_0207(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
-			GarlaDor.Internal.dotModelCommit_t iTmp_0;
+			GarlaDor.ModelInternal.dotModelCommit_t iTmp_0;
 			try
 			{
 				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
@@ -338,7 +338,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			System.Int32 iRetValue0;
 			GarlaDor.Internal.dotIdentifier_t iTmp_0;
 			GarlaDor.Internal.dotIdentifier_t iTmp_1;
-			GarlaDor.Internal.dotClientId_t iTmp_2;
+			GarlaDor.ModelInternal.dotClientId_t iTmp_2;
 			try
 			{
 				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);
@@ -374,7 +374,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 		private void Invoke_0211(Brimeto.Remoting.IRemoteConnection c, System.Int32 memberToken)
 		{
 			System.Int32 iRetValue0;
-			GarlaDor.Internal.dotClash_t iTmp_0;
+			GarlaDor.ModelInternal.dotClash_t iTmp_0;
 			try
 			{
 				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.S_STRUCT);

@@ -32,7 +32,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out selInfo);
 				// selInfo is passed by ref and sent back after the call, so changes made by the
 				// real object reach the client. aModelFile and doLoadModel are one-way.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).CreateExportObjectList(aModelFile, doLoadModel, ref selInfo);
+				rc = ((ICDelegate)this.RealObject).CreateExportObjectList(aModelFile, doLoadModel, ref selInfo);
 			}
 			catch (Exception ex)
 			{
@@ -71,7 +71,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out settings);
 				// settings is passed by ref and serialized back after the call, so the client
 				// receives the struct as the real object left it.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportCreateIFC(ref settings);
+				rc = ((ICDelegate)this.RealObject).ExportCreateIFC(ref settings);
 			}
 			catch (Exception ex)
 			{
@@ -102,7 +102,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeString(out aSemanticOutputFile);
 				// Both paths are strings, each read after its own tag check. The reply carries
 				// only rc.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ConvertIFC4toSemantic(aIfc4InputFile, aSemanticOutputFile);
+				rc = ((ICDelegate)this.RealObject).ConvertIFC4toSemantic(aIfc4InputFile, aSemanticOutputFile);
 			}
 			catch (Exception ex)
 			{
@@ -126,7 +126,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeSpecialExpected<FormatSpecifier>((FormatSpecifier)6);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out settings);
 				// settings is passed by ref and returned after rc as the real object left it.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportCreateRevit(ref settings);
+				rc = ((ICDelegate)this.RealObject).ExportCreateRevit(ref settings);
 			}
 			catch (Exception ex)
 			{
@@ -153,7 +153,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeSpecialExpected<FormatSpecifier>((FormatSpecifier)6);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out settings);
 				// settings is passed by ref and returned after rc as the real object left it.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportCreateDgn(ref settings);
+				rc = ((ICDelegate)this.RealObject).ExportCreateDgn(ref settings);
 			}
 			catch (Exception ex)
 			{
@@ -180,7 +180,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeSpecialExpected<FormatSpecifier>((FormatSpecifier)6);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out settings);
 				// settings is passed by ref and returned after rc as the real object left it.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportCreateDwg(ref settings);
+				rc = ((ICDelegate)this.RealObject).ExportCreateDwg(ref settings);
 			}
 			catch (Exception ex)
 			{
@@ -213,7 +213,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeAny<dotCoordinateSystem_t>(out aCoordinateSystem);
 				// anIdentifier is passed by value and never echoed, so only the coordinate system
 				// follows rc in the reply.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).GetDSTVCoordinateSystem(anIdentifier, ref aCoordinateSystem);
+				rc = ((ICDelegate)this.RealObject).GetDSTVCoordinateSystem(anIdentifier, ref aCoordinateSystem);
 			}
 			catch (Exception ex)
 			{
@@ -242,7 +242,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeSpecialExpected<FormatSpecifier>((FormatSpecifier)4);
 				((IRemoteConnection)c).DeserializeString(out aMacroName);
 				// The macro name is one-way, and the reply carries only rc.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportRunMacro(aMacroName);
+				rc = ((ICDelegate)this.RealObject).ExportRunMacro(aMacroName);
 			}
 			catch (Exception ex)
 			{
@@ -264,7 +264,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			{
 				// No arguments are read, so the request body is empty and the reply is just the
 				// int result.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).IsMacroRunning();
+				rc = ((ICDelegate)this.RealObject).IsMacroRunning();
 			}
 			catch (Exception ex)
 			{
@@ -288,7 +288,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeSpecialExpected<FormatSpecifier>((FormatSpecifier)6);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out settings);
 				// settings is passed by ref and returned after rc as the real object left it.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportSaveAsWebModel(ref settings);
+				rc = ((ICDelegate)this.RealObject).ExportSaveAsWebModel(ref settings);
 			}
 			catch (Exception ex)
 			{
@@ -318,7 +318,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				// Both ints are read with DeserializeAny and no tag check, yet each value in the
 				// reply is preceded by a tag. Only aModelObjectId can be changed by the call, and
 				// it is the one sent back.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportConvertPartToItem(anInputObjectId, ref aModelObjectId);
+				rc = ((ICDelegate)this.RealObject).ExportConvertPartToItem(anInputObjectId, ref aModelObjectId);
 			}
 			catch (Exception ex)
 			{
@@ -348,7 +348,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeString(out aSerializedShape);
 				// aSerializedShape is passed by ref, so the string sent back may differ from the
 				// one received.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportCreateShapeFromGeometry(inputObject, ref aSerializedShape);
+				rc = ((ICDelegate)this.RealObject).ExportCreateShapeFromGeometry(inputObject, ref aSerializedShape);
 			}
 			catch (Exception ex)
 			{
@@ -377,7 +377,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeSpecialExpected<FormatSpecifier>((FormatSpecifier)6);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out manipulateObj);
 				// manipulateObj is passed by ref and returned after rc as the real object left it.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportManipulateObject(ref manipulateObj);
+				rc = ((ICDelegate)this.RealObject).ExportManipulateObject(ref manipulateObj);
 			}
 			catch (Exception ex)
 			{
@@ -407,7 +407,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeString(out aFilterName);
 				// aClientId is a ref argument and is returned after rc, while the filter name is
 				// one-way.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportObjectsMatchToFilter(ref aClientId, aFilterName);
+				rc = ((ICDelegate)this.RealObject).ExportObjectsMatchToFilter(ref aClientId, aFilterName);
 			}
 			catch (Exception ex)
 			{
@@ -437,7 +437,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeSpecialExpected<FormatSpecifier>((FormatSpecifier)4);
 				((IRemoteConnection)c).DeserializeString(out aFilterName);
 				// Only the identifier is returned, and the filter name is not echoed.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportObjectMatchesToFilter(ref anIdentifier, aFilterName);
+				rc = ((ICDelegate)this.RealObject).ExportObjectMatchesToFilter(ref anIdentifier, aFilterName);
 			}
 			catch (Exception ex)
 			{
@@ -461,7 +461,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			try
 			{
 				// No arguments are read, and the reply carries only rc.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportInitFilterCache();
+				rc = ((ICDelegate)this.RealObject).ExportInitFilterCache();
 			}
 			catch (Exception ex)
 			{
@@ -482,7 +482,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			try
 			{
 				// No arguments are read, and the reply carries only rc.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportClearFilterCache();
+				rc = ((ICDelegate)this.RealObject).ExportClearFilterCache();
 			}
 			catch (Exception ex)
 			{
@@ -507,7 +507,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out progressBar);
 				// progressBar is passed by ref and returned after rc, so any state the real object
 				// writes into it reaches the client.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportProgressBarOperation(ref progressBar);
+				rc = ((ICDelegate)this.RealObject).ExportProgressBarOperation(ref progressBar);
 			}
 			catch (Exception ex)
 			{
@@ -534,7 +534,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeSpecialExpected<FormatSpecifier>((FormatSpecifier)6);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out aText);
 				// aText is passed by ref and returned after rc as the real object left it.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportDrawTemporaryText(ref aText);
+				rc = ((ICDelegate)this.RealObject).ExportDrawTemporaryText(ref aText);
 			}
 			catch (Exception ex)
 			{
@@ -564,7 +564,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeAny<int>(out currentViewId);
 				// currentViewId is passed by value and not echoed. The text struct is returned
 				// after rc.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportDrawTemporaryTextToView(ref aText, currentViewId);
+				rc = ((ICDelegate)this.RealObject).ExportDrawTemporaryTextToView(ref aText, currentViewId);
 			}
 			catch (Exception ex)
 			{
@@ -591,7 +591,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeSpecialExpected<FormatSpecifier>((FormatSpecifier)6);
 				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out data);
 				// data is passed by ref and returned after rc as the real object left it.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportDrawTemporaryPolyLine(ref data);
+				rc = ((ICDelegate)this.RealObject).ExportDrawTemporaryPolyLine(ref data);
 			}
 			catch (Exception ex)
 			{
@@ -619,7 +619,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				// Unlike the other drawing calls, this polyline is read with DeserializeAny rather
 				// than the struct serializer. It is returned the same way, as an unmanaged value
 				// after rc.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportDrawTemporaryPolyLineWithId(ref data);
+				rc = ((ICDelegate)this.RealObject).ExportDrawTemporaryPolyLineWithId(ref data);
 			}
 			catch (Exception ex)
 			{
@@ -646,7 +646,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				((IRemoteConnection)c).DeserializeAny<dotClientId_t>(out aClientId);
 				// aClientId goes in by ref and is returned after rc under the same tag as the
 				// result.
-				rc = ((ICDelegate)((RemotingHost)this).RealObject).ExportRemoveTemporaryGraphicsObjects(ref aClientId);
+				rc = ((ICDelegate)this.RealObject).ExportRemoveTemporaryGraphicsObjects(ref aClientId);
 			}
 			catch (Exception ex)
 			{

@@ -2,7 +2,6 @@ using Brimeto.Remoting;
 using Brimeto.Remoting.Channels.Messages;
 using Brimeto.Remoting.Proxies;
 using System;
-using Brimeto.Remoting.Serialization;
 using GarlaDor.Geometry3d;
 using GarlaDor.Model.RemotingPrivate;
 using GarlaDor.Internal;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Brimeto.Remoting;
-using Brimeto.Remoting.Advanced;
 using Brimeto.Remoting.Channels.Messages;
 using Brimeto.Remoting.Proxies;
 

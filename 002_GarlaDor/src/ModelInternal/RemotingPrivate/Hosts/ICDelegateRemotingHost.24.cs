@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
 using Brimeto.Remoting.Channels.Messages;
-using Brimeto.Remoting.MetaData.Attributes;
-using GarlaDor.Model.GenericLinks.Internals;
 
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
@@ -30,7 +28,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // 'int' type ('System.Int32')
-            c.SerializeControlData<FormatSpecifier>(ref _Format_PrimitiveType);            
+            c.SerializeControlData(FormatSpecifier.Primitive);            
             c.SerializeUnmanaged<int>(ref  result);
             c.Flush();
         }
@@ -56,10 +54,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 
             InvokeMemberResponse.SerializeHeader(c, memberToken, null);
             // 'int' type ('System.Int32')
-            c.SerializeControlData<FormatSpecifier>(ref _Format_PrimitiveType);            
+            c.SerializeControlData(FormatSpecifier.Primitive);            
             c.SerializeUnmanaged<int>(ref  result);
             // 'handles' parameter type ('List<Int32>')
-            c.SerializeControlData<FormatSpecifier>(ref _Format_AutoObject);            
+            c.SerializeControlData(FormatSpecifier.Object);            
             // Handles goes by ref, so the reply carries the list as the call left it, after the
             // result, in the order the caller reads them.
             c.SerializeObject<List<Int32> >(ref handles);

@@ -22,7 +22,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
         /// </summary>
         public static void Deserialize(IRemoteConnection c, out dotGetAdvancedOption_t value)
         {
-            c.DeserializeAny<int>(out var value2);
+            c.DeserializeAny<int>(out int value2);
             // The check runs before any field is read. On a mismatch the rest of the record stays
             // unread on the connection and value is not filled.
             if (value2 != ApiVersion)
@@ -72,7 +72,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 
         public static void Deserialize(IRemoteConnection c, out dotIdentifier_t value)
         {
-            c.DeserializeAny<int>(out var value2);
+            c.DeserializeAny<int>(out int value2);
             if (value2 != ApiVersion)
             {
                 throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", value2, ApiVersion));
@@ -98,7 +98,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 
         public static void Deserialize(IRemoteConnection c, out dotMatrix_t value)
         {
-            c.DeserializeAny<int>(out var value2);
+            c.DeserializeAny<int>(out int value2);
             if (value2 != ApiVersion)
             {
                 throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", value2, ApiVersion));
@@ -121,7 +121,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 
         public static void Deserialize(IRemoteConnection c, out dotAbmSettings_t value)
         {
-            c.DeserializeAny<int>(out var value2);
+            c.DeserializeAny<int>(out int value2);
             if (value2 != ApiVersion)
             {
                 throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", value2, ApiVersion));
@@ -162,7 +162,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 
         public static void Deserialize(IRemoteConnection c, out dotAreaPolygons_t value)
         {
-            c.DeserializeAny<int>(out var value2);
+            c.DeserializeAny<int>(out int value2);
             if (value2 != ApiVersion)
             {
                 throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", value2, ApiVersion));
@@ -192,7 +192,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 
         public static void Deserialize(IRemoteConnection c, out dotAssembly_t value)
         {
-            c.DeserializeAny<int>(out var value2);
+            c.DeserializeAny<int>(out int value2);
             if (value2 != ApiVersion)
             {
                 throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", value2, ApiVersion));
@@ -252,7 +252,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 
         public static void Deserialize(IRemoteConnection c, out dotBaseComponent_t value)
         {
-            c.DeserializeAny<int>(out var value2);
+            c.DeserializeAny<int>(out int value2);
             if (value2 != ApiVersion)
             {
                 throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", value2, ApiVersion));
@@ -342,7 +342,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
         /// </summary>
         public static void Deserialize(IRemoteConnection c, out dotBasePointData_t value)
         {
-            c.DeserializeAny<int>(out var value2);
+            c.DeserializeAny<int>(out int value2);
             if (value2 != ApiVersion)
             {
                 throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", value2, ApiVersion));

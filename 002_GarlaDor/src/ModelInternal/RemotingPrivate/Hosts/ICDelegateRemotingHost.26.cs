@@ -42,8 +42,6 @@ using System;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
 using GarlaDor.ModelInternal.RemotingPrivate;
-using GarlaDor.ModelInternal.RemotingPrivate.OH;
-using GarlaDor.ModelInternal.RemotingPrivate.Types;
 
 #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
-using GarlaDor.ModelInternal.RemotingPrivate.Contexts;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {
@@ -22,7 +21,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
                 // The version is read first and without a DeserializeSpecialExpected call,
                 // although Serialize writes a Data4BytesInteger marker before it, so
                 // DeserializeAny<int> is relied on to consume that marker together with the value.
-                c.DeserializeAny<int>(out var version);
+                c.DeserializeAny<int>(out int version);
                 // A record written with a different ApiVersion is rejected before any field is
                 // read, so a field layout that changes must go with a new ApiVersion on both
                 // sides.
@@ -86,7 +85,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotCreateDgnFromModel_t value)
             {
-                c.DeserializeAny<int>(out var version);
+                c.DeserializeAny<int>(out int version);
                 if (version != ApiVersion)
                 {
                     throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
@@ -155,7 +154,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotCreateDwgFromModel_t value)
             {
-                c.DeserializeAny<int>(out var version);
+                c.DeserializeAny<int>(out int version);
                 if (version != ApiVersion)
                 {
                     throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
@@ -221,7 +220,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotCreateIFCFromModel_t value)
             {
-                c.DeserializeAny<int>(out var version);
+                c.DeserializeAny<int>(out int version);
                 if (version != ApiVersion)
                 {
                     throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
@@ -333,7 +332,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotCreateNCFromModel_t value)
             {
-                c.DeserializeAny<int>(out var version);
+                c.DeserializeAny<int>(out int version);
                 if (version != ApiVersion)
                 {
                     throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");

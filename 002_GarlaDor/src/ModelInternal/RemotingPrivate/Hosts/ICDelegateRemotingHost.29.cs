@@ -1,12 +1,8 @@
 using System;
-using GarlaDor.Drawing.UI;
-using GarlaDor.Drawing;
 using GarlaDor.Internal;
 using GarlaDor.Model;
-using GarlaDor.ModelInternal.RemotingPrivate.ProxyPools;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
-using Brimeto.Remoting.Utils;
 using System.Drawing;
 using GarlaDor.Datatype;
 using GarlaDor.Model.Operations;
@@ -15,7 +11,6 @@ using GarlaDor.Solid;
 using GarlaDor.Geometry3d;
 using GarlaDor.Filtering.Categories;
 using GarlaDor.ModelInternal;
-using GarlaDor.Model.Collision;
 using VectorPoint = GarlaDor.Geometry3d.Point;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts

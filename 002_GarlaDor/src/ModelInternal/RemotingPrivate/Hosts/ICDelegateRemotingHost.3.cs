@@ -22,8 +22,8 @@ private void Invoke_0042(IRemoteConnection c, int memberToken)
 			// inside the call both come back to the client as an exception header.
 			try
 			{
-				c.DeserializeAny<int>(out var bentPlateNumber);
-				c.DeserializeAny<int>(out var newRootNumber);
+				c.DeserializeAny<int>(out int bentPlateNumber);
+				c.DeserializeAny<int>(out int newRootNumber);
 				// Polygon arguments are sent with a Struct format marker first. The marker is
 				// checked before the struct body is read, unlike the plain values read through
 				// DeserializeAny.
@@ -31,7 +31,7 @@ private void Invoke_0042(IRemoteConnection c, int memberToken)
 				SimpleStructSerializer.Deserialize(c, out goOriginalVertices);
 				c.DeserializeSpecialExpected(FormatSpecifier.Struct);
 				SimpleStructSerializer.Deserialize(c, out goTargetVertices);
-				c.DeserializeAny<double>(out var radius);
+				c.DeserializeAny<double>(out double radius);
 				// Both polygons are passed by ref, so they may come back changed. That is why they
 				// are declared outside the try block and written back to the client after the
 				// result code.
@@ -77,14 +77,14 @@ private void Invoke_0043(IRemoteConnection c, int memberToken)
 			dotPolygon_t goTargetVertices;
 			try
 			{
-				c.DeserializeAny<int>(out var bentPlateNumber);
-				c.DeserializeAny<int>(out var newRootNumber);
+				c.DeserializeAny<int>(out int bentPlateNumber);
+				c.DeserializeAny<int>(out int newRootNumber);
 				c.DeserializeSpecialExpected(FormatSpecifier.Struct);
 				SimpleStructSerializer.Deserialize(c, out goOriginalVertices);
 				c.DeserializeSpecialExpected(FormatSpecifier.Struct);
 				SimpleStructSerializer.Deserialize(c, out goTargetVertices);
-				c.DeserializeAny<double>(out var smallRadius);
-				c.DeserializeAny<double>(out var largeRadius);
+				c.DeserializeAny<double>(out double smallRadius);
+				c.DeserializeAny<double>(out double largeRadius);
 				num = ((ICDelegate)base.RealObject).ExportCreateConicalBentPlateByFacesAndRadiusAperture(bentPlateNumber, newRootNumber, ref goOriginalVertices, ref goTargetVertices, smallRadius, largeRadius);
 			}
 			catch (Exception exc)
@@ -116,7 +116,7 @@ private void Invoke_0044(IRemoteConnection c, int memberToken)
 			try
 			{
 				c.DeserializeAny<dotClientId_t>(out id);
-				c.DeserializeAny<int>(out var atEndPoint);
+				c.DeserializeAny<int>(out int atEndPoint);
 				num = ((ICDelegate)base.RealObject).ExportConnectGeometryTrees(ref id, atEndPoint);
 			}
 			catch (Exception exc)
@@ -215,7 +215,7 @@ private void Invoke_0047(IRemoteConnection c, int memberToken)
 				c.DeserializeAny<dotPoint_t>(out goOriginalPoint2);
 				c.DeserializeAny<dotPoint_t>(out goTargetPoint2);
 				c.DeserializeAny<dotClientId_t>(out id);
-				c.DeserializeAny<int>(out var atEndPoint);
+				c.DeserializeAny<int>(out int atEndPoint);
 				num = ((ICDelegate)base.RealObject).ExportConnectGeometryTreesByPoints(ref goOriginOfComponent, ref goOriginalPoint1, ref goOriginalPoint2, ref goTargetPoint2, ref id, atEndPoint);
 			}
 			catch (Exception exc)
@@ -579,7 +579,7 @@ private void Invoke_0057(IRemoteConnection c, int memberToken)
 				c.DeserializeAny<int>(out bendAngleContextPointNumber);
 				// This value is not passed by ref, so it is not echoed. Only the result code and
 				// the id are written back.
-				c.DeserializeAny<int>(out var bendSurfaceContextPointNumber);
+				c.DeserializeAny<int>(out int bendSurfaceContextPointNumber);
 				c.DeserializeAny<dotClientId_t>(out id);
 				num = ((ICDelegate)base.RealObject).ExportModifyBendAngle(bendAngle, bendAngleContextPointNumber, bendSurfaceContextPointNumber, ref id);
 			}

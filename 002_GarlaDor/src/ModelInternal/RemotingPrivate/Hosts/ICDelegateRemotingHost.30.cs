@@ -5,7 +5,6 @@ using GarlaDor.Internal;
 using GarlaDor.Model;
 using GarlaDor.Model.UI;
 using GarlaDor.ModelInternal;
-using GarlaDor.Model.Templates;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
 

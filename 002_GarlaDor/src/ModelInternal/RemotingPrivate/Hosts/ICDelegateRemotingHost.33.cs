@@ -5,7 +5,6 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
     using Brimeto.Remoting;
     using Brimeto.Remoting.Proxies;
     using GarlaDor.Internal;
-    using GarlaDor.ModelInternal.Internal;
     using GarlaDor.ModelInternal;
     using GarlaDor.Model;
     using GarlaDor.Model.UI;

@@ -2,7 +2,6 @@ using System;
 
 using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
-using Brimeto.Remoting.Proxies.Interfaces;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts {
     internal partial class ICDelegateRemotingHost : RemotingHost {

@@ -6,12 +6,6 @@ using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
 using GarlaDor;
 using TModel = GarlaDor.Model;
-using BooleanOperation = GarlaDor.Model.BooleanOperation;
-using Operation = GarlaDor.Model.Operation;
-using Picker = GarlaDor.ModelInternal.Picker;
-using PropertyEnumerator = GarlaDor.ModelInternal.PropertyEnumerator;
-using TProcessManager = GarlaDor.ModelInternal.TProcessManager;
-using SN = GarlaDor.ModelInternal.SN;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 {

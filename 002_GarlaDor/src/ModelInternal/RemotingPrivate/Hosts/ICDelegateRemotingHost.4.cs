@@ -4,10 +4,8 @@ using System.IO.Pipes;
 using System.Runtime.CompilerServices;
 using System.Security.Principal;
 using Brimeto.Remoting;
-using Brimeto.Remoting.Helpers;
 using Brimeto.Remoting.Channels.Messages;
 using Brimeto.Remoting.Proxies;
-using Brimeto.Remoting.Proxies.Builders;
 using GarlaDor.Datatype;
 using GarlaDor.Internal;
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts

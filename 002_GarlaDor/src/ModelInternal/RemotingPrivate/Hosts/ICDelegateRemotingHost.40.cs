@@ -6,7 +6,6 @@ using Tekla.Technology.Serialization;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
 using GarlaDor.Internal;
-using Tekla.Technology.Serialization.Additions;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts;
 
@@ -25,7 +24,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 			// The version always goes first, under a plain Default marker, so a reader can reject
 			// a mismatched layout before it touches any field.
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref ApiVersion);
+			c.SerializeUnmanaged(in ApiVersion);
 			// Nested records are marked Default | Special, and the nested serializer then writes
 			// its own version and fields inside this slot.
 			specifier = FormatSpecifier.Default | FormatSpecifier.Special;
@@ -33,7 +32,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 			SimpleStructSerializer.Serialize(c, value.Identifier);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ModifyType);
+			c.SerializeUnmanaged(in value.ModifyType);
 			// Strings are marked Special alone, unlike nested records, which carry Default |
 			// Special.
 			specifier = FormatSpecifier.Special;
@@ -41,49 +40,49 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 			c.SerializeString(value.aName);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ViewCoordinateSystem);
+			c.SerializeUnmanaged(in value.ViewCoordinateSystem);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.DisplayCoordinateSystem);
+			c.SerializeUnmanaged(in value.DisplayCoordinateSystem);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.MinPoint);
+			c.SerializeUnmanaged(in value.MinPoint);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.MaxPoint);
+			c.SerializeUnmanaged(in value.MaxPoint);
 			specifier = FormatSpecifier.Special;
 			c.SerializeControlData(ref specifier);
 			c.SerializeString(value.aRepresentation);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ViewDepthUp);
+			c.SerializeUnmanaged(in value.ViewDepthUp);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ViewDepthDown);
+			c.SerializeUnmanaged(in value.ViewDepthDown);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.DisplayOrientationType);
+			c.SerializeUnmanaged(in value.DisplayOrientationType);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ViewProjectionType);
+			c.SerializeUnmanaged(in value.ViewProjectionType);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ViewRenderingType);
+			c.SerializeUnmanaged(in value.ViewRenderingType);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ZoomMinPoint);
+			c.SerializeUnmanaged(in value.ZoomMinPoint);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ZoomMaxPoint);
+			c.SerializeUnmanaged(in value.ZoomMaxPoint);
 			specifier = FormatSpecifier.Special;
 			c.SerializeControlData(ref specifier);
 			c.SerializeString(value.aViewFilter);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.SharedView);
+			c.SerializeUnmanaged(in value.SharedView);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.VisibilitySettings);
+			c.SerializeUnmanaged(in value.VisibilitySettings);
 		}
 
 		/// <summary>
@@ -96,7 +95,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 			// The version is read before anything else. A mismatch throws
 			// InvalidOperationException, so no field of value is filled from a layout this side
 			// does not know.
-			c.DeserializeAny<int>(out var value2);
+			c.DeserializeAny<int>(out int value2);
 			if (value2 != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -180,7 +179,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 		{
 			FormatSpecifier specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref ApiVersion);
+			c.SerializeUnmanaged(in ApiVersion);
 			// ModelObject, MainObject and SecondaryObject each get their own Default | Special
 			// marker, because the reader expects one before each nested record.
 			specifier = FormatSpecifier.Default | FormatSpecifier.Special;
@@ -197,58 +196,58 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 			// the reader.
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.SizeAbove);
+			c.SerializeUnmanaged(in value.SizeAbove);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.AdditionalSizeAbove);
+			c.SerializeUnmanaged(in value.AdditionalSizeAbove);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.TypeAbove);
+			c.SerializeUnmanaged(in value.TypeAbove);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.AngleAbove);
+			c.SerializeUnmanaged(in value.AngleAbove);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ContourAbove);
+			c.SerializeUnmanaged(in value.ContourAbove);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.FinishAbove);
+			c.SerializeUnmanaged(in value.FinishAbove);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.LengthAbove);
+			c.SerializeUnmanaged(in value.LengthAbove);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.PitchAbove);
+			c.SerializeUnmanaged(in value.PitchAbove);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.IncrementAmountAbove);
+			c.SerializeUnmanaged(in value.IncrementAmountAbove);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.SizeBelow);
+			c.SerializeUnmanaged(in value.SizeBelow);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.AdditionalSizeBelow);
+			c.SerializeUnmanaged(in value.AdditionalSizeBelow);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.TypeBelow);
+			c.SerializeUnmanaged(in value.TypeBelow);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.AngleBelow);
+			c.SerializeUnmanaged(in value.AngleBelow);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ContourBelow);
+			c.SerializeUnmanaged(in value.ContourBelow);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.FinishBelow);
+			c.SerializeUnmanaged(in value.FinishBelow);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.LengthBelow);
+			c.SerializeUnmanaged(in value.LengthBelow);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.PitchBelow);
+			c.SerializeUnmanaged(in value.PitchBelow);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.IncrementAmountBelow);
+			c.SerializeUnmanaged(in value.IncrementAmountBelow);
 			// The reference text sits between the below-line block and ShopWeld. Its position is
 			// part of the layout the reader relies on.
 			specifier = FormatSpecifier.Special;
@@ -256,28 +255,28 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 			c.SerializeString(value.aReferenceText);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ShopWeld);
+			c.SerializeUnmanaged(in value.ShopWeld);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.AroundWeld);
+			c.SerializeUnmanaged(in value.AroundWeld);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.RootOpeningAbove);
+			c.SerializeUnmanaged(in value.RootOpeningAbove);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.Position);
+			c.SerializeUnmanaged(in value.Position);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.Direction);
+			c.SerializeUnmanaged(in value.Direction);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.StitchWeld);
+			c.SerializeUnmanaged(in value.StitchWeld);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.RootFaceAbove);
+			c.SerializeUnmanaged(in value.RootFaceAbove);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.EffectiveThroatAbove);
+			c.SerializeUnmanaged(in value.EffectiveThroatAbove);
 			specifier = FormatSpecifier.Special;
 			c.SerializeControlData(ref specifier);
 			c.SerializeString(value.PrefixAboveLine);
@@ -289,55 +288,55 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 			c.SerializeString(value.Standard);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ElectrodeClassification);
+			c.SerializeUnmanaged(in value.ElectrodeClassification);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ElectrodeStrength);
+			c.SerializeUnmanaged(in value.ElectrodeStrength);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ElectrodeCoefficient);
+			c.SerializeUnmanaged(in value.ElectrodeCoefficient);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ProcessType);
+			c.SerializeUnmanaged(in value.ProcessType);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.NDTInspection);
+			c.SerializeUnmanaged(in value.NDTInspection);
 			specifier = FormatSpecifier.Default | FormatSpecifier.Transferred;
 			c.SerializeControlData(ref specifier);
 			c.SerializeUnmanaged(value.LogicalWeld);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.WeldNumber);
+			c.SerializeUnmanaged(in value.WeldNumber);
 			specifier = FormatSpecifier.Special;
 			c.SerializeControlData(ref specifier);
 			c.SerializeString(value.WeldNumberPrefix);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ConnectAssemblies);
+			c.SerializeUnmanaged(in value.ConnectAssemblies);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.LogicalWeldID);
+			c.SerializeUnmanaged(in value.LogicalWeldID);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.RootOpeningBelow);
+			c.SerializeUnmanaged(in value.RootOpeningBelow);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.RootFaceBelow);
+			c.SerializeUnmanaged(in value.RootFaceBelow);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.EffectiveThroatBelow);
+			c.SerializeUnmanaged(in value.EffectiveThroatBelow);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.IntermittentType);
+			c.SerializeUnmanaged(in value.IntermittentType);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.Placement);
+			c.SerializeUnmanaged(in value.Placement);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.Preparation);
+			c.SerializeUnmanaged(in value.Preparation);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.ClientId);
+			c.SerializeUnmanaged(in value.ClientId);
 		}
 
 		/// <summary>
@@ -346,7 +345,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 		/// </summary>
 		public static void Deserialize(IRemoteConnection c, out dotWeldGeometry_t value)
 		{
-			c.DeserializeAny<int>(out var value2);
+			c.DeserializeAny<int>(out int value2);
 			if (value2 != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -378,28 +377,28 @@ internal partial class ICDelegateRemotingHost : RemotingHost
 		{
 			FormatSpecifier specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref ApiVersion);
+			c.SerializeUnmanaged(in ApiVersion);
 			specifier = FormatSpecifier.Default | FormatSpecifier.Special;
 			c.SerializeControlData(ref specifier);
 			SimpleStructSerializer.Serialize(c, value.WeldId);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.Position);
+			c.SerializeUnmanaged(in value.Position);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.NumberOfPolygons);
+			c.SerializeUnmanaged(in value.NumberOfPolygons);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.PolygonIndex);
+			c.SerializeUnmanaged(in value.PolygonIndex);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.PointIndex);
+			c.SerializeUnmanaged(in value.PointIndex);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.MorePoints);
+			c.SerializeUnmanaged(in value.MorePoints);
 			specifier = FormatSpecifier.Default;
 			c.SerializeControlData(ref specifier);
-			c.SerializeUnmanaged(ref value.MaxPolygonPoints);
+			c.SerializeUnmanaged(in value.MaxPolygonPoints);
 			// The polygon is written through the nested serializer under a Default | Special
 			// marker, like WeldId at the start of the record.
 			specifier = FormatSpecifier.Default | FormatSpecifier.Special;

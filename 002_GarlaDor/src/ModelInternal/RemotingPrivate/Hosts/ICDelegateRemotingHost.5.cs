@@ -24,8 +24,8 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 						{
 								// Arguments are read in the order the client wrote them. Changing
 								// the order of these reads would misread every value that follows.
-								c.DeserializeAny<List<dotContourPoint_t>>(out var _a0, null);
-								c.DeserializeAny<List<dotPoint_t>>(out var _a1, null);
+								c.DeserializeAny<List<dotContourPoint_t>>(out List<dotContourPoint_t> _a0, null);
+								c.DeserializeAny<List<dotPoint_t>>(out List<dotPoint_t> _a1, null);
 								// If RealObject is not an ICDelegate the cast throws, and the
 								// catch reports that to the client like any engine error.
 								Int32 _r = ((ICDelegate)RealObject).ExportCalculateContourPolygon(ref _a0, ref _a1);
@@ -114,7 +114,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 						{
 								c.DeserializeSpecialExpected(FormatSpecifier.SimpleSealedStruct);
 								SimpleStructSerializer.Deserialize(c, out dotPart_t _a0);
-								c.DeserializeAny<List<dotContourPoint_t>>(out var _a1, null);
+								c.DeserializeAny<List<dotContourPoint_t>>(out List<dotContourPoint_t> _a1, null);
 								Int32 _r = ((ICDelegate)RealObject).ExportSelectPart(ref _a0, ref _a1);
 								InvokeMemberResponse.SerializeHeader(c, memberToken, null);
 								c.SerializeControlData(FormatSpecifier.UnmanagedBlittable);
@@ -137,11 +137,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 						{
 								c.DeserializeSpecialExpected(FormatSpecifier.SimpleSealedStruct);
 								SimpleStructSerializer.Deserialize(c, out dotPart_t _a0);
-								c.DeserializeAny<List<List<dotPolycurvePoint_t>>>(out var _a1, null);
+								c.DeserializeAny<List<List<dotPolycurvePoint_t>>>(out List<List<dotPolycurvePoint_t>> _a1, null);
 								// The third argument is a plain Int32. It is read with
 								// DeserializeAny and returned as an unmanaged blittable value
 								// after the list.
-								c.DeserializeAny<Int32>(out var _a2);
+								c.DeserializeAny<Int32>(out Int32 _a2);
 								Int32 _r = ((ICDelegate)RealObject).ExportSelectLoftedPlate(ref _a0, ref _a1, ref _a2);
 								InvokeMemberResponse.SerializeHeader(c, memberToken, null);
 								c.SerializeControlData(FormatSpecifier.UnmanagedBlittable);
@@ -209,13 +209,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				{
 						try
 						{
-								c.DeserializeAny<Double>(out var _a0);
-								c.DeserializeAny<Double>(out var _a1);
+								c.DeserializeAny<Double>(out Double _a0);
+								c.DeserializeAny<Double>(out Double _a1);
 								c.DeserializeSpecialExpected(FormatSpecifier.SimpleSealedStruct);
 								SimpleStructSerializer.Deserialize(c, out dotBoltGroup_t _a2);
-								c.DeserializeAny<List<Double>>(out var _a3, null);
-								c.DeserializeAny<List<Double>>(out var _a4, null);
-								c.DeserializeAny<ArrayList>(out var _a5, null);
+								c.DeserializeAny<List<Double>>(out List<Double> _a3, null);
+								c.DeserializeAny<List<Double>>(out List<Double> _a4, null);
+								c.DeserializeAny<ArrayList>(out ArrayList _a5, null);
 								Int32 _r = ((ICDelegate)RealObject).ExportSelectBoltGroup(ref _a0, ref _a1, ref _a2, ref _a3, ref _a4, ref _a5);
 								InvokeMemberResponse.SerializeHeader(c, memberToken, null);
 								c.SerializeControlData(FormatSpecifier.UnmanagedBlittable);
@@ -249,8 +249,8 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				{
 						try
 						{
-								c.DeserializeAny<Int32>(out var _a0);
-								c.DeserializeAny<Dictionary<Int32,Tuple<Double,Double>>>(out var _a1, null);
+								c.DeserializeAny<Int32>(out Int32 _a0);
+								c.DeserializeAny<Dictionary<Int32,Tuple<Double,Double>>>(out Dictionary<Int32,Tuple<Double,Double>> _a1, null);
 								Int32 _r = ((ICDelegate)RealObject).ExportGetBoltedPartsHoleElevations(_a0, _a1);
 								InvokeMemberResponse.SerializeHeader(c, memberToken, null);
 								c.SerializeControlData(FormatSpecifier.UnmanagedBlittable);
@@ -331,7 +331,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 								SimpleStructSerializer.Deserialize(c, out dotSurfaceTreatment_t _a0);
 								// The contour list is read after the surface treatment struct and
 								// is also returned after it.
-								c.DeserializeAny<List<dotContourPoint_t>>(out var _a1, null);
+								c.DeserializeAny<List<dotContourPoint_t>>(out List<dotContourPoint_t> _a1, null);
 								Int32 _r = ((ICDelegate)RealObject).ExportSelectSurfaceTreatment(ref _a0, ref _a1);
 								InvokeMemberResponse.SerializeHeader(c, memberToken, null);
 								c.SerializeControlData(FormatSpecifier.UnmanagedBlittable);
@@ -435,7 +435,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 								// Unlike the other struct arguments, dotWire_t is read with
 								// DeserializeAny and returned as a Reference, without the
 								// SimpleSealedStruct tag.
-								c.DeserializeAny<dotWire_t>(out var _a0, null);
+								c.DeserializeAny<dotWire_t>(out dotWire_t _a0, null);
 								Int32 _r = ((ICDelegate)RealObject).ExportSelectRebarBars(ref _a0);
 								InvokeMemberResponse.SerializeHeader(c, memberToken, null);
 								c.SerializeControlData(FormatSpecifier.UnmanagedBlittable);
@@ -456,8 +456,8 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 						{
 								// dotRebarComplexGeometry_t travels the same way as dotWire_t, as
 								// a Reference object rather than a tagged simple struct.
-								c.DeserializeAny<dotRebarComplexGeometry_t>(out var _a0, null);
-								c.DeserializeAny<List<List<dotPolycurvePoint_t>>>(out var _a1, null);
+								c.DeserializeAny<dotRebarComplexGeometry_t>(out dotRebarComplexGeometry_t _a0, null);
+								c.DeserializeAny<List<List<dotPolycurvePoint_t>>>(out List<List<dotPolycurvePoint_t>> _a1, null);
 								Int32 _r = ((ICDelegate)RealObject).ExportGetRebarComplexGeometries(ref _a0, ref _a1);
 								InvokeMemberResponse.SerializeHeader(c, memberToken, null);
 								c.SerializeControlData(FormatSpecifier.UnmanagedBlittable);

@@ -5,9 +5,7 @@ using GarlaDor.Geometry3d;
 using GarlaDor.Internal;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Channels.Messages;
-using Brimeto.Remoting.Directory;
 using Brimeto.Remoting.Proxies;
-using Brimeto.Remoting.Serialization;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts;
 

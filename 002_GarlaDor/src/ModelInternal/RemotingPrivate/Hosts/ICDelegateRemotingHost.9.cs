@@ -23,14 +23,14 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			string text2;
 			try
 			{
-				c.DeserializeAny<int>(out var value);
+				c.DeserializeAny<int>(out int value);
 				// Each string is preceded by a format marker. If the marker is not String the read
 				// throws, the catch below handles it, and the error goes back to the client.
 				c.DeserializeSpecialExpected(FormatSpecifier.String);
 				c.DeserializeString(out text);
 				c.DeserializeSpecialExpected(FormatSpecifier.String);
 				c.DeserializeString(out text2);
-				c.DeserializeAny<int>(out var value2);
+				c.DeserializeAny<int>(out int value2);
 				num3 = ((ICDelegate)(object)base.RealObject).ExportDaoFindObject(value, text, text2, value2);
 			}
 			catch (Exception ex)
@@ -67,7 +67,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			int num2;
 			try
 			{
-				c.DeserializeAny<bool>(out var value);
+				c.DeserializeAny<bool>(out bool value);
 				c.DeserializeSpecialExpected(FormatSpecifier.String);
 				c.DeserializeString(out var text);
 				num2 = ((ICDelegate)(object)base.RealObject).ExportCleanDrawingFiles(value, text);
@@ -536,7 +536,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 				c.DeserializeSpecialExpected(FormatSpecifier.ValueWithCustomSerializer);
 				SimpleStructSerializer.Deserialize(c, out value);
 				// The bool is passed by value and is not returned.
-				c.DeserializeAny<bool>(out var value2);
+				c.DeserializeAny<bool>(out bool value2);
 				value3 = ((ICDelegate)(object)base.RealObject).ExportGetSnapshotFromDatabase(ref value, value2);
 			}
 			catch (Exception ex)
@@ -566,7 +566,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			try
 			{
 				c.DeserializeAny<List<string>>(out value);
-				c.DeserializeAny<bool>(out var value2);
+				c.DeserializeAny<bool>(out bool value2);
 				value3 = ((ICDelegate)(object)base.RealObject).ExportFetchFromDatabase(ref value, value2);
 			}
 			catch (Exception ex)
@@ -596,7 +596,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
 			try
 			{
 				c.DeserializeAny<List<int>>(out value);
-				c.DeserializeAny<bool>(out var value2);
+				c.DeserializeAny<bool>(out bool value2);
 				value3 = ((ICDelegate)(object)base.RealObject).ExportFetchFromDatabaseWithIds(ref value, value2);
 			}
 			catch (Exception ex)

@@ -4,7 +4,6 @@ using GarlaDor.ModelInternal;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Channels;
 using Brimeto.Remoting.Channels.Messages;
-using Brimeto.Remoting.Exceptions;
 using Brimeto.Remoting.Formatters;
 using Brimeto.Remoting.Proxies;
 using Brimeto.Remoting.Proxies.Impl;
@@ -64,8 +63,8 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
         /// The literals are split only for length; joined, they form one signature string.
         /// </summary>
         protected override string[] Signatures { get; } = new string[] { 
-                "PrintReportToPdf(GarlaDor.ModelInternal.PrintingController+PrintReportToPdfArgs);Tekla.Stru" +
-                "ctures.ModelInternal.PrintingController+PrintReportToPdfResult;GarlaDor.M" +
+                "PrintReportToPdf(GarlaDor.ModelInternal.PrintingController+PrintReportToPdfArgs);GarlaDor.ModelInternal.PrintingController" +
+                "+PrintReportToPdfResult;GarlaDor.M" +
                 "odelInternal.IPrintingController"};
     }
     

@@ -8,9 +8,6 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
     using GarlaDor.Geometry3d;
     using GarlaDor.Model;
     using GarlaDor.ModelInternal;
-    using GarlaDor.ModelInternal.RemotingHost;
-    using GarlaDor.ModelInternal.RemotingHost.Gates;
-    using GarlaDor.ModelInternal.RemotingHost.Variant;
     using GarlaDor.ModelInternal.RemotingPrivate;
     using GarlaDor.ModelInternal.RemotingPrivate.Hosts;
     using Brimeto.Remoting;

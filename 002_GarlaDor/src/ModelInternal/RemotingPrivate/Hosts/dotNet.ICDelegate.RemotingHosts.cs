@@ -17,7 +17,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             public static void Deserialize(IRemoteConnection c, out dotReferenceModelObject_t value) {
                 // The version is read before any field, so a record from a peer on another
                 // ApiVersion fails here instead of being misread field by field.
-                if ((c.DeserializeAny<int>(out var apiVersion)) != ApiVersion) { // Checking the version and throwing if invalid
+                c.DeserializeAny<int>(out int apiVersion); if (apiVersion != ApiVersion) { // Checking the version and throwing if invalid
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
                 }
                 c.DeserializeSpecialExpected(FormatSpecifier.Special);
@@ -52,7 +52,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             /// a scalar.
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotReferenceModelObjectAttribute_t value) {
-                if ((c.DeserializeAny<int>(out var apiVersion)) != ApiVersion) { // Checking the version and throwing if invalid
+                c.DeserializeAny<int>(out int apiVersion); if (apiVersion != ApiVersion) { // Checking the version and throwing if invalid
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
                 }
                 // Scalars are read with DeserializeAny and no explicit marker check, matching the
@@ -91,7 +91,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             /// with AttributeType instead of the two IFC2X3 structs.
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotReferenceModelObjectAttributeEnumerator_t value) {
-                if ((c.DeserializeAny<int>(out var apiVersion)) != ApiVersion) { // Checking the version and throwing if invalid
+                c.DeserializeAny<int>(out int apiVersion); if (apiVersion != ApiVersion) { // Checking the version and throwing if invalid
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
                 }
                 c.DeserializeAny<int>(out value.ReferenceModelId);
@@ -119,7 +119,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             /// not checked as a calendar date here. An out-of-range month passes through unchanged.
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotReferenceModelRevision_t value) {
-                if ((c.DeserializeAny<int>(out var apiVersion)) != ApiVersion) { // Checking the version and throwing if invalid
+                c.DeserializeAny<int>(out int apiVersion); if (apiVersion != ApiVersion) { // Checking the version and throwing if invalid
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
                 }
                 c.DeserializeAny<int>(out value.Year);
@@ -174,7 +174,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             /// an insertion anywhere shifts every later read and must be mirrored in Serialize.
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotReinforcement_t value) {
-                if ((c.DeserializeAny<int>(out var apiVersion)) != ApiVersion) { // Checking the version and throwing if invalid
+                c.DeserializeAny<int>(out int apiVersion); if (apiVersion != ApiVersion) { // Checking the version and throwing if invalid
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
                 }
                 c.DeserializeSpecialExpected(FormatSpecifier.Special);
@@ -271,7 +271,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             /// request and its outcome across the connection.
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotSaveAsWebModel_t value) {
-                if ((c.DeserializeAny<int>(out var apiVersion)) != ApiVersion) { // Checking the version and throwing if invalid
+                c.DeserializeAny<int>(out int apiVersion); if (apiVersion != ApiVersion) { // Checking the version and throwing if invalid
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
                 }
                 // OnlySelected is carried as an int, not a bool, and the reader must keep it as
@@ -298,7 +298,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             /// match what SerializeUnmanaged writes for the enum.
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotSaveOperation_t value) {
-                if ((c.DeserializeAny<int>(out var apiVersion)) != ApiVersion) { // Checking the version and throwing if invalid
+                c.DeserializeAny<int>(out int apiVersion); if (apiVersion != ApiVersion) { // Checking the version and throwing if invalid
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
                 }
                 // The four strings that follow are always present in the stream, whichever
@@ -334,7 +334,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             /// all sent every time, whatever PropertyType says.
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotSetGetProperty_t value) {
-                if ((c.DeserializeAny<int>(out var apiVersion)) != ApiVersion) { // Checking the version and throwing if invalid
+                c.DeserializeAny<int>(out int apiVersion); if (apiVersion != ApiVersion) { // Checking the version and throwing if invalid
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
                 }
                 c.DeserializeSpecialExpected(FormatSpecifier.String);
@@ -376,7 +376,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Hosts
             /// struct in place of the operation and phase fields.
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotSetProperty_t value) {
-                if ((c.DeserializeAny<int>(out var apiVersion)) != ApiVersion) { // Checking the version and throwing if invalid
+                c.DeserializeAny<int>(out int apiVersion); if (apiVersion != ApiVersion) { // Checking the version and throwing if invalid
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
                 }
                 c.DeserializeSpecialExpected(FormatSpecifier.String);

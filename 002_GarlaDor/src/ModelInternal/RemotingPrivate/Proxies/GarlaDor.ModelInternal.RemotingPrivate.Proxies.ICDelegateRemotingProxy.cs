@@ -11,13 +11,12 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 	using GarlaDor.ModelInternal.RemotingPrivate;
 	using GarlaDor.Model.Internal;
 	using GarlaDor.Model;
-	using GarlaDor.Plugins;
 	using Brimeto.Remoting;
 	using Brimeto.Remoting.Channels;
 	using Brimeto.Remoting.Channels.Messages;
 	using Brimeto.Remoting.Proxies;
 
-	internal partial class ICDelegateRemotingProxy : RemotingProxy , global::GarlaDor.ModelInternal.RemotingPrivate.ICDelegate
+	internal partial class ICDelegateRemotingProxy : RemotingProxy , global::GarlaDor.ModelInternal.ICDelegate
 	{
 		/// <summary>
 		/// Every member follows the same protocol. It writes a request header with ObjectId, its

@@ -6,7 +6,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// Sends a Boolean and a string and returns the remote integer result. Neither argument is
         /// read back, because both are passed by value.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportCleanDrawingFiles(       System.Boolean                   arg0,
+        int GarlaDor.ModelInternal.ICDelegate.ExportCleanDrawingFiles(       System.Boolean                   arg0,
        System.String                    arg1)        
         {
             // The connection is disposed on every exit path, including when a write or read
@@ -48,7 +48,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// The struct is passed by ref. It goes out as an InType value, and the copy sent back
         /// replaces the caller's value once the call returns.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportHierarchicDefinition(       ref GarlaDor.ModelInternal.dotHierarchicDefinition_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportHierarchicDefinition(       ref GarlaDor.ModelInternal.dotHierarchicDefinition_t
                                                          arg0)        
         {
             using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
@@ -81,7 +81,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// This method has the same layout as ExportHierarchicDefinition: a hierarchic object
         /// struct is sent as InType and returned after the integer result.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportHierarchicObject(       ref GarlaDor.ModelInternal.dotHierarchicObject_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportHierarchicObject(       ref GarlaDor.ModelInternal.dotHierarchicObject_t
                                                          arg0)        
         {
             using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
@@ -109,7 +109,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// The list struct goes out and comes back the same way, so any changes the remote side
         /// makes to it reach the caller.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportHierarchicObjectChildrenOperation(       ref GarlaDor.ModelInternal.dotHierarchicList_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportHierarchicObjectChildrenOperation(       ref GarlaDor.ModelInternal.dotHierarchicList_t
                                                          arg0)        
         {
             using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
@@ -138,7 +138,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// different token and signature. The two differ only in which remote member handles the
         /// call.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetBuildingHierarchyChildObjectGuids(       ref GarlaDor.ModelInternal.dotBuildingHierarchyOperation_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportGetBuildingHierarchyChildObjectGuids(       ref GarlaDor.ModelInternal.dotBuildingHierarchyOperation_t
                                                          arg0)        
         {
             using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
@@ -166,7 +166,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// The operation struct is sent and returned in place, with the integer result read before
         /// it.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportBuildingHierarchyOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyOperation_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportBuildingHierarchyOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyOperation_t
                                                          arg0)        
         {
             using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
@@ -194,7 +194,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// The site operation struct makes the full round trip: it is sent as InType and read back
         /// after the result.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportBuildingHierarchySiteOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchySiteOperation_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportBuildingHierarchySiteOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchySiteOperation_t
                                                          arg0)        
         {
             using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
@@ -222,7 +222,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// The contour point list goes out as a Reference value after the struct. On return the
         /// struct is read first and the list second, mirroring the send order.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportBuildingHierarchyBuildingOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyBuildingOperation_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportBuildingHierarchyBuildingOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyBuildingOperation_t
                                                          arg0, ref        System.Collections.Generic.List<GarlaDor.ModelInternal.dotContourPoint_t>
                                                          arg1)        
         {
@@ -257,7 +257,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// This method has the same single-struct round trip as the other building hierarchy
         /// operations, here for a storey.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportBuildingHierarchyStoreyOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyStoreyOperation_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportBuildingHierarchyStoreyOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyStoreyOperation_t
                                                          arg0)        
         {
             using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
@@ -284,7 +284,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// <summary>
         /// The override operation struct is sent and returned with the same InType framing.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportBuildingHierarchyOverrideOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyOverrideOperation_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportBuildingHierarchyOverrideOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyOverrideOperation_t
                                                          arg0)        
         {
             using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
@@ -312,7 +312,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// The get-objects struct is returned in place. Any results it carries reach the caller
         /// through arg0, not through the integer result.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportBuildingHierarchyGetObjectsOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyGetObjectsOperation_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportBuildingHierarchyGetObjectsOperation(       ref GarlaDor.ModelInternal.dotBuildingHierarchyGetObjectsOperation_t
                                                          arg0)        
         {
             using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
@@ -341,7 +341,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// struct goes as InType, then the contour list as Reference, and both are read back in
         /// that order.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportBuildingSpacesOperation(       ref GarlaDor.ModelInternal.dotBuildingSpacesSpaceOperation_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportBuildingSpacesOperation(       ref GarlaDor.ModelInternal.dotBuildingSpacesSpaceOperation_t
                                                          arg0, ref        System.Collections.Generic.List<GarlaDor.ModelInternal.dotContourPoint_t>
                                                          arg1)        
         {
@@ -374,7 +374,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// The identifier is passed by ref and read back after the result. The caller's identifier
         /// therefore reflects what the remote side returns, whatever the result value.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportDeleteObject(       ref GarlaDor.Internal.dotIdentifier_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportDeleteObject(       ref GarlaDor.Internal.dotIdentifier_t
                                                          arg0)        
         {
             using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
@@ -402,7 +402,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// The enumerator struct is returned in place, so any state the remote side writes into it
         /// is visible to the caller after the call.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportEnumerateObjects(       ref GarlaDor.ModelInternal.dotEnumerator_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportEnumerateObjects(       ref GarlaDor.ModelInternal.dotEnumerator_t
                                                          arg0)        
         {
             using (Brimeto.Remoting.IRemoteConnection conn = NewCommand(Brimeto.Remoting.Channels.CommandType.Call))
@@ -430,7 +430,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// Set and get share an identical wire layout and differ only in token and signature. Both
         /// send the string list and receive it back.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportSetStringPropertyToDatabase(       ref GarlaDor.ModelInternal.dotStringProperty_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportSetStringPropertyToDatabase(       ref GarlaDor.ModelInternal.dotStringProperty_t
                                                          arg0, ref        System.Collections.Generic.List<System.String>
                                                          arg1)        
         {
@@ -465,7 +465,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// The string list goes out and is read back even for a get. The values returned by the
         /// remote side replace the caller's list variable.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetStringPropertyFromDatabase(       ref GarlaDor.ModelInternal.dotStringProperty_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportGetStringPropertyFromDatabase(       ref GarlaDor.ModelInternal.dotStringProperty_t
                                                          arg0, ref        System.Collections.Generic.List<System.String>
                                                          arg1)        
         {
@@ -498,7 +498,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// The result is a list of model objects wrapped for serialization rather than an integer.
         /// The enumerator is returned in place after the result.
         /// </summary>
-        Tekla.Technology.Serialization.Serializable<System.Collections.Generic.List<GarlaDor.Model.ModelObject>> GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetSnapshotFromDatabase(       ref GarlaDor.ModelInternal.dotEnumerator_t
+        Tekla.Technology.Serialization.Serializable<System.Collections.Generic.List<GarlaDor.Model.ModelObject>> GarlaDor.ModelInternal.ICDelegate.ExportGetSnapshotFromDatabase(       ref GarlaDor.ModelInternal.dotEnumerator_t
                                                          arg0,        System.Boolean
                                                          arg1)        
         {
@@ -532,7 +532,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// No struct is involved, so the response has no InType marker. The result is read first,
         /// then the string list is read back.
         /// </summary>
-        Tekla.Technology.Serialization.Serializable<System.Collections.Generic.List<GarlaDor.Model.ModelObject>> GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportFetchFromDatabase(       ref        System.Collections.Generic.List<System.String>
+        Tekla.Technology.Serialization.Serializable<System.Collections.Generic.List<GarlaDor.Model.ModelObject>> GarlaDor.ModelInternal.ICDelegate.ExportFetchFromDatabase(       ref        System.Collections.Generic.List<System.String>
                                                          arg0,        System.Boolean
                                                          arg1)        
         {
@@ -564,7 +564,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// This method has the same layout as ExportFetchFromDatabase, with a list of Int32 values
         /// in place of strings.
         /// </summary>
-        Tekla.Technology.Serialization.Serializable<System.Collections.Generic.List<GarlaDor.Model.ModelObject>> GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportFetchFromDatabaseWithIds(       ref        System.Collections.Generic.List<System.Int32>
+        Tekla.Technology.Serialization.Serializable<System.Collections.Generic.List<GarlaDor.Model.ModelObject>> GarlaDor.ModelInternal.ICDelegate.ExportFetchFromDatabaseWithIds(       ref        System.Collections.Generic.List<System.Int32>
                                                          arg0,        System.Boolean
                                                          arg1)        
         {
@@ -594,7 +594,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// The solid struct is sent as InType, then four lists each with its own Reference
         /// specifier. The outputs come back in the same order: result, struct, then arg1 to arg4.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetSolidSerialized(       ref GarlaDor.ModelInternal.dotSolid_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportGetSolidSerialized(       ref GarlaDor.ModelInternal.dotSolid_t
                                                          arg0, ref        System.Collections.Generic.List<System.Collections.Generic.List<System.Collections.Generic.List<GarlaDor.Internal.dotPoint_t>>>
                                                          arg1, ref        System.Collections.Generic.List<GarlaDor.Internal.dotPoint_t>
                                                          arg2, ref        System.Collections.Generic.List<System.Int32>
@@ -646,7 +646,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
         /// The polymesh struct is sent as an unmanaged value rather than through
         /// SimpleStructSerializer, yet it is still returned, after the solid struct.
         /// </summary>
-        int GarlaDor.ModelInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetSolidMerged(       ref GarlaDor.ModelInternal.dotSolid_t
+        int GarlaDor.ModelInternal.ICDelegate.ExportGetSolidMerged(       ref GarlaDor.ModelInternal.dotSolid_t
                                                          arg0, ref        GarlaDor.ModelInternal.dotPolymesh_t
                                                          arg1)        
         {

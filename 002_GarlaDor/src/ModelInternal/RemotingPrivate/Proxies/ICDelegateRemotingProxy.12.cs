@@ -2,10 +2,7 @@ using Brimeto.Remoting;
 using Brimeto.Remoting.Channels;
 using Brimeto.Remoting.Channels.Messages;
 using Brimeto.Remoting.Proxies;
-using Tekla.Technology.Interop.Structures;
 using GarlaDor.Internal;
-using GarlaDor.Serializer;
-using Tekla.Technology.Serialization.Serializers;
 using GarlaDor.ModelInternal.RemotingPrivate;
 using GarlaDor.ModelInternal;
 
@@ -30,10 +27,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				// must be read after DeserializeSpecialExpected(Record), which checks for that
 				// marker.
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotIdentifier_t>.Serialize(connection, arg0);
+				SimpleStructSerializer.Serialize(connection, arg0);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotIdentifier_t>.Serialize(connection, arg1);
+				SimpleStructSerializer.Serialize(connection, arg1);
 
 				// Unmanaged values are written after an UnmanagedValue marker but read back with
 				// DeserializeAny, with no expected marker. That is why arg2 and arg3 below have no
@@ -58,10 +55,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				connection.DeserializeAny(out _ret);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotIdentifier_t>.Deserialize(connection, out arg0);
+				SimpleStructSerializer.Deserialize(connection, out arg0);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotIdentifier_t>.Deserialize(connection, out arg1);
+				SimpleStructSerializer.Deserialize(connection, out arg1);
 
 				connection.DeserializeAny(out arg2);
 
@@ -80,7 +77,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				InvokeMemberRequest.SerializeHeader(connection, ObjectId, _memberToken0249, _signature0249);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotCreateReportFromModel_t>.Serialize(connection, arg0);
+				SimpleStructSerializer.Serialize(connection, arg0);
 
 				connection.Flush();
 
@@ -91,7 +88,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				connection.DeserializeAny(out _ret);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotCreateReportFromModel_t>.Deserialize(connection, out arg0);
+				SimpleStructSerializer.Deserialize(connection, out arg0);
 
 				return _ret;
 			}
@@ -147,7 +144,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				InvokeMemberRequest.SerializeHeader(connection, ObjectId, _memberToken0252, _signature0252);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotGetAttributeFiles_t>.Serialize(connection, arg0);
+				SimpleStructSerializer.Serialize(connection, arg0);
 
 				connection.Flush();
 
@@ -158,7 +155,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				connection.DeserializeAny(out _ret);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotGetAttributeFiles_t>.Deserialize(connection, out arg0);
+				SimpleStructSerializer.Deserialize(connection, out arg0);
 
 				return _ret;
 			}
@@ -173,7 +170,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				InvokeMemberRequest.SerializeHeader(connection, ObjectId, _memberToken0253, _signature0253);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotGetAttributeFiles_t>.Serialize(connection, arg0);
+				SimpleStructSerializer.Serialize(connection, arg0);
 
 				connection.Flush();
 
@@ -184,7 +181,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				connection.DeserializeAny(out _ret);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotGetAttributeFiles_t>.Deserialize(connection, out arg0);
+				SimpleStructSerializer.Deserialize(connection, out arg0);
 
 				return _ret;
 			}
@@ -199,7 +196,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				InvokeMemberRequest.SerializeHeader(connection, ObjectId, _memberToken0254, _signature0254);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotTryGetSubdirectoryFromFileName_t>.Serialize(connection, arg0);
+				SimpleStructSerializer.Serialize(connection, arg0);
 
 				connection.Flush();
 
@@ -210,7 +207,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				connection.DeserializeAny(out _ret);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotTryGetSubdirectoryFromFileName_t>.Deserialize(connection, out arg0);
+				SimpleStructSerializer.Deserialize(connection, out arg0);
 
 				return _ret;
 			}
@@ -225,7 +222,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				InvokeMemberRequest.SerializeHeader(connection, ObjectId, _memberToken0255, _signature0255);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotTryGetSubdirectoryFromFileName_t>.Serialize(connection, arg0);
+				SimpleStructSerializer.Serialize(connection, arg0);
 
 				connection.Flush();
 
@@ -236,7 +233,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				connection.DeserializeAny(out _ret);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotTryGetSubdirectoryFromFileName_t>.Deserialize(connection, out arg0);
+				SimpleStructSerializer.Deserialize(connection, out arg0);
 
 				return _ret;
 			}
@@ -310,7 +307,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				InvokeMemberRequest.SerializeHeader(connection, ObjectId, _memberToken0259, _signature0259);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotCreateNCFromModel_t>.Serialize(connection, arg0);
+				SimpleStructSerializer.Serialize(connection, arg0);
 
 				connection.Flush();
 
@@ -321,7 +318,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				connection.DeserializeAny(out _ret);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotCreateNCFromModel_t>.Deserialize(connection, out arg0);
+				SimpleStructSerializer.Deserialize(connection, out arg0);
 
 				return _ret;
 			}
@@ -337,25 +334,25 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				InvokeMemberRequest.SerializeHeader(connection, ObjectId, _memberToken0260, _signature0260);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotCreateNCFromModel_t>.Serialize(connection, arg0);
+				SimpleStructSerializer.Serialize(connection, arg0);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<dotDstvHeader>.Serialize(connection, arg1);
+				SimpleStructSerializer.Serialize(connection, arg1);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<dotDstvContours>.Serialize(connection, arg2);
+				SimpleStructSerializer.Serialize(connection, arg2);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<dotDstvHoles>.Serialize(connection, arg3);
+				SimpleStructSerializer.Serialize(connection, arg3);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<dotDstvMarks>.Serialize(connection, arg4);
+				SimpleStructSerializer.Serialize(connection, arg4);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<dotDstvBentLines>.Serialize(connection, arg5);
+				SimpleStructSerializer.Serialize(connection, arg5);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<dotDstvNumerations>.Serialize(connection, arg6);
+				SimpleStructSerializer.Serialize(connection, arg6);
 
 				connection.Flush();
 
@@ -366,25 +363,25 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				connection.DeserializeAny(out _ret);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotCreateNCFromModel_t>.Deserialize(connection, out arg0);
+				SimpleStructSerializer.Deserialize(connection, out arg0);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<dotDstvHeader>.Deserialize(connection, out arg1);
+				SimpleStructSerializer.Deserialize(connection, out arg1);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<dotDstvContours>.Deserialize(connection, out arg2);
+				SimpleStructSerializer.Deserialize(connection, out arg2);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<dotDstvHoles>.Deserialize(connection, out arg3);
+				SimpleStructSerializer.Deserialize(connection, out arg3);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<dotDstvMarks>.Deserialize(connection, out arg4);
+				SimpleStructSerializer.Deserialize(connection, out arg4);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<dotDstvBentLines>.Deserialize(connection, out arg5);
+				SimpleStructSerializer.Deserialize(connection, out arg5);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<dotDstvNumerations>.Deserialize(connection, out arg6);
+				SimpleStructSerializer.Deserialize(connection, out arg6);
 
 				return _ret;
 			}
@@ -398,7 +395,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				InvokeMemberRequest.SerializeHeader(connection, ObjectId, _memberToken0261, _signature0261);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotExternalReferenceModel_t>.Serialize(connection, arg0);
+				SimpleStructSerializer.Serialize(connection, arg0);
 
 				connection.Flush();
 
@@ -409,7 +406,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				connection.DeserializeAny(out _ret);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotExternalReferenceModel_t>.Deserialize(connection, out arg0);
+				SimpleStructSerializer.Deserialize(connection, out arg0);
 
 				return _ret;
 			}
@@ -427,7 +424,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				connection.SerializeString(arg0);
 
 				connection.SerializeControlData( FormatSpecifier.Record );
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotExternalReferenceModel_t>.Serialize(connection, arg1);
+				SimpleStructSerializer.Serialize(connection, arg1);
 
 				connection.Flush();
 
@@ -438,7 +435,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 				connection.DeserializeAny(out _ret);
 
 				connection.DeserializeSpecialExpected(FormatSpecifier.Record);
-				Tekla.Technology.Serialization.Serializers.SimpleStructSerializer<GarlaDor.Internal.dotExternalReferenceModel_t>.Deserialize(connection, out arg1);
+				SimpleStructSerializer.Deserialize(connection, out arg1);
 
 				return _ret;
 			}

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using System.Runtime.VersionResilience;
 using Tekla.Technology.Serialization;
 using GarlaDor;
 using GarlaDor.Internal;

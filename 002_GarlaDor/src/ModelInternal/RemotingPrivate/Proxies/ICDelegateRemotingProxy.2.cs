@@ -1,12 +1,9 @@
 using System;
-using System.Buffers;
 using System.Collections.Generic;
 using Brimeto.Remoting.Channels;
 using Brimeto.Remoting.Channels.Messages;
 using Brimeto.Remoting;
-using Brimeto.Remoting.Serialization;
 using Brimeto.Remoting.Proxies;
-using Brimeto.Remoting.Runtime.CompilerServices;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
     internal partial class ICDelegateRemotingProxy: RemotingProxy, ICDelegate {

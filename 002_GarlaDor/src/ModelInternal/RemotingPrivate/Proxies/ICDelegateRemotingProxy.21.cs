@@ -4,12 +4,9 @@ using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Proxies;
 using System.Runtime.Remoting.Messaging;
 using System.Collections;
-using Brimeto.Remoting.Messaging;
 using Brimeto.Remoting.Proxies;
 using Brimeto.Remoting.Channels;
 using Brimeto.Remoting;
-using GeometryPrimitives;
-using Internal;
 #line 1 "ModelInternalRemotingProxies.cs"
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {

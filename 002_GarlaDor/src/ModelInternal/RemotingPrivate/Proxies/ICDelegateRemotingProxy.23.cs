@@ -5,16 +5,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
     using GarlaDor.Geometry3d;
     using GarlaDor.ModelInternal;
     using GarlaDor.ModelInternal.RemotingPrivate;
-    using GarlaDor.ModelInternal.Utility;
     using GarlaDor.Model.RemotingPrivate;
     using GarlaDor.Model.UI;
-    using GarlaDor.ModelInternal.Utility.PropertyChange;
-    using GarlaDor.Model.UI.RemotingPrivate;
     using GarlaDor.Model.History;
-    using GarlaDor.ModelInternal.RemotingPrivate.DebugSupport;
-    using GarlaDor.ModelInternal.RemotingPrivate.Attributes;
     using System.Runtime.CompilerServices;
-    using GarlaDor.ModelInternal.RemotingPrivate.Proxies.Debugging;
     using Tekla.Common.Geometry;
     using Brimeto.Remoting.Proxies;
     using Brimeto.Remoting;

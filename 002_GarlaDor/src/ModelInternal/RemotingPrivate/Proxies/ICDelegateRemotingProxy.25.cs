@@ -19,7 +19,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		/// </summary>
 		public static void Deserialize(IRemoteConnection c, out dotControlObject_t value)
 		{
-			c.DeserializeAny<int>(out var value2);
+			c.DeserializeAny<int>(out int value2);
 			// The version is the first value on the wire for every type in this class. A peer
 			// built against another ApiVersion is rejected here, before any field is read.
 			if (value2 != ApiVersion)
@@ -75,7 +75,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		/// </summary>
 		public static void Deserialize(IRemoteConnection c, out dotCreateDgnFromModel_t value)
 		{
-			c.DeserializeAny<int>(out var value2);
+			c.DeserializeAny<int>(out int value2);
 			if (value2 != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -138,7 +138,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 
 		public static void Deserialize(IRemoteConnection c, out dotCreateDwgFromModel_t value)
 		{
-			c.DeserializeAny<int>(out var value2);
+			c.DeserializeAny<int>(out int value2);
 			if (value2 != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -200,7 +200,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		/// </summary>
 		public static void Deserialize(IRemoteConnection c, out dotCreateIFCFromModel_t value)
 		{
-			c.DeserializeAny<int>(out var value2);
+			c.DeserializeAny<int>(out int value2);
 			if (value2 != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -310,7 +310,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		/// </summary>
 		public static void Deserialize(IRemoteConnection c, out dotCreateNCFromModel_t value)
 		{
-			c.DeserializeAny<int>(out var value2);
+			c.DeserializeAny<int>(out int value2);
 			if (value2 != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");

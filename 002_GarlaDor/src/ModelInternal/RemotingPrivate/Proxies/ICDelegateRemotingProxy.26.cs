@@ -59,7 +59,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
                 // before every SerializeControlData call instead of being reused.
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.OnlySelected);
+                c.SerializeUnmanaged(in value.OnlySelected);
                 df = FormatSpecifier.String;
                 c.SerializeControlData(ref df);
                 c.SerializeString(value.aTemplateName);
@@ -77,7 +77,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
                 c.SerializeString(value.aTitle3);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.Result);
+                c.SerializeUnmanaged(in value.Result);
                 }
 
             /// <summary>
@@ -122,10 +122,10 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
                 c.SerializeUnmanaged(ref version);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.OnlySelected);
+                c.SerializeUnmanaged(in value.OnlySelected);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.UpdateSelected);
+                c.SerializeUnmanaged(in value.UpdateSelected);
                 df = FormatSpecifier.String;
                 c.SerializeControlData(ref df);
                 c.SerializeString(value.aFileName);
@@ -134,22 +134,22 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
                 c.SerializeString(value.aFolder);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.BasePoint);
+                c.SerializeUnmanaged(in value.BasePoint);
                 df = FormatSpecifier.String;
                 c.SerializeControlData(ref df);
                 c.SerializeString(value.BasePointGuid);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.ClientID);
+                c.SerializeUnmanaged(in value.ClientID);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.Result);
+                c.SerializeUnmanaged(in value.Result);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.ExportObjectsPassed);
+                c.SerializeUnmanaged(in value.ExportObjectsPassed);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.ExportObjectsFailed);
+                c.SerializeUnmanaged(in value.ExportObjectsFailed);
                 df = FormatSpecifier.String;
                 c.SerializeControlData(ref df);
                 c.SerializeString(value.UserName);
@@ -213,7 +213,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
                 Serialize(c, value.Polygon);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.Color);
+                c.SerializeUnmanaged(in value.Color);
                 }
 
             public static void Deserialize(IRemoteConnection c, out dotDrawPolyLine_t value)
@@ -235,7 +235,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
                 Serialize(c, value.Polygon);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.Color);
+                c.SerializeUnmanaged(in value.Color);
                 }
 
             /// <summary>
@@ -261,13 +261,13 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
                 c.SerializeUnmanaged(ref version);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.Location);
+                c.SerializeUnmanaged(in value.Location);
                 df = FormatSpecifier.String;
                 c.SerializeControlData(ref df);
                 c.SerializeString(value.aText);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.Color);
+                c.SerializeUnmanaged(in value.Color);
                 }
 
             /// <summary>
@@ -312,7 +312,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
                 c.SerializeUnmanaged(ref version);
                 df = FormatSpecifier.Object;
                 c.SerializeControlData(ref df);
-                c.SerializeObject(ref value.DstvContourLines);
+                c.SerializeObject(in value.DstvContourLines);
                 }
 
             /// <summary>
@@ -395,7 +395,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
                 c.SerializeString(value.Material);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.Quantity);
+                c.SerializeUnmanaged(in value.Quantity);
                 df = FormatSpecifier.String;
                 c.SerializeControlData(ref df);
                 c.SerializeString(value.Profile);
@@ -404,43 +404,43 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
                 c.SerializeString(value.ProfileType);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.NetLength);
+                c.SerializeUnmanaged(in value.NetLength);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.GrossLength);
+                c.SerializeUnmanaged(in value.GrossLength);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.ProfileHeight);
+                c.SerializeUnmanaged(in value.ProfileHeight);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.FlangeHeight);
+                c.SerializeUnmanaged(in value.FlangeHeight);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.FlangeThickness);
+                c.SerializeUnmanaged(in value.FlangeThickness);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.WebThickness);
+                c.SerializeUnmanaged(in value.WebThickness);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.Radius);
+                c.SerializeUnmanaged(in value.Radius);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.MeterWeight);
+                c.SerializeUnmanaged(in value.MeterWeight);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.FinishArea);
+                c.SerializeUnmanaged(in value.FinishArea);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.WebAngleFront);
+                c.SerializeUnmanaged(in value.WebAngleFront);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.WebAngleBack);
+                c.SerializeUnmanaged(in value.WebAngleBack);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.FlangeAngleFront);
+                c.SerializeUnmanaged(in value.FlangeAngleFront);
                 df = FormatSpecifier.Unmanaged;
                 c.SerializeControlData(ref df);
-                c.SerializeUnmanaged(ref value.FlangeAngleBack);
+                c.SerializeUnmanaged(in value.FlangeAngleBack);
                 df = FormatSpecifier.String;
                 c.SerializeControlData(ref df);
                 c.SerializeString(value.InfoText1);
@@ -471,7 +471,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
                 c.SerializeUnmanaged(ref version);
                 df = FormatSpecifier.Object;
                 c.SerializeControlData(ref df);
-                c.SerializeObject(ref value.DstvHoleLines);
+                c.SerializeObject(in value.DstvHoleLines);
                 }
 
             public static void Deserialize(IRemoteConnection c, out dotDstvMarks value)
@@ -490,7 +490,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
                 c.SerializeUnmanaged(ref version);
                 df = FormatSpecifier.Object;
                 c.SerializeControlData(ref df);
-                c.SerializeObject(ref value.DstvMarkLines);
+                c.SerializeObject(in value.DstvMarkLines);
                 }
 
             /// <summary>

@@ -25,10 +25,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                 // these records check that version before reading any field.
                 FormatSpecifier specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref ApiVersion);
+                c.SerializeUnmanaged<int>(in ApiVersion);
                 specifier = FormatSpecifier.ArrayStruct;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeObject<dotDstvNumerationLine[]>(ref value.DstvNumerationLines);
+                c.SerializeObject<dotDstvNumerationLine[]>(in value.DstvNumerationLines);
             }
             /// <summary>
             /// Fields are read in exactly the order Serialize(dotEdgeChamfer_t) writes them. The
@@ -72,7 +72,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             {
                 FormatSpecifier specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref ApiVersion);
+                c.SerializeUnmanaged<int>(in ApiVersion);
                 specifier = FormatSpecifier.Structure7;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
                 // The nested Serialize writes its own Structure3 tag and ApiVersion after this
@@ -80,25 +80,25 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                 Serialize(c, in value.Boolean);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<dotChamfer_t>(ref value.Chamfer);
+                c.SerializeUnmanaged<dotChamfer_t>(in value.Chamfer);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<dotPoint_t>(ref value.FirstEnd);
+                c.SerializeUnmanaged<dotPoint_t>(in value.FirstEnd);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<dotPoint_t>(ref value.SecondEnd);
+                c.SerializeUnmanaged<dotPoint_t>(in value.SecondEnd);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref value.FirstChamferEndType);
+                c.SerializeUnmanaged<int>(in value.FirstChamferEndType);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<double>(ref value.FirstBevelDimension);
+                c.SerializeUnmanaged<double>(in value.FirstBevelDimension);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref value.SecondChamferEndType);
+                c.SerializeUnmanaged<int>(in value.SecondChamferEndType);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<double>(ref value.SecondBevelDimension);
+                c.SerializeUnmanaged<double>(in value.SecondBevelDimension);
                 specifier = FormatSpecifier.String5;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
                 c.SerializeString(value.aName);
@@ -134,10 +134,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             {
                 FormatSpecifier specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref ApiVersion);
+                c.SerializeUnmanaged<int>(in ApiVersion);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref value.nEdges);
+                c.SerializeUnmanaged<int>(in value.nEdges);
                 // From here on the values go under Structure4 and are passed by value rather than
                 // by ref. The reader still takes them with DeserializeAny, just like the
                 // Structure3 values, so any change to these tags has to match what the connection
@@ -213,27 +213,27 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             {
                 FormatSpecifier specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref ApiVersion);
+                c.SerializeUnmanaged<int>(in ApiVersion);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref value.MoreObjectsLeft);
+                c.SerializeUnmanaged<int>(in value.MoreObjectsLeft);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref value.nObjects);
+                c.SerializeUnmanaged<int>(in value.nObjects);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<ModelObjectEnumerator.EnumeratorTypeEnum>(ref value.Filter);
+                c.SerializeUnmanaged<ModelObjectEnumerator.EnumeratorTypeEnum>(in value.Filter);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref value.SubFilter);
+                c.SerializeUnmanaged<int>(in value.SubFilter);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref value.nObjectToStart);
+                c.SerializeUnmanaged<int>(in value.nObjectToStart);
                 // The array goes through SerializeObject rather than SerializeUnmanaged. The
                 // reader takes it back with DeserializeAny.
                 specifier = FormatSpecifier.ArrayStruct;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeObject<dotIdentifier_t[]>(ref value.aObjects);
+                c.SerializeObject<dotIdentifier_t[]>(in value.aObjects);
                 specifier = FormatSpecifier.Structure4;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
                 c.SerializeUnmanaged<ModelObject.ModelObjectEnum>(value.aObjectTypes);
@@ -245,22 +245,22 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                 c.SerializeString(value.aFilterName);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<dotPoint_t>(ref value.MinPoint);
+                c.SerializeUnmanaged<dotPoint_t>(in value.MinPoint);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<dotPoint_t>(ref value.MaxPoint);
+                c.SerializeUnmanaged<dotPoint_t>(in value.MaxPoint);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref value.ViewId);
+                c.SerializeUnmanaged<int>(in value.ViewId);
                 specifier = FormatSpecifier.String5;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
                 c.SerializeString(value.ModificationStamp);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<dotClientId_t>(ref value.ClientId);
+                c.SerializeUnmanaged<dotClientId_t>(in value.ClientId);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.ReturnAlsoIfObjectIsCreatedAndDeletedAfterEvent);
+                c.SerializeUnmanaged<bool>(in value.ReturnAlsoIfObjectIsCreatedAndDeletedAfterEvent);
             }
             public static void Deserialize(IRemoteConnection c, out dotExportSelectionInfo_t value)
             {
@@ -298,43 +298,43 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             {
                 FormatSpecifier specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref ApiVersion);
+                c.SerializeUnmanaged<int>(in ApiVersion);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.assemblies);
+                c.SerializeUnmanaged<bool>(in value.assemblies);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.allAssemblyParts);
+                c.SerializeUnmanaged<bool>(in value.allAssemblyParts);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.parts);
+                c.SerializeUnmanaged<bool>(in value.parts);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.rebars);
+                c.SerializeUnmanaged<bool>(in value.rebars);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.bolts);
+                c.SerializeUnmanaged<bool>(in value.bolts);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.welds);
+                c.SerializeUnmanaged<bool>(in value.welds);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.surfaces);
+                c.SerializeUnmanaged<bool>(in value.surfaces);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.surfaceTreatments);
+                c.SerializeUnmanaged<bool>(in value.surfaceTreatments);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.grids);
+                c.SerializeUnmanaged<bool>(in value.grids);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.spatialHierarchy);
+                c.SerializeUnmanaged<bool>(in value.spatialHierarchy);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.pours);
+                c.SerializeUnmanaged<bool>(in value.pours);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<bool>(ref value.onlyProperties);
+                c.SerializeUnmanaged<bool>(in value.onlyProperties);
                 specifier = FormatSpecifier.String5;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
                 c.SerializeString(value.selectionInfoFile);
@@ -375,10 +375,10 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             {
                 FormatSpecifier specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref ApiVersion);
+                c.SerializeUnmanaged<int>(in ApiVersion);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref value.Operation);
+                c.SerializeUnmanaged<int>(in value.Operation);
                 specifier = FormatSpecifier.String5;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
                 c.SerializeString(value.aGUID);
@@ -390,13 +390,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                 Serialize(c, in value.ModelObjectId);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<dotColor_t>(ref value.Color);
+                c.SerializeUnmanaged<dotColor_t>(in value.Color);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref value.ViewId);
+                c.SerializeUnmanaged<int>(in value.ViewId);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref value.Success);
+                c.SerializeUnmanaged<int>(in value.Success);
             }
             /// <summary>
             /// Strings and plain values alternate in this record: two strings, ten doubles,
@@ -446,7 +446,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             {
                 FormatSpecifier specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<int>(ref ApiVersion);
+                c.SerializeUnmanaged<int>(in ApiVersion);
                 specifier = FormatSpecifier.String5;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
                 c.SerializeString(value.aFileAndPath);
@@ -455,37 +455,37 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                 c.SerializeString(value.aBasePointGuid);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<double>(ref value.OriginX);
+                c.SerializeUnmanaged<double>(in value.OriginX);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<double>(ref value.OriginY);
+                c.SerializeUnmanaged<double>(in value.OriginY);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<double>(ref value.OriginZ);
+                c.SerializeUnmanaged<double>(in value.OriginZ);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<double>(ref value.AxisXX);
+                c.SerializeUnmanaged<double>(in value.AxisXX);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<double>(ref value.AxisXY);
+                c.SerializeUnmanaged<double>(in value.AxisXY);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<double>(ref value.AxisXZ);
+                c.SerializeUnmanaged<double>(in value.AxisXZ);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<double>(ref value.AxisYX);
+                c.SerializeUnmanaged<double>(in value.AxisYX);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<double>(ref value.AxisYY);
+                c.SerializeUnmanaged<double>(in value.AxisYY);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<double>(ref value.AxisYZ);
+                c.SerializeUnmanaged<double>(in value.AxisYZ);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<double>(ref value.Scale);
+                c.SerializeUnmanaged<double>(in value.Scale);
                 specifier = FormatSpecifier.Structure3;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
-                c.SerializeUnmanaged<dotClientId_t>(ref value.ClientID);
+                c.SerializeUnmanaged<dotClientId_t>(in value.ClientID);
                 specifier = FormatSpecifier.String5;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
                 c.SerializeString(value.aTcModelId);
@@ -496,7 +496,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
                 // IsVisible goes as an int under Structure3, not as a bool. The reader takes it
                 // back as an int as well.
-                c.SerializeUnmanaged<int>(ref value.IsVisible);
+                c.SerializeUnmanaged<int>(in value.IsVisible);
                 specifier = FormatSpecifier.String5;
                 (c as IRemoteConnection).SerializeControlData<FormatSpecifier>(ref specifier);
                 c.SerializeString(value.aTcModelName);

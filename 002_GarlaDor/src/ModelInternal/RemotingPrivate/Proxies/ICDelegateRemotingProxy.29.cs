@@ -1,7 +1,5 @@
 using System;
 using GarlaDor.Internal;
-using GarlaDor.InternalModelRemotingProxies;
-using GarlaDor.IO;
 using GarlaDor.ModelInternal.RemotingPrivate.Proxies;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;

@@ -16,7 +16,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
 				// Every record starts with the shared ApiVersion. A peer whose ApiVersion differs
 				// fails on the first record instead of misreading the fields that follow.
-				c.SerializeUnmanaged(ref ApiVersion);
+				c.SerializeUnmanaged(in ApiVersion);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			// Nested records written by an overload here carry their own version header inside
     			// the outer one, so one record on the wire holds several version ints.
@@ -24,17 +24,17 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.OwningApplication);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.State);
+    			c.SerializeUnmanaged(in value.State);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.ChangeAction);
+    			c.SerializeUnmanaged(in value.ChangeAction);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.CreationDate);
+    			c.SerializeUnmanaged(in value.CreationDate);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.LastModifiedDate);
+    			c.SerializeUnmanaged(in value.LastModifiedDate);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
     			// LastModifiedDate is written whether or not this flag is set, so the record has a
     			// fixed layout and the flag alone tells the two cases apart.
-    			c.SerializeUnmanaged(ref value.isSetLastModifiedDate);
+    			c.SerializeUnmanaged(in value.isSetLastModifiedDate);
 		    }
 		    public static void Deserialize(IRemoteConnection c, out dotIFC2X3_ParametricObject_ShapeProfile_t value) {
 				int version;
@@ -72,33 +72,33 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotIFC2X3_ParametricObject_ShapeProfile_t value) {
 	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-				c.SerializeUnmanaged(ref ApiVersion);
+				c.SerializeUnmanaged(in ApiVersion);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.Origin);
+    			c.SerializeUnmanaged(in value.Origin);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.xDir);
+    			c.SerializeUnmanaged(in value.xDir);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.Extrusion);
+    			c.SerializeUnmanaged(in value.Extrusion);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.SerializeString(value.ProfileName);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.Double1);
+    			c.SerializeUnmanaged(in value.Double1);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.Double2);
+    			c.SerializeUnmanaged(in value.Double2);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.Double3);
+    			c.SerializeUnmanaged(in value.Double3);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.Double4);
+    			c.SerializeUnmanaged(in value.Double4);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.Double5);
+    			c.SerializeUnmanaged(in value.Double5);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.Double6);
+    			c.SerializeUnmanaged(in value.Double6);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.Double7);
+    			c.SerializeUnmanaged(in value.Double7);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.Double8);
+    			c.SerializeUnmanaged(in value.Double8);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.Double9);
+    			c.SerializeUnmanaged(in value.Double9);
 		    }
 		    public static void Deserialize(IRemoteConnection c, out dotIFC2X3_Person_t value) {
 				int version;
@@ -121,7 +121,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotIFC2X3_Person_t value) {
 	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-				c.SerializeUnmanaged(ref ApiVersion);
+				c.SerializeUnmanaged(in ApiVersion);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
     			c.SerializeString(value.Id);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
@@ -150,7 +150,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    }
 		    public static void Serialize(IRemoteConnection c, in dotIFC2X3_PersonAndOrganization_t value) {
 	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-				c.SerializeUnmanaged(ref ApiVersion);
+				c.SerializeUnmanaged(in ApiVersion);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.ThePerson);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
@@ -177,7 +177,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotIFC2X3_Product_t value) {
 	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-				c.SerializeUnmanaged(ref ApiVersion);
+				c.SerializeUnmanaged(in ApiVersion);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.IFC2X3_OwnerHistory);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteString);
@@ -212,21 +212,21 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotIntersectionPoints_t value) {
 	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-				c.SerializeUnmanaged(ref ApiVersion);
+				c.SerializeUnmanaged(in ApiVersion);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.SolidId);
+    			c.SerializeUnmanaged(in value.SolidId);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.PlanePoint1);
+    			c.SerializeUnmanaged(in value.PlanePoint1);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.PlanePoint2);
+    			c.SerializeUnmanaged(in value.PlanePoint2);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.PlanePoint3);
+    			c.SerializeUnmanaged(in value.PlanePoint3);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.IntersectionPoints);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.PointIndex);
+    			c.SerializeUnmanaged(in value.PointIndex);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.ReturnValue);
+    			c.SerializeUnmanaged(in value.ReturnValue);
 		    }
 		    /// <summary>
 		    /// The order of the integer indices, the three points, the nested Polygon,
@@ -259,31 +259,31 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotIntersectionSolid_t value) {
 	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-				c.SerializeUnmanaged(ref ApiVersion);
+				c.SerializeUnmanaged(in ApiVersion);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.SolidId);
+    			c.SerializeUnmanaged(in value.SolidId);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.FaceIndex);
+    			c.SerializeUnmanaged(in value.FaceIndex);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.LoopIndex);
+    			c.SerializeUnmanaged(in value.LoopIndex);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.VertexIndex);
+    			c.SerializeUnmanaged(in value.VertexIndex);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.IntersectionPoint1);
+    			c.SerializeUnmanaged(in value.IntersectionPoint1);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.IntersectionPoint2);
+    			c.SerializeUnmanaged(in value.IntersectionPoint2);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.IntersectionPoint3);
+    			c.SerializeUnmanaged(in value.IntersectionPoint3);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.Polygon);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.FormingStates);
+    			c.SerializeUnmanaged(in value.FormingStates);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.QueryType);
+    			c.SerializeUnmanaged(in value.QueryType);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.CreationType);
+    			c.SerializeUnmanaged(in value.CreationType);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.ReturnValue);
+    			c.SerializeUnmanaged(in value.ReturnValue);
 		    }
 		    /// <summary>
 		    /// SurfaceObject and RebarSetId are each a framed nested record. LayerNumber and
@@ -308,15 +308,15 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
 		    /// </summary>
 		    public static void Serialize(IRemoteConnection c, in dotLegSurfaceObject_t value) {
 	    		c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-				c.SerializeUnmanaged(ref ApiVersion);
+				c.SerializeUnmanaged(in ApiVersion);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.SurfaceObject);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.BinarySerializableWithoutNesting);
     			Serialize(c, value.RebarSetId);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.LayerNumber);
+    			c.SerializeUnmanaged(in value.LayerNumber);
     			c.SerializeControlData(global::Brimeto.Remoting.FormatSpecifier.WriteSpecial);
-    			c.SerializeUnmanaged(ref value.AdditionalOffset);
+    			c.SerializeUnmanaged(in value.AdditionalOffset);
 		    }
 		    /// <summary>
 		    /// Position comes first as a nested record, followed by five points and a run of

@@ -63,7 +63,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 			// Every record starts with the version, and both sides compare it against the same
 			// ApiVersion. A peer that uses a different ApiVersion rejects every record in this
 			// class.
-			c.DeserializeAny<int>(out var version);
+			c.DeserializeAny<int>(out int version);
 			if (version != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
@@ -142,7 +142,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		/// </summary>
 		public static void Deserialize(IRemoteConnection c, out dotLoadGroup_t value)
 		{
-			c.DeserializeAny<int>(out var version);
+			c.DeserializeAny<int>(out int version);
 			if (version != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
@@ -184,7 +184,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		/// </summary>
 		public static void Deserialize(IRemoteConnection c, out dotManipulateObject_t value)
 		{
-			c.DeserializeAny<int>(out var version);
+			c.DeserializeAny<int>(out int version);
 			if (version != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
@@ -246,7 +246,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		/// </summary>
 		public static void Deserialize(IRemoteConnection c, out dotMaterial_t value)
 		{
-			c.DeserializeAny<int>(out var version);
+			c.DeserializeAny<int>(out int version);
 			if (version != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
@@ -269,7 +269,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		/// </summary>
 		public static void Deserialize(IRemoteConnection c, out dotModel2Operation_t value)
 		{
-			c.DeserializeAny<int>(out var version);
+			c.DeserializeAny<int>(out int version);
 			if (version != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
@@ -311,7 +311,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		/// </summary>
 		public static void Deserialize(IRemoteConnection c, out dotModelCommit_t value)
 		{
-			c.DeserializeAny<int>(out var version);
+			c.DeserializeAny<int>(out int version);
 			if (version != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
@@ -335,7 +335,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		/// </summary>
 		public static void Deserialize(IRemoteConnection c, out dotModelInfo_t value)
 		{
-			c.DeserializeAny<int>(out var version);
+			c.DeserializeAny<int>(out int version);
 			if (version != ApiVersion)
 			{
 				throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");

@@ -1,10 +1,8 @@
 using System;
-using Tekla.Common.Geometry.Primitives;
 using GarlaDor.ModelInternal;
 using GarlaDor.Internal;
 using GarlaDor.Datatype;
 using Brimeto.Remoting.Proxies;
-using Brimeto.Remoting.Exceptions;
 using Brimeto.Remoting;
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies {
   internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate {

@@ -4,17 +4,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using System.Security.Permissions;
 using System.Xml.Serialization;
-using Tekla.Common.AppService;
-using Tekla.Common.Geometry.Internal;
-using Tekla.Common.Logging;
-using Tekla.Common.Utility;
 using GarlaDor;
-using GarlaDor.Drawing;
 using GarlaDor.Filtering.Categories;
 using GarlaDor.Model;
-using GarlaDor.ModelInternal.RemotingPrivate.AppService;
 using GarlaDor.ModelInternal.RemotingPrivate.Proxies;
-using GarlaDor.TemplateBuilder;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
 

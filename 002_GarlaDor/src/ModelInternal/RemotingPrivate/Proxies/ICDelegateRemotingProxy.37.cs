@@ -22,11 +22,11 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
                 // SerializeUnmanaged takes a ref, so the shared ApiVersion is passed by reference.
                 // It is the same value every Deserialize here compares against.
-                c.SerializeUnmanaged(ref ApiVersion);
+                c.SerializeUnmanaged(in ApiVersion);
                 c.SerializeControlData(FormatSpecifier.ControlChars);
                 SimpleStructSerializer.Serialize(c, value.ModelObject);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Polymesh);
+                c.SerializeUnmanaged(in value.Polymesh);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
                 c.SerializeString(value.Class);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
@@ -34,9 +34,9 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
                 c.SerializeString(value.Type);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.RelatedObjectId);
+                c.SerializeUnmanaged(in value.RelatedObjectId);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.CreateHoles);
+                c.SerializeUnmanaged(in value.CreateHoles);
             }
             /// <summary>
             /// Reads a surface treatment in exactly the order Serialize writes it. Strings and
@@ -85,25 +85,25 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             public static void Serialize(IRemoteConnection c, in dotSurfaceTreatment_t value)
             {
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref ApiVersion);
+                c.SerializeUnmanaged(in ApiVersion);
                 c.SerializeControlData(FormatSpecifier.ControlChars);
                 SimpleStructSerializer.Serialize(c, value.ModelObject);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Type);
+                c.SerializeUnmanaged(in value.Type);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Color);
+                c.SerializeUnmanaged(in value.Color);
                 c.SerializeControlData(FormatSpecifier.ControlChars);
                 SimpleStructSerializer.Serialize(c, value.Material);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Position);
+                c.SerializeUnmanaged(in value.Position);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.StartPoint);
+                c.SerializeUnmanaged(in value.StartPoint);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.EndPoint);
+                c.SerializeUnmanaged(in value.EndPoint);
                 c.SerializeControlData(FormatSpecifier.ControlChars);
                 SimpleStructSerializer.Serialize(c, value.Father);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Thickness);
+                c.SerializeUnmanaged(in value.Thickness);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
                 c.SerializeString(value.aName);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
@@ -111,7 +111,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
                 c.SerializeString(value.aTypeName);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.CutByFatherBooleans);
+                c.SerializeUnmanaged(in value.CutByFatherBooleans);
             }
             /// <summary>
             /// The dates and work amounts are read in a fixed order: planned start, end and amount,
@@ -153,35 +153,35 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             public static void Serialize(IRemoteConnection c, in dotTask_t value)
             {
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref ApiVersion);
+                c.SerializeUnmanaged(in ApiVersion);
                 c.SerializeControlData(FormatSpecifier.ControlChars);
                 SimpleStructSerializer.Serialize(c, value.ModelObject);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
                 c.SerializeString(value.aName);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Completeness);
+                c.SerializeUnmanaged(in value.Completeness);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Critical);
+                c.SerializeUnmanaged(in value.Critical);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Local);
+                c.SerializeUnmanaged(in value.Local);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Scenario);
+                c.SerializeUnmanaged(in value.Scenario);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
                 c.SerializeString(value.aDescription);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
                 c.SerializeString(value.aUrl);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.PlannedStartDate);
+                c.SerializeUnmanaged(in value.PlannedStartDate);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.PlannedEndDate);
+                c.SerializeUnmanaged(in value.PlannedEndDate);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.PlannedWorkAmount);
+                c.SerializeUnmanaged(in value.PlannedWorkAmount);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.ActualStartDate);
+                c.SerializeUnmanaged(in value.ActualStartDate);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.ActualEndDate);
+                c.SerializeUnmanaged(in value.ActualEndDate);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.ActualWorkAmount);
+                c.SerializeUnmanaged(in value.ActualWorkAmount);
             }
             /// <summary>
             /// PrimaryId precedes SecondaryId. If their types match, swapping them on one side only
@@ -209,19 +209,19 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             public static void Serialize(IRemoteConnection c, in dotTaskDependency_t value)
             {
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref ApiVersion);
+                c.SerializeUnmanaged(in ApiVersion);
                 c.SerializeControlData(FormatSpecifier.ControlChars);
                 SimpleStructSerializer.Serialize(c, value.ModelObject);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.PrimaryId);
+                c.SerializeUnmanaged(in value.PrimaryId);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.SecondaryId);
+                c.SerializeUnmanaged(in value.SecondaryId);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Type);
+                c.SerializeUnmanaged(in value.Type);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Lag);
+                c.SerializeUnmanaged(in value.Lag);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Local);
+                c.SerializeUnmanaged(in value.Local);
             }
             /// <summary>
             /// The attacher's fields are read as Functionality, nObjects, then aObjects. The array
@@ -244,13 +244,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             public static void Serialize(IRemoteConnection c, in dotTaskObjectAttacher_t value)
             {
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref ApiVersion);
+                c.SerializeUnmanaged(in ApiVersion);
                 c.SerializeControlData(FormatSpecifier.ControlChars);
                 SimpleStructSerializer.Serialize(c, value.ModelObject);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Functionality);
+                c.SerializeUnmanaged(in value.Functionality);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.nObjects);
+                c.SerializeUnmanaged(in value.nObjects);
                 // The attacher sends its objects as a raw unmanaged array straight after nObjects.
                 // The count and the array are separate fields, and the reader takes them in this
                 // order.
@@ -275,7 +275,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             public static void Serialize(IRemoteConnection c, in dotTaskWorktype_t value)
             {
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref ApiVersion);
+                c.SerializeUnmanaged(in ApiVersion);
                 c.SerializeControlData(FormatSpecifier.ControlChars);
                 SimpleStructSerializer.Serialize(c, value.ModelObject);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
@@ -307,15 +307,15 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             public static void Serialize(IRemoteConnection c, in dotTransformationPlane_t value)
             {
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref ApiVersion);
+                c.SerializeUnmanaged(in ApiVersion);
                 c.SerializeControlData(FormatSpecifier.ControlChars);
                 SimpleStructSerializer.Serialize(c, value.MatrixToLocal);
                 c.SerializeControlData(FormatSpecifier.ControlChars);
                 SimpleStructSerializer.Serialize(c, value.MatrixToGlobal);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.QueryType);
+                c.SerializeUnmanaged(in value.QueryType);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.ReturnValue);
+                c.SerializeUnmanaged(in value.ReturnValue);
             }
 
             /// <summary>
@@ -340,7 +340,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             public static void Serialize(IRemoteConnection c, in dotTranslateLabel_t value)
             {
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref ApiVersion);
+                c.SerializeUnmanaged(in ApiVersion);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
                 c.SerializeString(value.aLabel);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
@@ -367,7 +367,7 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             public static void Serialize(IRemoteConnection c, in dotTryGetSubdirectoryFromFileName_t value)
             {
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref ApiVersion);
+                c.SerializeUnmanaged(in ApiVersion);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
                 c.SerializeString(value.Prefix);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
@@ -399,19 +399,19 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             public static void Serialize(IRemoteConnection c, in dotUIModelObjectSelector_t value)
             {
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref ApiVersion);
+                c.SerializeUnmanaged(in ApiVersion);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Functionality);
+                c.SerializeUnmanaged(in value.Functionality);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.nObjects);
+                c.SerializeUnmanaged(in value.nObjects);
                 // Written as a typed object rather than an UnmanagedArray. The count nObjects goes
                 // out separately, just before the array.
                 c.SerializeControlData(FormatSpecifier.ObjectWithArrayType);
-                c.SerializeObject(ref value.aObjects);
+                c.SerializeObject(in value.aObjects);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.ShowDimensions);
+                c.SerializeUnmanaged(in value.ShowDimensions);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.SuppressCallbacks);
+                c.SerializeUnmanaged(in value.SuppressCallbacks);
             }
             /// <summary>
             /// The undo record is Operation, the aInfo string, then Direction. It is the only
@@ -432,13 +432,13 @@ namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
             public static void Serialize(IRemoteConnection c, in dotUndoOperation_t value)
             {
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref ApiVersion);
+                c.SerializeUnmanaged(in ApiVersion);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Operation);
+                c.SerializeUnmanaged(in value.Operation);
                 c.SerializeControlData(FormatSpecifier.ObjectWithType);
                 c.SerializeString(value.aInfo);
                 c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-                c.SerializeUnmanaged(ref value.Direction);
+                c.SerializeUnmanaged(in value.Direction);
             }
         }
 		#endregion

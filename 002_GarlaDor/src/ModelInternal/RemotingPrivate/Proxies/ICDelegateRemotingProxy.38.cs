@@ -20,7 +20,7 @@ private static partial class SimpleStructSerializer
         // The version is read before any field. A peer built against a different layout then fails
         // here with a clear message, instead of misreading the fields that follow. It is read as
         // an int, so the writer must send ApiVersion with the same width.
-        c.DeserializeAny<int>(out var value2);
+        c.DeserializeAny<int>(out int value2);
         if (value2 != ApiVersion)
         {
             throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -53,7 +53,7 @@ private static partial class SimpleStructSerializer
 
     public static void Deserialize(IRemoteConnection c, out dotView_t value)
     {
-        c.DeserializeAny<int>(out var value2);
+        c.DeserializeAny<int>(out int value2);
         if (value2 != ApiVersion)
         {
             throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -155,7 +155,7 @@ private static partial class SimpleStructSerializer
 
     public static void Deserialize(IRemoteConnection c, out dotWeld_t value)
     {
-        c.DeserializeAny<int>(out var value2);
+        c.DeserializeAny<int>(out int value2);
         if (value2 != ApiVersion)
         {
             throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -397,7 +397,7 @@ private static partial class SimpleStructSerializer
     {
         // The same version gate applies to geometry records, so a mismatched peer fails before
         // WeldId is touched.
-        c.DeserializeAny<int>(out var value2);
+        c.DeserializeAny<int>(out int value2);
         if (value2 != ApiVersion)
         {
             throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");

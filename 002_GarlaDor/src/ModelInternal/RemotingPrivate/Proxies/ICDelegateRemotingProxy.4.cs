@@ -2,9 +2,7 @@ using System;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Channels;
 using Brimeto.Remoting.Channels.Messages;
-using GarlaDor.ModelInternal.RemotingAccess;
 using GarlaDor.Internal;using Brimeto.Remoting.Proxies;
-using Brimeto.Remoting.Runtime.Serialization;
 
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies
 {

@@ -10,9 +10,6 @@ using GarlaDor.Datatype;
 using GarlaDor.Geometry3d;
 using GarlaDor.Internal;
 using GarlaDor.ModelInternal;
-using GarlaDor.ModelInternal.Dao;
-using GarlaDor.ModelInternal.RemotingPrivate.Collections;
-using GarlaDor.ModelInternal.RemotingPrivate.Types.Dao;
 namespace GarlaDor.ModelInternal.RemotingPrivate.Proxies;
 internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 {
@@ -39,7 +36,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		// here rather than the one it started with.
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0158);
 		// The result always comes before any ref argument in the reply.
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		// text_MetadataKeys goes out with its current value and is replaced by the host's reply
 		// value.
 		remoteConnection.DeserializeAny<dotClientId_t>(out text_MetadataKeys);
@@ -59,7 +56,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeString(text_key);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0159);
-		remoteConnection.DeserializeAny<bool>(out var result);
+		remoteConnection.DeserializeAny<bool>(out bool result);
 		return result;
 	}
 
@@ -77,7 +74,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeObject(ref p_List);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0160);
-		remoteConnection.DeserializeAny<bool>(out var result);
+		remoteConnection.DeserializeAny<bool>(out bool result);
 		// p_List is reassigned from the reply, so callers should read the list through the ref
 		// argument after the call.
 		remoteConnection.DeserializeAny<List<Point>>(out p_List, null);
@@ -94,7 +91,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeString(cs_name);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0161);
-		remoteConnection.DeserializeAny<bool>(out var result);
+		remoteConnection.DeserializeAny<bool>(out bool result);
 		// The host's reply replaces id_of_object, so the caller's id may differ after the call.
 		remoteConnection.DeserializeAny<dotClientId_t>(out id_of_object);
 		return result;
@@ -110,7 +107,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		SimpleStructSerializer.Serialize(remoteConnection, in p_ReferenceFile);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0162);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		// DeserializeAny reads the format marker itself, but SimpleStructSerializer does not. So
 		// the Struct marker is checked here before the body is read.
 		remoteConnection.DeserializeSpecialExpected(FormatSpecifier.Struct);
@@ -134,7 +131,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeUnmanaged(ref p_ArrayOfLongs);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0163);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeSpecialExpected(FormatSpecifier.Struct);
 		SimpleStructSerializer.Deserialize(remoteConnection, out p_ReferenceFile);
 		// p_ReferenceFile has already been assigned by this point. If this read fails, the first
@@ -162,7 +159,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		SimpleStructSerializer.Serialize(remoteConnection, in p_RevisionInfo);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0164);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeSpecialExpected(FormatSpecifier.Struct);
 		SimpleStructSerializer.Deserialize(remoteConnection, out p_RevisionInfo);
 		return result;
@@ -181,7 +178,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeUnmanaged(ref Revision_Id);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0165);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		return result;
 	}
 
@@ -198,7 +195,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeUnmanaged(ref Revision_Id);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0166);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		return result;
 	}
 
@@ -214,7 +211,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeUnmanaged(ref p_IdArray);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0167);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeAny<dotClientId_t>(out p_IdArray);
 		return result;
 	}
@@ -232,7 +229,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		SimpleStructSerializer.Serialize(remoteConnection, in p_PointData);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0168);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeSpecialExpected(FormatSpecifier.Struct);
 		SimpleStructSerializer.Deserialize(remoteConnection, out p_PointData);
 		return result;
@@ -250,7 +247,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		SimpleStructSerializer.Serialize(remoteConnection, in p_PointData);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0169);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeSpecialExpected(FormatSpecifier.Struct);
 		SimpleStructSerializer.Deserialize(remoteConnection, out p_PointData);
 		return result;
@@ -264,7 +261,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		SimpleStructSerializer.Serialize(remoteConnection, in p_PointData);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0170);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeSpecialExpected(FormatSpecifier.Struct);
 		SimpleStructSerializer.Deserialize(remoteConnection, out p_PointData);
 		return result;
@@ -278,7 +275,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		SimpleStructSerializer.Serialize(remoteConnection, in p_PointData);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0171);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeSpecialExpected(FormatSpecifier.Struct);
 		SimpleStructSerializer.Deserialize(remoteConnection, out p_PointData);
 		return result;
@@ -297,7 +294,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeUnmanaged(ref p_Point);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0172);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeAny<dotPoint_t>(out p_Point);
 		return result;
 	}
@@ -316,7 +313,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeUnmanaged(ref p_Point);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0173);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeAny<dotPoint_t>(out p_Point);
 		return result;
 	}
@@ -334,7 +331,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeUnmanaged(ref Point_Id);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0174);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		return result;
 	}
 
@@ -350,7 +347,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		SimpleStructSerializer.Serialize(remoteConnection, in p_PointCloud);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0175);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeSpecialExpected(FormatSpecifier.Struct);
 		SimpleStructSerializer.Deserialize(remoteConnection, out p_PointCloud);
 		return result;
@@ -367,7 +364,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeString(PointCloud_Name);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0176);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		return result;
 	}
 
@@ -379,7 +376,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeUnmanaged(ref p_ArrayOfIds);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0177);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeAny<dotClientId_t>(out p_ArrayOfIds);
 		return result;
 	}
@@ -398,7 +395,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeString(ViewsString);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0178);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeAny<dotClientId_t>(out p_ArrayOfIds);
 		return result;
 	}
@@ -416,7 +413,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		SimpleStructSerializer.Serialize(remoteConnection, in p_PointCloud);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0179);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		remoteConnection.DeserializeSpecialExpected(FormatSpecifier.Struct);
 		SimpleStructSerializer.Deserialize(remoteConnection, out p_PointCloud);
 		return result;
@@ -438,7 +435,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeUnmanaged(ref iVisibilityMode);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0180);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		return result;
 	}
 
@@ -460,7 +457,7 @@ internal partial class ICDelegateRemotingProxy : RemotingProxy, ICDelegate
 		remoteConnection.SerializeUnmanaged(ref p_Factory);
 		remoteConnection.Flush();
 		InvokeMemberResponse.DeserializeHeader(remoteConnection, out _memberToken0181);
-		remoteConnection.DeserializeAny<int>(out var result);
+		remoteConnection.DeserializeAny<int>(out int result);
 		return result;
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using GarlaDor.ModelInternal.RemotingPrivate.Interfaces;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
 using GarlaDor.Internal;

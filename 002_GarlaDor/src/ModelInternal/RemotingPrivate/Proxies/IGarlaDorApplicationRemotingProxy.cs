@@ -4,7 +4,6 @@ using GarlaDor.ModelInternal;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Channels;
 using Brimeto.Remoting.Channels.Messages;
-using Brimeto.Remoting.Exceptions;
 using Brimeto.Remoting.Formatters;
 using Brimeto.Remoting.Proxies;
 using Brimeto.Remoting.Proxies.Impl;

@@ -6,7 +6,6 @@ using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
 using Brimeto.Remoting.Channels;
 using Brimeto.Remoting.Channels.Messages;
-using Brimeto.Remoting.Security.RemoteConnectionSecurityValidators;
 
 namespace GarlaDor.Model.Internal.RemotingPrivate.Proxies
 {

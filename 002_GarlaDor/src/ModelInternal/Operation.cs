@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GarlaDor.Model.Operations;
+
+namespace GarlaDor.ModelInternal
+{
+    /// <summary>
+    /// Internal model operations: the kinds of the model, undo, save and sharing operations sent
+    /// in their structs, the printing controller the host registers, and interrupting the running
+    /// command.
+    /// </summary>
+    public static class Operation
+    {
+        /// <summary>Kinds of dotModel2Operation_t; values as the host numbers them.</summary>
+        public enum Model2OperationEnum { }
+        /// <summary>Kinds of dotUndoOperation_t; values as the host numbers them.</summary>
+        public enum UndoOperationEnum { }
+        /// <summary>Directions of dotUndoOperation_t; values as the host numbers them.</summary>
+        public enum UndoDirectionEnum { }
+        /// <summary>Kinds of dotSaveOperation_t; values as the host numbers them.</summary>
+        public enum SaveOperationEnum { }
+        /// <summary>Kinds of dotSharingOperation_t; values as the host numbers them.</summary>
+        public enum SharingOperationEnum { }
+
+        /// <summary>The printing controller registered by the host, null until one is.</summary>
+        internal static IPrintingController RemotePrintingController { get; set; }
+
+        /// <summary>Interrupts the command running in the host, as the user's interrupt does.</summary>
+        internal static bool Interrupt()
+        {
+            return DelegateProxy.Delegate.ExportDasStartCommand("Interrupt", string.Empty) > 0;
+        }
+    
+        /// <summary>Writes the message to the host's session log.</summary>
+        internal static int dotWriteToSessionLog(string message)
+        {
+            return DelegateProxy.Delegate.ExportWriteToSessionLog(message);
+        }
+
+        internal static bool ExportIFCFromSelected(string folder, string fileName, GarlaDor.Model.Operations.Operation.IFCExportViewTypeEnum viewType,
+            List<string> propertySets, GarlaDor.Model.Operations.Operation.ExportBasePoint basePoint, string exportLayersAs, string objectColoring,
+            GarlaDor.Model.Operations.Operation.IFCExportFlags flags, bool useTimer, bool createReport, string basePointGuid)
+        {
+            return ExportIFC(true, folder, fileName, viewType, propertySets, basePoint, exportLayersAs, objectColoring, flags, useTimer, createReport, basePointGuid);
+        }
+
+        internal static bool ExportIFCFromAll(string folder, string fileName, GarlaDor.Model.Operations.Operation.IFCExportViewTypeEnum viewType,
+            List<string> propertySets, GarlaDor.Model.Operations.Operation.ExportBasePoint basePoint, string exportLayersAs, string objectColoring,
+            GarlaDor.Model.Operations.Operation.IFCExportFlags flags, bool useTimer, bool createReport, string basePointGuid)
+        {
+            return ExportIFC(false, folder, fileName, viewType, propertySets, basePoint, exportLayersAs, objectColoring, flags, useTimer, createReport, basePointGuid);
+        }
+
+        /// <summary>
+        /// The property set names go to the host as a string list first; the export then reads them.
+        /// </summary>
+        private static bool ExportIFC(bool onlySelected, string folder, string fileName, GarlaDor.Model.Operations.Operation.IFCExportViewTypeEnum viewType,
+            List<string> propertySets, GarlaDor.Model.Operations.Operation.ExportBasePoint basePoint, string exportLayersAs, string objectColoring,
+            GarlaDor.Model.Operations.Operation.IFCExportFlags flags, bool useTimer, bool createReport, string basePointGuid)
+        {
+            StringList names = new StringList();
+            foreach (string name in propertySets)
+            {
+                names.Add(name);
+            }
+            ListExporter.ExportStringList(names);
+            dotCreateIFCFromModel_t ifc = new dotCreateIFCFromModel_t();
+            ifc.OnlySelected = Convert.ToInt32(onlySelected);
+            ifc.aModelName = fileName;
+            ifc.aFileFullName = Path.Combine(folder, fileName);
+            ifc.aFilterName = string.Empty;
+            ifc.ViewType = (int)viewType;
+            ifc.UseTimer = Convert.ToInt32(useTimer);
+            ifc.CreateReport = Convert.ToInt32(createReport);
+            ifc.BasePoint = (int)basePoint;
+            ifc.ExportLayersAs = exportLayersAs;
+            ifc.ObjectColoring = objectColoring;
+            ifc.IsFlatBeamsAsPlates = Convert.ToInt32(flags.IsFlatBeamsAsPlates);
+            ifc.IsLocationFromOrganizer = Convert.ToInt32(flags.IsLocationFromOrganizer);
+            ifc.IsLocationFromBuildingHierarchy = Convert.ToInt32(flags.IsLocationFromBuildingHierarchy);
+            ifc.IsPoursEnabled = Convert.ToInt32(flags.IsPoursEnabled);
+            ifc.ExportRebarSetGroupAsIndividualBars = Convert.ToInt32(flags.ExportRebarSetGroupAsIndividualBars);
+            ifc.BasePointGuid = basePointGuid;
+            ifc.IsAssembliesEnabled = Convert.ToInt32(flags.IsAssembliesEnabled);
+            ifc.IsBoltsEnabled = Convert.ToInt32(flags.IsBoltsEnabled);
+            ifc.IsWeldsEnabled = Convert.ToInt32(flags.IsWeldsEnabled);
+            ifc.IsGridsEnabled = Convert.ToInt32(flags.IsGridsEnabled);
+            ifc.IsRebarsEnabled = Convert.ToInt32(flags.IsRebarsEnabled);
+            ifc.IsSurfaceTreatmentsAndSurfacesEnabled = Convert.ToInt32(flags.IsSurfaceTreatmentsAndSurfacesEnabled);
+            ifc.UseIfcMapConversion = Convert.ToInt32(flags.UseIfcMapConversion ?? false);
+            ifc.IsSpacesEnabled = Convert.ToInt32(flags.IsSpacesEnabled);
+            ifc.ClientID = dotClientId_t.GetClientId();
+            return DelegateProxy.Delegate.ExportCreateIFC(ref ifc) > 0 && ifc.Result > 0;
+        }
+
+        /// <summary>Exports the model to a DGN file; the counts and user come back in the outs.</summary>
+        internal static int DoExportDgn(string fileName, string folder, GarlaDor.Model.Operations.Operation.ExportBasePoint basePoint, string basePointGuid,
+            string objectColoring, string exportLayersAs, bool onlySelected, out int passed, out int failed, out string userName)
+        {
+            dotCreateDgnFromModel_t dgn = new dotCreateDgnFromModel_t();
+            dgn.OnlySelected = Convert.ToInt32(onlySelected);
+            dgn.aFileName = fileName;
+            dgn.aFolder = folder;
+            dgn.BasePoint = (int)basePoint;
+            dgn.BasePointGuid = basePointGuid;
+            dgn.ObjectColoring = objectColoring;
+            dgn.ExportLayersAs = exportLayersAs;
+            dgn.ClientID = dotClientId_t.GetClientId();
+            int result = DelegateProxy.Delegate.ExportCreateDgn(ref dgn);
+            passed = dgn.ExportObjectsPassed;
+            failed = dgn.ExportObjectsFailed;
+            userName = dgn.UserName;
+            return result > 0 ? dgn.Result : result;
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using GarlaDor.Geometry3d;
+using GarlaDor.Model;
+using GarlaDor.ModelInternal;
+using Xunit;
+
+namespace GarlaDor.Model.Tests
+{
+    /// <summary>Model-side rules the jobs rest on.</summary>
+    public class ModelLogicTests
+    {
+        [Fact]
+        public void BaseTypeFilterMapsToEveryPartType()
+        {
+            ModelObject.ModelObjectEnum[] types = TypeMapper.MapTypesToIntList(new[] { typeof(Part), typeof(string) });
+
+            Assert.Contains(ModelObject.ModelObjectEnum.BEAM, types);
+            Assert.Contains(ModelObject.ModelObjectEnum.CONTOURPLATE, types);
+            Assert.DoesNotContain(ModelObject.ModelObjectEnum.WELD, types);
+            Assert.Equal(ModelObject.ModelObjectEnum.UNKNOWN, types[types.Length - 1]);
+        }
+
+        [Fact]
+        public void BeamWithoutProfileIsRefusedBeforeTheHost()
+        {
+            Beam beam = new Beam(new Point(0, 0, 0), new Point(6000, 0, 0));
+
+            ArgumentException error = Assert.Throws<ArgumentException>(() => beam.Insert());
+            Assert.Contains("Profile", error.Message);
+        }
+
+        [Fact]
+        public void PolycurveKeepsLinesAndArcsThroughTheHostLayout()
+        {
+            Polycurve curve = new Polycurve(new List<ICurve>
+            {
+                new LineSegment(new Point(0, 0, 0), new Point(1000, 0, 0)),
+                new Arc(new Point(1000, 0, 0), new Point(2000, 1000, 0), new Point(1707.1, 292.9, 0))
+            });
+
+            List<ICurve> read = new List<ICurve>(PolycurveSerialization.DeserializeGeometries(PolycurveSerialization.SerializeGeometries(curve)));
+
+            Assert.IsType<LineSegment>(read[0]);
+            Assert.IsType<Arc>(read[1]);
+            Assert.Equal(2000, read[1].EndPoint.X, 6);
+        }
+    }
+}
