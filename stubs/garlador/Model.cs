@@ -1,0 +1,56 @@
+// Stand-in for the CAD application's open model: its project info and settings, kept in a plain file (model.xml) in the model folder.
+using System;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Xml;
+using GarlaDor.ModelInternal;
+
+namespace GarlaDorHost
+{
+    /// <summary>
+    /// The model open in the application: read from the model folder's model.xml at start (a new
+    /// model when there is none), written back on commit.
+    /// </summary>
+    [DataContract]
+    public sealed class Model
+    {
+        public const string FileName = "model.xml";
+
+        [DataMember]
+        public dotProjectInfo_t ProjectInfo;
+
+        [DataMember]
+        public double NorthDirection;
+
+        [DataMember]
+        public int CurrentPhase = 1;
+
+        public static Model Open(string folder)
+        {
+            string file = Path.Combine(folder, FileName);
+            if (!File.Exists(file))
+            {
+                var model = new Model();
+                model.ProjectInfo.GUID = Guid.NewGuid().ToString();
+                return model;
+            }
+            using (XmlReader reader = XmlReader.Create(file))
+            {
+                return (Model)Serializer().ReadObject(reader);
+            }
+        }
+
+        public void Save(string folder)
+        {
+            using (XmlWriter writer = XmlWriter.Create(Path.Combine(folder, FileName), new XmlWriterSettings { Indent = true }))
+            {
+                Serializer().WriteObject(writer, this);
+            }
+        }
+
+        private static DataContractSerializer Serializer()
+        {
+            return new DataContractSerializer(typeof(Model));
+        }
+    }
+}

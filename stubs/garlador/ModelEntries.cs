@@ -1,0 +1,50 @@
+// Stand-in for the CAD application's answers to the model interface's entry points (part 002's CDelegateSynchronized imports).
+using System.IO;
+using GarlaDor.ModelInternal;
+
+namespace GarlaDorHost
+{
+    public sealed partial class Application
+    {
+        private Model model;
+
+        private void RegisterModel()
+        {
+            model = Model.Open(ModelFolder);
+            Register("dotExportGetSetModelInfo", Struct<dotModelInfo_t>(GetSetModelInfo));
+            Register("dotExportGetProjectInfo", Struct((ref dotProjectInfo_t info) =>
+            {
+                info = model.ProjectInfo;
+                return 1;
+            }));
+            Register("dotExportModifyProjectInfo", Struct((ref dotProjectInfo_t info) =>
+            {
+                // The project info keeps its own GUID.
+                info.GUID = model.ProjectInfo.GUID;
+                model.ProjectInfo = info;
+                return 1;
+            }));
+            Register("dotExportCommitChanges", Struct((ref dotModelCommit_t commit) =>
+            {
+                model.Save(ModelFolder);
+                return 1;
+            }));
+        }
+
+        /// <summary>Only reading the info of the open model answers; opening and closing models does not.</summary>
+        private int GetSetModelInfo(ref dotModelInfo_t info)
+        {
+            if (info.Mode != dotModelInfoModeEnum.GetModelInfo)
+            {
+                return 0;
+            }
+            info.aModelPath = ModelFolder;
+            info.aModelName = Path.GetFileName(ModelFolder);
+            info.NorthDirection = model.NorthDirection;
+            info.CurrentPhase = model.CurrentPhase;
+            info.IsSharedModel = 0;
+            info.IsSingleUserModel = 1;
+            return 1;
+        }
+    }
+}

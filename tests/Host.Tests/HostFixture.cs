@@ -1,0 +1,54 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace Host.Tests
+{
+    /// <summary>
+    /// Starts the application stand-in (GarlaDorHost.exe) on a temporary model folder, on a channel
+    /// of this run's own (the channel name carries the session name), and stops it at the end.
+    /// </summary>
+    public sealed class HostFixture : IDisposable
+    {
+        public static readonly string LongOption = new string('a', 80) + ";" + new string('b', 30);
+
+        private readonly Process host;
+
+        public HostFixture()
+        {
+            Environment.SetEnvironmentVariable("SESSIONNAME", "HostTests" + Guid.NewGuid().ToString("N"));
+            ModelFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-model-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllLines(Path.Combine(ModelFolder, "options.ini"), new[] { "XS_DRAWING_STATUS=3", "XS_MACRO_DIRECTORY=" + LongOption });
+
+            // The assembly may run from a shadow copy; the program starts from where it was built.
+            string program = new Uri(typeof(GarlaDorHost.Program).Assembly.CodeBase).LocalPath;
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            host = Process.Start(new ProcessStartInfo(mono ? Process.GetCurrentProcess().MainModule.FileName : program, (mono ? "\"" + program + "\" " : "") + "\"" + ModelFolder + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            });
+            Assert.Equal("ready", host.StandardOutput.ReadLine());
+        }
+
+        public string ModelFolder { get; }
+
+        public void Dispose()
+        {
+            host.StandardInput.Close();
+            if (!host.WaitForExit(10000))
+            {
+                host.Kill();
+            }
+            host.Dispose();
+            Directory.Delete(ModelFolder, true);
+        }
+    }
+
+    [CollectionDefinition("Host")]
+    public sealed class HostCollection : ICollectionFixture<HostFixture>
+    {
+    }
+}
