@@ -13,6 +13,16 @@ namespace GarlaDor.Internal
     public static class RemotingProxyHelper
     {
         private static readonly Dictionary<string, RemotingService> Clients = new Dictionary<string, RemotingService>();
+        private static RemotingProxyFactory factory;
+
+        /// <summary>
+        /// In a domain that runs a plug-in: the loading domain's factory, which then makes every
+        /// instance asked for here.
+        /// </summary>
+        public static void SetRemotingProxyFactory(RemotingProxyFactory remotingProxyFactory)
+        {
+            factory = remotingProxyFactory;
+        }
 
         /// <summary>
         /// Inside the application a new T; elsewhere a proxy of the I published on the channel (one
@@ -20,6 +30,10 @@ namespace GarlaDor.Internal
         /// </summary>
         public static I CreateNewInstance<I, T>(string channelName) where T : MarshalByRefObject, I, new() where I : class
         {
+            if (factory != null && !ReferenceEquals(factory, RemotingProxyFactory.Default))
+            {
+                return factory.CreateNewInstance<I, T>(channelName);
+            }
             if (IsTsProcess())
             {
                 return new T();

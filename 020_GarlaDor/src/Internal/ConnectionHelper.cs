@@ -107,7 +107,7 @@ namespace GarlaDor.Internal
             // plugin sees the input that is current for this call.
             ArrayList Input = GetInputFromCore();
             // The identifier is read but never used.
-            int id=CurrentPlugin.Identifier;
+            int id=CurrentPlugin.Identifier.ID;
             bool returnValue=CurrentPlugin.DoRun(Input);
 
             return returnValue;

@@ -78,7 +78,7 @@ namespace GarlaDor.Internal
         public override bool Run()
         {
             ArrayList Input = GetInputFromCore();
-            int id=CurrentPlugin.Identifier;
+            int id=CurrentPlugin.Identifier.ID;
             bool returnValue=CurrentPlugin.DoRun(Input);
 
             return returnValue;

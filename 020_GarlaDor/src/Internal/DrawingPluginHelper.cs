@@ -37,7 +37,7 @@ namespace GarlaDor.Internal
             }
             else
             {
-                pPlugin.DependencyType = (int)DrawingPluginBase.UpdateMode.AUTOMATIC;
+                pPlugin.DependencyType = (int)DrawingPluginBase.UpdateMode.INPUT_CHANGED;
             }
 
             // The host answers with a count or status; only a positive value means the add-in was

@@ -72,7 +72,7 @@ namespace GarlaDor.Internal
             }
             else
             {
-                pPlugin.DependencyType = (int)PluginBase.InputObjectDependency.AUTOMATIC;
+                pPlugin.DependencyType = (int)PluginBase.InputObjectDependency.DEPENDENT;
             }
 
             if (structuresPlugin.CustomAttributes.ContainsKey(typeof(PluginCoordinateSystemAttribute)))
@@ -82,7 +82,7 @@ namespace GarlaDor.Internal
             }
             else
             {
-                pPlugin.CoordinateSystemType = (int)PluginBase.CoordinateSystemType.MODEL;
+                pPlugin.CoordinateSystemType = (int)PluginBase.CoordinateSystemType.FROM_FIRST_POINT_AND_GLOBAL;
             }
 
             if (structuresPlugin.CustomAttributes.ContainsKey(typeof(PluginSymbolVisiblityAttribute)))
@@ -92,7 +92,7 @@ namespace GarlaDor.Internal
             }
             else
             {
-                pPlugin.SymbolVisibilityType = (int)PluginBase.SymbolVisibility.Selected;
+                pPlugin.SymbolVisibilityType = (int)PluginBase.SymbolVisibility.DRAW_SYMBOL;
             }
 
             return DelegateProxy.Delegate.ExportAddPlugin(ref pPlugin, ref pConnectionType) > 0;

@@ -84,8 +84,8 @@ namespace GarlaDor.Internal
 
             //Invoke the static method Init in our isolated domain with parameter dataStorage
             invoker.Invoke(
-                assemblyPath: magicAssemblyPath,
-                fullNameOfTheOwnerOfTheMethod: typeof(DataStorage).FullName,
+                assemblyName: magicAssemblyPath,
+                typeName: typeof(DataStorage).FullName,
                 methodName: "Init",
                 parameters: new object[] { dataStorage });
 

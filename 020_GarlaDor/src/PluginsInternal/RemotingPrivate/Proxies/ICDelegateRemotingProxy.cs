@@ -70,7 +70,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             // member, so each method must read and write only its own numbered field. Sharing a
             // field between two members would send one member's token with the other's signature.
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0001);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             // The marker is checked before the record is read back. A reply shaped differently
             // fails here instead of being read as a wrong record.
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
@@ -90,7 +90,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             SimpleStructSerializer.Serialize(connection, arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0002);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
             SimpleStructSerializer.Deserialize(connection, out arg0);
             return result_0;
@@ -105,7 +105,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             InvokeMemberRequest.SerializeHeader(connection, ObjectId, _memberToken0003, _signature0003);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0003);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             return result_0;
         }
         /// <summary>
@@ -122,7 +122,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             connection.SerializeUnmanaged<int>(ref arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0004);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             return result_0;
         }
         int ICDelegate.ExportExecutePluginResult(int arg0)
@@ -133,7 +133,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             connection.SerializeUnmanaged<int>(ref arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0005);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             return result_0;
         }
         /// <summary>
@@ -148,7 +148,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             SimpleStructSerializer.Serialize(connection, arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0006);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
             SimpleStructSerializer.Deserialize(connection, out arg0);
             return result_0;
@@ -165,7 +165,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             SimpleStructSerializer.Serialize(connection, arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0007);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
             SimpleStructSerializer.Deserialize(connection, out arg0);
             return result_0;
@@ -178,7 +178,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             SimpleStructSerializer.Serialize(connection, arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0008);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
             SimpleStructSerializer.Deserialize(connection, out arg0);
             return result_0;
@@ -191,7 +191,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             SimpleStructSerializer.Serialize(connection, arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0009);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
             SimpleStructSerializer.Deserialize(connection, out arg0);
             return result_0;
@@ -204,7 +204,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             SimpleStructSerializer.Serialize(connection, arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0010);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
             SimpleStructSerializer.Deserialize(connection, out arg0);
             return result_0;
@@ -221,7 +221,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             SimpleStructSerializer.Serialize(connection, arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0011);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
             SimpleStructSerializer.Deserialize(connection, out arg0);
             return result_0;
@@ -234,7 +234,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             SimpleStructSerializer.Serialize(connection, arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0012);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
             SimpleStructSerializer.Deserialize(connection, out arg0);
             return result_0;
@@ -247,7 +247,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             SimpleStructSerializer.Serialize(connection, arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0013);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
             SimpleStructSerializer.Deserialize(connection, out arg0);
             return result_0;
@@ -263,7 +263,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             connection.SerializeUnmanaged<dotPluginClient_t>(ref arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0014);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             // The reply returns the client struct directly, with no leading marker check, and it
             // replaces the caller's argument.
             connection.DeserializeAny<dotPluginClient_t>(out arg0);
@@ -277,7 +277,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             connection.SerializeUnmanaged<dotPluginClient_t>(ref arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0015);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeAny<dotPluginClient_t>(out arg0);
             return result_0;
         }
@@ -289,7 +289,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             connection.SerializeUnmanaged<dotPluginClient_t>(ref arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0016);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeAny<dotPluginClient_t>(out arg0);
             return result_0;
         }
@@ -310,7 +310,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             connection.SerializeUnmanaged<dotConnectionType_t>(ref arg1);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0017);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             // The reply gives the definition record first, behind its direct record marker, and
             // then the connection type. Reading them in another order would mix up the two values.
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
@@ -328,7 +328,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             SimpleStructSerializer.Serialize(connection, arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0018);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
             SimpleStructSerializer.Deserialize(connection, out arg0);
             return result_0;
@@ -341,7 +341,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             SimpleStructSerializer.Serialize(connection, arg0);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0019);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             connection.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.DirectPacket);
             SimpleStructSerializer.Deserialize(connection, out arg0);
             return result_0;
@@ -356,7 +356,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             InvokeMemberRequest.SerializeHeader(connection, ObjectId, _memberToken0020, _signature0020);
             connection.Flush();
             InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0020);
-            connection.DeserializeAny<int>(out var result_0);
+            connection.DeserializeAny<int>(out int result_0);
             return result_0;
         }
         /// <summary>
@@ -402,7 +402,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
 
             public static void Deserialize(IRemoteConnection c,out dotConnectionCode_t value)
             {
-                c.DeserializeAny<int>(out var actApiVer);
+                c.DeserializeAny<int>(out int actApiVer);
 
                 // The version is checked before any field is read. On a mismatch the call throws
                 // InvalidOperationException, the rest of the reply is left unread, and the
@@ -441,7 +441,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c,out dotPluginAttributesDouble_t value)
             {
-                c.DeserializeAny<int>(out var actApiVer);
+                c.DeserializeAny<int>(out int actApiVer);
 
                 if (actApiVer != ApiVersion)
                     throw new InvalidOperationException($@"Invalid version (Actual: {actApiVer}, Expected: {ApiVersion}.");
@@ -537,7 +537,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c,out dotPluginAttributesInt_t value)
             {
-                c.DeserializeAny<int>(out var actApiVer);
+                c.DeserializeAny<int>(out int actApiVer);
 
                 if (actApiVer != ApiVersion)
                     throw new InvalidOperationException($@"Invalid version (Actual: {actApiVer}, Expected: {ApiVersion}.");
@@ -626,7 +626,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c,out dotPluginAttributesString_t value)
             {
-                c.DeserializeAny<int>(out var actApiVer);
+                c.DeserializeAny<int>(out int actApiVer);
 
                 if (actApiVer != ApiVersion)
                     throw new InvalidOperationException($@"Invalid version (Actual: {actApiVer}, Expected: {ApiVersion}.");
@@ -763,7 +763,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c,out dotPluginBaseDirectory_t value)
             {
-                c.DeserializeAny<int>(out var actApiVer);
+                c.DeserializeAny<int>(out int actApiVer);
 
                 if (actApiVer != ApiVersion)
                     throw new InvalidOperationException($@"Invalid version (Actual: {actApiVer}, Expected: {ApiVersion}.");
@@ -788,7 +788,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c,out dotPluginDefinition_t value)
             {
-                c.DeserializeAny<int>(out var actApiVer);
+                c.DeserializeAny<int>(out int actApiVer);
 
                 if (actApiVer != ApiVersion)
                     throw new InvalidOperationException($@"Invalid version (Actual: {actApiVer}, Expected: {ApiVersion}.");
@@ -853,7 +853,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c,out dotPluginInput_t value)
             {
-                c.DeserializeAny<int>(out var actApiVer);
+                c.DeserializeAny<int>(out int actApiVer);
 
                 if (actApiVer != ApiVersion)
                     throw new InvalidOperationException($@"Invalid version (Actual: {actApiVer}, Expected: {ApiVersion}.");
@@ -933,7 +933,7 @@ namespace GarlaDor.PluginsInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c,out dotPluginName_t value)
             {
-                c.DeserializeAny<int>(out var actApiVer);
+                c.DeserializeAny<int>(out int actApiVer);
 
                 if (actApiVer != ApiVersion)
                     throw new InvalidOperationException($@"Invalid version (Actual: {actApiVer}, Expected: {ApiVersion}.");
