@@ -110,6 +110,14 @@ namespace GarlaDor.Model
             return string.Empty;
         }
 
+        /// <summary>
+        /// Identifier of the object with the given GUID; an identifier with ID 0 when there is none.
+        /// </summary>
+        public Identifier GetIdentifierByGUID(string guid)
+        {
+            return GarlaDor.Internal.dotIdentifierToGUID_t.GetIdentifierByGuid(guid);
+        }
+
         internal static dotClientId_t GetClientId()
         {
             return dotClientId_t.GetClientId();

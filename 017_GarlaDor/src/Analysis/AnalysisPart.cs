@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 
 using GarlaDor.AnalysisInternal;
+using GarlaDor.Analysis.Remoting;
 using GarlaDor.Geometry3d;
 using GarlaDor.Internal;
 

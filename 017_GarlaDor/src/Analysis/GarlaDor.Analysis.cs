@@ -68,13 +68,13 @@ namespace GarlaDor.Analysis {
             // only on success, so a failed call leaves this object as it was. On success, the
             // fields are overwritten with whatever the host returns, which may differ from what
             // was sent.
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportModifyAnalysisModelOutputProperties(ref lData) <= 0) { throw new System.Exception("ExportModifyAnalysisModelOutputProperties failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportModifyAnalysisModelOutputProperties(ref lData) <= 0) { throw new System.Exception("ExportModifyAnalysisModelOutputProperties failed"); }
             lData.FromStruct(this);
         }
         private void SelectInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisModelOutputProperties lData = new GarlaDor.AnalysisInternal.DotAnalysisModelOutputProperties();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportSelectAnalysisModelOutputProperties(ref lData) <= 0) { throw new System.Exception("ExportSelectAnalysisModelOutputProperties failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportSelectAnalysisModelOutputProperties(ref lData) <= 0) { throw new System.Exception("ExportSelectAnalysisModelOutputProperties failed"); }
             lData.FromStruct(this);
         }
     }
@@ -112,13 +112,13 @@ namespace GarlaDor.Analysis {
         private void ModifyInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisModelSeismicProperties lData = new GarlaDor.AnalysisInternal.DotAnalysisModelSeismicProperties();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportModifyAnalysisModelSeismicProperties(ref lData) <= 0) { throw new System.Exception("ExportModifyAnalysisModelSeismicProperties failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportModifyAnalysisModelSeismicProperties(ref lData) <= 0) { throw new System.Exception("ExportModifyAnalysisModelSeismicProperties failed"); }
             lData.FromStruct(this);
         }
         private void SelectInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisModelSeismicProperties lData = new GarlaDor.AnalysisInternal.DotAnalysisModelSeismicProperties();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportSelectAnalysisModelSeismicProperties(ref lData) <= 0) { throw new System.Exception("ExportSelectAnalysisModelSeismicProperties failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportSelectAnalysisModelSeismicProperties(ref lData) <= 0) { throw new System.Exception("ExportSelectAnalysisModelSeismicProperties failed"); }
             lData.FromStruct(this);
         }
     }
@@ -196,13 +196,13 @@ namespace GarlaDor.Analysis {
         private void ModifyInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisModelSpectrumProperties lData = new GarlaDor.AnalysisInternal.DotAnalysisModelSpectrumProperties();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportModifyAnalysisModelSpectrumProperties(ref lData) <= 0) { throw new System.Exception("ExportModifyAnalysisModelSpectrumProperties failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportModifyAnalysisModelSpectrumProperties(ref lData) <= 0) { throw new System.Exception("ExportModifyAnalysisModelSpectrumProperties failed"); }
             lData.FromStruct(this);
         }
         private void SelectInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisModelSpectrumProperties lData = new GarlaDor.AnalysisInternal.DotAnalysisModelSpectrumProperties();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportSelectAnalysisModelSpectrumProperties(ref lData) <= 0) { throw new System.Exception("ExportSelectAnalysisModelSpectrumProperties failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportSelectAnalysisModelSpectrumProperties(ref lData) <= 0) { throw new System.Exception("ExportSelectAnalysisModelSpectrumProperties failed"); }
             lData.FromStruct(this);
         }
     }
@@ -272,25 +272,25 @@ namespace GarlaDor.Analysis {
         private void InsertInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisNode lData = new GarlaDor.AnalysisInternal.DotAnalysisNode();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportInsertAnalysisNode(ref lData) <= 0) { throw new System.Exception("ExportInsertAnalysisNode failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportInsertAnalysisNode(ref lData) <= 0) { throw new System.Exception("ExportInsertAnalysisNode failed"); }
             lData.FromStruct(this);
         }
         private void SelectInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisNode lData = new GarlaDor.AnalysisInternal.DotAnalysisNode();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportSelectAnalysisNode(ref lData) <= 0) { throw new System.Exception("ExportSelectAnalysisNode failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportSelectAnalysisNode(ref lData) <= 0) { throw new System.Exception("ExportSelectAnalysisNode failed"); }
             lData.FromStruct(this);
         }
         private void ModifyInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisNode lData = new GarlaDor.AnalysisInternal.DotAnalysisNode();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportModifyAnalysisNode(ref lData) <= 0) { throw new System.Exception("ExportModifyAnalysisNode failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportModifyAnalysisNode(ref lData) <= 0) { throw new System.Exception("ExportModifyAnalysisNode failed"); }
             lData.FromStruct(this);
         }
         private void DeleteInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisNode lData = new GarlaDor.AnalysisInternal.DotAnalysisNode();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportDeleteAnalysisNode(ref lData) <= 0) { throw new System.Exception("ExportDeleteAnalysisNode failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportDeleteAnalysisNode(ref lData) <= 0) { throw new System.Exception("ExportDeleteAnalysisNode failed"); }
             // FromStruct runs after a successful delete, so the object takes whatever the host
             // returns and keeps its fields afterwards.
             lData.FromStruct(this);
@@ -349,7 +349,7 @@ namespace GarlaDor.Analysis {
         private void InsertInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisNodeLink lData = new GarlaDor.AnalysisInternal.DotAnalysisNodeLink();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportInsertAnalysisNodeLink(ref lData) <= 0) { throw new System.Exception("ExportInsertAnalysisNodeLink failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportInsertAnalysisNodeLink(ref lData) <= 0) { throw new System.Exception("ExportInsertAnalysisNodeLink failed"); }
             lData.FromStruct(this);
         }
         /// <summary>
@@ -358,7 +358,7 @@ namespace GarlaDor.Analysis {
         private void SelectInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisNodeLink lData = new GarlaDor.AnalysisInternal.DotAnalysisNodeLink();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportSelectAnalysisNodeLink(ref lData) <= 0) { throw new System.Exception("ExportSelectAnalysisNodeLink failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportSelectAnalysisNodeLink(ref lData) <= 0) { throw new System.Exception("ExportSelectAnalysisNodeLink failed"); }
             lData.FromStruct(this);
             // Read the two end nodes again only after FromStruct has filled the link. Their IDs
             // come from the host record just read, so the node objects hold the right IDs before
@@ -368,13 +368,13 @@ namespace GarlaDor.Analysis {
         private void ModifyInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisNodeLink lData = new GarlaDor.AnalysisInternal.DotAnalysisNodeLink();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportModifyAnalysisNodeLink(ref lData) <= 0) { throw new System.Exception("ExportModifyAnalysisNodeLink failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportModifyAnalysisNodeLink(ref lData) <= 0) { throw new System.Exception("ExportModifyAnalysisNodeLink failed"); }
             lData.FromStruct(this);
         }
         private void DeleteInstance() {
             GarlaDor.AnalysisInternal.DotAnalysisNodeLink lData = new GarlaDor.AnalysisInternal.DotAnalysisNodeLink();
             lData.ToStruct(this);
-            if (Analysis.Remoting.AnalysisDelegateProxy.Delegate.ExportDeleteAnalysisNodeLink(ref lData) <= 0) { throw new System.Exception("ExportDeleteAnalysisNodeLink failed"); }
+            if (Remoting.AnalysisDelegateProxy.Delegate.ExportDeleteAnalysisNodeLink(ref lData) <= 0) { throw new System.Exception("ExportDeleteAnalysisNodeLink failed"); }
             lData.FromStruct(this);
         }
         private void CollectData() {

@@ -5,6 +5,7 @@ namespace GarlaDor.AnalysisInternal
 
   using GarlaDor.Internal;
 
+#if OLDER_LAYOUT // older copy; the built one is in AnalysisChangeManagement.cs
   #region struct dotAnalysisChangeManagementObjectsTimes
 
   /// <summary>
@@ -22,6 +23,7 @@ namespace GarlaDor.AnalysisInternal
   }
 
   #endregion
+#endif
 
   #region struct dotChangeManagemetnObjectTimeData_t
   /// <summary>
@@ -136,6 +138,7 @@ namespace GarlaDor.AnalysisInternal
   }
   #endregion
 
+#if OLDER_LAYOUT // older copy; the built one is in DotAnalysisChangeManagementPartDiff.cs
   #region struct dotAnalysisChangeManagementPartDiff
   /// <summary>
   /// DiffTypeField picks which DiffTypeEnum field the two FieldValue members describe.
@@ -191,4 +194,5 @@ namespace GarlaDor.AnalysisInternal
     public bool IsMirrored;
   }
   #endregion
+#endif
 }

@@ -1,4 +1,4 @@
-using AnalysisChangeManagement = GarlaDor.Analysis.ChangeManagement;
+using AnalysisChangeManagement = GarlaDor.AnalysisInternal.AnalysisChangeManagement;
 
 namespace GarlaDor.AnalysisInternal
 {

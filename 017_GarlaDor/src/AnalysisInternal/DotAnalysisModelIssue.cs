@@ -2,6 +2,7 @@ namespace GarlaDor.AnalysisInternal
 {
   using System;
   using System.Runtime.InteropServices;
+  using GarlaDor.Internal;
 
   #region struct DotAnalysisModelIssue
   /// <summary>

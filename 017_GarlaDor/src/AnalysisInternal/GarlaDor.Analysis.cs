@@ -1014,7 +1014,7 @@ namespace GarlaDor.Analysis
 		public override void Select()
 		{
 			// INVALID is the only type rejected. Any other type goes on to the queries.
-			if (AnalysisObjectType == AnalysisObject.AnalysisObjectEnum.INVALID)
+			if (AnalysisObjectType == AnalysisObject.AnalysisObjectEnum.ANALYSIS_NOT_DEFINED)
 			{
 				throw new System.Exception("AnalysisObjectType is not valid");
 			}

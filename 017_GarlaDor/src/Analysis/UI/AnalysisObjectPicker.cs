@@ -28,7 +28,7 @@ namespace GarlaDor.Analysis.UI
             {
                 return null;
             }
-            PickerInternal.PickedObject pickedObject = PickerInternal.PickObject(PickerInternal.PickType.EPickObject, pickObjectType.Value, prompt);
+            PickerInternal.PickedObject pickedObject = PickerInternal.PickObject(PickerInternal.PickType.PICK_OBJECT, pickObjectType.Value, prompt);
             return pickedObject == null ? null : PickedObjectToObject(pickedObject, analysisModelName);
         }
 
@@ -43,7 +43,7 @@ namespace GarlaDor.Analysis.UI
             {
                 return null;
             }
-            List<PickerInternal.PickedObject> pickedObjects = PickerInternal.PickObjects(PickerInternal.PickType.EPickObjects, pickObjectType.Value, prompt);
+            List<PickerInternal.PickedObject> pickedObjects = PickerInternal.PickObjects(PickerInternal.PickType.PICK_OBJECTS, pickObjectType.Value, prompt);
             var analysisObjects = new List<AnalysisObject>();
             if (pickedObjects != null)
                 foreach (PickerInternal.PickedObject pickedObject in pickedObjects)
@@ -64,13 +64,13 @@ namespace GarlaDor.Analysis.UI
                 case PickObjectType.AnalysisObject:
                     // AnalysisObject lets any model object be picked; only parts, nodes and links
                     // are turned into objects afterwards.
-                    return PickerInternal.PickObjectType.EModelObject;
+                    return PickerInternal.PickObjectType.AnyObject;
                 case PickObjectType.AnalysisPart:
-                    return PickerInternal.PickObjectType.EAnalysisPart;
+                    return PickerInternal.PickObjectType.AnalysisPart;
                 case PickObjectType.AnalysisNode:
-                    return PickerInternal.PickObjectType.EAnalysisNode;
+                    return PickerInternal.PickObjectType.AnalysisNode;
                 case PickObjectType.AnalysisNodeLink:
-                    return PickerInternal.PickObjectType.EAnalysisNodeLink;
+                    return PickerInternal.PickObjectType.AnalysisNodeLink;
                 default:
                     return null;
             }

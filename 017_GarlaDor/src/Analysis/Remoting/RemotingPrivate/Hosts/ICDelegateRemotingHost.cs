@@ -2573,7 +2573,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Hosts
             {
                 // The version comes first so a mismatch is caught before any field is decoded. The
                 // exception unwinds to the handler's catch and reaches the client as an error.
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
@@ -2622,7 +2622,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Hosts
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out DotAnalysisChangeManagementOperation value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
@@ -2677,7 +2677,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Hosts
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out DotAnalysisChangeManagementPartBarData value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
@@ -2738,7 +2738,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Hosts
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out DotAnalysisChangeManagementPartDiff value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");
@@ -2819,7 +2819,7 @@ namespace GarlaDor.Analysis.Remoting.RemotingPrivate.Hosts
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out DotAnalysisChangeManagementTime value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException($"Invalid version (Actual: {apiVersion}, Expected: {ApiVersion}.");

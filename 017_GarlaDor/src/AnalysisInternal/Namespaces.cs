@@ -1,0 +1,3 @@
+// Namespaces that files of this part import and that hold nothing they call.
+namespace GarlaDor.AnalysisInternal.Helpers { }
+namespace GarlaDor.InteropExtension { }
