@@ -113,5 +113,80 @@ namespace GarlaDor.ModelInternal
             userName = dgn.UserName;
             return result > 0 ? dgn.Result : result;
         }
+
+        /// <summary>Every metadata entry of the shape: its key and its four value strings.</summary>
+        internal static List<Tuple<string, List<string>>> GetShapeStructuredMetadata(string guid)
+        {
+            dotClientId_t clientId = dotClientId_t.GetClientId();
+            List<Tuple<string, List<string>>> result = new List<Tuple<string, List<string>>>();
+            List<string> flat = GetShapeStrings(DelegateProxy.Delegate.ExportGetShapeMetadata(guid, ref clientId) > 0);
+            for (int i = 0; i + 4 < flat.Count; i += 5)
+            {
+                result.Add(new Tuple<string, List<string>>(flat[i], flat.GetRange(i + 1, 4)));
+            }
+            return result;
+        }
+
+        internal static bool DeleteShapeMetadata(string guid, string key)
+        {
+            return DelegateProxy.Delegate.ExportDeleteMetadata(guid, key);
+        }
+
+        /// <summary>The entries go to the host flattened: key, then its four value strings, for each.</summary>
+        internal static bool AppendShapeMetadata(string guid, List<string> keyValues)
+        {
+            dotClientId_t clientId = dotClientId_t.GetClientId();
+            return ExportShapeStrings(keyValues) && DelegateProxy.Delegate.ExportAppendMetadata(guid, ref clientId);
+        }
+
+        internal static List<string> GetShapeAllMetadataKeys(string guid)
+        {
+            dotClientId_t clientId = dotClientId_t.GetClientId();
+            return GetShapeStrings(DelegateProxy.Delegate.ExportGetShapeAllMetadataKeys(guid, ref clientId) > 0);
+        }
+
+        internal static GarlaDor.Model.Operations.Operation.ShapeMetadataResult AddShapeMetadataKeyVal(string guid, string key, List<string> value)
+        {
+            dotClientId_t clientId = dotClientId_t.GetClientId();
+            ExportShapeStrings(value);
+            return (GarlaDor.Model.Operations.Operation.ShapeMetadataResult)DelegateProxy.Delegate.ExportAddShapeMetadata(guid, key, ref clientId);
+        }
+
+        internal static GarlaDor.Model.Operations.Operation.ShapeMetadataResult UpdateShapeMetadata(string guid, string key, List<string> value)
+        {
+            dotClientId_t clientId = dotClientId_t.GetClientId();
+            ExportShapeStrings(value);
+            return (GarlaDor.Model.Operations.Operation.ShapeMetadataResult)DelegateProxy.Delegate.ExportUpdateShapeMetadata(guid, key, ref clientId);
+        }
+
+        /// <summary>The four value strings of the key; empty when the shape or the key is not found.</summary>
+        internal static List<string> GetShapeMetadataVal(string guid, string key)
+        {
+            dotClientId_t clientId = dotClientId_t.GetClientId();
+            return GetShapeStrings(DelegateProxy.Delegate.ExportGetShapeMetadataVal(guid, key, ref clientId) > 0);
+        }
+
+        private static bool ExportShapeStrings(List<string> strings)
+        {
+            StringList list = new StringList();
+            strings.ForEach(s => list.Add(s));
+            return ListExporter.ExportStringList(list);
+        }
+
+        /// <summary>After a successful call the host has the strings ready in its string list.</summary>
+        private static List<string> GetShapeStrings(bool called)
+        {
+            List<string> result = new List<string>();
+            if (called)
+            {
+                StringList list = new StringList();
+                ListExporter.ImportStringList(list);
+                foreach (string s in list)
+                {
+                    result.Add(s);
+                }
+            }
+            return result;
+        }
     }
 }

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 
 namespace GarlaDor.CatalogInternal
 {
-	using dotGuid = GarlaDor.ModelInternal.dotGuid;
 	using Model;
 	[Serializable()]
 	[Guid("EF9F9B20-C59C-45D9-AC9F-79DFB269F642")]

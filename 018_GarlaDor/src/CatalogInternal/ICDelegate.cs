@@ -536,7 +536,7 @@ namespace GarlaDor.CatalogInternal
             // the first access to this type if it is to affect the proxy.
             proxy = new GarlaDor.RemotingHelper.GenericDelegateProxy<ICDelegate, CDelegate>(Remoter.ChannelName,
                 (ICDelegate i, GarlaDor.Internal.FormWrapperFunctionality wf) => { return new CDelegateWrapper(i, wf); },
-                AreWeUnitTesting.Value);
+                GarlaDor.GarlaDorInternal.AreWeUnitTesting.Value);
         }
 
         /// <summary>
@@ -581,7 +581,7 @@ namespace GarlaDor.CatalogInternal
         {
             // The flag is set before the delegate is assigned. The first touch of DelegateProxy
             // runs its static constructor, which reads this flag.
-            AreWeUnitTesting.Value = cdelegate != null;
+            GarlaDor.GarlaDorInternal.AreWeUnitTesting.Value = cdelegate != null;
             DelegateProxy.Delegate = cdelegate;
         }
     }

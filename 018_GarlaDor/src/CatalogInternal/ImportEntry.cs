@@ -128,7 +128,7 @@ namespace GarlaDor.CatalogInternal
             // geometry entries do not support custom parts.
             return new dotcatShapeImport_t
             {
-                EntryType = (int)dotImportShapeEntryType_t.GEOMETRY,
+                EntryType = (int)ImportEntryType.Geometry,
                 FolderPath = FolderPath,
                 EntryFileName = EntryFileName,
                 GeometryIdentifier = GeometryIdentifier,
@@ -169,7 +169,7 @@ namespace GarlaDor.CatalogInternal
 
             return new dotcatShapeImport_t
             {
-                EntryType = (int)dotImportShapeEntryType_t.META,
+                EntryType = (int)ImportEntryType.Metadata,
                 FolderPath = FolderPath,
                 EntryFileName = EntryFileName,
                 CoordinateSystem = coordinateStruct,

@@ -384,20 +384,20 @@ namespace GarlaDor.CatalogInternal
 
             // A null value leaves the result at Fail, so a null value throws
             // InvalidOperationException instead of reaching the database.
-            var result = Operation.ShapeMetadataResult.Fail;
+            var result = Operation.ShapeMetadataResult.NoResult;
             if (value != null)
             {
                 result = ModelInternal.Operation.AddShapeMetadataKeyVal(guid, key, value.ConvertToStringList());
             }
             switch (result)
             {
-                case Operation.ShapeMetadataResult.Ok:
+                case Operation.ShapeMetadataResult.OK:
                     return true;
-                case Operation.ShapeMetadataResult.Fail:
+                case Operation.ShapeMetadataResult.NoResult:
                     throw new InvalidOperationException("Adding the key to metadata failed due to an internal reason");
-                case Operation.ShapeMetadataResult.ShapeNotFound:
+                case Operation.ShapeMetadataResult.NoMatchingShape:
                     throw new ArgumentException("A shape matching the GUID can not be found int the catalog");
-                case Operation.ShapeMetadataResult.KeyFound:
+                case Operation.ShapeMetadataResult.DuplicateKeyExist:
                     throw new ArgumentException("A key already exists with the given name in the shape defined by GUID");
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -422,7 +422,7 @@ namespace GarlaDor.CatalogInternal
 
             // As in AddMetadataKeyVal, a null newValue becomes Fail and throws
             // InvalidOperationException.
-            var result = Operation.ShapeMetadataResult.Fail;
+            var result = Operation.ShapeMetadataResult.NoResult;
             if (newValue != null)
             {
                 result = ModelInternal.Operation.UpdateShapeMetadata(guid, key, newValue.ConvertToStringList());
@@ -430,14 +430,14 @@ namespace GarlaDor.CatalogInternal
 
             switch (result)
             {
-                case Operation.ShapeMetadataResult.Ok:
+                case Operation.ShapeMetadataResult.OK:
                     return true;
-                case Operation.ShapeMetadataResult.Fail:
+                case Operation.ShapeMetadataResult.NoResult:
                     throw new InvalidOperationException(
                         "Updating the key to metadata failed due to an internal reason");
-                case Operation.ShapeMetadataResult.ShapeNotFound:
+                case Operation.ShapeMetadataResult.NoMatchingShape:
                     throw new ArgumentException("A shape matching the GUID can not be found in the catalog");
-                case Operation.ShapeMetadataResult.KeyNotFound:
+                case Operation.ShapeMetadataResult.NoMatchingKey:
                     throw new ArgumentException("A key matching the given value can not be found from the shape");
                 default:
                     throw new ArgumentOutOfRangeException();

@@ -549,6 +549,24 @@ namespace GarlaDor.Catalogs
             return shapeStruct;
         }
 
+        private static int GetBrepInstanceCount(string shapeName)
+        {
+            // A BRep object names its shape in its profile string; the match is exact, as for spaces.
+            ModelObjectEnumerator brepEnum = new Model.Model().GetModelObjectSelector()
+                .GetAllObjectsWithType(ModelObject.ModelObjectEnum.BREP);
+
+            int count = 0;
+            foreach (Brep o in brepEnum)
+            {
+                if (o.Profile != null && o.Profile.ProfileString == shapeName)
+                {
+                    count++;
+                }
+            }
+
+            return count;
+        }
+
         private static int GetSpaceInstanceCount(string shapeName)
         {
             // Enumerates every SPACE in the open model, so the cost grows with model size. Only an
@@ -557,9 +575,9 @@ namespace GarlaDor.Catalogs
                 .GetAllObjectsWithType(ModelObject.ModelObjectEnum.SPACE);
            
             int count = 0;
-            foreach (ModelInternal.BuildingSpaces.Space o in shapeEnum)
+            foreach (GarlaDor.Model.Space o in shapeEnum)
             {
-                if (o.BrepShapeName == shapeName)
+                if (o.ShapeName == shapeName)
                 {
                     count++;
                 }

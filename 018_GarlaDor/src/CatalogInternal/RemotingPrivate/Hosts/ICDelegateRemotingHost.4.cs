@@ -28,7 +28,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
                 // The marker check comes before the struct read, because the struct serializer
                 // expects the stream to sit just past the StructBegin marker.
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatComponentItemEnumerator_t>(connection, out dotcatComponentItemEnumerator);
+                SimpleStructSerializer.Deserialize(connection, out dotcatComponentItemEnumerator);
                 // The enumerator is passed by ref, and the service fills or advances it. The
                 // updated copy is what gets written back below, so the caller sees the service's
                 // changes.
@@ -73,7 +73,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatComponentName_t>(connection, out dotcatComponentName);
+                SimpleStructSerializer.Deserialize(connection, out dotcatComponentName);
                 // The file name follows the struct in the request. It is passed by value, so it is
                 // not echoed in the reply.
                 connection.DeserializeSpecialExpected(FormatSpecifier.String);
@@ -107,7 +107,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatShape_t>(connection, out dotcatShape);
+                SimpleStructSerializer.Deserialize(connection, out dotcatShape);
                 // The string marker is checked before the string is read. The request order is the
                 // shape struct, then the file name.
                 connection.DeserializeSpecialExpected(FormatSpecifier.String);
@@ -141,7 +141,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatUserPropertyItemEnumerator_t>(connection, out dotcatUserPropertyItemEnumerator);
+                SimpleStructSerializer.Deserialize(connection, out dotcatUserPropertyItemEnumerator);
                 returnValue = ((ICDelegate)base.RealObject).ExportEnumerateUserProperties(ref dotcatUserPropertyItemEnumerator);
             }
             catch (Exception ex)
@@ -169,7 +169,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatUserPropertyOption2_t>(connection, out dotcatUserPropertyOption2_t);
+                SimpleStructSerializer.Deserialize(connection, out dotcatUserPropertyOption2_t);
                 // The option struct is in-out. The translated labels come back inside it.
                 returnValue = ((ICDelegate)base.RealObject).ExportGetTranslatedOptionLabels(ref dotcatUserPropertyOption2_t);
             }
@@ -198,7 +198,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatUserPropertyItem_t>(connection, out dotcatUserPropertyItem_t);
+                SimpleStructSerializer.Deserialize(connection, out dotcatUserPropertyItem_t);
                 // Insert, modify, delete and select of a user property item all share this wire
                 // layout. One struct goes in and the same struct comes back. Only the member token
                 // and the service method differ.
@@ -229,7 +229,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatUserPropertyItem_t>(connection, out dotcatUserPropertyItem_t);
+                SimpleStructSerializer.Deserialize(connection, out dotcatUserPropertyItem_t);
                 // Same layout as insert: the item struct goes in, and the possibly changed struct
                 // comes back after the int result.
                 returnValue = ((ICDelegate)base.RealObject).ExportModifyUserPropertyItem(ref dotcatUserPropertyItem_t);
@@ -259,7 +259,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatUserPropertyItem_t>(connection, out dotcatUserPropertyItem_t);
+                SimpleStructSerializer.Deserialize(connection, out dotcatUserPropertyItem_t);
                 // Same layout as insert. The struct is still echoed after a delete, so the caller
                 // can read the service's copy.
                 returnValue = ((ICDelegate)base.RealObject).ExportDeleteUserPropertyItem(ref dotcatUserPropertyItem_t);
@@ -289,7 +289,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatUserPropertyItem_t>(connection, out dotcatUserPropertyItem_t);
+                SimpleStructSerializer.Deserialize(connection, out dotcatUserPropertyItem_t);
                 // Select fills the item struct, so the struct written back carries the selected
                 // data.
                 returnValue = ((ICDelegate)base.RealObject).ExportSelectUserPropertyItem(ref dotcatUserPropertyItem_t);
@@ -319,7 +319,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatUserPropertyItemObjectTypes_t>(connection, out dotcatUserPropertyItemObjectTypes_t);
+                SimpleStructSerializer.Deserialize(connection, out dotcatUserPropertyItemObjectTypes_t);
                 returnValue = ((ICDelegate)base.RealObject).ExportSelectUserPropertyItemObjectTypes(ref dotcatUserPropertyItemObjectTypes_t);
             }
             catch (Exception ex)
@@ -347,7 +347,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatUserPropertyItemObjectTypeOperation_t>(connection, out dotcatUserPropertyItemObjectTypeOperation_t);
+                SimpleStructSerializer.Deserialize(connection, out dotcatUserPropertyItemObjectTypeOperation_t);
                 // One struct carries the whole operation description, and it is echoed back in
                 // full.
                 returnValue = ((ICDelegate)base.RealObject).ExportUserPropertyItemObjectTypeOperation(ref dotcatUserPropertyItemObjectTypeOperation_t);
@@ -377,7 +377,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatFabricatorDataFilePaths_t>(connection, out dotcatFabricatorDataFilePaths_t);
+                SimpleStructSerializer.Deserialize(connection, out dotcatFabricatorDataFilePaths_t);
                 // The file paths struct is in-out. Whatever the service writes into it is returned
                 // to the caller.
                 returnValue = ((ICDelegate)base.RealObject).ExportConvertFabricatorProfilesAndMaterialsToTS(ref dotcatFabricatorDataFilePaths_t);
@@ -468,9 +468,9 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
                 // Two structs arrive in parameter order, each behind its own StructBegin marker:
                 // the import settings first, then the shape.
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatShapeImport_t>(connection, out shapeImport);
+                SimpleStructSerializer.Deserialize(connection, out shapeImport);
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatShape_t>(connection, out dotcatShape);
+                SimpleStructSerializer.Deserialize(connection, out dotcatShape);
                 // Both arguments are by ref, and both are written back in the same order they were
                 // read.
                 returnValue = ((ICDelegate)base.RealObject).ImportShape(ref shapeImport, ref dotcatShape);
@@ -506,7 +506,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatShape_t>(connection, out dotcatShape);
+                SimpleStructSerializer.Deserialize(connection, out dotcatShape);
                 // Select fills the shape struct that is sent back after the result.
                 returnValue = ((ICDelegate)base.RealObject).SelectShape(ref dotcatShape);
             }
@@ -535,7 +535,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatShape_t>(connection, out dotcatShape);
+                SimpleStructSerializer.Deserialize(connection, out dotcatShape);
                 // The shape struct is echoed even after a delete, matching the layout of the other
                 // shape members.
                 returnValue = ((ICDelegate)base.RealObject).DeleteShape(ref dotcatShape);
@@ -567,9 +567,9 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatShape_t>(connection, out dotcatShape);
+                SimpleStructSerializer.Deserialize(connection, out dotcatShape);
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatShape_t>(connection, out dotcatShape2);
+                SimpleStructSerializer.Deserialize(connection, out dotcatShape2);
                 // The bool has no marker check before it, unlike the structs and strings. It must
                 // come right after the second shape struct in the request.
                 connection.DeserializeAny<bool>(out modify);
@@ -608,7 +608,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
             try
             {
                 connection.DeserializeSpecialExpected(FormatSpecifier.StructBegin);
-                SimpleStructSerializer.Deserialize<dotcatShape_t>(connection, out dotcatShape);
+                SimpleStructSerializer.Deserialize(connection, out dotcatShape);
                 connection.DeserializeSpecialExpected(FormatSpecifier.String);
                 // The id string comes after the shape struct in the request, and only the shape is
                 // returned.

@@ -286,19 +286,19 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged(ref ApiVersion);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.MoreBoltItemsLeft);
+                c.SerializeUnmanaged(in value.MoreBoltItemsLeft);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.IndexToStart);
+                c.SerializeUnmanaged(in value.IndexToStart);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.nBoltItems);
+                c.SerializeUnmanaged(in value.nBoltItems);
                 c.SerializeControlData(FormatSpecifier.Object);
-                c.SerializeObject(ref value.aBoltItemNames); // Name of bolt items.
+                c.SerializeObject(in value.aBoltItemNames); // Name of bolt items.
                 c.SerializeControlData(FormatSpecifier.Blittable);
                 c.SerializeUnmanaged(value.aBoltItemTypes);
                 c.SerializeControlData(FormatSpecifier.Blittable);
                 c.SerializeUnmanaged(value.aBoltItemSizes);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.ClientId);
+                c.SerializeUnmanaged(in value.ClientId);
             }
             public static void Deserialize(IRemoteConnection c, out dotcatBoltItemExport_t value)
             {
@@ -322,9 +322,9 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
                 c.SerializeControlData(FormatSpecifier.String);
                 c.SerializeString(value.aStandard);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.Size);
+                c.SerializeUnmanaged(in value.Size);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.IncludeSingleItems);
+                c.SerializeUnmanaged(in value.IncludeSingleItems);
                 c.SerializeControlData(FormatSpecifier.String);
                 c.SerializeString(value.aFileName);
             }
@@ -353,11 +353,11 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged(ref ApiVersion);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.MoreComponentItemsLeft);
+                c.SerializeUnmanaged(in value.MoreComponentItemsLeft);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.IndexToStart);
+                c.SerializeUnmanaged(in value.IndexToStart);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.nComponentItems);
+                c.SerializeUnmanaged(in value.nComponentItems);
                 c.SerializeControlData(FormatSpecifier.Blittable);
                 c.SerializeUnmanaged(value.aComponentItemNumbers);
                 c.SerializeControlData(FormatSpecifier.Blittable);
@@ -365,15 +365,15 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
                 c.SerializeControlData(FormatSpecifier.Blittable);
                 c.SerializeUnmanaged(value.aComponentItemVersionNumbers);
                 c.SerializeControlData(FormatSpecifier.Object);
-                c.SerializeObject(ref value.aComponentItemNames); // Name of component items.
+                c.SerializeObject(in value.aComponentItemNames); // Name of component items.
                 c.SerializeControlData(FormatSpecifier.Object);
-                c.SerializeObject(ref value.aComponentItemUINames); // UI name of component items.
+                c.SerializeObject(in value.aComponentItemUINames); // UI name of component items.
                 c.SerializeControlData(FormatSpecifier.Object);
-                c.SerializeObject(ref value.aComponentItemDescriptions); // Description of component items.
+                c.SerializeObject(in value.aComponentItemDescriptions); // Description of component items.
                 c.SerializeControlData(FormatSpecifier.Object);
-                c.SerializeObject(ref value.aAttributeFileExtensions); // Attribute file extensions of component items.
+                c.SerializeObject(in value.aAttributeFileExtensions); // Attribute file extensions of component items.
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.ClientId);
+                c.SerializeUnmanaged(in value.ClientId);
             }
             public static void Deserialize(IRemoteConnection c, out dotcatComponentName_t value)
             {
@@ -418,19 +418,19 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
                 c.SerializeControlData(FormatSpecifier.Object);
                 SimpleStructSerializer.Serialize(c, in value.Profile);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.Index);
+                c.SerializeUnmanaged(in value.Index);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.MaxContours);
+                c.SerializeUnmanaged(in value.MaxContours);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.Location);
+                c.SerializeUnmanaged(in value.Location);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.Length);
+                c.SerializeUnmanaged(in value.Length);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.NumberOfPoints);
+                c.SerializeUnmanaged(in value.NumberOfPoints);
                 c.SerializeControlData(FormatSpecifier.Blittable);
                 c.SerializeUnmanaged(value.aCrossSectionPoints);
                 c.SerializeControlData(FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.HighAccuracy);
+                c.SerializeUnmanaged(in value.HighAccuracy);
             }
             public static void Deserialize(IRemoteConnection c, out dotcatFabricatorDataFilePaths_t value)
             {

@@ -1,7 +1,6 @@
 using System;
 using GarlaDor.Catalogs;
-using GarlaDor.Catalogs.MaterialItem;
-using Trimble.CommonDataTypes;
+using static GarlaDor.Catalogs.MaterialItem;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
 
@@ -106,21 +105,21 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.SerializeString(value.aPathString);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.UseConflictHandling);
+				c.SerializeUnmanaged(in value.UseConflictHandling);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.nConflictItems);
+				c.SerializeUnmanaged(in value.nConflictItems);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.IndexToStart);
+				c.SerializeUnmanaged(in value.IndexToStart);
 				// Arrays of records are tagged UnmanagedArray and go through SerializeObject,
 				// unlike the single values around them.
 				serializeControlData = FormatSpecifier.UnmanagedArray;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeObject(ref value.aConflictItems);
+				c.SerializeObject(in value.aConflictItems);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.ConflictsTransferred);
+				c.SerializeUnmanaged(in value.ConflictsTransferred);
 			}
 
 			/// <summary>
@@ -182,25 +181,25 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				// both ends.
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.MaterialType);
+				c.SerializeUnmanaged(in value.MaterialType);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.ProfileDensity);
+				c.SerializeUnmanaged(in value.ProfileDensity);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.PlateDensity);
+				c.SerializeUnmanaged(in value.PlateDensity);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.ModulusOfElasticity);
+				c.SerializeUnmanaged(in value.ModulusOfElasticity);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.PoissonsRatio);
+				c.SerializeUnmanaged(in value.PoissonsRatio);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.ThermalDilatation);
+				c.SerializeUnmanaged(in value.ThermalDilatation);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.DesignCode);
+				c.SerializeUnmanaged(in value.DesignCode);
 			}
 
 			/// <summary>
@@ -231,18 +230,18 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.SerializeUnmanaged(ref ApiVersion);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.MoreMaterialItemsLeft);
+				c.SerializeUnmanaged(in value.MoreMaterialItemsLeft);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.IndexToStart);
+				c.SerializeUnmanaged(in value.IndexToStart);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.nMaterialItems);
+				c.SerializeUnmanaged(in value.nMaterialItems);
 				// The name array uses UnmanagedArray, while the following field uses
 				// UnmanagedArray_Size. The two tags are distinct and must not be swapped.
 				serializeControlData = FormatSpecifier.UnmanagedArray;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeObject(ref value.aMaterialItemNames);
+				c.SerializeObject(in value.aMaterialItemNames);
 				// This field is tagged UnmanagedArray_Size and passed without ref, unlike the
 				// single values before it.
 				serializeControlData = FormatSpecifier.UnmanagedArray_Size;
@@ -250,7 +249,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.SerializeUnmanaged(value.aMaterialItemTypes);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.ClientId);
+				c.SerializeUnmanaged(in value.ClientId);
 			}
 
 			public static void Deserialize(IRemoteConnection c, out dotcatMaterialName_t value)
@@ -341,22 +340,22 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.SerializeUnmanaged(ref ApiVersion);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.MorePrinterItemsLeft);
+				c.SerializeUnmanaged(in value.MorePrinterItemsLeft);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.IndexToStart);
+				c.SerializeUnmanaged(in value.IndexToStart);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.nPrinterItems);
+				c.SerializeUnmanaged(in value.nPrinterItems);
 				serializeControlData = FormatSpecifier.UnmanagedArray;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeObject(ref value.aPrinterItemNames);
+				c.SerializeObject(in value.aPrinterItemNames);
 				serializeControlData = FormatSpecifier.UnmanagedArray;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeObject(ref value.aPrinterItemDevices);
+				c.SerializeObject(in value.aPrinterItemDevices);
 				serializeControlData = FormatSpecifier.UnmanagedArray;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeObject(ref value.aPrinterItemExtensions);
+				c.SerializeObject(in value.aPrinterItemExtensions);
 				// Widths and heights are both tagged UnmanagedArray_Size and written without ref.
 				serializeControlData = FormatSpecifier.UnmanagedArray_Size;
 				c.SerializeControlData(ref serializeControlData);
@@ -366,7 +365,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.SerializeUnmanaged(value.aPrinterItemHeights);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.ClientId);
+				c.SerializeUnmanaged(in value.ClientId);
 			}
 
 			/// <summary>
@@ -404,37 +403,37 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.SerializeUnmanaged(ref ApiVersion);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.Number);
+				c.SerializeUnmanaged(in value.Number);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.Location);
+				c.SerializeUnmanaged(in value.Location);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.ProfileType);
+				c.SerializeUnmanaged(in value.ProfileType);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.ProfileSubType);
+				c.SerializeUnmanaged(in value.ProfileSubType);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.EquivalentType);
+				c.SerializeUnmanaged(in value.EquivalentType);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.NumberOfProfileItemParameters);
+				c.SerializeUnmanaged(in value.NumberOfProfileItemParameters);
 				serializeControlData = FormatSpecifier.UnmanagedArray;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeObject(ref value.ProfileItemParameters);
+				c.SerializeObject(in value.ProfileItemParameters);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.NumberOfProfileItemAnalysisParameters);
+				c.SerializeUnmanaged(in value.NumberOfProfileItemAnalysisParameters);
 				serializeControlData = FormatSpecifier.UnmanagedArray;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeObject(ref value.ProfileItemAnalysisParameters);
+				c.SerializeObject(in value.ProfileItemAnalysisParameters);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.NumberOfProfileItemUserParameters);
+				c.SerializeUnmanaged(in value.NumberOfProfileItemUserParameters);
 				serializeControlData = FormatSpecifier.UnmanagedArray;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeObject(ref value.ProfileItemUserParameters);
+				c.SerializeObject(in value.ProfileItemUserParameters);
 			}
 
 			/// <summary>
@@ -470,19 +469,19 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.SerializeUnmanaged(ref ApiVersion);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.MoreProfilesItemsLeft);
+				c.SerializeUnmanaged(in value.MoreProfilesItemsLeft);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.IndexToStart);
+				c.SerializeUnmanaged(in value.IndexToStart);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.nProfileItems);
+				c.SerializeUnmanaged(in value.nProfileItems);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.ProfileEnumeratorType);
+				c.SerializeUnmanaged(in value.ProfileEnumeratorType);
 				serializeControlData = FormatSpecifier.UnmanagedArray;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeObject(ref value.aProfileItemNames);
+				c.SerializeObject(in value.aProfileItemNames);
 				serializeControlData = FormatSpecifier.UnmanagedArray_Size;
 				c.SerializeControlData(ref serializeControlData);
 				c.SerializeUnmanaged(value.aProfileItemTypes);
@@ -491,13 +490,13 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.SerializeUnmanaged(value.aProfileItemProfileTypes);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.FillTreePaths);
+				c.SerializeUnmanaged(in value.FillTreePaths);
 				serializeControlData = FormatSpecifier.UnmanagedArray;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeObject(ref value.aProfileTreePaths);
+				c.SerializeObject(in value.aProfileTreePaths);
 				serializeControlData = FormatSpecifier.Unmanaged;
 				c.SerializeControlData(ref serializeControlData);
-				c.SerializeUnmanaged(ref value.ClientId);
+				c.SerializeUnmanaged(in value.ClientId);
 			}
 
 			/// <summary>

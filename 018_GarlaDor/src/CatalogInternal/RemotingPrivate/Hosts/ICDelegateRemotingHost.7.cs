@@ -1,5 +1,4 @@
 using System;
-using GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Proxies;
 namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
@@ -16,7 +15,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 			/// removing or reordering a field breaks every peer that still expects the old layout
 			/// unless ApiVersion changes with it.
 			/// </summary>
-			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatProfileItemPropertiesEnumerator_s value)
+			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.dotcatProfileItemPropertiesEnumerator_s value)
 			{
 				// Every struct opens with a tagged int holding ApiVersion, so a reader can reject
 				// a mismatched layout before it misreads any field.
@@ -24,17 +23,17 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				int apiVersion = ICDelegateRemotingHost.SimpleStructSerializer.ApiVersion;
 				c.SerializeUnmanaged(ref apiVersion);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.MorePropertiesLeft);
+				c.SerializeUnmanaged(in value.MorePropertiesLeft);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.IndexToStart);
+				c.SerializeUnmanaged(in value.IndexToStart);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.nPropertyItems);
+				c.SerializeUnmanaged(in value.nPropertyItems);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.CrossSectionNumber);
+				c.SerializeUnmanaged(in value.CrossSectionNumber);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.PropertiesType);
+				c.SerializeUnmanaged(in value.PropertiesType);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.IsParametric);
+				c.SerializeUnmanaged(in value.IsParametric);
 				// ProfileName is a nested struct written through its own Serialize overload, so it
 				// carries its own version prefix inside this record.
 				c.SerializeControlData(FormatSpecifier.ManagedValue);
@@ -42,15 +41,15 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				// aProperties goes as a managed reference via SerializeObject, not as an unmanaged
 				// block, so the array is written as an object rather than as raw bytes.
 				c.SerializeControlData(FormatSpecifier.ManagedReference);
-				c.SerializeObject(ref value.aProperties);
+				c.SerializeObject(in value.aProperties);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.ClientId);
+				c.SerializeUnmanaged(in value.ClientId);
 			}
 			/// <summary>
 			/// Reader for a single profile name. The version is checked first and any mismatch
 			/// throws InvalidOperationException before the string is read.
 			/// </summary>
-			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatProfileName_t value)
+			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.dotcatProfileName_t value)
 			{
 				int version;
 				c.DeserializeAny(out version);
@@ -68,7 +67,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.DeserializeSpecialExpected(FormatSpecifier.ManagedString);
 				c.DeserializeString(out value.aName);
 			}
-			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatProfileName_t value)
+			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.dotcatProfileName_t value)
 			{
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
 				int apiVersion = ICDelegateRemotingHost.SimpleStructSerializer.ApiVersion;
@@ -80,7 +79,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 			/// Reader for one batch of profile names. The three counters and ClientId come first
 			/// and the name array last, the same order as the matching Serialize.
 			/// </summary>
-			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatProfileNames_t value)
+			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.dotcatProfileNames_t value)
 			{
 				int version;
 				c.DeserializeAny(out version);
@@ -98,25 +97,25 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				// class.
 				c.DeserializeAny(out value.aProfileItemNames, null);
 			}
-			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatProfileNames_t value)
+			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.dotcatProfileNames_t value)
 			{
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
 				int apiVersion = ICDelegateRemotingHost.SimpleStructSerializer.ApiVersion;
 				c.SerializeUnmanaged(ref apiVersion);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.TotalItemsForExport);
+				c.SerializeUnmanaged(in value.TotalItemsForExport);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.CurrentIndex);
+				c.SerializeUnmanaged(in value.CurrentIndex);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.TotalItemsInCurrentBatch);
+				c.SerializeUnmanaged(in value.TotalItemsInCurrentBatch);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.ClientId);
+				c.SerializeUnmanaged(in value.ClientId);
 				// The name array is the only reference-typed field in this record and is written
 				// last.
 				c.SerializeControlData(FormatSpecifier.ManagedReference);
-				c.SerializeObject(ref value.aProfileItemNames);
+				c.SerializeObject(in value.aProfileItemNames);
 			}
-			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatProfileTreePath_t value)
+			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.dotcatProfileTreePath_t value)
 			{
 				int version;
 				c.DeserializeAny(out version);
@@ -127,7 +126,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.DeserializeSpecialExpected(FormatSpecifier.ManagedString);
 				c.DeserializeString(out value.aTreePath);
 			}
-			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatProfileTreePath_t value)
+			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.dotcatProfileTreePath_t value)
 			{
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
 				int apiVersion = ICDelegateRemotingHost.SimpleStructSerializer.ApiVersion;
@@ -135,7 +134,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.SerializeControlData(FormatSpecifier.ManagedString);
 				c.SerializeString(value.aTreePath);
 			}
-			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatRebarItemExport_t value)
+			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.dotcatRebarItemExport_t value)
 			{
 				int version;
 				c.DeserializeAny(out version);
@@ -152,7 +151,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.DeserializeSpecialExpected(FormatSpecifier.ManagedString);
 				c.DeserializeString(out value.aFileName);
 			}
-			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatRebarItemExport_t value)
+			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.dotcatRebarItemExport_t value)
 			{
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
 				int apiVersion = ICDelegateRemotingHost.SimpleStructSerializer.ApiVersion;
@@ -171,7 +170,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 			/// after a ManagedValue tag, so each brings its own version check; one shape record
 			/// therefore checks ApiVersion five times.
 			/// </summary>
-			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatShape_t value)
+			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.dotcatShape_t value)
 			{
 				int version;
 				c.DeserializeAny(out version);
@@ -197,7 +196,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.DeserializeAny(out value.UpAxis);
 				c.DeserializeAny(out value.BrepType);
 			}
-			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatShape_t value)
+			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.dotcatShape_t value)
 			{
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
 				int apiVersion = ICDelegateRemotingHost.SimpleStructSerializer.ApiVersion;
@@ -213,21 +212,21 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.SerializeControlData(FormatSpecifier.ManagedValue);
 				GarlaDor.CatalogInternal.RemotingPrivate.Hosts.ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, value.FingerPrint);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.Extrema);
+				c.SerializeUnmanaged(in value.Extrema);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.IsSolid);
+				c.SerializeUnmanaged(in value.IsSolid);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.Polymesh);
+				c.SerializeUnmanaged(in value.Polymesh);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.UpAxis);
+				c.SerializeUnmanaged(in value.UpAxis);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.BrepType);
+				c.SerializeUnmanaged(in value.BrepType);
 			}
 			/// <summary>
 			/// Reader for a shape import request. EntryType is read before the five strings, and
 			/// the coordinate system, flags and ScalingFactor after them, mirroring the writer.
 			/// </summary>
-			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatShapeImport_t value)
+			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.dotcatShapeImport_t value)
 			{
 				int version;
 				c.DeserializeAny(out version);
@@ -253,13 +252,13 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.DeserializeAny(out value.Overwrite);
 				c.DeserializeAny(out value.ScalingFactor);
 			}
-			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatShapeImport_t value)
+			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.dotcatShapeImport_t value)
 			{
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
 				int apiVersion = ICDelegateRemotingHost.SimpleStructSerializer.ApiVersion;
 				c.SerializeUnmanaged(ref apiVersion);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.EntryType);
+				c.SerializeUnmanaged(in value.EntryType);
 				c.SerializeControlData(FormatSpecifier.ManagedString);
 				c.SerializeString(value.FolderPath);
 				c.SerializeControlData(FormatSpecifier.ManagedString);
@@ -271,15 +270,15 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.SerializeControlData(FormatSpecifier.ManagedString);
 				c.SerializeString(value.Fingerprint);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.CoordinateSystem);
+				c.SerializeUnmanaged(in value.CoordinateSystem);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.CreateCustomPart);
+				c.SerializeUnmanaged(in value.CreateCustomPart);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.Overwrite);
+				c.SerializeUnmanaged(in value.Overwrite);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.ScalingFactor);
+				c.SerializeUnmanaged(in value.ScalingFactor);
 			}
-			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatShapeName_t value)
+			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.dotcatShapeName_t value)
 			{
 				int version;
 				c.DeserializeAny(out version);
@@ -290,7 +289,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.DeserializeSpecialExpected(FormatSpecifier.ManagedString);
 				c.DeserializeString(out value.aName);
 			}
-			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatShapeName_t value)
+			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.dotcatShapeName_t value)
 			{
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
 				int apiVersion = ICDelegateRemotingHost.SimpleStructSerializer.ApiVersion;
@@ -303,7 +302,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 			/// double, string) are all carried on the wire whatever Type holds, so the layout stays
 			/// fixed in size per field.
 			/// </summary>
-			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatUserPropertyItem_t value)
+			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.dotcatUserPropertyItem_t value)
 			{
 				int version;
 				c.DeserializeAny(out version);
@@ -333,7 +332,7 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.DeserializeAny(out value.aOptions, null);
 				c.DeserializeAny(out value.ClientId);
 			}
-			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatUserPropertyItem_t value)
+			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.dotcatUserPropertyItem_t value)
 			{
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
 				int apiVersion = ICDelegateRemotingHost.SimpleStructSerializer.ApiVersion;
@@ -345,38 +344,38 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.SerializeControlData(FormatSpecifier.ManagedString);
 				c.SerializeString(value.LabelTranslated);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.Type);
+				c.SerializeUnmanaged(in value.Type);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.FieldType);
+				c.SerializeUnmanaged(in value.FieldType);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.Level);
+				c.SerializeUnmanaged(in value.Level);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.AffectsNumbering);
+				c.SerializeUnmanaged(in value.AffectsNumbering);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.Unique);
+				c.SerializeUnmanaged(in value.Unique);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.Visibility);
+				c.SerializeUnmanaged(in value.Visibility);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.IntDefaultValue);
+				c.SerializeUnmanaged(in value.IntDefaultValue);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.DoubleDefaultValue);
+				c.SerializeUnmanaged(in value.DoubleDefaultValue);
 				// StringDefaultValue is a ManagedString in the middle of a run of unmanaged
 				// fields, so its tag has to be written explicitly, unlike the neighbouring values.
 				c.SerializeControlData(FormatSpecifier.ManagedString);
 				c.SerializeString(value.StringDefaultValue);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.nOptionValues);
+				c.SerializeUnmanaged(in value.nOptionValues);
 				c.SerializeControlData(FormatSpecifier.ManagedReference);
-				c.SerializeObject(ref value.aOptions);
+				c.SerializeObject(in value.aOptions);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.ClientId);
+				c.SerializeUnmanaged(in value.ClientId);
 			}
 			/// <summary>
 			/// Reader for one batch of user property item names and types. The names array goes as
 			/// a managed reference and the types array as an unmanaged reference, and each is read
 			/// back with the matching call.
 			/// </summary>
-			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatUserPropertyItemEnumerator_t value)
+			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.dotcatUserPropertyItemEnumerator_t value)
 			{
 				int version;
 				c.DeserializeAny(out version);
@@ -394,33 +393,33 @@ namespace GarlaDor.CatalogInternal.RemotingPrivate.Hosts
 				c.DeserializeAny<int>(out value.aUserPropertyItemTypes);
 				c.DeserializeAny(out value.ClientId);
 			}
-			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatUserPropertyItemEnumerator_t value)
+			public static void Serialize(IRemoteConnection c, in global::GarlaDor.CatalogInternal.dotcatUserPropertyItemEnumerator_t value)
 			{
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
 				int apiVersion = ICDelegateRemotingHost.SimpleStructSerializer.ApiVersion;
 				c.SerializeUnmanaged(ref apiVersion);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.ObjectType);
+				c.SerializeUnmanaged(in value.ObjectType);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.MoreUserPropertyItemsLeft);
+				c.SerializeUnmanaged(in value.MoreUserPropertyItemsLeft);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.IndexToStart);
+				c.SerializeUnmanaged(in value.IndexToStart);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.nUserPropertyItems);
+				c.SerializeUnmanaged(in value.nUserPropertyItems);
 				c.SerializeControlData(FormatSpecifier.ManagedReference);
-				c.SerializeObject(ref value.aUserPropertyItemNames);
+				c.SerializeObject(in value.aUserPropertyItemNames);
 				// UnmanagedReference writes the int array's contents directly, while the names
 				// array above goes through SerializeObject as a ManagedReference.
 				c.SerializeControlData(FormatSpecifier.UnmanagedReference);
 				c.SerializeUnmanaged(value.aUserPropertyItemTypes);
 				c.SerializeControlData(FormatSpecifier.UnmanagedValue);
-				c.SerializeUnmanaged(ref value.ClientId);
+				c.SerializeUnmanaged(in value.ClientId);
 			}
 			/// <summary>
 			/// Reader for an object type operation on a named user property. The name string comes
 			/// first, then ObjectType and Operation.
 			/// </summary>
-			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.RemotingPrivate.Delegates.ICDelegate.dotcatUserPropertyItemObjectTypeOperation_t value)
+			public static void Deserialize(IRemoteConnection c, out global::GarlaDor.CatalogInternal.dotcatUserPropertyItemObjectTypeOperation_t value)
 			{
 				int version;
 				c.DeserializeAny(out version);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GarlaDor.Datatype;
-using GarlaDor.Catalogs.Delegates;
 using GarlaDor.Model.Internal;
 using Brimeto.Remoting;
 using Brimeto.Remoting.Channels;

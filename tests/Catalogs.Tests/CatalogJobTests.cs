@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using GarlaDor.CatalogInternal;
+using GarlaDor.RemotingHelper;
+using Xunit;
+using ModelDelegateFake = GarlaDor.ModelInternal.GenericDelegateFake<GarlaDor.RemotingHelper.ReturnDefaultStrategy>;
+using ModelDelegateSetter = GarlaDor.ModelInternal.CDelegateSetter;
+
+namespace GarlaDor.Catalogs.Tests
+{
+    /// <summary>
+    /// The catalog jobs from CatalogHandler and the items down to the interface the host answers
+    /// (ICDelegate), with the host's catalog played by a fake in this process.
+    /// </summary>
+    public sealed class CatalogJobTests
+    {
+        private readonly CatalogFake host = new CatalogFake();
+
+        public CatalogJobTests()
+        {
+            CDelegateSetter.SetInstanceForUnitTesting(host);
+            // Shapes read their handle points through the model interface.
+            ModelDelegateSetter.SetInstanceForUnitTesting(new ModelDelegateFake());
+        }
+
+        [Fact]
+        public void EnumerateProfilesReadsEachItem()
+        {
+            ProfileItemEnumerator profiles = new CatalogHandler().GetProfileItems();
+
+            Assert.Equal(2, profiles.GetSize());
+            Assert.True(profiles.MoveNext());
+            LibraryProfileItem hea = Assert.IsType<LibraryProfileItem>(profiles.Current);
+            Assert.Equal("HEA200", hea.ProfileName);
+            Assert.Equal(190, ((ProfileItemParameter)hea.aProfileItemParameters[0]).Value);
+            Assert.True(profiles.MoveNext());
+            Assert.IsType<ParametricProfileItem>(profiles.Current);
+            Assert.False(profiles.MoveNext());
+            Assert.Null(profiles.Current);
+        }
+
+        [Fact]
+        public void SelectLibraryProfileByName()
+        {
+            LibraryProfileItem profile = new LibraryProfileItem();
+
+            Assert.True(profile.Select("HEA200"));
+            Assert.Equal(ProfileItem.ProfileItemTypeEnum.PROFILE_I, profile.ProfileItemType);
+            Assert.False(profile.Select("NOPE"));
+            Assert.Equal("NOPE", profile.ProfileName);
+        }
+
+        [Fact]
+        public void EnumerateMaterialsAndSelectByName()
+        {
+            MaterialItemEnumerator materials = new CatalogHandler().GetMaterialItems();
+
+            Assert.Equal(2, materials.GetSize());
+            Assert.True(materials.MoveNext());
+            Assert.Equal(7850, materials.Current.ProfileDensity);
+            Assert.Equal(MaterialItem.MaterialItemTypeEnum.MATERIAL_STEEL, materials.Current.Type);
+
+            MaterialItem concrete = new MaterialItem();
+            Assert.False(concrete.Select("C30/37"));
+            Assert.True(concrete.Select("S355J2"));
+            Assert.Equal(210000, concrete.ModulusOfElasticity);
+        }
+
+        [Fact]
+        public void EnumerateBoltsAndTheirLengths()
+        {
+            BoltItemEnumerator bolts = new CatalogHandler().GetBoltItems();
+
+            Assert.True(bolts.MoveNext());
+            Assert.True(bolts.MoveNext());
+            Assert.Equal("8.8XOX", bolts.Current.Standard);
+            Assert.Equal(20, bolts.Current.Size);
+            Assert.Equal(new[] { 50.0, 60.0 }, bolts.Current.Lengths);
+        }
+
+        [Fact]
+        public void EnumerateComponentsAndSelectByName()
+        {
+            ComponentItemEnumerator components = new CatalogHandler().GetComponentItems();
+            Assert.True(components.MoveNext());
+            Assert.Equal(144, components.Current.Number);
+
+            ComponentItem component = new ComponentItem();
+            Assert.True(component.Select("Base plate", 0));
+            Assert.Equal(144, component.Number);
+            Assert.Equal("j144", component.AttributeFileExtension);
+        }
+
+        [Fact]
+        public void EnumerateShapesAndSelectByName()
+        {
+            ShapeItemEnumerator shapes = new CatalogHandler().GetShapeItems();
+            Assert.True(shapes.MoveNext());
+            Assert.Equal("Window_900", shapes.Current.Name);
+            Assert.True(shapes.Current.IsSolid);
+
+            ShapeItem shape = new ShapeItem();
+            Assert.True(shape.Select("Window_900"));
+            Assert.Equal("ID-WINDOW-900", shape.Guid);
+            Assert.False(new ShapeItem().Select("Door"));
+        }
+
+        [Fact]
+        public void EnumeratePrinters()
+        {
+            PrinterItemEnumerator printers = new CatalogHandler().GetPrinterItems();
+
+            Assert.True(printers.MoveNext());
+            Assert.Equal("PDF A3", printers.Current.Name);
+            Assert.Equal(420, printers.Current.PrintAreaWidth);
+            Assert.Equal(297, printers.Current.PrintAreaHeigth);
+        }
+
+        [Fact]
+        public void EnumerateUserPropertiesOfAnObjectType()
+        {
+            UserPropertyItemEnumerator properties = new CatalogHandler().GetUserPropertyItems(CatalogObjectTypeEnum.PART);
+
+            Assert.Equal(new[] { (int)CatalogObjectTypeEnum.PART }, host.UserPropertyObjectTypes);
+            Assert.True(properties.MoveNext());
+            Assert.Equal("Comment", properties.Current.Label);
+            Assert.Equal(UserPropertyFieldTypeEnum.FIELDTYPE_TEXT, properties.Current.FieldType);
+            Assert.True(properties.Current.Unique);
+        }
+
+        [Fact]
+        public void EnumerateRebarsFromTheModelsRebarDatabase()
+        {
+            host.ModelPath = Path.Combine(Path.GetTempPath(), "catalogs-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(host.ModelPath);
+            File.WriteAllLines(Path.Combine(host.ModelPath, "rebar_database.inp"), new[]
+            {
+                "/* code grade size usage ...",
+                "EN A500HW 10 Main 10 10.5 20 0.617 78.5 0 20 100 0 20 100 0 20 100 400 10 \"full\" 60 5 2 1.5 2000",
+                "EN A500HW 12 Main 12 12.5 24 0.888 113 0 24 120 0 24 120 0 24 120",
+            });
+
+            RebarItemEnumerator rebars = new CatalogHandler().GetRebarItems();
+
+            Assert.Equal(2, rebars.GetSize());
+            Assert.True(rebars.MoveNext());
+            Assert.Equal("A500HW", rebars.Current.Grade);
+            Assert.Equal(400, rebars.Current.LapLength);
+            Assert.Equal("full", rebars.Current.CrankedLengthType);
+            Assert.Equal(2000, rebars.Current.MaxRadiusRequiringBending);
+            Assert.Same(rebars.Current, RebarItemEnumerator.SelectRebarItem("A500HW", "10", 20));
+            Directory.Delete(host.ModelPath, true);
+        }
+    }
+}
