@@ -1,5 +1,6 @@
-// Stand-in for the CAD application's open model: its project info and settings, kept in a plain file (model.xml) in the model folder.
+// Stand-in for the CAD application's open model: its project info, settings and objects, kept in a plain file (model.xml) in the model folder.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Xml;
@@ -24,6 +25,13 @@ namespace GarlaDorHost
 
         [DataMember]
         public int CurrentPhase = 1;
+
+        /// <summary>The model's objects, and the identifier given last (identifiers are not reused).</summary>
+        [DataMember]
+        public List<StoredObject> Objects = new List<StoredObject>();
+
+        [DataMember]
+        public int LastId;
 
         public static Model Open(string folder)
         {
@@ -52,5 +60,32 @@ namespace GarlaDorHost
         {
             return new DataContractSerializer(typeof(Model));
         }
+    }
+
+    /// <summary>
+    /// An object of the model: its identifier, GUID and type, the struct the API passed for it
+    /// (one of the known types), and its user properties (int, double or string).
+    /// </summary>
+    [DataContract]
+    [KnownType(typeof(dotGrid_t))]
+    [KnownType(typeof(dotGridPlane_t))]
+    [KnownType(typeof(dotControlObject_t))]
+    [KnownType(typeof(dotFittingOrCutPlane_t))]
+    public sealed class StoredObject
+    {
+        [DataMember]
+        public int Id;
+
+        [DataMember]
+        public string Guid;
+
+        [DataMember]
+        public dotModelObjectType_t Type;
+
+        [DataMember]
+        public object Data;
+
+        [DataMember]
+        public Dictionary<string, object> UserProperties = new Dictionary<string, object>();
     }
 }

@@ -29,6 +29,7 @@ namespace GarlaDorHost
                 model.Save(ModelFolder);
                 return 1;
             }));
+            RegisterObjects();
         }
 
         /// <summary>Only reading the info of the open model answers; opening and closing models does not.</summary>

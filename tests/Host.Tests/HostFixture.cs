@@ -20,22 +20,41 @@ namespace Host.Tests
             Environment.SetEnvironmentVariable("SESSIONNAME", "HostTests" + Guid.NewGuid().ToString("N"));
             ModelFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-model-" + Guid.NewGuid().ToString("N"))).FullName;
             File.WriteAllLines(Path.Combine(ModelFolder, "options.ini"), new[] { "XS_DRAWING_STATUS=3", "XS_MACRO_DIRECTORY=" + LongOption });
+            Directory.CreateDirectory(Path.Combine(ModelFolder, "attributes"));
 
-            // The assembly may run from a shadow copy; the program starts from where it was built.
-            string program = new Uri(typeof(GarlaDorHost.Program).Assembly.CodeBase).LocalPath;
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            host = Process.Start(new ProcessStartInfo(mono ? Process.GetCurrentProcess().MainModule.FileName : program, (mono ? "\"" + program + "\" " : "") + "\"" + ModelFolder + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-            });
-            Assert.Equal("ready", host.StandardOutput.ReadLine());
+            host = Start(ModelFolder);
         }
 
         public string ModelFolder { get; }
 
         public void Dispose()
+        {
+            Stop(host);
+            Directory.Delete(ModelFolder, true);
+        }
+
+        /// <summary>Starts a host on the model folder, on the channel of the given session name (this run's when none).</summary>
+        public static Process Start(string modelFolder, string session = null)
+        {
+            // The assembly may run from a shadow copy; the program starts from where it was built.
+            string program = new Uri(typeof(GarlaDorHost.Program).Assembly.CodeBase).LocalPath;
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            var start = new ProcessStartInfo(mono ? Process.GetCurrentProcess().MainModule.FileName : program, (mono ? "\"" + program + "\" " : "") + "\"" + modelFolder + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            if (session != null)
+            {
+                start.EnvironmentVariables["SESSIONNAME"] = session;
+            }
+            var host = Process.Start(start);
+            Assert.Equal("ready", host.StandardOutput.ReadLine());
+            return host;
+        }
+
+        public static void Stop(Process host)
         {
             host.StandardInput.Close();
             if (!host.WaitForExit(10000))
@@ -43,7 +62,6 @@ namespace Host.Tests
                 host.Kill();
             }
             host.Dispose();
-            Directory.Delete(ModelFolder, true);
         }
     }
 

@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using GarlaDor;
+using GarlaDor.Filtering;
+using GarlaDor.Filtering.Categories;
+using GarlaDor.Geometry3d;
+using GarlaDor.Model;
+using Xunit;
+
+namespace Host.Tests
+{
+    [Collection("Host")]
+    public class ObjectTests
+    {
+        private readonly HostFixture host;
+
+        public ObjectTests(HostFixture host)
+        {
+            this.host = host;
+        }
+
+        [Fact]
+        public void GridIsInsertedSelectedModifiedAndDeleted()
+        {
+            var grid = new Grid { CoordinateX = "0.00 3*4000.00", LabelX = "A B C D" };
+            Assert.True(grid.Insert());
+            Assert.NotEqual(Guid.Empty, grid.Identifier.GUID);
+
+            var selected = (Grid)new Model().SelectModelObject(grid.Identifier);
+            Assert.Equal("0.00 3*4000.00", selected.CoordinateX);
+            selected.LabelX = "1 2 3 4";
+            Assert.True(selected.Modify());
+
+            var again = new Grid { Identifier = new Identifier(grid.Identifier.ID) };
+            Assert.True(again.Select());
+            Assert.Equal("1 2 3 4", again.LabelX);
+            Assert.Equal(grid.Identifier.GUID, again.Identifier.GUID);
+
+            Assert.True(again.Delete());
+            Assert.Null(new Model().SelectModelObject(grid.Identifier));
+        }
+
+        [Fact]
+        public void ObjectsAreEnumeratedAllAndByType()
+        {
+            var grid = new Grid();
+            var point = new ControlPoint(new Point(1000, 2000, 0));
+            Assert.True(grid.Insert());
+            Assert.True(point.Insert());
+            ModelObjectSelector selector = new Model().GetModelObjectSelector();
+
+            List<ModelObject> all = Objects(selector.GetAllObjects());
+            Assert.Contains(all, found => found is Grid && found.Identifier.ID == grid.Identifier.ID);
+            Assert.Contains(all, found => found is ControlPoint && found.Identifier.ID == point.Identifier.ID);
+
+            List<ModelObject> points = Objects(selector.GetAllObjectsWithType(ModelObject.ModelObjectEnum.CONTROL_POINT));
+            Assert.All(points, found => Assert.IsType<ControlPoint>(found));
+            Assert.Equal(2000, points.Cast<ControlPoint>().Single(found => found.Identifier.ID == point.Identifier.ID).Point.Y);
+        }
+
+        [Fact]
+        public void ObjectsAreEnumeratedByFilter()
+        {
+            var grid = new Grid();
+            var north = new ControlPoint(new Point(0, 9000, 0));
+            var south = new ControlPoint(new Point(0, -9000, 0));
+            Assert.True(grid.Insert() && north.Insert() && south.Insert());
+            Assert.True(north.SetUserProperty("SIDE", "north") && south.SetUserProperty("SIDE", "south"));
+
+            var filter = new BinaryFilterExpressionCollection
+            {
+                new BinaryFilterExpressionItem(new BinaryFilterExpression(new ObjectFilterExpressions.CustomString("SIDE"), StringOperatorType.STARTS_WITH, new StringConstantFilterExpression("nor")), BinaryFilterOperatorType.BOOLEAN_OR),
+                new BinaryFilterExpressionItem(new BinaryFilterExpression(new ObjectFilterExpressions.IdNumber(), NumericOperatorType.IS_EQUAL, new NumericConstantFilterExpression(grid.Identifier.ID))),
+            };
+            List<int> found = Objects(new Model().GetModelObjectSelector().GetObjectsByFilter(filter)).Select(passed => passed.Identifier.ID).ToList();
+            Assert.Equal(new[] { grid.Identifier.ID, north.Identifier.ID }, found.OrderBy(id => id));
+        }
+
+        [Fact]
+        public void UserPropertiesAreSetAndReadAsUserAndReportProperties()
+        {
+            var plane = new ControlPlane(new Plane(), false);
+            Assert.True(plane.Insert());
+            Assert.True(plane.SetUserProperty("COMMENT", "north face"));
+            Assert.True(plane.SetUserProperty("LOAD_FACTOR", 1.35));
+
+            string comment = null, guid = null;
+            double factor = 0;
+            int id = 0, notAnInteger = 7;
+            Assert.True(plane.GetUserProperty("COMMENT", ref comment));
+            Assert.Equal("north face", comment);
+            Assert.False(plane.GetUserProperty("COMMENT", ref notAnInteger));
+            Assert.Equal(7, notAnInteger);
+
+            Assert.True(plane.GetReportProperty("LOAD_FACTOR", ref factor));
+            Assert.Equal(1.35, factor);
+            Assert.True(plane.GetReportProperty("GUID", ref guid));
+            Assert.Equal(plane.Identifier.GUID, Guid.Parse(guid));
+            Assert.True(plane.GetReportProperty("ID", ref id));
+            Assert.Equal(plane.Identifier.ID, id);
+        }
+
+        [Fact]
+        public void CommittedObjectsAreReadBackByAFreshHost()
+        {
+            var grid = new Grid { LabelY = "K L M N O P" };
+            Assert.True(grid.Insert());
+            Assert.True(grid.SetUserProperty("NOTE", "kept"));
+            Assert.True(new Model().CommitChanges());
+            var uncommitted = new ControlPoint(new Point(1, 2, 3));
+            Assert.True(uncommitted.Insert());
+
+            // A fresh host on the same folder serves a channel of its own; a client domain of its
+            // own takes that channel's name (a domain fixes it at first use).
+            string session = "HostTestsFresh" + Guid.NewGuid().ToString("N");
+            Process fresh = HostFixture.Start(host.ModelFolder, session);
+            string ownSession = Environment.GetEnvironmentVariable("SESSIONNAME");
+            Environment.SetEnvironmentVariable("SESSIONNAME", session);
+            AppDomain domain = AppDomain.CreateDomain("fresh client", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                var client = (FreshClient)domain.CreateInstanceAndUnwrap(typeof(FreshClient).Assembly.FullName, typeof(FreshClient).FullName);
+                Assert.Equal(new[] { "K L M N O P", grid.Identifier.GUID.ToString(), "kept" }, client.ReadGrid(grid.Identifier.ID));
+                Assert.False(client.Exists(uncommitted.Identifier.ID));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SESSIONNAME", ownSession);
+                AppDomain.Unload(domain);
+                HostFixture.Stop(fresh);
+            }
+        }
+
+        [Fact]
+        public void GuardedPartInsertIsRefusedBehindTheLicenceCheck()
+        {
+            var beam = new Beam(new Point(0, 0, 0), new Point(6000, 0, 0));
+            beam.Profile.ProfileString = "HEA300";
+            Assert.Throws<MethodAccessException>(() => beam.Insert());
+            Assert.False(beam.Identifier.IsValid());
+        }
+
+        private static List<ModelObject> Objects(ModelObjectEnumerator enumerator)
+        {
+            var objects = new List<ModelObject>();
+            while (enumerator.MoveNext())
+            {
+                objects.Add(enumerator.Current);
+            }
+            return objects;
+        }
+    }
+
+    /// <summary>A client of the API in an application domain of its own.</summary>
+    public sealed class FreshClient : MarshalByRefObject
+    {
+        /// <summary>The grid's Y labels, GUID and NOTE user property.</summary>
+        public string[] ReadGrid(int id)
+        {
+            var grid = (Grid)new Model().SelectModelObject(new Identifier(id));
+            string note = null;
+            grid.GetUserProperty("NOTE", ref note);
+            return new[] { grid.LabelY, grid.Identifier.GUID.ToString(), note };
+        }
+
+        public bool Exists(int id)
+        {
+            return new Model().SelectModelObject(new Identifier(id)) != null;
+        }
+    }
+}
