@@ -1,0 +1,20 @@
+// The export module of each application version that the exporter program picks. The model API
+// is one here, so they all do the same export.
+namespace TeklaExport19 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport19_1 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport20 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport20_1 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport21 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport21_1 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport2016 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport2016_1 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport2017 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport2018 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport2018_1 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport2019 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport2019_1 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport2020 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport2021 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport2022 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport2023_2 { public class TeklaExporter : TeklaExport.ModelExporter { } }
+namespace TeklaExport2024 { public class TeklaExporter : TeklaExport.ModelExporter { } }
