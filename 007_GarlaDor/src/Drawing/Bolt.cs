@@ -6,8 +6,8 @@ namespace GarlaDor.Drawing
     using GarlaDor.Datatype;
     using GarlaDor.DrawingInternal;
     using GarlaDor.DrawingInternal.Tools;
+    using Comparer = GarlaDor.DrawingInternal.Tools.Comparer;
 
-    using VectorGeometry = GarlaDor.Model.UI.VectorGeometry;
     using System.Runtime.InteropServices;
 
     /// <summary> <para />

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GarlaDor.Exceptions;
 using GarlaDor.DrawingInternal;
 using GarlaDor.DrawingInternal.Tools;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using GarlaDor.Exceptions;
 using GarlaDor.DrawingInternal;
 using GarlaDor.DrawingInternal.Tools;
 

@@ -1,5 +1,4 @@
 using System;
-using GarlaDor.Exceptions;
 using GarlaDor.DrawingInternal;
 using System.Runtime.InteropServices;
 using GarlaDor.DrawingInternal.Tools;

@@ -463,7 +463,7 @@ namespace GarlaDor.Drawing
             dotGrDrawingAttributes_t DrawingAttributes = new dotGrDrawingAttributes_t();
             // Creation parameters are exported before the call so that the handler can read them
             // during this operation.
-            Tools.DrawingCreationEventUtility.ExportDrawingCreationParametersAsIntList(OperationType);
+            DrawingInternal.Tools.DrawingCreationEventUtility.ExportDrawingCreationParametersAsIntList(OperationType);
             // The whole drawing state is copied into the struct, so every property set on this
             // object is sent with each operation, not only the ones the operation uses.
             DrawingAttributes.ToStruct(this);

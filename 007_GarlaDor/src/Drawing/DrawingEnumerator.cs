@@ -36,7 +36,7 @@ namespace GarlaDor.Drawing
 		/// decided in the base class.
 		/// </summary>
 		internal DrawingEnumerator(EnumeratorTypeEnum Type, EnumeratorSubTypeEnum SubType)
-			: base(Type, SubType, null, null)
+			: base(Type, SubType, null, null, null)
 		{
 		}
 

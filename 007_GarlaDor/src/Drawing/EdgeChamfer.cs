@@ -6,7 +6,6 @@ namespace GarlaDor.Drawing
     using GarlaDor.DrawingInternal;
     using GarlaDor.DrawingInternal.Tools;
 
-    using VectorGeometry = GarlaDor.Model.UI.VectorGeometry;
     using System.Runtime.InteropServices;
 
 

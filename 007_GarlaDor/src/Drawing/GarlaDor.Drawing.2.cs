@@ -445,7 +445,7 @@ namespace GarlaDor.Drawing
         /// The true-colour overload stores the colour's internal integer as a DrawingColors value.
         /// Color and TrueColor read and write the same field.
         /// </summary>
-        public SymbolElement(GarlaDor.Drawing.SymbolInfo Symbol, GarlaDor.Drawing.Color Color, double Height)
+        public SymbolElement(GarlaDor.Drawing.SymbolInfo Symbol, GarlaDor.Drawing.TeklaDrawingColor Color, double Height)
         {
             this.Symbol = Symbol;
             TrueColor = Color;
@@ -461,7 +461,7 @@ namespace GarlaDor.Drawing
             get { return _Color; }
             set { _Color = value; }
         }
-        public GarlaDor.Drawing.Color TrueColor
+        public GarlaDor.Drawing.TeklaDrawingColor TrueColor
         {
             get { return GarlaDor.DrawingInternal.TSDrawingColorHandler.GetAsTrueColor(_Color); }
             // Casts the internal colour integer straight to DrawingColors, so the getter returns a

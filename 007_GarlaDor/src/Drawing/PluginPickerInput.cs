@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using GarlaDor.Geometry3d;
 using GarlaDor.DrawingInternal;
-using GarlaDor.DrawingInternal.plugin;
 
 namespace GarlaDor.Drawing
 {

@@ -106,7 +106,7 @@ namespace GarlaDor.Drawing
         /// </summary>
         public double Distance { get; internal set; }
 
-        public override bool IsEqual(Object ObjectToCompare)
+        public override bool IsEqual(object ObjectToCompare)
         {
             bool MyResult = true;
 
@@ -432,7 +432,7 @@ namespace GarlaDor.Drawing
             /// Only the three public tags are compared. The internal side tags and Exaggeration are
             /// left out.
             /// </summary>
-            public override bool IsEqual(Object ObjectToCompare)
+            public override bool IsEqual(object ObjectToCompare)
             {
                 bool MyResult = true;
 

@@ -5,6 +5,8 @@ using System.Linq;
 using GarlaDor.Drawing;
 using GarlaDor.Geometry3d;
 using GarlaDor.ModelInternal;
+using IntList = GarlaDor.Drawing.IntList;
+using StringList = GarlaDor.Drawing.StringList;
 using GarlaDor.GarlaDorInternal;
 
 namespace GarlaDor.DrawingInternal

@@ -11,5 +11,17 @@ namespace GarlaDor.DrawingInternal
         DimensionZeroPoint = 00001,
         DimensionStartPoint = 00002,
         DimensionEndPoint = 00003,
+        // The kinds of point a point associativity rule follows (PointAssociativityRule.AssociationType).
+        ASS_DEFAULT = 0,
+        ASS_OBJECT,
+        ASS_CUT,
+        ASS_EDGE_CHAMFER,
+        ASS_GRID_RELATED,
+        ASS_GRID_INTERSECTION,
+        ASS_GRID_LINE,
+        ASS_POUR_OBJECT,
+        ASS_POUR_BREAK,
+        ASS_CENTER,
+        ASS_REF_POINT,
     }
 }

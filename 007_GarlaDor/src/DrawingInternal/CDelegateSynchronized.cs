@@ -6,7 +6,6 @@ using System.Diagnostics;
 using GarlaDor.Model;
 using GarlaDor.Drawing;
 using DotNetKit;
-using Trimble.RemoteUtils;
 namespace GarlaDor.DrawingInternal
 {
     /// <summary>
@@ -698,7 +697,7 @@ namespace GarlaDor.DrawingInternal
         /// instances to SerializedObjects. The method always returns 1. Failures appear only as
         /// objects missing from the list.
         /// </summary>
-        public int ExportGetSnapshotFromDatabase(ref dotEnumerator_t Enumerator, ref List<Object> SerializedObjects, bool SelectInstances)
+        public int ExportGetSnapshotFromDatabase(ref dotEnumerator_t Enumerator, ref List<object> SerializedObjects, bool SelectInstances)
         {
             // Each native call fills the next batch of aObjectIDs/aObjectTypes, nObjects entries
             // long. Enumeration also stops when the native call returns 0 or less, even if
@@ -1170,7 +1169,7 @@ namespace GarlaDor.DrawingInternal
         /// IAsyncResult came from this class's BeginInvoke. Args[0] holds the boxed structure that
         /// the by-ref native call updated.
         /// </summary>
-        private Object EndInvoke(ref dotDrawingUIPicker_t pickerData, IAsyncResult result)
+        private object EndInvoke(ref dotDrawingUIPicker_t pickerData, IAsyncResult result)
         {
             result.AsyncWaitHandle.WaitOne();
             DotNetKit.AsyncResult asyncResult = (DotNetKit.AsyncResult)result;
@@ -1192,7 +1191,7 @@ namespace GarlaDor.DrawingInternal
 			// on the synchronization thread, both passes call the native picker directly.
 			// Marshalling onto that same thread from here could not proceed while this thread
 			// waits for it.
-			if (Synchronize.RunningInSynchronizationThread()) {
+			if (DotNetKit.Synchronize.RunningInSynchronizationThread()) {
 				//1st step: Pick boundarys
 				pickerData.PickCommandStarted = 1;
 				returnValues = dotGrExportPickerHandler(ref pickerData);

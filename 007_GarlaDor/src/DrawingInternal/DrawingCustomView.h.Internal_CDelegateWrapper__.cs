@@ -1476,7 +1476,7 @@ namespace GarlaDor.DrawingInternal
 			<dotGrPourAttributes_t, int> _exportPourAttributesHandler;
 		private	GarlaDor.Internal.WrapperFunctionalityBase.TargetMethod1r
 			<dotGrPour_t, int> _exportPourHandler;
-		private	Tekla. Structures.Internal.WrapperFunctionalityBase.TargetMethod1r
+		private	GarlaDor.Internal.WrapperFunctionalityBase.TargetMethod1r
 			<dotGrPourBreakAttributes_t, ReturnValuesEnum>
 			_exportPourBreakAttributesHandler;
 		private	GarlaDor.Internal.WrapperFunctionalityBase.TargetMethod1r

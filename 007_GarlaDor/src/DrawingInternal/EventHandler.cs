@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Timers;
 using GarlaDor.Drawing;
-using GarlaDor.Drawing.Events;
+using static GarlaDor.Drawing.Events;
 using GarlaDor.Drawing.UI;
 
 namespace GarlaDor.DrawingInternal

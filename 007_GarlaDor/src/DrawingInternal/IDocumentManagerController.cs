@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Brimeto.Remoting;
-using Trimble.Framework;
 using GarlaDor.Drawing.UI;
-using GarlaDor.DrawingInternal.Marshaler;
 
 namespace GarlaDor.DrawingInternal
 {

@@ -3,9 +3,7 @@ using ReturnValues = System.Int32;
 
 using GarlaDor.Drawing;
 using GarlaDor.Drawing.UI;
-using Trimble.Framework;
 using Brimeto.Remoting;
-using GarlaDor.DrawingInternal.Marshaler;
 
 namespace GarlaDor.DrawingInternal
 {

@@ -1,5 +1,4 @@
 using Brimeto.Remoting;
-using GarlaDor.DrawingInternal.Marshaler;
 
 namespace GarlaDor.DrawingInternal
 {

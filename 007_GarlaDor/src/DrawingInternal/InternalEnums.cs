@@ -53,7 +53,22 @@ namespace GarlaDor.DrawingInternal
         DOT_GR_DRAWING_CANNOT_DELETE_ACTIVE = 201,
         DOT_GR_DRAWING_CANNOT_INSERT = 202,
         DOT_GR_OPERATION_NOT_SUPPORTED = 500,
-        DOT_GR_ERROR_INVALID_ATTRIBUTES_GIVEN = 2000
+        DOT_GR_ERROR_INVALID_ATTRIBUTES_GIVEN = 2000,
+        // Other names the callers use for the same codes.
+        OK = DOT_GR_OPERATION_OK,
+        DOT_OK = DOT_GR_OPERATION_OK,
+        DOT_GR_SUCCESS = DOT_GR_OPERATION_OK,
+        DOT_GR_OPERATION_UNSUCCEEDED = DOT_GR_OPERATION_FAILED,
+        DOT_GR_ERROR_DRAWING_NOT_UPTODATE = DOT_GR_DRAWING_NOT_UPTODATE
+    }
+
+    /// <summary>
+    /// The two results of the handlers that answer true or false.
+    /// </summary>
+    internal enum TypeOfReturnValues
+    {
+        RETURN_FALSE = 0,
+        RETURN_TRUE = 1
     }
 
     internal enum Side

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using GarlaDor.Drawing.UI.Picker;
+using static GarlaDor.Drawing.UI.Picker;
 
 namespace GarlaDor.DrawingInternal;
 

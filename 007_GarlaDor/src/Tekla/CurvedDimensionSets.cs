@@ -1,10 +1,8 @@
 using System;
 using GarlaDor.Geometry3d;
 
-namespace Tekla
+namespace GarlaDor
 {
-    namespace Structures
-    {
         namespace Drawing
         {
             /// <summary>
@@ -1102,4 +1100,3 @@ namespace Tekla
             }
         }
     }
-}

@@ -1,9 +1,7 @@
 using System;
 
-namespace Tekla
+namespace GarlaDor
 {
-    namespace Structures
-    {
         namespace Drawing
         {
             /// <summary>
@@ -60,4 +58,3 @@ namespace Tekla
             }
         }
     }
-}

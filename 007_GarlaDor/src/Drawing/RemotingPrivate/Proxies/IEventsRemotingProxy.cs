@@ -219,7 +219,7 @@ namespace GarlaDor.Drawing.RemotingPrivate.Proxies
             // Arguments are read in the order the sender wrote them, the drawing and then the
             // update type. The reads sit outside the try block, so a read failure propagates
             // instead of being sent back in the reply.
-            c.DeserializeAny<Drawing>(out var arg, null);
+            c.DeserializeAny<Drawing>(out Drawing arg, null);
             c.DeserializeAny(out Events.DrawingUpdateTypeEnum arg2);
             try
             {

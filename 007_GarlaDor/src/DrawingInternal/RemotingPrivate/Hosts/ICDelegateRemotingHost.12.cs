@@ -48,7 +48,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
             // The version comes first in every record, so a mismatch is caught before any field is
             // read. Fields from another interface version could have a different layout and would
             // be misread rather than rejected.
-            c.DeserializeAny<int>(out var version);
+            c.DeserializeAny<int>(out int version);
             // Any difference, older or newer, throws. The stream is then left partly consumed, so
             // the caller cannot go on reading from this connection as if the record had been
             // skipped.
@@ -72,7 +72,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
             c.SerializeString(value.Value);
         }
         public static void Deserialize(IRemoteConnection c, out dotGrStringList_t value) {
-            c.DeserializeAny<int>(out var version);
+            c.DeserializeAny<int>(out int version);
             if (version != ApiVersion) {
                 throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
             }
@@ -107,7 +107,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
             c.SerializeUnmanaged(value.ClientId);
         }
         public static void Deserialize(IRemoteConnection c, out dotGrSurfacingAttributes_t value) {
-            c.DeserializeAny<int>(out var version);
+            c.DeserializeAny<int>(out int version);
             if (version != ApiVersion) {
                 throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
             }
@@ -149,7 +149,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
         /// placing, hideable flag, then its attributes.
         /// </summary>
         public static void Deserialize(IRemoteConnection c, out dotGrSymbol_t value) {
-            c.DeserializeAny<int>(out var version);
+            c.DeserializeAny<int>(out int version);
             if (version != ApiVersion) {
                 throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
             }
@@ -193,7 +193,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
         /// widths must match what the writer sends.
         /// </summary>
         public static void Deserialize(IRemoteConnection c, out dotGrSymbolAttributes_t value) {
-            c.DeserializeAny<int>(out var version);
+            c.DeserializeAny<int>(out int version);
             if (version != ApiVersion) {
                 throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
             }
@@ -227,7 +227,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
         /// after the attributes would leave that int unread in the stream.
         /// </summary>
         public static void Deserialize(IRemoteConnection c, out dotGrText_t value) {
-            c.DeserializeAny<int>(out var version);
+            c.DeserializeAny<int>(out int version);
             if (version != ApiVersion) {
                 throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
             }
@@ -276,7 +276,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
         /// its own version check. The custom presentation string comes last, as a branch.
         /// </summary>
         public static void Deserialize(IRemoteConnection c, out dotGrTextAttributes_t value) {
-            c.DeserializeAny<int>(out var version);
+            c.DeserializeAny<int>(out int version);
             if (version != ApiVersion) {
                 throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
             }
@@ -336,7 +336,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
         /// That record therefore carries its own version number and branch marker.
         /// </summary>
         public static void Deserialize(IRemoteConnection c, out dotGrTextFile_t value) {
-            c.DeserializeAny<int>(out var version);
+            c.DeserializeAny<int>(out int version);
             if (version != ApiVersion) {
                 throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
             }
@@ -374,7 +374,7 @@ internal partial class ICDelegateRemotingHost : RemotingHost
         /// type, then nested font and frame records.
         /// </summary>
         public static void Deserialize(IRemoteConnection c, out dotGrTextFileAttributes_t value) {
-            c.DeserializeAny<int>(out var version);
+            c.DeserializeAny<int>(out int version);
             if (version != ApiVersion) {
                 throw new InvalidOperationException($"Invalid version (Actual: {version}, Expected: {ApiVersion}.");
             }

@@ -12,7 +12,6 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
     using Brimeto.Remoting.Channels.Messages;
     using GarlaDor.Model.RemotingPrivate;
     using GarlaDor.Drawing.RemotingPrivate;
-    using GarlaDor.RemotingPrivate;
     using DotNetKit;
     using GarlaDor.DrawingInternal.RemotingPrivate;
 

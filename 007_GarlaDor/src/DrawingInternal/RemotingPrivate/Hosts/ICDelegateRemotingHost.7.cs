@@ -9,7 +9,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 	{
 		private static partial class SimpleStructSerializer
 		{
-			private static readonly int ApiVersion;
+			private static int ApiVersion;
 
 			/// <summary>
 			/// Reads the fields in exactly the order the matching Serialize writes them.

@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using GarlaDor.Drawing;
-using GarlaDor.Drawing.Delegates;
-using GarlaDor.Drawing.ICServer;
 using GarlaDor.Internal;
 using GarlaDor.Plugins;
 using Brimeto.Remoting;
@@ -48,7 +46,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			{
 				// The version is always the first value of every record, so a mismatch is caught
 				// before any field is read.
-				c.DeserializeAny<int>(out var value2);
+				c.DeserializeAny<int>(out int value2);
 				if (value2 != ApiVersion)
 				{
 					// Throws on any mismatch, including older or newer peers. Fields assigned
@@ -92,7 +90,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			public static void Deserialize(IRemoteConnection c, out dotGrFrame_t value)
 			{
-				c.DeserializeAny<int>(out var value2);
+				c.DeserializeAny<int>(out int value2);
 				if (value2 != ApiVersion)
 				{
 					throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -129,7 +127,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			public static void Deserialize(IRemoteConnection c, out dotGrGraphicObject_t value)
 			{
-				c.DeserializeAny<int>(out var value2);
+				c.DeserializeAny<int>(out int value2);
 				if (value2 != ApiVersion)
 				{
 					throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -153,7 +151,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			public static void Deserialize(IRemoteConnection c, out dotGrGraphicObjectAttributes_t value)
 			{
-				c.DeserializeAny<int>(out var value2);
+				c.DeserializeAny<int>(out int value2);
 				if (value2 != ApiVersion)
 				{
 					throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -183,7 +181,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 
 			public static void Deserialize(IRemoteConnection c, out dotGrGraphicObjectHatchAttributes_t value)
 			{
-				c.DeserializeAny<int>(out var value2);
+				c.DeserializeAny<int>(out int value2);
 				if (value2 != ApiVersion)
 				{
 					throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -215,7 +213,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			/// </summary>
 			public static void Deserialize(IRemoteConnection c, out dotGrGridAttributes_t value)
 			{
-				c.DeserializeAny<int>(out var value2);
+				c.DeserializeAny<int>(out int value2);
 				if (value2 != ApiVersion)
 				{
 					throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -265,7 +263,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			/// </summary>
 			public static void Deserialize(IRemoteConnection c, out dotGrGridLineAttributes_t value)
 			{
-				c.DeserializeAny<int>(out var value2);
+				c.DeserializeAny<int>(out int value2);
 				if (value2 != ApiVersion)
 				{
 					throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -313,7 +311,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			/// </summary>
 			public static void Deserialize(IRemoteConnection c, out dotGrHatchAttributes_t value)
 			{
-				c.DeserializeAny<int>(out var value2);
+				c.DeserializeAny<int>(out int value2);
 				if (value2 != ApiVersion)
 				{
 					throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -354,7 +352,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			/// </summary>
 			public static void Deserialize(IRemoteConnection c, out dotGrIntList_t value)
 			{
-				c.DeserializeAny<int>(out var value2);
+				c.DeserializeAny<int>(out int value2);
 				if (value2 != ApiVersion)
 				{
 					throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");
@@ -393,7 +391,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			/// </summary>
 			public static void Deserialize(IRemoteConnection c, out dotGrLayoutAttributes_t value)
 			{
-				c.DeserializeAny<int>(out var value2);
+				c.DeserializeAny<int>(out int value2);
 				if (value2 != ApiVersion)
 				{
 					throw new InvalidOperationException($"Invalid version (Actual: {value2}, Expected: {ApiVersion}.");

@@ -36,7 +36,7 @@ internal class IEventHandlerRemotingHost : RemotingHost
 	{
 		try
 		{
-			c.DeserializeAny<IUIEvents>(out var listener);
+			c.DeserializeAny<IUIEvents>(out IUIEvents listener);
 			((IEventHandler)(object)base.RealObject).AddListener(listener);
 		}
 		catch (Exception ex2)
@@ -57,7 +57,7 @@ internal class IEventHandlerRemotingHost : RemotingHost
 	{
 		try
 		{
-			c.DeserializeAny<IEvents>(out var listener);
+			c.DeserializeAny<IEvents>(out IEvents listener);
 			((IEventHandler)(object)base.RealObject).AddListener(listener);
 		}
 		catch (Exception ex2)
@@ -74,7 +74,7 @@ internal class IEventHandlerRemotingHost : RemotingHost
 	{
 		try
 		{
-			c.DeserializeAny<IUIEvents>(out var listener);
+			c.DeserializeAny<IUIEvents>(out IUIEvents listener);
 			((IEventHandler)(object)base.RealObject).RemoveListener(listener);
 		}
 		catch (Exception ex2)
@@ -91,7 +91,7 @@ internal class IEventHandlerRemotingHost : RemotingHost
 	{
 		try
 		{
-			c.DeserializeAny<IEvents>(out var listener);
+			c.DeserializeAny<IEvents>(out IEvents listener);
 			((IEventHandler)(object)base.RealObject).RemoveListener(listener);
 		}
 		catch (Exception ex2)

@@ -85,27 +85,27 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				formatSpecifier2 = FormatSpecifier.String; c.SerializeControlData(ref formatSpecifier2);
 				c.SerializeString(value.Prefix);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.UsePositiveSignForPositiveLevels);
+				c.SerializeUnmanaged(in value.UsePositiveSignForPositiveLevels);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.TextHidden);
+				c.SerializeUnmanaged(in value.TextHidden);
 				formatSpecifier2 = FormatSpecifier.String; c.SerializeControlData(ref formatSpecifier2);
 				c.SerializeString(value.Postfix);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.Unit);
+				c.SerializeUnmanaged(in value.Unit);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.UseGrouping);
+				c.SerializeUnmanaged(in value.UseGrouping);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.Angle);
+				c.SerializeUnmanaged(in value.Angle);
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.Font);
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.Frame);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.TransparentBackground);
+				c.SerializeUnmanaged(in value.TransparentBackground);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.ArrowHead);
+				c.SerializeUnmanaged(in value.ArrowHead);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.PlacingAttributes);
+				c.SerializeUnmanaged(in value.PlacingAttributes);
 			}
 			
 			
@@ -144,11 +144,11 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.LineAttributes);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.StartPoint);
+				c.SerializeUnmanaged(in value.StartPoint);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.EndPoint);
+				c.SerializeUnmanaged(in value.EndPoint);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.Bulge);
+				c.SerializeUnmanaged(in value.Bulge);
 			}			
 			
 			
@@ -177,7 +177,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.Type);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.Color);
+				c.SerializeUnmanaged(in value.Color);
 			}			
 			
 			
@@ -234,9 +234,9 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
 				c.SerializeUnmanaged(ref ApiVersion);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.LineType);
+				c.SerializeUnmanaged(in value.LineType);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.CustomLineTypeId);
+				c.SerializeUnmanaged(in value.CustomLineTypeId);
 				formatSpecifier2 = FormatSpecifier.String; c.SerializeControlData(ref formatSpecifier2);
 				c.SerializeString(value.CustomLineTypeName);
 			}
@@ -282,19 +282,19 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.DrawingObject);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.InsertionPoint);
+				c.SerializeUnmanaged(in value.InsertionPoint);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.Angle);
+				c.SerializeUnmanaged(in value.Angle);
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.Target);
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.Text);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.Size);
+				c.SerializeUnmanaged(in value.Size);
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.DrawingId);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.DrawingType);
+				c.SerializeUnmanaged(in value.DrawingType);
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.Attributes);
 			}			
@@ -329,7 +329,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.Attributes);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.Scaling);
+				c.SerializeUnmanaged(in value.Scaling);
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.Font);
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
@@ -368,17 +368,17 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
 				c.SerializeUnmanaged(ref ApiVersion);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.Command);
+				c.SerializeUnmanaged(in value.Command);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.ClientId);
+				c.SerializeUnmanaged(in value.ClientId);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.InputDrawingId);
+				c.SerializeUnmanaged(in value.InputDrawingId);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.InputObjectId);
+				c.SerializeUnmanaged(in value.InputObjectId);
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.ReturnString);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.ReturnValue);
+				c.SerializeUnmanaged(in value.ReturnValue);
 			}			
 			
 			
@@ -408,13 +408,13 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
 				c.SerializeUnmanaged(ref ApiVersion);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.Command);
+				c.SerializeUnmanaged(in value.Command);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.ClientId);
+				c.SerializeUnmanaged(in value.ClientId);
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.ReturnString);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.ReturnValue);
+				c.SerializeUnmanaged(in value.ReturnValue);
 			}			
 			
 			
@@ -443,7 +443,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.CommonAttributes);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.AutomaticScaling);
+				c.SerializeUnmanaged(in value.AutomaticScaling);
 			}			
 
 			
@@ -498,7 +498,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
 				SimpleStructSerializer.Serialize(c, value.GraphicObjectAttributes);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
-				c.SerializeUnmanaged(ref value.Arrowhead);
+				c.SerializeUnmanaged(in value.Arrowhead);
 			}			
 			
 			

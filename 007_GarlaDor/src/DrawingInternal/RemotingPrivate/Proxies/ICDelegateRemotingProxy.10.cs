@@ -4,7 +4,6 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
     using System.Diagnostics.CodeAnalysis;
     using System.Drawing;
     using GarlaDor.Drawing;
-    using GarlaDor.GeometryOperations;
     using GarlaDor.Model.Operations;
     using GarlaDor.Plugins;
     using GarlaDor;
@@ -80,16 +79,16 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                     // had the same tag, because the stream carries one tag per value.
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.ReinforcementRepresentation);
+                    c.SerializeUnmanaged(in value.ReinforcementRepresentation);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.ReinforcementVisibility);
+                    c.SerializeUnmanaged(in value.ReinforcementVisibility);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.MeshReinforcementVisibilityLongitudinal);
+                    c.SerializeUnmanaged(in value.MeshReinforcementVisibilityLongitudinal);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.MeshReinforcementVisibilityCrossing);
+                    c.SerializeUnmanaged(in value.MeshReinforcementVisibilityCrossing);
                     f = FormatSpecifier.NamedSpecialObject;
                     c.SerializeControlData(ref f);
                     Serialize(c, value.VisibleLines);
@@ -98,22 +97,22 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                     Serialize(c, value.HiddenLines);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.HideLinesHiddenByPart);
+                    c.SerializeUnmanaged(in value.HideLinesHiddenByPart);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.HideLinesHiddenByReinforcement);
+                    c.SerializeUnmanaged(in value.HideLinesHiddenByReinforcement);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.StraightEndSymbolType);
+                    c.SerializeUnmanaged(in value.StraightEndSymbolType);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.HookedEndSymbolType);
+                    c.SerializeUnmanaged(in value.HookedEndSymbolType);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.MeshReinforcementSymbolIndex);
+                    c.SerializeUnmanaged(in value.MeshReinforcementSymbolIndex);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.MeshReinforcementSymbolSize);
+                    c.SerializeUnmanaged(in value.MeshReinforcementSymbolSize);
                     // The trailing string is written last, so it is read last; moving it changes
                     // the layout for every field after it.
                     f = FormatSpecifier.String;
@@ -163,7 +162,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                     Serialize(c, value.DrawingIdentifier);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.NumberOfIdentifiers);
+                    c.SerializeUnmanaged(in value.NumberOfIdentifiers);
                 }
             }
             
@@ -208,16 +207,16 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                     Serialize(c, value.DrawingObject);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.LeftPoint);
+                    c.SerializeUnmanaged(in value.LeftPoint);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.RightPoint);
+                    c.SerializeUnmanaged(in value.RightPoint);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.MiddlePoint);
+                    c.SerializeUnmanaged(in value.MiddlePoint);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.IsCurved);
+                    c.SerializeUnmanaged(in value.IsCurved);
                     f = FormatSpecifier.NamedSpecialObject;
                     c.SerializeControlData(ref f);
                     Serialize(c, value.Attributes);
@@ -277,37 +276,37 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                     c.SerializeString(value.MarkName);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.LineLength);
+                    c.SerializeUnmanaged(in value.LineLength);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.LineWidth);
+                    c.SerializeUnmanaged(in value.LineWidth);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.LineLengthOffset);
+                    c.SerializeUnmanaged(in value.LineLengthOffset);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.LineWidthOffsetLeft);
+                    c.SerializeUnmanaged(in value.LineWidthOffsetLeft);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.LineWidthOffsetRight);
+                    c.SerializeUnmanaged(in value.LineWidthOffsetRight);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.LineColor);
+                    c.SerializeUnmanaged(in value.LineColor);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.SymbolColor);
+                    c.SerializeUnmanaged(in value.SymbolColor);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.LeftSymbol);
+                    c.SerializeUnmanaged(in value.LeftSymbol);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.RightSymbol);
+                    c.SerializeUnmanaged(in value.RightSymbol);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.TagsAttributes);
+                    c.SerializeUnmanaged(in value.TagsAttributes);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.ClientId);
+                    c.SerializeUnmanaged(in value.ClientId);
                 }
             }
             
@@ -381,21 +380,21 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                     c.SerializeUnmanaged(ref ApiVersion);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.iCurrentItem);
+                    c.SerializeUnmanaged(in value.iCurrentItem);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.nItems);
+                    c.SerializeUnmanaged(in value.nItems);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.nItemsInSet);
+                    c.SerializeUnmanaged(in value.nItemsInSet);
                     // The list is the only field in these records sent with the Object tag; the
                     // other plain fields use Unmanaged.
                     f = FormatSpecifier.Object;
                     c.SerializeControlData(ref f);
-                    c.SerializeObject(ref value.aStringList);
+                    c.SerializeObject(in value.aStringList);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.ClientId);
+                    c.SerializeUnmanaged(in value.ClientId);
                 }
             }
             
@@ -439,10 +438,10 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                     Serialize(c, value.CommonAttributes);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.Representation);
+                    c.SerializeUnmanaged(in value.Representation);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.Flags);
+                    c.SerializeUnmanaged(in value.Flags);
                     f = FormatSpecifier.NamedSpecialObject;
                     c.SerializeControlData(ref f);
                     Serialize(c, value.VisibleLines);
@@ -495,19 +494,19 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                     Serialize(c, value.DrawingObject);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.InsertionPoint);
+                    c.SerializeUnmanaged(in value.InsertionPoint);
                     f = FormatSpecifier.String;
                     c.SerializeControlData(ref f);
                     c.SerializeString(value.SymbolFile);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.SymbolIndex);
+                    c.SerializeUnmanaged(in value.SymbolIndex);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.Placing);
+                    c.SerializeUnmanaged(in value.Placing);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.Hideable);
+                    c.SerializeUnmanaged(in value.Hideable);
                     f = FormatSpecifier.NamedSpecialObject;
                     c.SerializeControlData(ref f);
                     Serialize(c, value.SymbolAttributes);
@@ -553,19 +552,19 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                     Serialize(c, value.CommonAttributes);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.Angle);
+                    c.SerializeUnmanaged(in value.Angle);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.Height);
+                    c.SerializeUnmanaged(in value.Height);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.Color);
+                    c.SerializeUnmanaged(in value.Color);
                     f = FormatSpecifier.NamedSpecialObject;
                     c.SerializeControlData(ref f);
                     Serialize(c, value.Frame);
                     f = FormatSpecifier.Unmanaged;
                     c.SerializeControlData(ref f);
-                    c.SerializeUnmanaged(ref value.PreferredPlacingType);
+                    c.SerializeUnmanaged(in value.PreferredPlacingType);
                 }
             }
         }

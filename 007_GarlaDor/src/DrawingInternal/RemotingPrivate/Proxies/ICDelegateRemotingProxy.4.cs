@@ -8,13 +8,13 @@ using Brimeto.Remoting.Proxies;
 
 namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 {
-    internal partial class ICDelegateRemotingProxy : RemotingProxy, GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate
+    internal partial class ICDelegateRemotingProxy : RemotingProxy, GarlaDor.DrawingInternal.ICDelegate
     {
         /// <summary>
         /// Sends a radial curved dimension set to the host as an object and returns the host's int
         /// result. The argument is replaced with the host's version on return.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportCurvedDimensionSetRadialHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrCurvedDimensionSetRadial_t arg0)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportCurvedDimensionSetRadialHandler(ref GarlaDor.DrawingInternal.dotGrCurvedDimensionSetRadial_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -49,7 +49,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// <summary>
         /// Same exchange as the radial set handler, for the radial set's attributes.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportCurvedDimensionSetRadialAttributesHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrCurvedDimensionSetRadialAttributes_t arg0)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportCurvedDimensionSetRadialAttributesHandler(ref GarlaDor.DrawingInternal.dotGrCurvedDimensionSetRadialAttributes_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -69,7 +69,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// <summary>
         /// Same object-handle exchange, for a single orthogonal curved dimension.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportCurvedDimensionOrthogonalHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrCurvedDimensionOrthogonal_t arg0)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportCurvedDimensionOrthogonalHandler(ref GarlaDor.DrawingInternal.dotGrCurvedDimensionOrthogonal_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -89,7 +89,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// <summary>
         /// Same object-handle exchange, for an orthogonal curved dimension set.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportCurvedDimensionSetOrthogonalHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrCurvedDimensionSetOrthogonal_t arg0)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportCurvedDimensionSetOrthogonalHandler(ref GarlaDor.DrawingInternal.dotGrCurvedDimensionSetOrthogonal_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -109,7 +109,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// <summary>
         /// Same object-handle exchange, for the attributes of an orthogonal set.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportCurvedDimensionSetOrthogonalAttributesHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrCurvedDimensionSetOrthogonalAttributes_t arg0)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportCurvedDimensionSetOrthogonalAttributesHandler(ref GarlaDor.DrawingInternal.dotGrCurvedDimensionSetOrthogonalAttributes_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -130,7 +130,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// Sends a dimension link flat as a SimpleStruct rather than as an object. The reply
         /// therefore needs a format check before the struct is read back.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportDimensionLinkHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrDimensionLink_t arg0)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportDimensionLinkHandler(ref GarlaDor.DrawingInternal.dotGrDimensionLink_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -158,7 +158,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// Returns the host's ReturnValuesEnum rather than an int. The enum is read with the same
         /// position rule as an int result, ahead of the mark.
         /// </summary>
-        GarlaDor.DrawingInternal.RemotingPrivate.ReturnValuesEnum GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportMarkHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrMarkBase_t arg0)
+        GarlaDor.DrawingInternal.ReturnValuesEnum GarlaDor.DrawingInternal.ICDelegate.ExportMarkHandler(ref GarlaDor.DrawingInternal.dotGrMarkBase_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -179,7 +179,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// Mark attributes travel as an object handle even though the mark-type handlers nearby
         /// mostly use SimpleStruct.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportMarkAttributesHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrMarkBaseAttributes_t arg0)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportMarkAttributesHandler(ref GarlaDor.DrawingInternal.dotGrMarkBaseAttributes_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -200,7 +200,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// Symbols travel as SimpleStruct; the reply yields an enum result followed by the updated
         /// symbol.
         /// </summary>
-        GarlaDor.DrawingInternal.RemotingPrivate.ReturnValuesEnum GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportSymbolHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrSymbol_t arg0)
+        GarlaDor.DrawingInternal.ReturnValuesEnum GarlaDor.DrawingInternal.ICDelegate.ExportSymbolHandler(ref GarlaDor.DrawingInternal.dotGrSymbol_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -224,7 +224,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// Symbol attributes use the same SimpleStruct exchange as the symbol, but the host returns
         /// an int result.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportSymbolAttributesHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrSymbolAttributes_t arg0)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportSymbolAttributesHandler(ref GarlaDor.DrawingInternal.dotGrSymbolAttributes_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -247,7 +247,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// <summary>
         /// Level marks use the SimpleStruct exchange with an enum result.
         /// </summary>
-        GarlaDor.DrawingInternal.RemotingPrivate.ReturnValuesEnum GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportLevelMarkHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrLevelMark_t arg0)
+        GarlaDor.DrawingInternal.ReturnValuesEnum GarlaDor.DrawingInternal.ICDelegate.ExportLevelMarkHandler(ref GarlaDor.DrawingInternal.dotGrLevelMark_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -270,7 +270,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// <summary>
         /// Level mark attributes use the SimpleStruct exchange with an int result.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportLevelMarkAttributesHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrLevelMarkAttributes_t arg0)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportLevelMarkAttributesHandler(ref GarlaDor.DrawingInternal.dotGrLevelMarkAttributes_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -294,7 +294,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// Asks the host for the type of a drawing object. The object is also sent back and
         /// replaces the caller's copy.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportGetDotType(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrDrawingObject_t arg0)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportGetDotType(ref GarlaDor.DrawingInternal.dotGrDrawingObject_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -318,7 +318,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// The picker wrapper travels as an object handle, and the host's copy replaces the
         /// caller's on return.
         /// </summary>
-        GarlaDor.DrawingInternal.RemotingPrivate.ReturnValuesEnum GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportPickerHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotDrawingUIPickerWrapper_t arg0)
+        GarlaDor.DrawingInternal.ReturnValuesEnum GarlaDor.DrawingInternal.ICDelegate.ExportPickerHandler(ref GarlaDor.DrawingInternal.dotDrawingUIPickerWrapper_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -339,7 +339,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// Reads a snapshot from the host into the caller's list. Both the enumerator and the list
         /// are replaced by the host's versions.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportGetSnapshotFromDatabase(ref GarlaDor.DrawingInternal.RemotingPrivate.dotEnumerator_t arg0, ref List<object> arg1, bool arg2)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportGetSnapshotFromDatabase(ref GarlaDor.DrawingInternal.dotEnumerator_t arg0, ref List<object> arg1, bool arg2)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -379,7 +379,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// Sends the selector as raw unmanaged data and returns the host's enum result along with
         /// the updated selector.
         /// </summary>
-        GarlaDor.DrawingInternal.RemotingPrivate.ReturnValuesEnum GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportDrawingObjectSelectorHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotDrawingObjectSelector_t arg0)
+        GarlaDor.DrawingInternal.ReturnValuesEnum GarlaDor.DrawingInternal.ICDelegate.ExportDrawingObjectSelectorHandler(ref GarlaDor.DrawingInternal.dotDrawingObjectSelector_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -389,14 +389,14 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                 // layout must be the same on both ends.
                 FormatSpecifier format = FormatSpecifier.Unmanaged;
                 connection.SerializeControlData<FormatSpecifier>(ref format);
-                connection.SerializeUnmanaged<GarlaDor.DrawingInternal.RemotingPrivate.dotDrawingObjectSelector_t>(ref arg0);
+                connection.SerializeUnmanaged<GarlaDor.DrawingInternal.dotDrawingObjectSelector_t>(ref arg0);
                 connection.Flush();
                 InvokeMemberResponse.DeserializeHeader(connection, out _memberToken0094);
                 ReturnValuesEnum ret;
                 connection.DeserializeAny<ReturnValuesEnum>(out ret);
                 // The Unmanaged read takes no extra argument, unlike the object reads elsewhere;
                 // switching the send format would also require changing this call.
-                connection.DeserializeAny<GarlaDor.DrawingInternal.RemotingPrivate.dotDrawingObjectSelector_t>(out arg0);
+                connection.DeserializeAny<GarlaDor.DrawingInternal.dotDrawingObjectSelector_t>(out arg0);
                 return ret;
             }
         }
@@ -404,7 +404,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// <summary>
         /// View attributes use the SimpleStruct exchange with an int result.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportViewAttributesHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrViewAttributes_t arg0)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportViewAttributesHandler(ref GarlaDor.DrawingInternal.dotGrViewAttributes_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -427,7 +427,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// <summary>
         /// Automation data uses the SimpleStruct exchange with an int result.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportAutomationHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrAutomation_t arg0)
+        int GarlaDor.DrawingInternal.ICDelegate.ExportAutomationHandler(ref GarlaDor.DrawingInternal.dotGrAutomation_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -450,7 +450,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// <summary>
         /// Leader lines use the SimpleStruct exchange with an enum result.
         /// </summary>
-        GarlaDor.DrawingInternal.RemotingPrivate.ReturnValuesEnum GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportLeaderLineHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrLeaderLine_t arg0)
+        GarlaDor.DrawingInternal.ReturnValuesEnum GarlaDor.DrawingInternal.ICDelegate.ExportLeaderLineHandler(ref GarlaDor.DrawingInternal.dotGrLeaderLine_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -474,7 +474,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// Sends plugin data, a string and a flag. The plugin struct and the string are both
         /// replaced by the host's values; the flag is not.
         /// </summary>
-        GarlaDor.DrawingInternal.RemotingPrivate.ReturnValuesEnum GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportPluginHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrPlugin_t arg0, ref string arg1, bool arg2)
+        GarlaDor.DrawingInternal.ReturnValuesEnum GarlaDor.DrawingInternal.ICDelegate.ExportPluginHandler(ref GarlaDor.DrawingInternal.dotGrPlugin_t arg0, ref string arg1, bool arg2)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -512,7 +512,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// <summary>
         /// Reinforcement travels as an object handle, and the host's copy replaces the caller's.
         /// </summary>
-        GarlaDor.DrawingInternal.RemotingPrivate.ReturnValuesEnum GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportReinforcementHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrReinforcementBase_t arg0)
+        GarlaDor.DrawingInternal.ReturnValuesEnum GarlaDor.DrawingInternal.ICDelegate.ExportReinforcementHandler(ref GarlaDor.DrawingInternal.dotGrReinforcementBase_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -533,7 +533,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// Sends the identifier group as a struct and the list as an object. The host's version
         /// replaces both on return, so the caller's list is swapped out, not merely appended to.
         /// </summary>
-        GarlaDor.DrawingInternal.RemotingPrivate.ReturnValuesEnum GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportReinforcementSetGroupGetModelIdentifiers(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrReinforcementSetGroupIdentifiers_t arg0, ref List<int> arg1)
+        GarlaDor.DrawingInternal.ReturnValuesEnum GarlaDor.DrawingInternal.ICDelegate.ExportReinforcementSetGroupGetModelIdentifiers(ref GarlaDor.DrawingInternal.dotGrReinforcementSetGroupIdentifiers_t arg0, ref List<int> arg1)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -565,7 +565,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// <summary>
         /// Reinforcement attributes use the SimpleStruct exchange with an enum result.
         /// </summary>
-        GarlaDor.DrawingInternal.RemotingPrivate.ReturnValuesEnum GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportReinforcementBaseAttributesHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrReinforcementBaseAttributes_t arg0)
+        GarlaDor.DrawingInternal.ReturnValuesEnum GarlaDor.DrawingInternal.ICDelegate.ExportReinforcementBaseAttributesHandler(ref GarlaDor.DrawingInternal.dotGrReinforcementBaseAttributes_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -589,7 +589,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// Associativity rules travel as an object handle, and the host's copy replaces the
         /// caller's.
         /// </summary>
-        GarlaDor.DrawingInternal.RemotingPrivate.ReturnValuesEnum GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportAssociativityRuleHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrAssociativity_t arg0)
+        GarlaDor.DrawingInternal.ReturnValuesEnum GarlaDor.DrawingInternal.ICDelegate.ExportAssociativityRuleHandler(ref GarlaDor.DrawingInternal.dotGrAssociativity_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {
@@ -609,7 +609,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
         /// <summary>
         /// Detail marks use the SimpleStruct exchange with an enum result.
         /// </summary>
-        GarlaDor.DrawingInternal.RemotingPrivate.ReturnValuesEnum GarlaDor.DrawingInternal.RemotingPrivate.ICDelegate.ExportDetailMarkHandler(ref GarlaDor.DrawingInternal.RemotingPrivate.dotGrDetailMark_t arg0)
+        GarlaDor.DrawingInternal.ReturnValuesEnum GarlaDor.DrawingInternal.ICDelegate.ExportDetailMarkHandler(ref GarlaDor.DrawingInternal.dotGrDetailMark_t arg0)
         {
             using (IRemoteConnection connection = base.NewCommand(CommandType.Request))
             {

@@ -3,9 +3,6 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
     using DotNetKit;
     using GarlaDor.Datatype;
     using GarlaDor.DrawingInternal;
-    using GarlaDor.DrawingInternal.Private;
-    using GarlaDor.DrawingInternal.Private.Tables;
-    using GarlaDor.DrawingInternal.PrivateInline;
     using GarlaDor.DrawingInternal.RemotingPrivate;
     using GarlaDor.Filtering;
     using Brimeto.Remoting;
@@ -23,7 +20,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
         /// response header may replace the cached token, so later calls use whatever the host last
         /// returned.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetNumberOfNonUpToDateObjectsAndPours() {
+        int GarlaDor.DrawingInternal.ICDelegate.ExportGetNumberOfNonUpToDateObjectsAndPours() {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 // The member token is read before the call and overwritten from the response
                 // header. Each method keeps its own token and signature pair, so copying a method
@@ -43,7 +40,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
         /// Same exchange as the parameterless int calls, but the result is read straight into
         /// EditMode through DeserializeAny.
         /// </summary>
-        EditMode GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetEditMode() {
+        EditMode GarlaDor.DrawingInternal.ICDelegate.ExportGetEditMode() {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 InvokeMemberRequest.SerializeHeader(_connection, base.ObjectId, this._memberToken0142, _signature0142);
                 _connection.Flush();
@@ -60,7 +57,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
         /// breaks the call. arg6 goes out as a string and its updated value is read back after the
         /// int result.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetDrawingExportFileName(int arg0, string arg1, string arg2, bool arg3, bool arg4, bool arg5, ref string arg6) {
+        int GarlaDor.DrawingInternal.ICDelegate.ExportGetDrawingExportFileName(int arg0, string arg1, string arg2, bool arg3, bool arg4, bool arg5, ref string arg6) {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 InvokeMemberRequest.SerializeHeader(_connection, base.ObjectId, this._memberToken0143, _signature0143);
                 // Each primitive is tagged Primitive and written with SerializeUnmanaged. Strings
@@ -107,7 +104,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
         /// than a bool. It is still tagged Primitive, so only its written size differs. The member
         /// token and signature here are separate from the bool variant's.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetDrawingExportFileNameExt(int arg0, string arg1, string arg2, int arg3, bool arg4, bool arg5, ref string arg6) {
+        int GarlaDor.DrawingInternal.ICDelegate.ExportGetDrawingExportFileNameExt(int arg0, string arg1, string arg2, int arg3, bool arg4, bool arg5, ref string arg6) {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 InvokeMemberRequest.SerializeHeader(_connection, base.ObjectId, this._memberToken0144, _signature0144);
                 FormatSpecifier _format = FormatSpecifier.Primitive;
@@ -141,7 +138,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
             }
         }
         
-        int GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.ExportSelectPartsByDrawings() {
+        int GarlaDor.DrawingInternal.ICDelegate.ExportSelectPartsByDrawings() {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 InvokeMemberRequest.SerializeHeader(_connection, base.ObjectId, this._memberToken0145, _signature0145);
                 _connection.Flush();
@@ -156,7 +153,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
         /// arg0 is a dotClientId_t written as an unmanaged primitive, so its raw bytes go on the
         /// wire. Its layout has to match on both ends. The two bools follow in order.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetDrawingsBySelectedParts(dotClientId_t arg0, bool arg1, bool arg2) {
+        int GarlaDor.DrawingInternal.ICDelegate.ExportGetDrawingsBySelectedParts(dotClientId_t arg0, bool arg1, bool arg2) {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 InvokeMemberRequest.SerializeHeader(_connection, base.ObjectId, this._memberToken0146, _signature0146);
                 FormatSpecifier _format = FormatSpecifier.Primitive;
@@ -180,7 +177,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
         /// arg0 is sent first, then the three bytes in the order they are given. The receiving side
         /// assigns meaning by position, so the three byte arguments must not be swapped.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.ExportSetColorRgb(int arg0, byte arg1, byte arg2, byte arg3) {
+        int GarlaDor.DrawingInternal.ICDelegate.ExportSetColorRgb(int arg0, byte arg1, byte arg2, byte arg3) {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 InvokeMemberRequest.SerializeHeader(_connection, base.ObjectId, this._memberToken0147, _signature0147);
                 FormatSpecifier _format = FormatSpecifier.Primitive;
@@ -207,7 +204,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
         /// Two ints are sent in argument order with a Primitive tag before each, and the host's int
         /// result is returned.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.ExportSetPenWidth(int arg0, int arg1) {
+        int GarlaDor.DrawingInternal.ICDelegate.ExportSetPenWidth(int arg0, int arg1) {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 InvokeMemberRequest.SerializeHeader(_connection, base.ObjectId, this._memberToken0148, _signature0148);
                 FormatSpecifier _format = FormatSpecifier.Primitive;
@@ -224,7 +221,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
             }
         }
         
-        int GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.ExportRefreshColorMode() {
+        int GarlaDor.DrawingInternal.ICDelegate.ExportRefreshColorMode() {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 InvokeMemberRequest.SerializeHeader(_connection, base.ObjectId, this._memberToken0149, _signature0149);
                 _connection.Flush();
@@ -239,7 +236,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
         /// arg0 is both sent and returned. The request carries the caller's string, and after the
         /// bool result the response carries a string that replaces arg0.
         /// </summary>
-        bool GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetDrawingReadyForIssuingChangeEvent(ref string arg0) {
+        bool GarlaDor.DrawingInternal.ICDelegate.ExportGetDrawingReadyForIssuingChangeEvent(ref string arg0) {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 InvokeMemberRequest.SerializeHeader(_connection, base.ObjectId, this._memberToken0150, _signature0150);
                 FormatSpecifier _format = FormatSpecifier.String;
@@ -262,7 +259,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
         /// read. The Modify variant below has the same layout but uses its own member token and
         /// signature.
         /// </summary>
-        bool GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.LoadAttributeFileNameToDialogAndApply(string arg0, string arg1) {
+        bool GarlaDor.DrawingInternal.ICDelegate.LoadAttributeFileNameToDialogAndApply(string arg0, string arg1) {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 InvokeMemberRequest.SerializeHeader(_connection, base.ObjectId, this._memberToken0151, _signature0151);
                 FormatSpecifier _format = FormatSpecifier.String;
@@ -282,7 +279,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
         /// <summary>
         /// Same layout as the Apply variant, dispatched through member token 0152 instead of 0151.
         /// </summary>
-        bool GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.LoadAttributeFileNameToDialogAndModify(string arg0, string arg1) {
+        bool GarlaDor.DrawingInternal.ICDelegate.LoadAttributeFileNameToDialogAndModify(string arg0, string arg1) {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 InvokeMemberRequest.SerializeHeader(_connection, base.ObjectId, this._memberToken0152, _signature0152);
                 FormatSpecifier _format = FormatSpecifier.String;
@@ -303,7 +300,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies {
         /// Only the client id is sent, and the int result is returned. Nothing else is read from
         /// the response.
         /// </summary>
-        int GarlaDor.DrawingInternal.RemotingPrivate.Proxies.ICDelegate.ExportGetAllColorPaletteFiles(dotClientId_t arg0) {
+        int GarlaDor.DrawingInternal.ICDelegate.ExportGetAllColorPaletteFiles(dotClientId_t arg0) {
             using (IRemoteConnection _connection = base.NewCommand(CommandType.InvokeMember)) {
                 InvokeMemberRequest.SerializeHeader(_connection, base.ObjectId, this._memberToken0153, _signature0153);
                 FormatSpecifier _format = FormatSpecifier.Primitive;

@@ -94,13 +94,13 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				c.SerializeUnmanaged<int>(ref ICDelegateRemotingProxy.SimpleStructSerializer.ApiVersion);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.iCurrentPoint);
+				c.SerializeUnmanaged<int>(in value.iCurrentPoint);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.nPoints);
+				c.SerializeUnmanaged<int>(in value.nPoints);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.nPointsInSet);
+				c.SerializeUnmanaged<int>(in value.nPointsInSet);
 				formatSpecifier = (FormatSpecifier)3;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
 				// This is the only field written without ref, and it is the only one tagged 3.
@@ -109,7 +109,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				c.SerializeUnmanaged<double>(value.aPointList);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<dotClientId_t>(ref value.ClientId);
+				c.SerializeUnmanaged<dotClientId_t>(in value.ClientId);
 			}
 
 			/// <summary>
@@ -148,7 +148,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(c, value.PolygonAttributes);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<double>(ref value.Bulge);
+				c.SerializeUnmanaged<double>(in value.Bulge);
 			}
 
 			/// <summary>
@@ -209,7 +209,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(c, value.PolylineAttributes);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<double>(ref value.Bulge);
+				c.SerializeUnmanaged<double>(in value.Bulge);
 			}
 
 			/// <summary>
@@ -305,13 +305,13 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(c, value.SectionFaceHatch);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.DrawHiddenLines);
+				c.SerializeUnmanaged<int>(in value.DrawHiddenLines);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.DrawOwnHiddenLines);
+				c.SerializeUnmanaged<int>(in value.DrawOwnHiddenLines);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.DrawChamfers);
+				c.SerializeUnmanaged<int>(in value.DrawChamfers);
 			}
 
 			/// <summary>
@@ -354,7 +354,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(c, value.HiddenLines);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.DrawHiddenLines);
+				c.SerializeUnmanaged<int>(in value.DrawHiddenLines);
 			}
 
 			/// <summary>
@@ -397,22 +397,22 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				c.SerializeString(value.aPrinterInstance);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.ScalingType);
+				c.SerializeUnmanaged<int>(in value.ScalingType);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<double>(ref value.Scale);
+				c.SerializeUnmanaged<double>(in value.Scale);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.PrintToMultipleSheet);
+				c.SerializeUnmanaged<int>(in value.PrintToMultipleSheet);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.NumberOfCopies);
+				c.SerializeUnmanaged<int>(in value.NumberOfCopies);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.Orientation);
+				c.SerializeUnmanaged<int>(in value.Orientation);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.PrintArea);
+				c.SerializeUnmanaged<int>(in value.PrintArea);
 				formatSpecifier = (FormatSpecifier)4;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
 				c.SerializeString(value.aFileName);
@@ -446,13 +446,13 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				c.SerializeUnmanaged<int>(ref ICDelegateRemotingProxy.SimpleStructSerializer.ApiVersion);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.DrawingId);
+				c.SerializeUnmanaged<int>(in value.DrawingId);
 				formatSpecifier = (FormatSpecifier)6;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
 				ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(c, value.PrintAttributes);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<int>(ref value.ReturnValue);
+				c.SerializeUnmanaged<int>(in value.ReturnValue);
 			}
 
 			/// <summary>
@@ -493,13 +493,13 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(c, value.RectangleAttributes);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<dotPoint_t>(ref value.StartPoint);
+				c.SerializeUnmanaged<dotPoint_t>(in value.StartPoint);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<dotPoint_t>(ref value.EndPoint);
+				c.SerializeUnmanaged<dotPoint_t>(in value.EndPoint);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<double>(ref value.Angle);
+				c.SerializeUnmanaged<double>(in value.Angle);
 			}
 
 			/// <summary>
@@ -528,7 +528,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(c, value.ClosedGraphicObjectAttributes);
 				formatSpecifier = (FormatSpecifier)2;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				c.SerializeUnmanaged<double>(ref value.Bulge);
+				c.SerializeUnmanaged<double>(in value.Bulge);
 			}
 
 			/// <summary>

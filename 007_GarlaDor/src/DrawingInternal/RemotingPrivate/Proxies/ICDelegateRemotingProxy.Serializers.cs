@@ -1,7 +1,6 @@
 using System;
 
 using Brimeto.Remoting;
-using GarlaDor.DrawingInternal.RemotingPrivate.Values;
 using GarlaDor.DrawingInternal.RemotingPrivate.Proxies;
 using GarlaDor.Internal;
 using static Brimeto.Remoting.FormatSpecifier;

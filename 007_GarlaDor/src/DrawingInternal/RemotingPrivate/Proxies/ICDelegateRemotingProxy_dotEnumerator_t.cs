@@ -11,7 +11,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
     {
         private static partial class SimpleStructSerializer
         {
-            private static readonly int ApiVersion;
+            private static int ApiVersion;
             /// <summary>
             /// Reads an enumerator record in exactly the order Serialize below writes it. Any field
             /// added, removed or reordered on one side must change on the other, or every later
@@ -22,7 +22,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                 // Every record starts with the version integer. It is checked before any field is
                 // read, so a record from an incompatible peer throws instead of filling fields
                 // from a layout it does not match.
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     // The exception stops the read part way through. The caller gets no usable
@@ -118,7 +118,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrArc_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));
@@ -166,7 +166,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrArcAttributes_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));
@@ -195,7 +195,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrAttributes_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));
@@ -226,7 +226,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrAutomation_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));
@@ -270,7 +270,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrBoltAttributes_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));
@@ -316,7 +316,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrCircle_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));
@@ -357,7 +357,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrCircleAttributes_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));
@@ -386,7 +386,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrCloningHandler_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));
@@ -428,7 +428,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrClosedGraphicObject_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));
@@ -456,7 +456,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrClosedGraphicObjectAttributes_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));
@@ -496,7 +496,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrCloud_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));
@@ -533,7 +533,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrCloudAttributes_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));
@@ -561,7 +561,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
             /// </summary>
             public static void Deserialize(IRemoteConnection c, out dotGrDatabaseObject_t value)
             {
-                c.DeserializeAny<int>(out var apiVersion);
+                c.DeserializeAny<int>(out int apiVersion);
                 if (apiVersion != ApiVersion)
                 {
                     throw new InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", apiVersion, ApiVersion));

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using GarlaDor;
-using GarlaDor.Catalogs;
 using GarlaDor.Drawing;
-using GarlaDor.Drawing.Events;
+using static GarlaDor.Drawing.Events;
 using GarlaDor.Drawing.UI;
 using GarlaDor.DrawingInternal;
 using GarlaDor.DrawingInternal.RemotingPrivate.Hosts;
