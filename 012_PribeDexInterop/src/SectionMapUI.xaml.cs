@@ -11,6 +11,7 @@ using System.Windows.Shapes;
 using System.Collections.ObjectModel;
 using PribeDex.Interop;
 using PribeDex.Interop.SecViewModel;
+using Section = PribeDex.Interop.SecViewModel.Section;
 using System.IO;
 using Microsoft.Win32;
 

@@ -35,5 +35,16 @@ namespace GarlaDor.Internal
 
             return m_tsBuildType;
         }
+
+        /// <summary>
+        /// The version text of the program currently running this API component; empty when it
+        /// cannot be read.
+        /// </summary>
+        public static string GetCurrentProgramVersion()
+        {
+            dotProgramVersion_t p_version = new dotProgramVersion_t();
+            Int32 p_result = GarlaDor.GarlaDorInternal.DelegateProxy.Delegate.ExportGetCurrentProgramVersion(ref p_version);
+            return p_result > 0 ? p_version.aProgramVersion : string.Empty;
+        }
     }
 }

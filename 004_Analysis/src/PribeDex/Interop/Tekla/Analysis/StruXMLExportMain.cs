@@ -604,22 +604,22 @@ namespace PribeDex.Interop.Tekla.Analysis
             // The first connectivity entry uses the end of the last member and the second uses the
             // start of the first member, matching GetGeom, which writes the last position first.
             var endCon = bar.Members.Last().End.Connectivity;
-            con1.m_x = data.Saved(Convert(endCon, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.DX));
+            con1.m_x = data.Saved(Convert(endCon, (int)ConnectivityOrigin.DX));
             // The y and z components are swapped between the two systems: the y entries come from
             // Tekla's Z components and the z entries from its Y components.
-            con1.m_y = data.Saved(Convert(endCon, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.DZ));
-            con1.m_z = data.Saved(Convert(endCon, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.DY));
-            con1.r_x = data.Saved(Convert(endCon, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.RX));
-            con1.r_y = data.Saved(Convert(endCon, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.RZ));
-            con1.r_z = data.Saved(Convert(endCon, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.RY));
+            con1.m_y = data.Saved(Convert(endCon, (int)ConnectivityOrigin.DZ));
+            con1.m_z = data.Saved(Convert(endCon, (int)ConnectivityOrigin.DY));
+            con1.r_x = data.Saved(Convert(endCon, (int)ConnectivityOrigin.RX));
+            con1.r_y = data.Saved(Convert(endCon, (int)ConnectivityOrigin.RZ));
+            con1.r_z = data.Saved(Convert(endCon, (int)ConnectivityOrigin.RY));
 
             var startCon = bar.Members.First().Start.Connectivity;
-            con2.m_x = data.Saved(Convert(startCon, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.DX));
-            con2.m_y = data.Saved(Convert(startCon, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.DZ));
-            con2.m_z = data.Saved(Convert(startCon, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.DY));
-            con2.r_x = data.Saved(Convert(startCon, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.RX));
-            con2.r_y = data.Saved(Convert(startCon, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.RZ));
-            con2.r_z = data.Saved(Convert(startCon, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.RY));
+            con2.m_x = data.Saved(Convert(startCon, (int)ConnectivityOrigin.DX));
+            con2.m_y = data.Saved(Convert(startCon, (int)ConnectivityOrigin.DZ));
+            con2.m_z = data.Saved(Convert(startCon, (int)ConnectivityOrigin.DY));
+            con2.r_x = data.Saved(Convert(startCon, (int)ConnectivityOrigin.RX));
+            con2.r_y = data.Saved(Convert(startCon, (int)ConnectivityOrigin.RZ));
+            con2.r_z = data.Saved(Convert(startCon, (int)ConnectivityOrigin.RY));
 
             return connections;
         }
@@ -833,7 +833,7 @@ namespace PribeDex.Interop.Tekla.Analysis
             db.end = new StruXML.net.empty_type();
 
             // The source names GarlaDor and the running program version.
-            db.source_software = String.Format("{0} {1}", garlaDorText, global::GarlaDor.GarlaDorInfo.GetCurrentProgramVersion());
+            db.source_software = String.Format("{0} {1}", garlaDorText, global::GarlaDor.Internal.GarlaDorInfo.GetCurrentProgramVersion());
             db.struxml_version = struXMLVersion;
 
             db.guid = String.Empty;
@@ -1431,15 +1431,13 @@ namespace PribeDex.Interop.Tekla.Analysis
 
         private static bool Convert(global::GarlaDor.Analysis.AnalysisConnectivity teklaCon, int idx)
         {
-            // Only RELEASED gives false; FIXED, ROTATIONAL_RESTRAINT, NODE_LINKED and any unknown
-            // value are treated as rigid.
+            // Only FREE gives false; FIXED, SPRING, PARTIAL_RELEASE and any unknown value are
+            // treated as rigid.
             switch ((global::GarlaDor.Analysis.AnalysisConnectivity.ConnectivityEnum)teklaCon.Connectivity[idx])
             {
-                case global::GarlaDor.Analysis.AnalysisConnectivity.ConnectivityEnum.FIXED:
-                case global::GarlaDor.Analysis.AnalysisConnectivity.ConnectivityEnum.ROTATIONAL_RESTRAINT:
-                case global::GarlaDor.Analysis.AnalysisConnectivity.ConnectivityEnum.NODE_LINKED:
+                case global::GarlaDor.Analysis.AnalysisConnectivity.ConnectivityEnum.CONNECTIVITY_FIXED:
                     return true;
-                case global::GarlaDor.Analysis.AnalysisConnectivity.ConnectivityEnum.RELEASED:
+                case global::GarlaDor.Analysis.AnalysisConnectivity.ConnectivityEnum.CONNECTIVITY_FREE:
                     return false;
                 default: return true;
             }
@@ -1660,20 +1658,20 @@ namespace PribeDex.Interop.Tekla.Analysis
 
             var connStart = link.StartConnectivity;
 
-            con1.m_x = data.Saved(Convert(connStart, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.DX));
-            con1.m_y = data.Saved(Convert(connStart, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.DZ));
-            con1.m_z = data.Saved(Convert(connStart, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.DY));
-            con1.r_x = data.Saved(Convert(connStart, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.RX));
-            con1.r_y = data.Saved(Convert(connStart, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.RZ));
-            con1.r_z = data.Saved(Convert(connStart, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.RY));
+            con1.m_x = data.Saved(Convert(connStart, (int)ConnectivityOrigin.DX));
+            con1.m_y = data.Saved(Convert(connStart, (int)ConnectivityOrigin.DZ));
+            con1.m_z = data.Saved(Convert(connStart, (int)ConnectivityOrigin.DY));
+            con1.r_x = data.Saved(Convert(connStart, (int)ConnectivityOrigin.RX));
+            con1.r_y = data.Saved(Convert(connStart, (int)ConnectivityOrigin.RZ));
+            con1.r_z = data.Saved(Convert(connStart, (int)ConnectivityOrigin.RY));
 
             var connEnd = link.EndConnectivity;
-            con2.m_x = data.Saved(Convert(connEnd, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.DX));
-            con2.m_y = data.Saved(Convert(connEnd, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.DZ));
-            con2.m_z = data.Saved(Convert(connEnd, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.DY));
-            con2.r_x = data.Saved(Convert(connEnd, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.RX));
-            con2.r_y = data.Saved(Convert(connEnd, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.RZ));
-            con2.r_z = data.Saved(Convert(connEnd, (int)global::GarlaDor.Analysis.AnalysisConnectivity.Origin.RY));
+            con2.m_x = data.Saved(Convert(connEnd, (int)ConnectivityOrigin.DX));
+            con2.m_y = data.Saved(Convert(connEnd, (int)ConnectivityOrigin.DZ));
+            con2.m_z = data.Saved(Convert(connEnd, (int)ConnectivityOrigin.DY));
+            con2.r_x = data.Saved(Convert(connEnd, (int)ConnectivityOrigin.RX));
+            con2.r_y = data.Saved(Convert(connEnd, (int)ConnectivityOrigin.RZ));
+            con2.r_z = data.Saved(Convert(connEnd, (int)ConnectivityOrigin.RY));
 
             return connections;
         }
