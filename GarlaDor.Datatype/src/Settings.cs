@@ -15,6 +15,13 @@ namespace GarlaDor.Datatype
             }
         }
 
+        /// <summary>The value set for the key, or null when none is.</summary>
+        public static object GetValue(string key)
+        {
+            object value;
+            return TryGetValue(key, out value) ? value : null;
+        }
+
         public static bool TryGetValue(string key, out object value)
         {
             lock (Values)

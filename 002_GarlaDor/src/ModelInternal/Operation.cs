@@ -32,6 +32,14 @@ namespace GarlaDor.ModelInternal
             return DelegateProxy.Delegate.ExportDasStartCommand("Interrupt", string.Empty) > 0;
         }
     
+        /// <summary>Sets an integer advanced option of the host (option type 1, integer); true when the host took it.</summary>
+        public static bool dotSetAdvancedOption(string name, int value)
+        {
+            GarlaDor.Internal.dotGetAdvancedOption_t option = new GarlaDor.Internal.dotGetAdvancedOption_t(name, 1, 0);
+            option.ValueInt = value;
+            return DelegateProxy.Delegate.ExportSetAdvancedOption(ref option) != 0;
+        }
+
         /// <summary>Writes the message to the host's session log.</summary>
         internal static int dotWriteToSessionLog(string message)
         {

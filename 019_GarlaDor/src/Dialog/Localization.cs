@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Text;
 
-using Trimble.Technology;
+using Brimeto.Technology;
 
 namespace GarlaDor.Dialog
 {

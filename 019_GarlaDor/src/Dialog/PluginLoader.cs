@@ -52,7 +52,7 @@ namespace GarlaDor.Dialog
 			this.localization = localization;
 			binFolder = StructuresInstallation.BinFolder;
 			extensionDirectories = GarlaDor.Internal.Plugins.GetExtensionsDirectories();
-			tpackExtensions = TrimblePackageManager.Instance().GetComponents(CommonInteropData.GetMainVersionNumberText(), "TeklaPluginForm");
+			tpackExtensions = BrimetoPackageManager.Instance().GetComponents(CommonInteropData.GetMainVersionNumberText(), "TeklaPluginForm");
 		}
 		#endregion
 

@@ -12,7 +12,6 @@ using GarlaDor.Datatype;
 using GarlaDor.Internal;
 using GarlaDor.Model;
 using GarlaDor.Dialog;
-using GarlaDor.Dialog.PropertyPage;
 using GarlaDor.Dialog.UIControls;
 
 namespace GarlaDor.DialogInternal
@@ -540,8 +539,8 @@ namespace GarlaDor.DialogInternal
 			dotdiaAttributeDefinition_t attribut = new dotdiaAttributeDefinition_t();
 			attribut.name = attributeName;
 			attribut.toggleName = "sel:" + attribut.name;
-			attribut.valueType = dotdiaAttributeValueType_e.StringValue;
-			attribut.fieldType = dotdiaAttributeDialogFieldType_e.StringField;
+			attribut.valueType = (int)dotdiaAttributeValueType_e.StringValue;
+			attribut.fieldType = (int)dotdiaAttributeDialogFieldType_e.StringField;
 			attribut.dialogName = dialogName;
 			var proxy = DelegateProxy.Delegate;
 			proxy.ExportAddAttribute(ref attribut);

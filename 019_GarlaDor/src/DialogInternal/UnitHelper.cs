@@ -71,7 +71,7 @@ public static class UnitHelper
     {
         dotUnitOperation_t UnitOperation = new()
         {
-            Operation = includeLabel ? UnitOperationEnum.FormatDoubleValueWithLabel : UnitOperationEnum.FormatDoubleValue,
+            Operation = includeLabel ? UnitOperationEnum.FormatDoubleValueIncludeLabel : UnitOperationEnum.FormatDoubleValue,
             Value = value,
             UnitType = type
         };
@@ -141,6 +141,6 @@ public static class UnitHelper
 
     private static void SetAdvancedOption(string name, int value)
     {
-        Operation.dotSetAdvancedOption(name, value);
+        ModelInternal.Operation.dotSetAdvancedOption(name, value);
     }
 }

@@ -174,5 +174,18 @@ namespace GarlaDor.Dialog.Testing
 		{
 			throw new NotImplementedException();
 		}
+
+		// The members below came into ICDelegate after this fake was written; like the others they throw.
+		public int ExportStoreAppliedValues(string dialogName) => throw new NotImplementedException();
+		public int ExportUnitOperation(ref dotUnitOperation_t pOperation) => throw new NotImplementedException();
+		public int ExportGetMainFrameHandle(ref int Ptr) => throw new NotImplementedException();
+		public bool LoadAttributeFileNameToDialogAndApply(string pAttributeFileName, string pDialogName) => throw new NotImplementedException();
+		public bool LoadAttributeFileNameToDialogAndModify(string pAttributeFileName, string pDialogName) => throw new NotImplementedException();
+		public bool DisplayHtmlHelpTopic(string pHelpTopic) => throw new NotImplementedException();
+		public bool RegisterObjectDialogAttributeCallback(RebarAttibuteCallback_t AttributeCB) => throw new NotImplementedException();
+		public bool RegisterShapeObjectDialogAttributeCallback(ShapeAttibuteCallback_t AttributeCB) => throw new NotImplementedException();
+		public bool RegisterProfileObjectDialogAttributeCallback(ProfileAttributeCallback_t AttributeCB) => throw new NotImplementedException();
+		public bool ProcessValueChangedEvent(IntPtr Handle, string Parameter) => throw new NotImplementedException();
+		public bool FreeDialogOwnerHandle(ref IntPtr Handle) => throw new NotImplementedException();
 	}
 }

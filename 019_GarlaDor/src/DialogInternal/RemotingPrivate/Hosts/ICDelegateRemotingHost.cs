@@ -981,9 +981,9 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Hosts {
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.toggleName);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.valueType);
+                c.SerializeUnmanaged(in value.valueType);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.fieldType);
+                c.SerializeUnmanaged(in value.fieldType);
             }
             
             public static void Deserialize(Brimeto.Remoting.IRemoteConnection c, out GarlaDor.DialogInternal.dotdiaAttributeValue_t value) {
@@ -1010,11 +1010,11 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Hosts {
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.dialogName);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.type);
+                c.SerializeUnmanaged(in value.type);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.intValue);
+                c.SerializeUnmanaged(in value.intValue);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.doubleValue);
+                c.SerializeUnmanaged(in value.doubleValue);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.stringValue);
             }
@@ -1058,9 +1058,9 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Hosts {
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged(ref ICDelegateRemotingHost.SimpleStructSerializer.ApiVersion);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.DistanceUnitType);
+                c.SerializeUnmanaged(in value.DistanceUnitType);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.AngleUnitType);
+                c.SerializeUnmanaged(in value.AngleUnitType);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.Language);
             }
@@ -1088,17 +1088,17 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Hosts {
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged(ref ICDelegateRemotingHost.SimpleStructSerializer.ApiVersion);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.Operation);
+                c.SerializeUnmanaged(in value.Operation);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.UnitType);
+                c.SerializeUnmanaged(in value.UnitType);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.Value);
+                c.SerializeUnmanaged(in value.Value);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.aStringValue);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
                 c.SerializeString(value.aLabel);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
-                c.SerializeUnmanaged(ref value.Decimals);
+                c.SerializeUnmanaged(in value.Decimals);
             }
         }
     }

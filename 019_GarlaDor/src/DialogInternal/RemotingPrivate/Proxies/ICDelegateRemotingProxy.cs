@@ -649,9 +649,9 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.toggleName);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
-				c.SerializeUnmanaged(ref value.valueType);
+				c.SerializeUnmanaged(in value.valueType);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
-				c.SerializeUnmanaged(ref value.fieldType);
+				c.SerializeUnmanaged(in value.fieldType);
 			}
 
 			/// <summary>
@@ -683,11 +683,11 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.dialogName);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
-				c.SerializeUnmanaged(ref value.type);
+				c.SerializeUnmanaged(in value.type);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
-				c.SerializeUnmanaged(ref value.intValue);
+				c.SerializeUnmanaged(in value.intValue);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
-				c.SerializeUnmanaged(ref value.doubleValue);
+				c.SerializeUnmanaged(in value.doubleValue);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.stringValue);
 			}
@@ -730,9 +730,9 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref ApiVersion);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
-				c.SerializeUnmanaged(ref value.DistanceUnitType);
+				c.SerializeUnmanaged(in value.DistanceUnitType);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
-				c.SerializeUnmanaged(ref value.AngleUnitType);
+				c.SerializeUnmanaged(in value.AngleUnitType);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.Language);
 			}
@@ -764,17 +764,17 @@ namespace GarlaDor.DialogInternal.RemotingPrivate.Proxies {
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
 				c.SerializeUnmanaged(ref ApiVersion);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
-				c.SerializeUnmanaged(ref value.Operation);
+				c.SerializeUnmanaged(in value.Operation);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
-				c.SerializeUnmanaged(ref value.UnitType);
+				c.SerializeUnmanaged(in value.UnitType);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
-				c.SerializeUnmanaged(ref value.Value);
+				c.SerializeUnmanaged(in value.Value);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.aStringValue);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.String);
 				c.SerializeString(value.aLabel);
 				c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.SimpleUnmanaged);
-				c.SerializeUnmanaged(ref value.Decimals);
+				c.SerializeUnmanaged(in value.Decimals);
 			}
 			/// <summary>
 			/// Every struct payload starts with this value, and every Deserialize throws

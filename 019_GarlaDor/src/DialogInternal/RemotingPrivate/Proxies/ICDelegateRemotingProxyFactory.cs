@@ -1,4 +1,3 @@
-using GarlaDor.DialogInternal.RemotingPrivate.RemoteInterfaces;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Remoting.Contexts;
 
