@@ -303,6 +303,7 @@ namespace Brimeto.Remoting
         _invariant = 300,
         _simpleStruct = 301,
         _specialExpected = 302,
+        KeepSpecial = 0x10000, // a flag OR-ed onto another marker (e.g. Unmanaged | KeepSpecial); the stand-in checks markers by place only
     }
 
     /// <summary>Type tags that some generated serializers write in place of a FormatSpecifier.</summary>

@@ -203,7 +203,7 @@ namespace GarlaDor.Drawing
       {
         AngleDimensionToExport.DimensionBase.DrawingObject.DatabaseObject.QueryType = OperationType;
 
-        ReturnValuesEnum ReturnValue = DelegateProxy.Delegate.ExportAngleDimensionHandler(ref AngleDimensionToExport);
+        ReturnValuesEnum ReturnValue = (ReturnValuesEnum)DelegateProxy.Delegate.ExportAngleDimensionHandler(ref AngleDimensionToExport);
         // Only the explicit "unsucceeded" code counts as failure; every other return value is
         // treated as success.
         if (ReturnValue != ReturnValuesEnum.DOT_GR_OPERATION_UNSUCCEEDED)

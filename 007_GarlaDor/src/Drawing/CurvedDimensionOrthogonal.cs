@@ -101,7 +101,7 @@ namespace GarlaDor.Drawing
       // whether the operation is valid.
       CurvedDimensionOrthogonalToExport.DimensionBase.DrawingObject.DatabaseObject.QueryType = OperationType;
 
-      ReturnValuesEnum ReturnValue = DelegateProxy.Delegate.ExportCurvedDimensionOrthogonalHandler(ref CurvedDimensionOrthogonalToExport);
+      ReturnValuesEnum ReturnValue = (ReturnValuesEnum)DelegateProxy.Delegate.ExportCurvedDimensionOrthogonalHandler(ref CurvedDimensionOrthogonalToExport);
       // Only the explicit "unsucceeded" code counts as failure; any other return code copies the
       // host's values back into this object.
       if (ReturnValue != ReturnValuesEnum.DOT_GR_OPERATION_UNSUCCEEDED)

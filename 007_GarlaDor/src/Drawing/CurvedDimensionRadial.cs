@@ -99,7 +99,7 @@ namespace GarlaDor.Drawing
       CurvedDimensionRadialToExport.DimensionBase.DrawingObject.DatabaseObject.QueryType = OperationType;
 
       // No identifier pre-check is made; the host decides whether the operation is valid.
-      ReturnValuesEnum ReturnValue = DelegateProxy.Delegate.ExportCurvedDimensionRadialHandler(ref CurvedDimensionRadialToExport);
+      ReturnValuesEnum ReturnValue = (ReturnValuesEnum)DelegateProxy.Delegate.ExportCurvedDimensionRadialHandler(ref CurvedDimensionRadialToExport);
       // Any code except the explicit "unsucceeded" counts as success and overwrites this object
       // from the struct.
       if (ReturnValue != ReturnValuesEnum.DOT_GR_OPERATION_UNSUCCEEDED)

@@ -15,7 +15,7 @@ namespace GarlaDor.Drawing;
 [Guid("6C1EB8C8-A70B-479C-8B1E-CABC89E4DC2D")]
 public sealed class DrawingLink : LinkBase
 {
-    private Drawing _Target;
+    internal Drawing _Target;
 
     internal Identifier _DrawingId = new Identifier();
 

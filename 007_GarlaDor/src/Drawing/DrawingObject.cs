@@ -221,6 +221,14 @@ namespace GarlaDor.Drawing
 		public abstract bool IsEqual(Object ObjectToCompare);
 
 		/// <summary>
+		/// Returns the identifier of the object in the drawing.
+		/// </summary>
+		public Identifier GetIdentifier()
+		{
+			return Identifier;
+		}
+
+		/// <summary>
 		/// The cast uses as, so if the id resolves to a different type the result is null and
 		/// Select then throws a NullReferenceException.
 		/// </summary>

@@ -185,6 +185,7 @@ namespace GarlaDor.Drawing
         Auto = 0,
         Landscape = 1,
         Portrait = 2,
+        AutoOrientation = Auto,
     };
 
     /// <summary>
@@ -216,6 +217,7 @@ namespace GarlaDor.Drawing
         /// Auto is 0 and A0 to A5 follow as 1 to 6, so the paper index is the A-number plus one.
         /// </summary>
         Auto = 0,
+        AutoSize = Auto,
         A0 = 1,
         A1 = 2,
         A2 = 3,
@@ -253,6 +255,7 @@ namespace GarlaDor.Drawing
         Off = 0,
         LeftToRightAndTopToBottom = 1,
         BottomToTopAndRightToLeft = 2,
+        None = Off,
     }
 
     /// <summary>

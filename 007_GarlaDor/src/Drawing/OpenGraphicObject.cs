@@ -60,7 +60,7 @@ namespace GarlaDor.Drawing
                 dotGrOOGAtt.ToStruct(this);
                 // With NONE the host is never called and the method returns false, though the file
                 // name has already been stored.
-                if (ObjectType != ObjectTypes.NONE)
+                if (ObjectType != ObjectTypes.UNKNOWN)
                 {
                     // On a nonzero result the values the host returns overwrite this object's
                     // attributes; on failure the object keeps its previous values.

@@ -415,9 +415,9 @@ namespace GarlaDor.Drawing
     public Point EndPoint
     {
       get { return _EndPoint; }
-      // The setter is private. It is used only by the constructor so that width and height follow
-      // from the two corners.
-      private set
+      // The setter is internal. It is used by the constructor and by the record conversion so that
+      // width and height follow from the two corners.
+      internal set
       {
         if (value != null)
         {

@@ -66,11 +66,15 @@ namespace GarlaDor.Drawing
       dotGrReinforcement_t Part = new dotGrReinforcement_t();
       Part.ToStruct(this);
       // The query type is set after ToStruct so the copy from this object cannot overwrite it.
-      Part.ModelObject.DrawingObject.QueryType = (int)OperationType;
+      Part.ModelObject.DrawingObject.DatabaseObject.QueryType = OperationType;
 
-      if (DelegateProxy.Delegate.ExportReinforcementHandler(ref Part)
-        != 0)
+      // The handler takes the record of the reinforcement base, which holds the same model
+      // object record; like Reinforcement, it answers 0 (OK) on success.
+      dotGrReinforcementBase_t Base = new dotGrReinforcementBase_t { ModelObject = Part.ModelObject };
+      if (DelegateProxy.Delegate.ExportReinforcementHandler(ref Base)
+        == 0)
       {
+        Part.ModelObject = Base.ModelObject;
         Part.FromStruct(this);
         Result = true;
       }

@@ -204,6 +204,12 @@ namespace GarlaDor.DrawingInternal
         public static extern int dotGrExportMarkListingHandler(ref dotGrMarkListingHandler_t pHandler);
 
         [DllImport("garlador_application.dll")]
+        public static extern int dotGrExportExtendedColorsHandler(ref dotGrExtendedColorsHandler_t pHandler);
+
+        [DllImport("garlador_application.dll")]
+        public static extern ReturnValuesEnum dotGrExportCoreInternalCallsHandler(ref dotGrCoreInternalCalls_t pCoreInternalCalls);
+
+        [DllImport("garlador_application.dll")]
         public static extern int dotGrExportOperationHandler(ref dotGrOperationHandler_t pHandler);
 
         [DllImport("garlador_application.dll")]
@@ -1047,6 +1053,16 @@ namespace GarlaDor.DrawingInternal
         public int ExportMarkListingHandler(ref dotGrMarkListingHandler_t pHandler)
         {
             return dotGrExportMarkListingHandler(ref pHandler);
+        }
+
+        public int ExportExtendedColorsHandler(ref dotGrExtendedColorsHandler_t pHandler)
+        {
+            return dotGrExportExtendedColorsHandler(ref pHandler);
+        }
+
+        public ReturnValuesEnum ExportCoreInternalCallsHandler(ref dotGrCoreInternalCalls_t pCoreInternalCalls)
+        {
+            return dotGrExportCoreInternalCallsHandler(ref pCoreInternalCalls);
         }
 
         public int ExportOperationHandler(ref dotGrOperationHandler_t pHandler)

@@ -47,7 +47,7 @@ namespace GarlaDor.DrawingInternal
 	[Guid("5EB2CC5E-2339-4245-A3D0-491A6ACF9189")]
 	[Serializable()]
 	[ComVisible(false)]
-	internal struct dotGrCoreInternalCalls_t
+	public struct dotGrCoreInternalCalls_t
 	{
 		internal CoreInternalCalls.dotGrCoreInternalCallNumbers_e CoreInternalCallNumber;
 		internal dotGrDakEvent_t Event;

@@ -398,6 +398,16 @@ namespace GarlaDor.DrawingInternal
             return new ReturnStrategy().Return<int>();
         }
 
+        public virtual int ExportExtendedColorsHandler(ref dotGrExtendedColorsHandler_t pHandler)
+        {
+            return new ReturnStrategy().Return<int>();
+        }
+
+        public virtual ReturnValuesEnum ExportCoreInternalCallsHandler(ref dotGrCoreInternalCalls_t pCoreInternalCalls)
+        {
+            return new ReturnStrategy().Return<ReturnValuesEnum>();
+        }
+
         /// <inheritdoc/>
         public virtual int ExportOperationHandler(ref dotGrOperationHandler_t pHandler)
         {

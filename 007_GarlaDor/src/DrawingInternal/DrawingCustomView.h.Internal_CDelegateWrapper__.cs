@@ -24,6 +24,16 @@ namespace GarlaDor.DrawingInternal
 			this._functionality = functionality;
 		}
 
+		public virtual int ExportExtendedColorsHandler(ref dotGrExtendedColorsHandler_t pHandler)
+		{
+			return _instance.ExportExtendedColorsHandler(ref pHandler);
+		}
+
+		public virtual ReturnValuesEnum ExportCoreInternalCallsHandler(ref dotGrCoreInternalCalls_t pCoreInternalCalls)
+		{
+			return _instance.ExportCoreInternalCallsHandler(ref pCoreInternalCalls);
+		}
+
 		#region Wrapper Methods
 
 		/// <summary>

@@ -341,7 +341,7 @@ namespace GarlaDor.DrawingInternal
 			{
 				// create a drawing that does not link with CDelegate, or we get crash retrieving
 				// info at this scope since CDelegate is not set.
-				drawing = GarlaDor.Drawing.Drawing.GetCorrectInstance(drawingAttributes.Identifier.FromStruct(),
+				drawing = GarlaDor.Drawing.Drawing.GetCorrectInstance(GarlaDor.Internal.IdentifierExtensions.FromStruct(drawingAttributes.Identifier),
 					(DrawingType)drawingAttributes.DrawingType, true);
 				drawingAttributes.FromStruct(drawing);
 

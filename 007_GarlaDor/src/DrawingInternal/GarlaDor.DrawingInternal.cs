@@ -747,7 +747,7 @@ namespace GarlaDor.DrawingInternal
             {
                 // None is a placeholder and not a real object kind, so it is left out of the full
                 // set.
-                if (type != (int)DrawingObject.ObjectTypes.None)
+                if (type != (int)DrawingObject.ObjectTypes.UNKNOWN)
                 {
                     list.Add(type);
                 }
@@ -774,70 +774,70 @@ namespace GarlaDor.DrawingInternal
 
         private static void AddViews(IntList list)
         {
-            list.Add((int)DrawingObject.ObjectTypes.View);
-            list.Add((int)DrawingObject.ObjectTypes.ContainerView);
+            list.Add((int)DrawingObject.ObjectTypes.VIEW);
+            list.Add((int)DrawingObject.ObjectTypes.CONTAINER_VIEW);
         }
 
         private static void AddMarks(IntList list)
         {
-            list.Add((int)DrawingObject.ObjectTypes.Mark);
-            list.Add((int)DrawingObject.ObjectTypes.MarkView);
+            list.Add((int)DrawingObject.ObjectTypes.MARK);
+            list.Add((int)DrawingObject.ObjectTypes.MARK_SET);
         }
 
         private static void AddReinforcements(IntList list)
         {
-            list.Add((int)DrawingObject.ObjectTypes.MeshMarkView);
-            list.Add((int)DrawingObject.ObjectTypes.AnglePatternView);
-            list.Add((int)DrawingObject.ObjectTypes.LinearReinforcingBarView);
-            list.Add((int)DrawingObject.ObjectTypes.RadialReinforcingBarView);
-            list.Add((int)DrawingObject.ObjectTypes.CurvedReinforcingBarView);
+            list.Add((int)DrawingObject.ObjectTypes.REINFORCEMENT_MESH);
+            list.Add((int)DrawingObject.ObjectTypes.REINFORCEMENT_GROUP);
+            list.Add((int)DrawingObject.ObjectTypes.REINFORCEMENT);
+            list.Add((int)DrawingObject.ObjectTypes.REINFORCEMENT_STRAND);
+            list.Add((int)DrawingObject.ObjectTypes.REINFORCEMENT_SET_GROUP);
         }
 
         private static void AddModelObjects(IntList list)
         {
-            list.Add((int)DrawingObject.ObjectTypes.Part);
-            list.Add((int)DrawingObject.ObjectTypes.Bolt);
-            list.Add((int)DrawingObject.ObjectTypes.Rebar);
-            list.Add((int)DrawingObject.ObjectTypes.SingleRebar);
-            list.Add((int)DrawingObject.ObjectTypes.RebarSetView);
-            list.Add((int)DrawingObject.ObjectTypes.RefModel);
+            list.Add((int)DrawingObject.ObjectTypes.PART);
+            list.Add((int)DrawingObject.ObjectTypes.BOLT);
+            list.Add((int)DrawingObject.ObjectTypes.REINFORCEMENT);
+            list.Add((int)DrawingObject.ObjectTypes.SURFACING);
+            list.Add((int)DrawingObject.ObjectTypes.CHAMFER);
+            list.Add((int)DrawingObject.ObjectTypes.REFERENCE_MODEL);
             // Model objects include every reinforcement view code. If both ModelObject and
             // ReinforcementBase are requested, those codes appear twice.
             AddReinforcements(list);
-            list.Add((int)DrawingObject.ObjectTypes.Weld);
-            list.Add((int)DrawingObject.ObjectTypes.PolyBeamReference);
-            list.Add((int)DrawingObject.ObjectTypes.PolyBeamSegment);
-            list.Add((int)DrawingObject.ObjectTypes.ComponentView);
-            list.Add((int)DrawingObject.ObjectTypes.TrimmingLineView);
+            list.Add((int)DrawingObject.ObjectTypes.WELD);
+            list.Add((int)DrawingObject.ObjectTypes.POUR_OBJECT);
+            list.Add((int)DrawingObject.ObjectTypes.POUR_BREAK);
+            list.Add((int)DrawingObject.ObjectTypes.CONNECTION);
+            list.Add((int)DrawingObject.ObjectTypes.GRID_LINE);
         }
 
         private static void AddGraphicObjects(IntList list)
         {
-            list.Add((int)DrawingObject.ObjectTypes.Line);
-            list.Add((int)DrawingObject.ObjectTypes.Text);
-            list.Add((int)DrawingObject.ObjectTypes.Point);
-            list.Add((int)DrawingObject.ObjectTypes.Ellipse);
-            list.Add((int)DrawingObject.ObjectTypes.Spline);
-            list.Add((int)DrawingObject.ObjectTypes.Polygon);
-            list.Add((int)DrawingObject.ObjectTypes.Image);
-            list.Add((int)DrawingObject.ObjectTypes.BitmapObject);
+            list.Add((int)DrawingObject.ObjectTypes.LINE);
+            list.Add((int)DrawingObject.ObjectTypes.TEXT);
+            list.Add((int)DrawingObject.ObjectTypes.ARC);
+            list.Add((int)DrawingObject.ObjectTypes.CIRCLE);
+            list.Add((int)DrawingObject.ObjectTypes.POLYLINE);
+            list.Add((int)DrawingObject.ObjectTypes.POLYGON);
+            list.Add((int)DrawingObject.ObjectTypes.RECTANGLE);
+            list.Add((int)DrawingObject.ObjectTypes.CLOUD);
 
         }
 
         private static void AddDimensions(IntList list)
         {
-            list.Add((int)DrawingObject.ObjectTypes.DimensionScaledDistance);
-            list.Add((int)DrawingObject.ObjectTypes.DimensionAngle);
-            list.Add((int)DrawingObject.ObjectTypes.DimensionOrdinate);
-            list.Add((int)DrawingObject.ObjectTypes.DimensionRadius);
-            list.Add((int)DrawingObject.ObjectTypes.DimensionSlope);
+            list.Add((int)DrawingObject.ObjectTypes.STRAIGHT_DIMENSION);
+            list.Add((int)DrawingObject.ObjectTypes.ANGLE_DIMENSION);
+            list.Add((int)DrawingObject.ObjectTypes.CURVED_DIMENSION_ORTHOGONAL);
+            list.Add((int)DrawingObject.ObjectTypes.RADIUS_DIMENSION);
+            list.Add((int)DrawingObject.ObjectTypes.CURVED_DIMENSION_RADIAL);
         }
 
         private static void AddDimensionSets(IntList list)
         {
-            list.Add((int)DrawingObject.ObjectTypes.Dimension);
-            list.Add((int)DrawingObject.ObjectTypes.DimensionOrdinateSet);
-            list.Add((int)DrawingObject.ObjectTypes.DimensionSlopeSet);
+            list.Add((int)DrawingObject.ObjectTypes.STRAIGHT_DIMENSION_SET);
+            list.Add((int)DrawingObject.ObjectTypes.CURVED_DIMENSION_SET_ORTHOGONAL);
+            list.Add((int)DrawingObject.ObjectTypes.CURVED_DIMENSION_SET_RADIAL);
         }
     }
 

@@ -41,7 +41,7 @@ namespace GarlaDor.DrawingInternal
         public static bool GetMenuName(out string currentMenuName)
         {
             bool returnValue = false;
-            int opType = (int)dotMarkListingCommand_e.GetMenuName;
+            int opType = (int)dotMarkListingCommand_e.GetPopupMenuName;
             dotGrString_t menuName;
 
             // The method result overwrites the out value, so the returned flag means the call

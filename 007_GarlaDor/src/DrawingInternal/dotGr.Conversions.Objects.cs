@@ -498,7 +498,14 @@ namespace GarlaDor.DrawingInternal
             DrawingObject.ToStruct(obj);
             InsertionPoint.ToStruct(obj.InsertionPoint);
             Angle = obj.Angle;
-            Target.ToStruct(obj.Target);
+            // The target drawing travels as its identifier and type; it is resolved again lazily.
+            if (obj._Target != null)
+            {
+                obj._DrawingId = obj._Target.Identifier;
+                obj._DrawingType = obj._Target.DrawingType;
+            }
+            DrawingId.ToStruct(obj._DrawingId);
+            DrawingType = (int)obj._DrawingType;
             Text.ToStruct(obj.Text);
             Size.ToStruct(obj.Size);
             Attributes.ToStruct(obj.Attributes);
@@ -509,8 +516,11 @@ namespace GarlaDor.DrawingInternal
             DrawingObject.FromStruct(obj);
             { var p = new GarlaDor.Geometry3d.Point(); InsertionPoint.FromStruct(p); obj.InsertionPoint = p; }
             obj.Angle = Angle;
-            Target.FromStruct(obj.Target);
-            Text.FromStruct(obj.Text);
+            obj._DrawingId = new Identifier();
+            DrawingId.FromStruct(obj._DrawingId);
+            obj._DrawingType = (GarlaDor.Drawing.DrawingType)DrawingType;
+            obj.Target = null;
+            { string text = null; Text.FromStruct(ref text); obj.Text = text; }
             Size.FromStruct(obj.Size);
             Attributes.FromStruct(obj.Attributes);
         }
@@ -523,7 +533,7 @@ namespace GarlaDor.DrawingInternal
             DrawingObject.ToStruct(obj);
             InsertionPoint.ToStruct(obj.InsertionPoint);
             Angle = obj.Angle;
-            Target.ToStruct(obj.Target);
+            Target.ToStruct(obj.Target == null ? string.Empty : obj.Target.OriginalString);
             Text.ToStruct(obj.Text);
             Size.ToStruct(obj.Size);
             Attributes.ToStruct(obj.Attributes);
@@ -534,8 +544,8 @@ namespace GarlaDor.DrawingInternal
             DrawingObject.FromStruct(obj);
             { var p = new GarlaDor.Geometry3d.Point(); InsertionPoint.FromStruct(p); obj.InsertionPoint = p; }
             obj.Angle = Angle;
-            Target.FromStruct(obj.Target);
-            Text.FromStruct(obj.Text);
+            { string target = null; Target.FromStruct(ref target); obj.Target = string.IsNullOrEmpty(target) ? null : new Uri(target, UriKind.RelativeOrAbsolute); }
+            { string text = null; Text.FromStruct(ref text); obj.Text = text; }
             Size.FromStruct(obj.Size);
             Attributes.FromStruct(obj.Attributes);
         }
@@ -556,12 +566,12 @@ namespace GarlaDor.DrawingInternal
 
     public partial struct dotGrMarkBase_t
     {
-        public void ToStruct(Mark obj)
+        public void ToStruct(MarkBase obj)
         {
             DrawingObject.ToStruct(obj);
         }
 
-        public void FromStruct(Mark obj)
+        public void FromStruct(MarkBase obj)
         {
             DrawingObject.FromStruct(obj);
         }

@@ -12,6 +12,7 @@ namespace GarlaDor.DrawingInternal
     /// </para>
     /// 
     /// </summary>
+    [Brimeto.Remoting.RemotingService(typeof(ICDelegateMarshaler))]
     public interface ICDelegate
     {
         /// <summary>
@@ -196,6 +197,8 @@ namespace GarlaDor.DrawingInternal
 		int ExportLayoutHandler(ref dotGrLayoutHandler_t pHandler);
 		int ExportMarkLearningHandler(ref dotGrMarkLearningHandler_t pHandler);
 		int ExportMarkListingHandler(ref dotGrMarkListingHandler_t pHandler);
+		int ExportExtendedColorsHandler(ref dotGrExtendedColorsHandler_t pHandler);
+		ReturnValuesEnum ExportCoreInternalCallsHandler(ref dotGrCoreInternalCalls_t pCoreInternalCalls);
 		int ExportOperationHandler(ref dotGrOperationHandler_t pHandler);
 		int ExportAssociativityHandler(ref dotGrAssociativityHandler_t pHandler);
 		int ExportCloningHandler(ref dotGrCloningHandler_t pHandler);

@@ -581,8 +581,8 @@ namespace GarlaDor.DrawingInternal
         public dotGrDrawingObject_t DrawingObject;
         public GarlaDor.Internal.dotPoint_t InsertionPoint;
         public double Angle;
-        public GarlaDor.Internal.dotIdentifier_t Target;
-        public dotGrText_t Text;
+        public dotGrString_t Target;
+        public dotGrString_t Text;
         public dotGrSize_t Size;
         public GarlaDor.Internal.dotIdentifier_t DrawingId;
         public int DrawingType;
@@ -985,7 +985,7 @@ namespace GarlaDor.DrawingInternal
         public double FrameWidth;
         public int Placing;
         public int Hideable;
-        public dotGrAttributes_t Attributes;
+        public dotGrTextAttributes_t Attributes;
         public int TextDrawMode;
     }
 
@@ -1079,7 +1079,7 @@ namespace GarlaDor.DrawingInternal
         public GarlaDor.Internal.dotPoint_t MaxPoint;
         public int OriginInSheet;
         public GarlaDor.Internal.dotPoint_t ExtremaCenterPoint;
-        public dotGrAttributes_t Attributes;
+        public dotGrViewAttributes_t Attributes;
         public GarlaDor.Internal.dotPoint_t FrameOrigin;
         public double Width;
         public double Height;
@@ -1123,7 +1123,7 @@ namespace GarlaDor.DrawingInternal
         public double Width;
         public double Height;
         public double YOffset;
-        public dotGrAttributes_t Attributes;
+        public dotGrWeldMarkAttributes_t Attributes;
     }
 
     [Serializable]
@@ -1153,8 +1153,8 @@ namespace GarlaDor.DrawingInternal
         public int Exaggeration;
         public int EndMarks;
         public int Dimensions;
-        public double BendingRadius;
-        public double BendingAngle;
+        public int BendingRadius;
+        public int BendingAngle;
         public GarlaDor.Internal.dotIdentifier_t MarkId;
         public string aRebarGUID;
         public int CouplersEndAnchorSymbols;

@@ -13,7 +13,7 @@ namespace GarlaDor.Drawing.Internal
     /// <returns>Design Graph name or empty string if there is no graph file.</returns>
     public static string GetDgFileNameByDrawingGuid(Guid drawingGuid)
     {
-      return FabricationHandler.DbOperation(dotFabricationCommandEnum_e.getDgFileNameByDrawingGuid, drawingGuid.ToString());
+      return FabricationHandler.DbOperation(dotFabricationCommandEnum_e.Fabrication_GetDgFileNameByDrawingGuid, drawingGuid.ToString());
     }
     /// <summary>
     /// Returns the current design graph Id Guid.

@@ -134,7 +134,7 @@ namespace GarlaDor.Drawing.Tools
         {
             // Only a DRAWINGOBJECT input holds an Identifier, so any other type is rejected before
             // the cast.
-            if (input.Type != DrawingPluginBase.InputDefinition.InputTypes.DRAWINGOBJECT)
+            if (input.Type != DrawingPluginBase.InputDefinition.InputTypes.INPUT_ONE_OBJECT)
                 throw new ArgumentException("One-object input expected");
 
             var instance = DrawingObject.GetCorrectInstance((Identifier)input.GetInput(), new DrawingHandler().GetActiveDrawing().Identifier);
@@ -153,7 +153,7 @@ namespace GarlaDor.Drawing.Tools
         {
             // Only a POINT input holds a single Point, so any other type is rejected before the
             // cast.
-            if (input.Type != DrawingPluginBase.InputDefinition.InputTypes.POINT)
+            if (input.Type != DrawingPluginBase.InputDefinition.InputTypes.INPUT_ONE_POINT)
                 throw new ArgumentException("One-point input expected");
 
             return (Point)input.GetInput();
@@ -168,7 +168,7 @@ namespace GarlaDor.Drawing.Tools
         {
             // ARRAYLIST, LINE and SURFACE inputs all store an ArrayList of points, so these three
             // types are read the same way.
-            if (input.Type != DrawingPluginBase.InputDefinition.InputTypes.ARRAYLIST && input.Type != DrawingPluginBase.InputDefinition.InputTypes.LINE && input.Type != DrawingPluginBase.InputDefinition.InputTypes.SURFACE)
+            if (input.Type != DrawingPluginBase.InputDefinition.InputTypes.INPUT_N_POINTS && input.Type != DrawingPluginBase.InputDefinition.InputTypes.INPUT_TWO_POINTS && input.Type != DrawingPluginBase.InputDefinition.InputTypes.INPUT_THREE_POINTS)
                 throw new ArgumentException("Multi-point input expected");
 
             var list = new PointList();

@@ -251,8 +251,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
                 }
                 c.DeserializeSpecialExpected(FormatSpecifier.COM_STRUCT);
                 Deserialize(c, out value.Attributes);
-                c.DeserializeSpecialExpected(FormatSpecifier.COM_STRUCT);
-                Deserialize(c, out value.LineType);
+                c.DeserializeAny(out value.LineType);
             }
 
             public static void Serialize(IRemoteConnection c, in dotGrReferenceModelAttributes_t value)
@@ -262,7 +261,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
                 c.SerializeControlData(FormatSpecifier.COM_STRUCT);
                 Serialize(c, value.Attributes);
                 c.SerializeControlData(FormatSpecifier.COM_STRUCT);
-                Serialize(c, value.LineType);
+                c.SerializeUnmanaged(in value.LineType);
             }
 
             /// <summary>

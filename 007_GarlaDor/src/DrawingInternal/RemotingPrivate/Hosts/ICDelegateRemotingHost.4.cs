@@ -25,7 +25,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
                 // marker; if any other marker is there, the read throws and the catch below
                 // reports it instead of calling the handler.
                 c.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.Raw);
-                SimpleStructSerializer.Deserialize<dotGrDrawingObject_t>(c, out t);
+                SimpleStructSerializer.Deserialize(c, out t);
                 // The handler takes the struct by ref and may change it, and the changed copy is
                 // what gets sent back below, so the reply reflects whatever the handler did to it.
                 num = ((ICDelegate) base.RealObject).ExportStraightDimensionSetExcludePartsAccordingToFilter(ref t);
@@ -54,7 +54,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             // read it with the same struct reader it used to send it.
             format = FormatSpecifier.Raw;
             c.SerializeControlData<FormatSpecifier>(ref format);
-            SimpleStructSerializer.Serialize<dotGrDrawingObject_t>(c, t);
+            SimpleStructSerializer.Serialize(c, t);
             c.Flush();
         }
 
@@ -347,7 +347,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
                 // The dimension link uses the raw struct path both ways, like the drawing object
                 // in Invoke_0072, not the managed path used by the other dimension handlers.
                 c.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.Raw);
-                SimpleStructSerializer.Deserialize<dotGrDimensionLink_t>(c, out t);
+                SimpleStructSerializer.Deserialize(c, out t);
                 num = ((ICDelegate) base.RealObject).ExportDimensionLinkHandler(ref t);
             }
             catch (Exception exception)
@@ -362,7 +362,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             c.SerializeUnmanaged<int>(ref num);
             format = FormatSpecifier.Raw;
             c.SerializeControlData<FormatSpecifier>(ref format);
-            SimpleStructSerializer.Serialize<dotGrDimensionLink_t>(c, t);
+            SimpleStructSerializer.Serialize(c, t);
             c.Flush();
         }
 
@@ -428,7 +428,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
                 // mark types above use the managed path. Each method's read format and write
                 // format must agree.
                 c.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.Raw);
-                SimpleStructSerializer.Deserialize<dotGrSymbol_t>(c, out t);
+                SimpleStructSerializer.Deserialize(c, out t);
                 result = ((ICDelegate) base.RealObject).ExportSymbolHandler(ref t);
             }
             catch (Exception exception)
@@ -443,7 +443,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             c.SerializeUnmanaged<ReturnValuesEnum>(ref result);
             format = FormatSpecifier.Raw;
             c.SerializeControlData<FormatSpecifier>(ref format);
-            SimpleStructSerializer.Serialize<dotGrSymbol_t>(c, t);
+            SimpleStructSerializer.Serialize(c, t);
             c.Flush();
         }
 
@@ -454,7 +454,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             try
             {
                 c.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.Raw);
-                SimpleStructSerializer.Deserialize<dotGrSymbolAttributes_t>(c, out t);
+                SimpleStructSerializer.Deserialize(c, out t);
                 num = ((ICDelegate) base.RealObject).ExportSymbolAttributesHandler(ref t);
             }
             catch (Exception exception)
@@ -469,7 +469,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             c.SerializeUnmanaged<int>(ref num);
             format = FormatSpecifier.Raw;
             c.SerializeControlData<FormatSpecifier>(ref format);
-            SimpleStructSerializer.Serialize<dotGrSymbolAttributes_t>(c, t);
+            SimpleStructSerializer.Serialize(c, t);
             c.Flush();
         }
 
@@ -480,7 +480,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             try
             {
                 c.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.Raw);
-                SimpleStructSerializer.Deserialize<dotGrLevelMark_t>(c, out t);
+                SimpleStructSerializer.Deserialize(c, out t);
                 result = ((ICDelegate) base.RealObject).ExportLevelMarkHandler(ref t);
             }
             catch (Exception exception)
@@ -495,7 +495,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             c.SerializeUnmanaged<ReturnValuesEnum>(ref result);
             format = FormatSpecifier.Raw;
             c.SerializeControlData<FormatSpecifier>(ref format);
-            SimpleStructSerializer.Serialize<dotGrLevelMark_t>(c, t);
+            SimpleStructSerializer.Serialize(c, t);
             c.Flush();
         }
 
@@ -506,7 +506,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             try
             {
                 c.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.Raw);
-                SimpleStructSerializer.Deserialize<dotGrLevelMarkAttributes_t>(c, out t);
+                SimpleStructSerializer.Deserialize(c, out t);
                 num = ((ICDelegate) base.RealObject).ExportLevelMarkAttributesHandler(ref t);
             }
             catch (Exception exception)
@@ -521,7 +521,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             c.SerializeUnmanaged<int>(ref num);
             format = FormatSpecifier.Raw;
             c.SerializeControlData<FormatSpecifier>(ref format);
-            SimpleStructSerializer.Serialize<dotGrLevelMarkAttributes_t>(c, t);
+            SimpleStructSerializer.Serialize(c, t);
             c.Flush();
         }
 
@@ -532,7 +532,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             try
             {
                 c.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.Raw);
-                SimpleStructSerializer.Deserialize<dotGrDrawingObject_t>(c, out t);
+                SimpleStructSerializer.Deserialize(c, out t);
                 // This uses the same dotGrDrawingObject_t raw layout as Invoke_0072, so any change
                 // to that struct affects both calls.
                 num = ((ICDelegate) base.RealObject).ExportGetDotType(ref t);
@@ -549,7 +549,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             c.SerializeUnmanaged<int>(ref num);
             format = FormatSpecifier.Raw;
             c.SerializeControlData<FormatSpecifier>(ref format);
-            SimpleStructSerializer.Serialize<dotGrDrawingObject_t>(c, t);
+            SimpleStructSerializer.Serialize(c, t);
             c.Flush();
         }
 
@@ -591,7 +591,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             try
             {
                 c.DeserializeSpecialExpected<FormatSpecifier>(FormatSpecifier.Raw);
-                SimpleStructSerializer.Deserialize<dotEnumerator_t>(c, out t);
+                SimpleStructSerializer.Deserialize(c, out t);
                 // The list is passed by ref, so the handler may replace or refill it, and whatever
                 // it holds afterwards is what gets returned.
                 c.DeserializeAny<List<object>>(out objects, null);
@@ -614,7 +614,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             c.SerializeUnmanaged<int>(ref num);
             format = FormatSpecifier.Raw;
             c.SerializeControlData<FormatSpecifier>(ref format);
-            SimpleStructSerializer.Serialize<dotEnumerator_t>(c, t);
+            SimpleStructSerializer.Serialize(c, t);
             // The marker changes from Raw to Managed between the two returned values. Reusing the
             // previous marker would make the list be decoded with the wrong reader.
             format = FormatSpecifier.Managed;

@@ -858,6 +858,12 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 			case 153:
 				Invoke_0153(c, memberToken);
 				break;
+			case 154:
+				Invoke_0154(c, memberToken);
+				break;
+			case 155:
+				Invoke_0155(c, memberToken);
+				break;
 			// An unknown token throws instead of writing a response. No response header is written
 			// here for it, and nothing has been read from the connection for that call.
 			default:

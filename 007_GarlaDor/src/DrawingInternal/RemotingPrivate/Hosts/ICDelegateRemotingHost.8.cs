@@ -277,8 +277,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 				// BoundaryShape is sent as an unmanaged value under marker 2, not as a nested
 				// record, so it carries no stamp of its own.
 				c.DeserializeAny<DetailMark.DetailMarkAttributes.DetailBoundaryShape>(out value.BoundaryShape);
-				c.DeserializeSpecialExpected((FormatSpecifier)6);
-				Deserialize(c, out value.BoundaryLineType);
+				c.DeserializeAny(out value.BoundaryLineType);
 				// MarkSymbolAttributes and TagsAttributes are copied as raw unmanaged blocks, not
 				// as nested records. Any change to their layout has to happen on both ends at
 				// once, because no version check covers them.
@@ -301,7 +300,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 				c.SerializeControlData((FormatSpecifier)2);
 				c.SerializeUnmanaged(in value.BoundaryShape);
 				c.SerializeControlData((FormatSpecifier)6);
-				Serialize(c, in value.BoundaryLineType);
+				c.SerializeUnmanaged(in value.BoundaryLineType);
 				c.SerializeControlData((FormatSpecifier)2);
 				c.SerializeUnmanaged(in value.MarkSymbolAttributes);
 				c.SerializeControlData((FormatSpecifier)2);

@@ -102,9 +102,8 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 				// dotPoint_t is read as one unmanaged block, so its layout must be the same on
 				// both ends.
 				c.DeserializeAny<dotPoint_t>(out value.FrameInsertionPoint);
-				c.DeserializeSpecialExpected(FormatSpecifier.EmbeddedObject);
-				// LineType carries its own version header and is checked again inside this call.
-				ICDelegateRemotingHost.SimpleStructSerializer.Deserialize(c, out value.LineType);
+				// LineType is a plain value here: its marker is read with it.
+				c.DeserializeAny(out value.LineType);
 			}
 
 			public static void Serialize(IRemoteConnection c, in dotGrFrame_t value)
@@ -122,7 +121,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
 				c.SerializeControlData(FormatSpecifier.StructWithoutControlData);
 				c.SerializeUnmanaged(in value.FrameInsertionPoint);
 				c.SerializeControlData(FormatSpecifier.EmbeddedObject);
-				ICDelegateRemotingHost.SimpleStructSerializer.Serialize(c, value.LineType);
+				c.SerializeUnmanaged(in value.LineType);
 			}
 
 			public static void Deserialize(IRemoteConnection c, out dotGrGraphicObject_t value)

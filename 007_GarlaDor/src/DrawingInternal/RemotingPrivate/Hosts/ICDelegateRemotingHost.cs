@@ -273,6 +273,8 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
             "LoadAttributeFileNameToDialogAndApply(System.String,System.String);System.Boolean;GarlaDor.DrawingInternal.ICDelegate",
             "LoadAttributeFileNameToDialogAndModify(System.String,System.String);System.Boolean;GarlaDor.DrawingInternal.ICDelegate",
             "ExportGetAllColorPaletteFiles(GarlaDor.DrawingInternal.dotClientId_t);System.Int32;GarlaDor.DrawingInternal.ICDelegate",
+            "ExportExtendedColorsHandler(ref GarlaDor.DrawingInternal.dotGrExtendedColorsHandler_t);System.Int32;GarlaDor.DrawingInternal.ICDelegate",
+            "ExportCoreInternalCallsHandler(ref GarlaDor.DrawingInternal.dotGrCoreInternalCalls_t);GarlaDor.DrawingInternal.ReturnValuesEnum;GarlaDor.DrawingInternal.ICDelegate",
         };
         
     }

@@ -95,7 +95,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
                     throw new InvalidOperationException($"Invalid version (Actual: {receivedApiVersion}, Expected: {ApiVersion}.");
                 c.DeserializeAny(out value.Id);
                 c.DeserializeSpecialExpected(FormatSpecifier.SimpleStruct);
-                Deserialize(c, out value.Name);
+                c.DeserializeString(out value.Name);
                 c.DeserializeAny(out value.TableLayoutId);
                 c.DeserializeAny(out value.RefTableId);
                 c.DeserializeAny(out value.Scale);
@@ -104,7 +104,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
                 c.DeserializeAny(out value.TableCorner);
                 c.DeserializeAny(out value.RefCorner);
                 c.DeserializeSpecialExpected(FormatSpecifier.SimpleStruct);
-                Deserialize(c, out value.FileName);
+                c.DeserializeString(out value.FileName);
                 // The field name OverlapVithViews is used as declared. Renaming it here alone
                 // would not compile against the struct.
                 c.DeserializeAny(out value.OverlapVithViews);
@@ -127,7 +127,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
                 c.SerializeControlData(FormatSpecifier.AnyUnmanaged);
                 c.SerializeUnmanaged(in value.Id);
                 c.SerializeControlData(FormatSpecifier.SimpleStruct);
-                Serialize(c, in value.Name);
+                c.SerializeString(value.Name);
                 c.SerializeControlData(FormatSpecifier.AnyUnmanaged);
                 c.SerializeUnmanaged(in value.TableLayoutId);
                 c.SerializeControlData(FormatSpecifier.AnyUnmanaged);
@@ -143,7 +143,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
                 c.SerializeControlData(FormatSpecifier.AnyUnmanaged);
                 c.SerializeUnmanaged(in value.RefCorner);
                 c.SerializeControlData(FormatSpecifier.SimpleStruct);
-                Serialize(c, in value.FileName);
+                c.SerializeString(value.FileName);
                 c.SerializeControlData(FormatSpecifier.AnyUnmanaged);
                 c.SerializeUnmanaged(in value.OverlapVithViews);
                 c.SerializeControlData(FormatSpecifier.AnyUnmanaged);
@@ -375,8 +375,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
                 c.DeserializeAny(out receivedApiVersion);
                 if (receivedApiVersion != ApiVersion)
                     throw new InvalidOperationException($"Invalid version (Actual: {receivedApiVersion}, Expected: {ApiVersion}.");
-                c.DeserializeSpecialExpected(FormatSpecifier.SimpleStruct);
-                Deserialize(c, out value.Type);
+                c.DeserializeAny(out value.Type);
                 c.DeserializeAny(out value.Color);
             }
         
@@ -389,7 +388,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Hosts
                 c.SerializeControlData(FormatSpecifier.AnyUnmanaged);
                 c.SerializeUnmanaged(in ApiVersion);
                 c.SerializeControlData(FormatSpecifier.SimpleStruct);
-                Serialize(c, in value.Type);
+                c.SerializeUnmanaged(in value.Type);
                 c.SerializeControlData(FormatSpecifier.AnyUnmanaged);
                 c.SerializeUnmanaged(in value.Color);
             }

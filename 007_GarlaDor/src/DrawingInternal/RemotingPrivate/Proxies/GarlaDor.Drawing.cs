@@ -164,8 +164,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				{
 					throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", version, ApiVersion));
 				}
-				c.DeserializeSpecialExpected(FormatSpecifier.ObjectBeginMarker);
-				SimpleStructSerializer.Deserialize(c, out value.Type);
+				c.DeserializeAny(out value.Type);
 				c.DeserializeAny(out value.Color);
 			}
 
@@ -175,7 +174,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
 				c.SerializeUnmanaged(ref ApiVersion);
 				formatSpecifier2 = FormatSpecifier.ObjectBeginMarker; c.SerializeControlData(ref formatSpecifier2);
-				SimpleStructSerializer.Serialize(c, value.Type);
+				c.SerializeUnmanaged(in value.Type);
 				formatSpecifier2 = FormatSpecifier.Int32; c.SerializeControlData(ref formatSpecifier2);
 				c.SerializeUnmanaged(in value.Color);
 			}			

@@ -295,8 +295,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                 c.DeserializeAny<double>(out value.FrameWidth);
                 c.DeserializeAny<double>(out value.FrameAngle);
                 c.DeserializeAny<GarlaDor.Internal.dotPoint_t>(out value.FrameInsertionPoint);
-                c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.ArrayLength);
-                Deserialize(c, out value.LineType);
+                c.DeserializeAny(out value.LineType);
             }
 
             /// <summary>
@@ -317,7 +316,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.Unmanaged);
                 c.SerializeUnmanaged(in value.FrameInsertionPoint);
                 c.SerializeControlData(Brimeto.Remoting.FormatSpecifier.ArrayLength);
-                Serialize(c, in value.LineType);
+                c.SerializeUnmanaged(in value.LineType);
             }
 
             /// <summary>

@@ -266,7 +266,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				if (version != ApiVersion) { throw new System.InvalidOperationException(string.Format("Invalid version (Actual: {0}, Expected: {1}.", version, ApiVersion)); }
 				c.DeserializeAny<Int32>(out value.Id); // Id
 				c.DeserializeSpecialExpected(FormatSpecifier.MemberCount); 
-				Deserialize(c, out value.Name); // Name
+				c.DeserializeString(out value.Name); // Name
 				c.DeserializeAny<Int32>(out value.TableLayoutId); // TableLayoutId
 				c.DeserializeAny<Int32>(out value.RefTableId); // RefTableId
 				c.DeserializeAny<Double>(out value.Scale); // Scale
@@ -275,7 +275,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				c.DeserializeAny<Int32>(out value.TableCorner); // TableCorner
 				c.DeserializeAny<Int32>(out value.RefCorner); // RefCorner
 				c.DeserializeSpecialExpected(FormatSpecifier.MemberCount); 
-				Deserialize(c, out value.FileName); // FileName
+				c.DeserializeString(out value.FileName); // FileName
 				// The field name is used exactly as declared on the struct.
 				c.DeserializeAny<Boolean>(out value.OverlapVithViews); // OverlapVithViews
 				c.DeserializeAny<Double>(out value.Angle); // Angle
@@ -295,7 +295,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				c.SerializeControlData<FormatSpecifier>(FormatSpecifier.AnyValue);
 				c.SerializeUnmanaged(value.Id); // Id
 				c.SerializeControlData<FormatSpecifier>(FormatSpecifier.MemberCount);
-				Serialize(c, value.Name); // Name
+				c.SerializeString(value.Name); // Name
 				c.SerializeControlData<FormatSpecifier>(FormatSpecifier.AnyValue);
 				c.SerializeUnmanaged(value.TableLayoutId); // TableLayoutId
 				c.SerializeControlData<FormatSpecifier>(FormatSpecifier.AnyValue);
@@ -311,7 +311,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				c.SerializeControlData<FormatSpecifier>(FormatSpecifier.AnyValue);
 				c.SerializeUnmanaged(value.RefCorner); // RefCorner
 				c.SerializeControlData<FormatSpecifier>(FormatSpecifier.MemberCount);
-				Serialize(c, value.FileName); // FileName
+				c.SerializeString(value.FileName); // FileName
 				c.SerializeControlData<FormatSpecifier>(FormatSpecifier.AnyValue);
 				c.SerializeUnmanaged(value.OverlapVithViews); // OverlapVithViews
 				c.SerializeControlData<FormatSpecifier>(FormatSpecifier.AnyValue);

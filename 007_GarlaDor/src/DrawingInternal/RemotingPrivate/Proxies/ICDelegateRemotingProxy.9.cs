@@ -544,8 +544,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				}
 				c.DeserializeSpecialExpected<FormatSpecifier>((FormatSpecifier)6);
 				ICDelegateRemotingProxy.SimpleStructSerializer.Deserialize(c, out value.Attributes);
-				c.DeserializeSpecialExpected<FormatSpecifier>((FormatSpecifier)6);
-				ICDelegateRemotingProxy.SimpleStructSerializer.Deserialize(c, out value.LineType);
+				c.DeserializeAny(out value.LineType);
 			}
 
 			/// <summary>
@@ -561,7 +560,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(c, value.Attributes);
 				formatSpecifier = (FormatSpecifier)6;
 				c.SerializeControlData<FormatSpecifier>(ref formatSpecifier);
-				ICDelegateRemotingProxy.SimpleStructSerializer.Serialize(c, value.LineType);
+				c.SerializeUnmanaged(in value.LineType);
 			}
 		}
 	}

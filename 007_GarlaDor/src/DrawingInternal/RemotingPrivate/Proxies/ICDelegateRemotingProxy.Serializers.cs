@@ -111,8 +111,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				c.DeserializeSpecialExpected(Brimeto.Remoting.FormatSpecifier.String | KeepSpecial);
 				c.DeserializeString(out value.MarkName);
 				c.DeserializeAny(out value.BoundaryShape);
-				c.DeserializeSpecialExpected(StartStream);
-				Deserialize(c, out value.BoundaryLineType);
+				c.DeserializeAny(out value.BoundaryLineType);
 				c.DeserializeAny(out value.MarkSymbolAttributes);
 				c.DeserializeAny(out value.MarkSymbolColor);
 				c.DeserializeAny(out value.TagsAttributes);
@@ -140,7 +139,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				// BoundaryLineType sits between two unmanaged fields. It still needs a StartStream
 				// marker because it is written by its own Serialize overload.
 				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(StartStream);
-				SimpleStructSerializer.Serialize(c, in value.BoundaryLineType);
+				c.SerializeUnmanaged(in value.BoundaryLineType);
 				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
 				c.SerializeUnmanaged(in value.MarkSymbolAttributes);
 				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(Unmanaged | KeepSpecial);
@@ -226,7 +225,7 @@ namespace GarlaDor.DrawingInternal.RemotingPrivate.Proxies
 				c.SerializeUnmanaged(in value.nDoublesInSet);
 				// The array is tagged UnmanagedVector rather than Unmanaged, so it is sent as a
 				// sequence of unmanaged elements instead of as a single value.
-				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(UnmanagedVector | KeepSpecial);
+				c.SerializeControlData<Brimeto.Remoting.FormatSpecifier>(ArrayUnmanaged | KeepSpecial);
 				// aDoubleList is passed without `in`, unlike the scalar fields, because it goes
 				// through the vector overload.
 				c.SerializeUnmanaged(value.aDoubleList);
