@@ -26,7 +26,7 @@ namespace GarlaDorHost
 
         /// <summary>
         /// The base assembly's service starts through its Remoter; every other API assembly next to
-        /// this program starts its own through its "Run...Proxy" callback entry.
+        /// this program starts its own through its "Run...Proxy" callback entry, or its Remoter.
         /// </summary>
         private static void StartHostSide()
         {
@@ -46,6 +46,8 @@ namespace GarlaDorHost
                     }
                 }
             }
+            // The plug-in interface has no such entry: the application publishes it itself.
+            GarlaDor.PluginsInternal.Remoter.InitializeSandBox();
         }
 
         /// <summary>The types that load; parts of an API assembly may need libraries this machine lacks.</summary>

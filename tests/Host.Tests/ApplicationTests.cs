@@ -33,6 +33,16 @@ namespace Host.Tests
             Assert.Equal(7, value);
         }
 
+        [Theory]
+        [InlineData("GarlaDor.Drawing")]
+        [InlineData("GarlaDor.Analysis")]
+        [InlineData("GarlaDor.Catalogs")]
+        [InlineData("GarlaDor.Plugins")]
+        public void EachApiPartsHostSideIsStarted(string assembly)
+        {
+            Assert.True(Brimeto.Remoting.RemotingService.Exists(Channels.GenerateUniqueRemotingChannel(assembly)));
+        }
+
         [Fact]
         public void LicenceQueryAnswersThatNoModuleIsPresent()
         {
