@@ -17,6 +17,18 @@ namespace GarlaDor.ModelInternal
     /// </summary>
     internal sealed partial class CDelegateSynchronized
     {
+        /// <summary>Copies the buffer the host allocated into a list and frees the buffer.</summary>
+        private static unsafe List<T> TakeList<T>(T* items, int count) where T : unmanaged
+        {
+            var list = new List<T>(count);
+            for (int k = 0; k < count; k++)
+            {
+                list.Add(items[k]);
+            }
+            Marshal.FreeCoTaskMem((IntPtr)items);
+            return list;
+        }
+
         public int AcceptNumberingResults() => dotAcceptNumberingResults();
         public bool AddAcceptedFinish(string finishName) => dotAddAcceptedFinish(finishName) != 0;
         public bool AddAcceptedMaterial(string profileName, string materialName) => dotAddAcceptedMaterial(profileName, materialName) != 0;
@@ -377,7 +389,7 @@ namespace GarlaDor.ModelInternal
             dotPolycurvePoint_t* p1; int n1;
             fixed (dotContourPoint_t* p0 = DotContourPoints.ToArray())
             result = dotExportCalculateContourPolycurve(p0, DotContourPoints.Count, out p1, out n1);
-            CurvePoints = new List<dotPolycurvePoint_t>(); for (int k = 0; k < n1; k++) CurvePoints.Add(p1[k]); Marshal.FreeCoTaskMem((IntPtr)p1);
+            CurvePoints = TakeList(p1, n1);
             return result;
         }
 
@@ -387,7 +399,7 @@ namespace GarlaDor.ModelInternal
             dotPoint_t* p1; int n1;
             fixed (dotContourPoint_t* p0 = contour.ToArray())
             result = dotExportCalculateContourPolygon(p0, contour.Count, out p1, out n1);
-            polygon = new List<dotPoint_t>(); for (int k = 0; k < n1; k++) polygon.Add(p1[k]); Marshal.FreeCoTaskMem((IntPtr)p1);
+            polygon = TakeList(p1, n1);
             return result;
         }
 
@@ -455,7 +467,7 @@ namespace GarlaDor.ModelInternal
             int result;
             dotPolycurvePoint_t* p1; int n1;
             result = dotExportGetPartContour(PartId, out p1, out n1);
-            CurvePoints = new List<dotPolycurvePoint_t>(); for (int k = 0; k < n1; k++) CurvePoints.Add(p1[k]); Marshal.FreeCoTaskMem((IntPtr)p1);
+            CurvePoints = TakeList(p1, n1);
             return result;
         }
 
@@ -510,7 +522,7 @@ namespace GarlaDor.ModelInternal
             int result;
             dotPolycurvePoint_t* p1; int n1;
             result = dotExportSelectControlPolycurve(ref pControlObject, out p1, out n1);
-            polycurvePoints = new List<dotPolycurvePoint_t>(); for (int k = 0; k < n1; k++) polycurvePoints.Add(p1[k]); Marshal.FreeCoTaskMem((IntPtr)p1);
+            polycurvePoints = TakeList(p1, n1);
             return result;
         }
 
@@ -519,7 +531,7 @@ namespace GarlaDor.ModelInternal
             int result;
             dotContourPoint_t* p1; int n1;
             result = dotExportSelectPart(ref pPart, out p1, out n1);
-            contour = new List<dotContourPoint_t>(); for (int k = 0; k < n1; k++) contour.Add(p1[k]); Marshal.FreeCoTaskMem((IntPtr)p1);
+            contour = TakeList(p1, n1);
             return result;
         }
 
@@ -528,7 +540,7 @@ namespace GarlaDor.ModelInternal
             int result;
             dotContourPoint_t* p1; int n1;
             result = dotExportSelectSurfaceTreatment(ref pTreatment, out p1, out n1);
-            pContour = new List<dotContourPoint_t>(); for (int k = 0; k < n1; k++) pContour.Add(p1[k]); Marshal.FreeCoTaskMem((IntPtr)p1);
+            pContour = TakeList(p1, n1);
             return result;
         }
 
@@ -542,7 +554,7 @@ namespace GarlaDor.ModelInternal
         {
             int* p0; int n0;
             dotExportGetHiddenObjects(out p0, out n0);
-            ids = new List<int>(); for (int k = 0; k < n0; k++) ids.Add(p0[k]); Marshal.FreeCoTaskMem((IntPtr)p0);
+            ids = TakeList(p0, n0);
             return 1;
         }
 
