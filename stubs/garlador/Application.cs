@@ -74,7 +74,40 @@ namespace GarlaDorHost
             Register("dotExportGetSessionID", (buffer, length) => WriteString(buffer, (int)length, sessionId));
             Register("dotExportGetModelSessionID", (buffer, length) => WriteString(buffer, (int)length, modelSessionId));
             RegisterModel();
+            RegisterParts();
+            RegisterModelApi();
+            RegisterModelDelegate();
+            RegisterDrawing();
+            RegisterAnalysis();
+            RegisterCatalogs();
+            RegisterPlugins();
+            RegisterDialogs();
         }
+
+        // The answers of each family of entry points, each in a file of its own.
+        partial void RegisterParts();
+        partial void RegisterModelApi();
+        partial void RegisterModelDelegate();
+        partial void RegisterDrawing();
+        partial void RegisterAnalysis();
+        partial void RegisterCatalogs();
+        partial void RegisterPlugins();
+        partial void RegisterDialogs();
+
+        /// <summary>What the application does once the API's host side serves (e.g. discovering the plug-ins).</summary>
+        public void Start()
+        {
+            StartPlugins();
+        }
+
+        /// <summary>A request typed on the standard input, one line (e.g. running a plug-in).</summary>
+        public void Request(string line)
+        {
+            RunRequest(line);
+        }
+
+        partial void StartPlugins();
+        partial void RunRequest(string line);
 
         private void Register(string entry, Entry handler)
         {

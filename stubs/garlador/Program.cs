@@ -10,16 +10,21 @@ namespace GarlaDorHost
     /// <summary>
     /// "GarlaDorHost.exe MODELFOLDER": opens the model in the folder, registers the answers to the
     /// native entry points, starts the API's host side as the application does, writes "ready", and
-    /// serves until standard input closes.
+    /// serves, taking a request a line, until standard input closes.
     /// </summary>
     public static class Program
     {
         public static int Main(string[] args)
         {
-            new Application(args[0]).Register();
+            var application = new Application(args[0]);
+            application.Register();
             StartHostSide();
+            application.Start();
             Console.WriteLine("ready");
-            Console.In.ReadToEnd();
+            for (string line; (line = Console.In.ReadLine()) != null;)
+            {
+                application.Request(line);
+            }
             Remoter.DisposeService();
             return 0;
         }
