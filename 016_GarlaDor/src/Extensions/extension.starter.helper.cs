@@ -1,5 +1,5 @@
 using System;
-using GarlaDor.DelegateProxy;
+using GarlaDor.GarlaDorInternal;
 using GarlaDor.Internal;
 
 namespace GarlaDor.Extensions;
