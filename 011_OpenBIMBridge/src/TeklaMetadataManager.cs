@@ -29,7 +29,7 @@ namespace OpenBIM.Bridge
                     Country = prInfo.Country,
                     Info1 = prInfo.Info1,
                     Info2 = prInfo.Info2,
-                    GUID = ""
+                    GUID = prInfo.GUID
                 };
                 return data;
             }

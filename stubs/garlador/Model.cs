@@ -33,6 +33,10 @@ namespace GarlaDorHost
         [DataMember]
         public int LastId;
 
+        /// <summary>The project info, found by its identifier like an object (for its user properties).</summary>
+        [DataMember]
+        public StoredObject ProjectInfoObject;
+
         public static Model Open(string folder)
         {
             string file = Path.Combine(folder, FileName);
@@ -71,6 +75,10 @@ namespace GarlaDorHost
     [KnownType(typeof(dotGridPlane_t))]
     [KnownType(typeof(dotControlObject_t))]
     [KnownType(typeof(dotFittingOrCutPlane_t))]
+    [KnownType(typeof(StoredPart))]
+    [KnownType(typeof(StoredBoltGroup))]
+    [KnownType(typeof(StoredAssembly))]
+    [KnownType(typeof(dotWeld_t))]
     public sealed class StoredObject
     {
         [DataMember]

@@ -97,7 +97,7 @@ namespace GarlaDorHost
         /// <summary>The object with the identifier's ID, or with its GUID when the ID is 0.</summary>
         private StoredObject Find(dotIdentifier_t identifier)
         {
-            return model.Objects.FirstOrDefault(stored => identifier.ID > 0 ? stored.Id == identifier.ID : string.Equals(stored.Guid, identifier.aGUID, StringComparison.OrdinalIgnoreCase));
+            return model.Objects.Append(model.ProjectInfoObject).FirstOrDefault(stored => identifier.ID > 0 ? stored.Id == identifier.ID : string.Equals(stored.Guid, identifier.aGUID, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>
@@ -129,6 +129,13 @@ namespace GarlaDorHost
                     var type = (ModelObject.ModelObjectEnum)enumerator.SubFilter;
                     bool anyType = enumerator.Filter != ModelObjectEnumerator.EnumeratorTypeEnum.FILTERED_OBJECTS_WITH_TYPE;
                     found = model.Objects.Where(stored => (anyType || stored.Type.PrimaryType == type) && filter.Matches(stored)).ToList();
+                    break;
+                case ModelObjectEnumerator.EnumeratorTypeEnum.MODELOBJECT_CHILDREN:
+                    found = Children(enumerator.AdditionalId, enumerator.SubFilter);
+                    if (found == null)
+                    {
+                        return 0;
+                    }
                     break;
                 default:
                     return 0;
@@ -162,6 +169,7 @@ namespace GarlaDorHost
                 string name = (string)Slot("aName", i).GetValue(boxed);
                 object value = properties.Source == 1 && name == ReportId ? stored.Id
                     : properties.Source == 1 && name == ReportGuid ? stored.Guid
+                    : properties.Source == 1 && PartReportProperty(stored, name, out object report) ? report
                     : stored.UserProperties.TryGetValue(name, out object user) ? user : null;
                 if (properties.Type == 0 && value is int integer)
                 {
