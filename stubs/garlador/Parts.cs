@@ -167,6 +167,7 @@ namespace GarlaDorHost
             }));
         }
 
+        /// <summary>Registers a handler of more than two arguments (the native library hands on up to twelve).</summary>
         private void RegisterWithMoreArguments(string entry, Delegate handler)
         {
             handlersWithMoreArguments.Add(handler);
@@ -176,6 +177,7 @@ namespace GarlaDorHost
             }
         }
 
+        /// <summary>The part, and its points as a native array the API copies and frees.</summary>
         private int SelectPart(IntPtr pointer, IntPtr contour, IntPtr count)
         {
             Marshal.WriteIntPtr(contour, IntPtr.Zero);
@@ -190,6 +192,7 @@ namespace GarlaDorHost
             return 1;
         }
 
+        /// <summary>The bolt group, its count and diameter, and its distances and bolt positions as native arrays.</summary>
         private int SelectBoltGroup(IntPtr numberOfBolts, IntPtr diameter, IntPtr pointer, IntPtr distanceX, IntPtr distanceY, IntPtr distanceXCount, IntPtr distanceYCount, IntPtr positions, IntPtr positionCount)
         {
             foreach (IntPtr array in new[] { distanceX, distanceY, positions })
@@ -335,6 +338,7 @@ namespace GarlaDorHost
                 || (all || subFilter == ConnectedWelds) && child.Data is dotWeld_t weld && (weld.MainObject.Object.Identifier.ID == id || weld.SecondaryObject.Object.Identifier.ID == id)).ToList();
         }
 
+        /// <summary>Whether the group bolts the part: as the part bolted to, the part bolted, or one of the others.</summary>
         private static bool Bolts(dotBoltGroup_t group, int id)
         {
             return group.PartToBoltToId.ID == id || group.PartToBeBoltedId.ID == id
