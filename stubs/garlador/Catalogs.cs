@@ -11,15 +11,9 @@ using GarlaDor.Internal;
 
 namespace GarlaDorHost
 {
-    /// <summary>An entry point as the native library hands it on: its first three arguments.</summary>
-    public delegate int Entry3(IntPtr first, IntPtr second, IntPtr third);
+    /// <summary>A catalog entry point as the native library hands it on: its first three arguments.</summary>
+    public delegate int CatalogEntry(IntPtr first, IntPtr second, IntPtr third);
 
-    /// <summary>
-    /// The catalogs: one file a catalog in the model folder, one line an item, its fields split at
-    /// ';' (see the README for each file's fields). Enumerations page them out from the caller's
-    /// start index as many as the struct has slots; inserts and imports write the file; exports
-    /// write the items' lines to the file named.
-    /// </summary>
     public sealed partial class Application
     {
         private const string ProfilesFile = "profiles.txt", MaterialsFile = "materials.txt", BoltsFile = "bolts.txt", ComponentsFile = "components.txt";
@@ -34,76 +28,82 @@ namespace GarlaDorHost
         private const string ParametricProfile = "parametric";
 
         /// <summary>Keeps the three-argument handlers alive while the native library holds them.</summary>
-        private readonly List<Entry3> handlersOfThree = new List<Entry3>();
+        private readonly List<CatalogEntry> catalogHandlers = new List<CatalogEntry>();
 
         [DllImport("garlador_application.dll", EntryPoint = "garlador_register")]
-        private static extern int RegisterEntry(string entry, Entry3 handler);
+        private static extern int RegisterEntry(string entry, CatalogEntry handler);
 
+        /// <summary>
+        /// The model path, and the catalogs: one file a catalog in the model folder, one line an
+        /// item, its fields split at ';' (the README gives each file's fields). Enumerations page
+        /// them out from the caller's start index, as many as the struct has slots; inserts and
+        /// imports write the file; exports write the items' lines to the file named.
+        /// </summary>
         partial void RegisterCatalogs()
         {
             Register("dotdiaGetModelPath", (buffer, unused) => WriteString(buffer, ModelPathLength, ModelFolder));
-            RegisterProfiles();
-            RegisterMaterials();
-            RegisterBolts();
-            RegisterComponents();
-            RegisterShapes();
+            RegisterProfileCatalog();
+            RegisterMaterialCatalog();
+            RegisterBoltCatalog();
+            RegisterComponentCatalog();
+            RegisterShapeCatalog();
             Register("dotcatExportEnumeratePrinters", Struct((ref dotcatPrinterItemEnumerator_t enumerator) =>
             {
-                List<string[]> page = Page(ReadCatalog(PrintersFile), enumerator.IndexToStart, enumerator.aPrinterItemNames.Length, out enumerator.MorePrinterItemsLeft);
+                List<string[]> page = CatalogPage(ReadCatalog(PrintersFile), enumerator.IndexToStart, enumerator.aPrinterItemNames.Length, out enumerator.MorePrinterItemsLeft);
                 for (int i = 0; i < page.Count; i++)
                 {
-                    enumerator.aPrinterItemNames[i].aName = Field(page[i], 0);
-                    enumerator.aPrinterItemDevices[i].aDevice = Field(page[i], 1);
-                    enumerator.aPrinterItemExtensions[i].aExtension = Field(page[i], 2);
-                    enumerator.aPrinterItemWidths[i] = Number(page[i], 3);
-                    enumerator.aPrinterItemHeights[i] = Number(page[i], 4);
+                    enumerator.aPrinterItemNames[i].aName = ItemField(page[i], 0);
+                    enumerator.aPrinterItemDevices[i].aDevice = ItemField(page[i], 1);
+                    enumerator.aPrinterItemExtensions[i].aExtension = ItemField(page[i], 2);
+                    enumerator.aPrinterItemWidths[i] = ItemNumber(page[i], 3);
+                    enumerator.aPrinterItemHeights[i] = ItemNumber(page[i], 4);
                 }
                 enumerator.nPrinterItems = page.Count;
                 return 1;
             }));
-            RegisterUserProperties();
+            RegisterUserPropertyCatalog();
             Register("tsReadFinishes", (finishes, descriptions, length) =>
             {
                 List<string[]> items = ReadCatalog(FinishesFile);
-                Marshal.WriteIntPtr(finishes, Strings(items.Select(item => Field(item, 0)).ToList()));
-                Marshal.WriteIntPtr(descriptions, Strings(items.Select(item => Field(item, 1)).ToList()));
+                Marshal.WriteIntPtr(finishes, AnsiStringArray(items.Select(item => ItemField(item, 0)).ToList()));
+                Marshal.WriteIntPtr(descriptions, AnsiStringArray(items.Select(item => ItemField(item, 1)).ToList()));
                 Marshal.WriteInt32(length, items.Count);
                 return 1;
             });
         }
 
-        private void RegisterProfiles()
+        private void RegisterProfileCatalog()
         {
             Register("dotcatExportEnumerateProfiles", Struct((ref dotcatProfileItemEnumerator_t enumerator) =>
             {
                 // The enumerator asks for all profiles (0), the parametric ones (1) or the library ones (2).
                 int kind = enumerator.ProfileEnumeratorType;
-                List<string[]> found = ReadCatalog(ProfilesFile).Where(profile => kind == 0 || kind == (IsParametric(profile) ? 1 : 2)).ToList();
-                List<string[]> page = Page(found, enumerator.IndexToStart, enumerator.aProfileItemNames.Length, out enumerator.MoreProfilesItemsLeft);
+                List<string[]> found = ReadCatalog(ProfilesFile).Where(profile => kind == 0 || kind == (IsParametricProfile(profile) ? 1 : 2)).ToList();
+                List<string[]> page = CatalogPage(found, enumerator.IndexToStart, enumerator.aProfileItemNames.Length, out enumerator.MoreProfilesItemsLeft);
                 for (int i = 0; i < page.Count; i++)
                 {
-                    enumerator.aProfileItemNames[i].aName = Field(page[i], 0);
+                    enumerator.aProfileItemNames[i].aName = ItemField(page[i], 0);
                     // The API's profile kinds: 0 parametric, 1 library.
-                    enumerator.aProfileItemTypes[i] = IsParametric(page[i]) ? 0 : 1;
-                    enumerator.aProfileItemProfileTypes[i] = Enumerated<ProfileItem.ProfileItemTypeEnum>(page[i], 2);
-                    enumerator.aProfileTreePaths[i].aTreePath = Field(page[i], 3);
+                    enumerator.aProfileItemTypes[i] = IsParametricProfile(page[i]) ? 0 : 1;
+                    enumerator.aProfileItemProfileTypes[i] = ItemEnumeration<ProfileItem.ProfileItemTypeEnum>(page[i], 2);
+                    enumerator.aProfileTreePaths[i].aTreePath = ItemField(page[i], 3);
                 }
                 enumerator.nProfileItems = page.Count;
                 return 1;
             }));
-            Register("dotcatExportSelectProfileItem", Struct((ref dotcatProfileItem_t profile) => SelectProfile(ref profile, false)));
-            Register("dotcatExportSelectParametricProfileItemByPrefix", Struct((ref dotcatProfileItem_t profile) => SelectProfile(ref profile, true)));
-            Register("dotcatExportGetProfileCrossSection", Struct<dotcatCrossSection_t>(GetProfileCrossSection));
+            Register("dotcatExportSelectProfileItem", Struct((ref dotcatProfileItem_t profile) => SelectCatalogProfile(ref profile, false)));
+            Register("dotcatExportSelectParametricProfileItemByPrefix", Struct((ref dotcatProfileItem_t profile) => SelectCatalogProfile(ref profile, true)));
+            Register("dotcatExportGetProfileCrossSection", Struct<dotcatCrossSection_t>(GetCatalogCrossSection));
             Register("dotcatExportProfileItemsToFile", (names, folder, file) =>
             {
                 var batch = Marshal.PtrToStructure<dotcatProfileNames_t>(names);
                 var wanted = batch.aProfileItemNames.Take(batch.TotalItemsInCurrentBatch).Select(name => name.aName).ToList();
-                List<string[]> profiles = ReadCatalog(ProfilesFile).Where(profile => wanted.Contains(Field(profile, 0))).ToList();
+                List<string[]> profiles = ReadCatalog(ProfilesFile).Where(profile => wanted.Contains(ItemField(profile, 0))).ToList();
                 // The first batch starts the file, the later ones add to it.
-                WriteLines(Path.Combine(Marshal.PtrToStringAnsi(folder), Marshal.PtrToStringAnsi(file)), profiles, batch.CurrentIndex > 0);
+                WriteCatalogLines(Path.Combine(Marshal.PtrToStringAnsi(folder), Marshal.PtrToStringAnsi(file)), profiles, batch.CurrentIndex > 0);
                 return profiles.Count == wanted.Count ? 1 : 0;
             });
-            Register("dotcatExportImportLibraryProfilesFromFolder", ImportFrom(ProfilesFile, "*.lis"));
+            Register("dotcatExportImportLibraryProfilesFromFolder", ImportCatalogItems(ProfilesFile, "*.lis"));
             // Every change is written to the catalog files at once: there is nothing left to save.
             Register("dotcatExportSaveProfileDatabase", (unused, unusedToo) => 1);
         }
@@ -112,21 +112,21 @@ namespace GarlaDorHost
         /// The profile named (only a parametric one for a prefix): its profile type, tree path and
         /// parameters. The catalog keeps no numbered cross sections.
         /// </summary>
-        private int SelectProfile(ref dotcatProfileItem_t profile, bool parametric)
+        private int SelectCatalogProfile(ref dotcatProfileItem_t profile, bool parametric)
         {
             string name = profile.ProfileName.aName;
-            string[] found = ReadCatalog(ProfilesFile).FirstOrDefault(item => Field(item, 0) == name && (!parametric || IsParametric(item)));
+            string[] found = ReadCatalog(ProfilesFile).FirstOrDefault(item => ItemField(item, 0) == name && (!parametric || IsParametricProfile(item)));
             if (found == null)
             {
                 return 0;
             }
-            profile.ProfileItemType = (ProfileItem.ProfileItemTypeEnum)Enumerated<ProfileItem.ProfileItemTypeEnum>(found, 2);
-            profile.ProfileTreePath.aTreePath = Field(found, 3);
-            string[] parameters = Field(found, 4).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            profile.ProfileItemType = (ProfileItem.ProfileItemTypeEnum)ItemEnumeration<ProfileItem.ProfileItemTypeEnum>(found, 2);
+            profile.ProfileTreePath.aTreePath = ItemField(found, 3);
+            string[] parameters = ItemField(found, 4).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < parameters.Length; i++)
             {
                 string[] parts = parameters[i].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                profile.aProfileItemParameters[i] = new dotcatProfileItemParameter_t { aProperty = Field(parts, 0), aSymbol = Field(parts, 1), Value = Number(parts, 2) };
+                profile.aProfileItemParameters[i] = new dotcatProfileItemParameter_t { aProperty = ItemField(parts, 0), aSymbol = ItemField(parts, 1), Value = ItemNumber(parts, 2) };
             }
             profile.nProfileItemParameters = parameters.Length;
             profile.NumberOfCrossSections = 0;
@@ -137,11 +137,11 @@ namespace GarlaDorHost
         /// The contour at the section's index (0 the outer one, then the holes) of the profile
         /// named, and how many contours it has.
         /// </summary>
-        private int GetProfileCrossSection(ref dotcatCrossSection_t section)
+        private int GetCatalogCrossSection(ref dotcatCrossSection_t section)
         {
             string name = section.Profile.aName;
-            string[] profile = ReadCatalog(ProfilesFile).FirstOrDefault(item => Field(item, 0) == name);
-            string[] contours = Field(profile ?? new string[0], 5).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] profile = ReadCatalog(ProfilesFile).FirstOrDefault(item => ItemField(item, 0) == name);
+            string[] contours = ItemField(profile ?? new string[0], 5).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
             if (section.Index < 0 || section.Index >= contours.Length)
             {
                 return 0;
@@ -150,27 +150,27 @@ namespace GarlaDorHost
             for (int i = 0; i < points.Length; i++)
             {
                 string[] coordinates = points[i].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                section.aCrossSectionPoints[i] = new dotCrossSectionPoint_t { Point = new dotPoint_t { X = Number(coordinates, 0), Y = Number(coordinates, 1) } };
+                section.aCrossSectionPoints[i] = new dotCrossSectionPoint_t { Point = new dotPoint_t { X = ItemNumber(coordinates, 0), Y = ItemNumber(coordinates, 1) } };
             }
             section.NumberOfPoints = points.Length;
             section.MaxContours = contours.Length;
             return 1;
         }
 
-        private static bool IsParametric(string[] profile)
+        private static bool IsParametricProfile(string[] profile)
         {
-            return Field(profile, 1).Equals(ParametricProfile, StringComparison.OrdinalIgnoreCase);
+            return ItemField(profile, 1).Equals(ParametricProfile, StringComparison.OrdinalIgnoreCase);
         }
 
-        private void RegisterMaterials()
+        private void RegisterMaterialCatalog()
         {
             Register("dotcatExportEnumerateMaterials", Struct((ref dotcatMaterialItemEnumerator_t enumerator) =>
             {
-                List<string[]> page = Page(ReadCatalog(MaterialsFile), enumerator.IndexToStart, enumerator.aMaterialItemNames.Length, out enumerator.MoreMaterialItemsLeft);
+                List<string[]> page = CatalogPage(ReadCatalog(MaterialsFile), enumerator.IndexToStart, enumerator.aMaterialItemNames.Length, out enumerator.MoreMaterialItemsLeft);
                 for (int i = 0; i < page.Count; i++)
                 {
-                    enumerator.aMaterialItemNames[i].aName = Field(page[i], 0);
-                    enumerator.aMaterialItemTypes[i] = Enumerated<MaterialItem.MaterialItemTypeEnum>(page[i], 1);
+                    enumerator.aMaterialItemNames[i].aName = ItemField(page[i], 0);
+                    enumerator.aMaterialItemTypes[i] = ItemEnumeration<MaterialItem.MaterialItemTypeEnum>(page[i], 1);
                 }
                 enumerator.nMaterialItems = page.Count;
                 return 1;
@@ -178,28 +178,28 @@ namespace GarlaDorHost
             Register("dotcatExportSelectMaterialItem", Struct((ref dotcatMaterialItem_t material) =>
             {
                 string name = material.MaterialName.aName;
-                string[] found = ReadCatalog(MaterialsFile).FirstOrDefault(item => Field(item, 0) == name);
+                string[] found = ReadCatalog(MaterialsFile).FirstOrDefault(item => ItemField(item, 0) == name);
                 if (found == null)
                 {
                     return 0;
                 }
-                material.MaterialType = (MaterialItem.MaterialItemTypeEnum)Enumerated<MaterialItem.MaterialItemTypeEnum>(found, 1);
-                material.ProfileDensity = Number(found, 2);
-                material.PlateDensity = Number(found, 3);
-                material.ModulusOfElasticity = Number(found, 4);
-                material.PoissonsRatio = Number(found, 5);
-                material.ThermalDilatation = Number(found, 6);
-                material.DesignCode = (int)Number(found, 7);
-                material.AliasName1.aName = Field(found, 8);
-                material.AliasName2.aName = Field(found, 9);
-                material.AliasName3.aName = Field(found, 10);
+                material.MaterialType = (MaterialItem.MaterialItemTypeEnum)ItemEnumeration<MaterialItem.MaterialItemTypeEnum>(found, 1);
+                material.ProfileDensity = ItemNumber(found, 2);
+                material.PlateDensity = ItemNumber(found, 3);
+                material.ModulusOfElasticity = ItemNumber(found, 4);
+                material.PoissonsRatio = ItemNumber(found, 5);
+                material.ThermalDilatation = ItemNumber(found, 6);
+                material.DesignCode = (int)ItemNumber(found, 7);
+                material.AliasName1.aName = ItemField(found, 8);
+                material.AliasName2.aName = ItemField(found, 9);
+                material.AliasName3.aName = ItemField(found, 10);
                 return 1;
             }));
             Register("dotcatExportInsertMaterialItem", Struct((ref dotcatMaterialItem_t material) =>
             {
                 string name = material.MaterialName.aName;
                 List<string[]> items = ReadCatalog(MaterialsFile);
-                if (string.IsNullOrEmpty(name) || items.Any(item => Field(item, 0) == name))
+                if (string.IsNullOrEmpty(name) || items.Any(item => ItemField(item, 0) == name))
                 {
                     return 0;
                 }
@@ -207,25 +207,25 @@ namespace GarlaDorHost
                     .Concat(new[] { material.ProfileDensity, material.PlateDensity, material.ModulusOfElasticity, material.PoissonsRatio, material.ThermalDilatation, material.DesignCode }.Select(value => value.ToString(CultureInfo.InvariantCulture)))
                     .Concat(new[] { material.AliasName1.aName, material.AliasName2.aName, material.AliasName3.aName })
                     .ToArray());
-                WriteLines(Path.Combine(ModelFolder, MaterialsFile), items, false);
+                WriteCatalogLines(Path.Combine(ModelFolder, MaterialsFile), items, false);
                 return 1;
             }));
             Register("dotcatExportMaterialNameMaxLength", (unused, unusedToo) => MaterialNameLength);
             Register("dotcatExportMaterialItemToFile", (material, file) =>
-                Export(MaterialsFile, file, Marshal.PtrToStructure<dotcatMaterialItem_t>(material).MaterialName.aName));
-            Register("dotcatExportImportMaterialsFromFolder", ImportFrom(MaterialsFile, "*.lis"));
+                ExportCatalogItems(MaterialsFile, file, Marshal.PtrToStructure<dotcatMaterialItem_t>(material).MaterialName.aName));
+            Register("dotcatExportImportMaterialsFromFolder", ImportCatalogItems(MaterialsFile, "*.lis"));
         }
 
-        private void RegisterBolts()
+        private void RegisterBoltCatalog()
         {
             Register("dotcatExportEnumerateBolts", Struct((ref dotcatBoltItemEnumerator_t enumerator) =>
             {
-                List<string[]> page = Page(ReadCatalog(BoltsFile), enumerator.IndexToStart, enumerator.aBoltItemNames.Length, out enumerator.MoreBoltItemsLeft);
+                List<string[]> page = CatalogPage(ReadCatalog(BoltsFile), enumerator.IndexToStart, enumerator.aBoltItemNames.Length, out enumerator.MoreBoltItemsLeft);
                 for (int i = 0; i < page.Count; i++)
                 {
-                    enumerator.aBoltItemNames[i].aName = Field(page[i], 0);
-                    enumerator.aBoltItemSizes[i] = Number(page[i], 1);
-                    enumerator.aBoltItemTypes[i] = Enumerated<BoltItem.BoltItemTypeEnum>(page[i], 2);
+                    enumerator.aBoltItemNames[i].aName = ItemField(page[i], 0);
+                    enumerator.aBoltItemSizes[i] = ItemNumber(page[i], 1);
+                    enumerator.aBoltItemTypes[i] = ItemEnumeration<BoltItem.BoltItemTypeEnum>(page[i], 2);
                 }
                 enumerator.nBoltItems = page.Count;
                 return 1;
@@ -234,12 +234,12 @@ namespace GarlaDorHost
             {
                 string standard = enumerator.BoltGrade.aName;
                 double size = enumerator.BoltSize;
-                string[] found = ReadCatalog(BoltsFile).FirstOrDefault(item => Field(item, 0) == standard && Number(item, 1) == size);
-                string[] lengths = Field(found ?? new string[0], 3).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] found = ReadCatalog(BoltsFile).FirstOrDefault(item => ItemField(item, 0) == standard && ItemNumber(item, 1) == size);
+                string[] lengths = ItemField(found ?? new string[0], 3).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 enumerator.nBoltLengthItems = Math.Min(lengths.Length, enumerator.aBoltItemLengths.Length);
                 for (int i = 0; i < enumerator.nBoltLengthItems; i++)
                 {
-                    enumerator.aBoltItemLengths[i] = Number(lengths, i);
+                    enumerator.aBoltItemLengths[i] = ItemNumber(lengths, i);
                 }
                 // The API asks again for as long as it is answered success with no lengths.
                 return enumerator.nBoltLengthItems > 0 ? 1 : 0;
@@ -247,46 +247,46 @@ namespace GarlaDorHost
             Register("dotcatExportBoltAssemblyToFile", (export, unused) =>
             {
                 var bolt = Marshal.PtrToStructure<dotcatBoltItemExport_t>(export);
-                return Export(BoltsFile, bolt.aFileName, bolt.aStandard);
+                return ExportCatalogItems(BoltsFile, bolt.aFileName, bolt.aStandard);
             });
-            Register("dotcatExportImportBoltAssembliesFromFolder", ImportFrom(BoltsFile, "*.bass"));
+            Register("dotcatExportImportBoltAssembliesFromFolder", ImportCatalogItems(BoltsFile, "*.bass"));
         }
 
-        private void RegisterComponents()
+        private void RegisterComponentCatalog()
         {
             Register("dotcatExportEnumerateComponents", Struct((ref dotcatComponentItemEnumerator_t enumerator) =>
             {
-                List<string[]> page = Page(ReadCatalog(ComponentsFile), enumerator.IndexToStart, enumerator.aComponentItemNames.Length, out enumerator.MoreComponentItemsLeft);
+                List<string[]> page = CatalogPage(ReadCatalog(ComponentsFile), enumerator.IndexToStart, enumerator.aComponentItemNames.Length, out enumerator.MoreComponentItemsLeft);
                 for (int i = 0; i < page.Count; i++)
                 {
-                    enumerator.aComponentItemNames[i].aName = Field(page[i], 0);
-                    enumerator.aComponentItemNumbers[i] = (int)Number(page[i], 1);
-                    enumerator.aComponentItemTypes[i] = Enumerated<ComponentItem.ComponentTypeEnum>(page[i], 2);
-                    enumerator.aComponentItemUINames[i].aName = Field(page[i], 3);
-                    enumerator.aComponentItemDescriptions[i].aDescription = Field(page[i], 4);
-                    enumerator.aAttributeFileExtensions[i].aName = Field(page[i], 5);
-                    enumerator.aComponentItemVersionNumbers[i] = (int)Number(page[i], 6);
+                    enumerator.aComponentItemNames[i].aName = ItemField(page[i], 0);
+                    enumerator.aComponentItemNumbers[i] = (int)ItemNumber(page[i], 1);
+                    enumerator.aComponentItemTypes[i] = ItemEnumeration<ComponentItem.ComponentTypeEnum>(page[i], 2);
+                    enumerator.aComponentItemUINames[i].aName = ItemField(page[i], 3);
+                    enumerator.aComponentItemDescriptions[i].aDescription = ItemField(page[i], 4);
+                    enumerator.aAttributeFileExtensions[i].aName = ItemField(page[i], 5);
+                    enumerator.aComponentItemVersionNumbers[i] = (int)ItemNumber(page[i], 6);
                 }
                 enumerator.nComponentItems = page.Count;
                 return 1;
             }));
             Register("dotcatExportCustomComponentItemToFile", (component, file) =>
-                Export(ComponentsFile, file, Marshal.PtrToStructure<dotcatComponentName_t>(component).aName));
-            Register("dotcatExportImportCustomComponentsFromPath", ImportFrom(ComponentsFile, "*.uel"));
+                ExportCatalogItems(ComponentsFile, file, Marshal.PtrToStructure<dotcatComponentName_t>(component).aName));
+            Register("dotcatExportImportCustomComponentsFromPath", ImportCatalogItems(ComponentsFile, "*.uel"));
         }
 
-        private void RegisterShapes()
+        private void RegisterShapeCatalog()
         {
             Register("dotcatEnumerateShapes", Struct((ref dotcatInteropShapeEnumerator_t enumerator) =>
             {
                 // The records go into the caller's buffer of MaxChunkSize records.
-                List<string[]> page = Page(ReadCatalog(ShapesFile), enumerator.IndexToStart, enumerator.MaxChunkSize, out enumerator.MoreShapesLeft);
+                List<string[]> page = CatalogPage(ReadCatalog(ShapesFile), enumerator.IndexToStart, enumerator.MaxChunkSize, out enumerator.MoreShapesLeft);
                 int size = Marshal.SizeOf<dotcatShapeEnumData_t>();
                 for (int i = 0; i < page.Count; i++)
                 {
-                    var shape = new dotcatShapeEnumData_t { Solidity = (int)Number(page[i], 2) };
-                    shape.ShapeName.aName = Field(page[i], 0);
-                    shape.ShapeGuid.aGuid = Field(page[i], 1);
+                    var shape = new dotcatShapeEnumData_t { Solidity = (int)ItemNumber(page[i], 2) };
+                    shape.ShapeName.aName = ItemField(page[i], 0);
+                    shape.ShapeGuid.aGuid = ItemField(page[i], 1);
                     Marshal.StructureToPtr(shape, enumerator.aData + i * size, false);
                 }
                 enumerator.nShapes = page.Count;
@@ -295,29 +295,29 @@ namespace GarlaDorHost
             Register("dotcatSelectShape", Struct((ref dotcatShape_t shape) =>
             {
                 string name = shape.Name.aName;
-                string[] found = ReadCatalog(ShapesFile).FirstOrDefault(item => Field(item, 0) == name);
+                string[] found = ReadCatalog(ShapesFile).FirstOrDefault(item => ItemField(item, 0) == name);
                 if (found == null)
                 {
                     return 0;
                 }
-                shape.TypeGuid.aGuid = Field(found, 1);
-                shape.IsSolid = (int)Number(found, 2);
+                shape.TypeGuid.aGuid = ItemField(found, 1);
+                shape.IsSolid = (int)ItemNumber(found, 2);
                 return 1;
             }));
         }
 
-        private void RegisterUserProperties()
+        private void RegisterUserPropertyCatalog()
         {
             Register("dotcatExportEnumerateUserProperties", Struct((ref dotcatUserPropertyItemEnumerator_t enumerator) =>
             {
                 // Object type 0 asks for every user property; a property with no object types listed is of every type.
                 int objectType = enumerator.ObjectType;
-                List<string[]> found = ReadCatalog(UserPropertiesFile).Where(property => objectType == 0 || ObjectTypes(property).Count == 0 || ObjectTypes(property).Contains(objectType)).ToList();
-                List<string[]> page = Page(found, enumerator.IndexToStart, enumerator.aUserPropertyItemNames.Length, out enumerator.MoreUserPropertyItemsLeft);
+                List<string[]> found = ReadCatalog(UserPropertiesFile).Where(property => objectType == 0 || UserPropertyObjectTypes(property).Count == 0 || UserPropertyObjectTypes(property).Contains(objectType)).ToList();
+                List<string[]> page = CatalogPage(found, enumerator.IndexToStart, enumerator.aUserPropertyItemNames.Length, out enumerator.MoreUserPropertyItemsLeft);
                 for (int i = 0; i < page.Count; i++)
                 {
-                    enumerator.aUserPropertyItemNames[i].aName = Field(page[i], 0);
-                    enumerator.aUserPropertyItemTypes[i] = (int)Number(page[i], 2);
+                    enumerator.aUserPropertyItemNames[i].aName = ItemField(page[i], 0);
+                    enumerator.aUserPropertyItemTypes[i] = (int)ItemNumber(page[i], 2);
                 }
                 enumerator.nUserPropertyItems = page.Count;
                 return 1;
@@ -325,27 +325,27 @@ namespace GarlaDorHost
             Register("dotcatExportSelectUserPropertyItem", Struct((ref dotcatUserPropertyItem_t property) =>
             {
                 string name = property.Name;
-                string[] found = ReadCatalog(UserPropertiesFile).FirstOrDefault(item => Field(item, 0) == name);
+                string[] found = ReadCatalog(UserPropertiesFile).FirstOrDefault(item => ItemField(item, 0) == name);
                 if (found == null)
                 {
                     return 0;
                 }
-                property.Label = Field(found, 1);
-                property.Type = (int)Number(found, 2);
-                property.FieldType = Enumerated<UserPropertyFieldTypeEnum>(found, 3);
+                property.Label = ItemField(found, 1);
+                property.Type = (int)ItemNumber(found, 2);
+                property.FieldType = ItemEnumeration<UserPropertyFieldTypeEnum>(found, 3);
                 return 1;
             }));
         }
 
         /// <summary>The object types a user property is listed for (its fifth field, names split at spaces).</summary>
-        private static List<int> ObjectTypes(string[] property)
+        private static List<int> UserPropertyObjectTypes(string[] property)
         {
-            return Field(property, 4).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(type => Enumerated<CatalogObjectTypeEnum>(new[] { type }, 0)).ToList();
+            return ItemField(property, 4).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(type => ItemEnumeration<CatalogObjectTypeEnum>(new[] { type }, 0)).ToList();
         }
 
-        private void Register(string entry, Entry3 handler)
+        private void Register(string entry, CatalogEntry handler)
         {
-            handlersOfThree.Add(handler);
+            catalogHandlers.Add(handler);
             if (RegisterEntry(entry, handler) == 0)
             {
                 throw new EntryPointNotFoundException("The API imports no entry " + entry + ".");
@@ -359,7 +359,7 @@ namespace GarlaDorHost
             return File.Exists(path) ? File.ReadAllLines(path).Where(line => line.Trim().Length > 0).Select(line => line.Split(';')).ToList() : new List<string[]>();
         }
 
-        private static void WriteLines(string path, IEnumerable<string[]> items, bool append)
+        private static void WriteCatalogLines(string path, IEnumerable<string[]> items, bool append)
         {
             IEnumerable<string> lines = items.Select(fields => string.Join(";", fields));
             if (append)
@@ -376,19 +376,19 @@ namespace GarlaDorHost
         /// Writes the catalog's items named (bolts: of the standard) to the file named (in the
         /// model folder when the name is relative); fails when there is none.
         /// </summary>
-        private int Export(string catalog, IntPtr file, string name)
+        private int ExportCatalogItems(string catalog, IntPtr file, string name)
         {
-            return Export(catalog, Marshal.PtrToStringAnsi(file), name);
+            return ExportCatalogItems(catalog, Marshal.PtrToStringAnsi(file), name);
         }
 
-        private int Export(string catalog, string file, string name)
+        private int ExportCatalogItems(string catalog, string file, string name)
         {
-            List<string[]> items = ReadCatalog(catalog).Where(item => Field(item, 0) == name).ToList();
+            List<string[]> items = ReadCatalog(catalog).Where(item => ItemField(item, 0) == name).ToList();
             if (items.Count == 0)
             {
                 return 0;
             }
-            WriteLines(Path.Combine(ModelFolder, file), items, false);
+            WriteCatalogLines(Path.Combine(ModelFolder, file), items, false);
             return 1;
         }
 
@@ -397,7 +397,7 @@ namespace GarlaDorHost
         /// into the catalog: each replaces the catalog's item of the same name (bolts: standard and
         /// size). Fails when there is no such file.
         /// </summary>
-        private Entry ImportFrom(string catalog, string pattern)
+        private Entry ImportCatalogItems(string catalog, string pattern)
         {
             return (pointer, unused) =>
             {
@@ -414,37 +414,37 @@ namespace GarlaDorHost
                     items.RemoveAll(item => item.Take(keyFields).SequenceEqual(imported.Take(keyFields)));
                     items.Add(imported);
                 }
-                WriteLines(Path.Combine(ModelFolder, catalog), items, false);
+                WriteCatalogLines(Path.Combine(ModelFolder, catalog), items, false);
                 return 1;
             };
         }
 
         /// <summary>The items from start that fit the slots; more tells how many are left after them.</summary>
-        private static List<string[]> Page(List<string[]> items, int start, int slots, out int more)
+        private static List<string[]> CatalogPage(List<string[]> items, int start, int slots, out int more)
         {
             List<string[]> page = items.Skip(start).Take(slots).ToList();
             more = Math.Max(0, items.Count - start - page.Count);
             return page;
         }
 
-        private static string Field(string[] fields, int index)
+        private static string ItemField(string[] fields, int index)
         {
             return index < fields.Length ? fields[index].Trim() : string.Empty;
         }
 
-        private static double Number(string[] fields, int index)
+        private static double ItemNumber(string[] fields, int index)
         {
-            return double.TryParse(Field(fields, index), NumberStyles.Float, CultureInfo.InvariantCulture, out double value) ? value : 0;
+            return double.TryParse(ItemField(fields, index), NumberStyles.Float, CultureInfo.InvariantCulture, out double value) ? value : 0;
         }
 
         /// <summary>The field as a value of the API's enumeration, given by its name or number; 0 when it is neither.</summary>
-        private static int Enumerated<T>(string[] fields, int index) where T : struct
+        private static int ItemEnumeration<T>(string[] fields, int index) where T : struct
         {
-            return Enum.TryParse(Field(fields, index), true, out T value) ? Convert.ToInt32(value) : 0;
+            return Enum.TryParse(ItemField(fields, index), true, out T value) ? Convert.ToInt32(value) : 0;
         }
 
         /// <summary>An array of ANSI strings in task memory, as the finish list hands them over (the API frees the array).</summary>
-        private static IntPtr Strings(List<string> texts)
+        private static IntPtr AnsiStringArray(List<string> texts)
         {
             IntPtr array = Marshal.AllocCoTaskMem(Math.Max(1, texts.Count) * IntPtr.Size);
             for (int i = 0; i < texts.Count; i++)
