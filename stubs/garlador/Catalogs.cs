@@ -122,7 +122,7 @@ namespace GarlaDorHost
             }
             profile.ProfileItemType = (ProfileItem.ProfileItemTypeEnum)ItemEnumeration<ProfileItem.ProfileItemTypeEnum>(found, 2);
             profile.ProfileTreePath.aTreePath = ItemField(found, 3);
-            string[] parameters = ItemField(found, 4).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] parameters = ItemField(found, 4).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Take(profile.aProfileItemParameters.Length).ToArray();
             for (int i = 0; i < parameters.Length; i++)
             {
                 string[] parts = parameters[i].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -146,7 +146,7 @@ namespace GarlaDorHost
             {
                 return 0;
             }
-            string[] points = contours[section.Index].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] points = contours[section.Index].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Take(section.aCrossSectionPoints.Length).ToArray();
             for (int i = 0; i < points.Length; i++)
             {
                 string[] coordinates = points[i].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);

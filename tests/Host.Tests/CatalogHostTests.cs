@@ -118,18 +118,23 @@ namespace Host.Tests
         }
 
         [Fact]
-        public void ExportedBoltStandardIsImportedFromAFolder()
+        public void ExportedCatalogItemsAreImportedFromAFolder()
         {
             Write("bolts.txt", "8.8XOX;20;BOLT;50 60", "HS10;16;STUD;100");
+            Write("profiles.txt", "HEA200;library;PROFILE_I;Steel|;HEIGHT h 190;");
             string folder = Directory.CreateDirectory(Path.Combine(host.ModelFolder, "exchange")).FullName;
 
             string file = Path.Combine(folder, "8.8XOX");
             Assert.True(new BoltItem { Standard = "8.8XOX", Size = 20 }.ExportBoltStandard(ref file));
+            Assert.True(new CatalogHandler().ExportProfileItems(new[] { "HEA200" }, folder, "HEA200.lis"));
             Write("bolts.txt", "HS10;16;STUD;100");
+            Write("profiles.txt");
             Assert.True(new CatalogHandler().ImportBoltItems(folder));
+            Assert.True(new CatalogHandler().ImportLibraryProfileItems(folder));
 
             Assert.Equal(new[] { 50.0, 60.0 }, new BoltItem { Standard = "8.8XOX", Size = 20 }.Lengths);
             Assert.Equal(2, new CatalogHandler().GetBoltItems().GetSize());
+            Assert.True(new LibraryProfileItem().Select("HEA200"));
         }
 
         private void Write(string file, params string[] lines)
