@@ -112,6 +112,7 @@ namespace GarlaDor.DrawingInternal
         public int iCurrentPoint;
         public int nPoints;
         public int nPointsInSet;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 150)]
         public double[] aPointList;
         public dotClientId_t ClientId;
 
@@ -146,6 +147,7 @@ namespace GarlaDor.DrawingInternal
         public int iCurrentInt;
         public int nInts;
         public int nIntsInSet;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50)]
         public int[] aIntList;
         public dotClientId_t ClientId;
 
@@ -176,6 +178,7 @@ namespace GarlaDor.DrawingInternal
         public int iCurrentDouble;
         public int nDoubles;
         public int nDoublesInSet;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50)]
         public double[] aDoubleList;
         public dotClientId_t ClientId;
 
@@ -206,6 +209,7 @@ namespace GarlaDor.DrawingInternal
         public int iCurrentItem;
         public int nItems;
         public int nItemsInSet;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10)]
         public string[] aStringList;
         public dotClientId_t ClientId;
 

@@ -1,0 +1,98 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using GarlaDor.Drawing;
+using GarlaDor.DrawingInternal;
+using GarlaDor.Geometry3d;
+using Xunit;
+using Line = GarlaDor.Drawing.Line;
+
+namespace Host.Tests
+{
+    [Collection("Host")]
+    public class DrawingHostTests
+    {
+        [Fact]
+        public void DrawingIsInsertedListedOpenedSavedClosedIssuedAndDeleted()
+        {
+            var inserted = new ManualResetEventSlim();
+            var events = new Events();
+            events.DrawingInserted += () => inserted.Set();
+            events.Register();
+            string name = "Plan " + System.Guid.NewGuid().ToString("N");
+            var drawing = new GADrawing { Name = name };
+            Assert.True(drawing.Insert());
+            Assert.True(inserted.Wait(10000));
+            events.UnRegister();
+
+            DrawingHandler handler = DrawingHandler.Instance;
+            var drawings = new List<Drawing>();
+            for (DrawingEnumerator enumerator = handler.GetDrawings(); enumerator.MoveNext();)
+            {
+                drawings.Add(enumerator.Current);
+            }
+            Assert.Contains(drawings, found => found.Name == name);
+            Assert.True(handler.SetActiveDrawing(drawing, false));
+            Assert.Equal(name, handler.GetActiveDrawing().Name);
+            Assert.Throws<CannotDeleteActiveDrawingException>(() => drawing.Delete());
+            Assert.True(handler.SaveActiveDrawing() && handler.CloseActiveDrawing());
+            Assert.Null(handler.GetActiveDrawing());
+
+            Assert.True(handler.IssueDrawing(drawing));
+            Assert.True(drawing.Select() && drawing.IsIssued);
+            Assert.True(drawing.Delete());
+            Assert.False(drawing.Select());
+        }
+
+        [Fact]
+        public void TextLineAndDimensionSetAreInsertedModifiedSelectedAndDeletedInAView()
+        {
+            var drawing = new GADrawing();
+            Assert.True(drawing.Insert() && DrawingHandler.Instance.SetActiveDrawing(drawing, false));
+            View view = Assert.IsType<View>(Assert.Single(Objects(drawing.GetSheet().GetViews())));
+
+            var text = new Text(view, new Point(0, 0, 0), "A");
+            var line = new Line(view, new Point(0, 0, 0), new Point(1000, 0, 0));
+            Assert.True(text.Insert() && line.Insert());
+            StraightDimensionSet set = new StraightDimensionSetHandler().CreateDimensionSet(view, new PointList { new Point(0, 0, 0), new Point(1000, 0, 0) }, new Vector(0, 1, 0), 200);
+            Assert.NotNull(set);
+            text.TextString = "B";
+            line.EndPoint = new Point(2000, 0, 0);
+            set.Distance = 300;
+            Assert.True(text.Modify() && line.Modify() && set.Modify());
+
+            List<DrawingObject> found = Objects(view.GetObjects());
+            Assert.Equal("B", found.OfType<Text>().Single().TextString);
+            Assert.Equal(2000, found.OfType<Line>().Single().EndPoint.X);
+            Assert.Equal(300, found.OfType<StraightDimensionSet>().Single().Distance);
+            Assert.Equal(2, found.OfType<StraightDimensionSet>().Single().DimensionPoints.Count);
+            Assert.True(DrawingHandler.Instance.GetDrawingObjectSelector().SelectObjects(new ArrayList { text }, false));
+            Assert.Equal("B", Assert.IsType<Text>(Assert.Single(Objects(DrawingHandler.Instance.GetDrawingObjectSelector().GetSelected()))).TextString);
+
+            Assert.True(text.Delete() && line.Delete() && set.Delete());
+            Assert.Empty(Objects(view.GetObjects()));
+            Assert.True(DrawingHandler.Instance.CloseActiveDrawing(true));
+        }
+
+        [Fact]
+        public void UserColorsConvertBothWays()
+        {
+            int index = TSDrawingColorHandler.GetColorIndexFromRGB(10, 20, 30);
+            Assert.True(index >= 256);
+            Assert.True(TSDrawingColorHandler.TryGetRGBFromColorIndex(index, out byte red, out byte green, out byte blue));
+            Assert.Equal(new byte[] { 10, 20, 30 }, new[] { red, green, blue });
+            Assert.Equal(index, TSDrawingColorHandler.GetColorIndexFromSaveFormat(TSDrawingColorHandler.GetSaveFormatFromColorIndex(index)));
+        }
+
+        private static List<DrawingObject> Objects(DrawingObjectEnumerator enumerator)
+        {
+            var objects = new List<DrawingObject>();
+            while (enumerator.MoveNext())
+            {
+                objects.Add(enumerator.Current);
+            }
+            return objects;
+        }
+    }
+}
