@@ -17,6 +17,9 @@ namespace GarlaDorHost
     /// <summary>An entry point as the native library hands it on: its first three arguments.</summary>
     public delegate int Entry3(IntPtr first, IntPtr second, IntPtr third);
 
+    /// <summary>An entry point as the native library hands it on: its first seven arguments.</summary>
+    public delegate int Entry7(IntPtr first, IntPtr second, IntPtr third, IntPtr fourth, IntPtr fifth, IntPtr sixth, IntPtr seventh);
+
     public sealed partial class Application
     {
         /// <summary>What only the application does with drawings (placing views, updating, printing, automatic drawings) is written here, a line each.</summary>
@@ -31,13 +34,16 @@ namespace GarlaDorHost
         /// <summary>Color indices below this are the standard colours (the API's TSDrawingColorHandler.NumberOfStandardColors); user colours follow.</summary>
         private const int StandardColorCount = 256;
 
+        /// <summary>The characters of the buffer the API gives for a plot file name.</summary>
+        private const int PlotFileNameLength = 1024;
+
         /// <summary>The entries that read the result as a drawing operation code although the import returns an int.</summary>
         private static readonly string[] OperationCodeByCallers = { "dotGrExportAngleDimensionHandler", "dotGrExportCurvedDimensionOrthogonalHandler", "dotGrExportCurvedDimensionRadialHandler" };
 
         private Drawings drawings;
         private readonly List<Type> drawingObjectTypes = new List<Type>();
         private readonly HashSet<string> drawingEntries = new HashSet<string>();
-        private readonly List<Entry3> drawingHandlers = new List<Entry3>();
+        private readonly List<Delegate> drawingHandlers = new List<Delegate>();
 
         /// <summary>The lists the API exported last, by list record type (points as X, Y, Z triples); the API imports them back.</summary>
         private readonly Dictionary<Type, List<object>> drawingLists = new Dictionary<Type, List<object>>();
@@ -50,32 +56,18 @@ namespace GarlaDorHost
         [DllImport("garlador_application.dll", EntryPoint = "garlador_register")]
         private static extern int RegisterEntry(string entry, Entry3 handler);
 
+        [DllImport("garlador_application.dll", EntryPoint = "garlador_register")]
+        private static extern int RegisterEntry(string entry, Entry7 handler);
+
         /// <summary>
-        /// Answers the drawing entries: the specific ones, then every drawing object entry and
-        /// attributes entry by its shape; every other dotGr entry answers failure as its caller reads it.
+        /// Answers the drawing entries: every drawing object entry and attributes entry by its
+        /// shape, then the specific ones; every other dotGr entry answers failure as its callers read it.
         /// </summary>
         partial void RegisterDrawing()
         {
             Type synchronized = typeof(dotGrDrawingAttributes_t).Assembly.GetType("GarlaDor.DrawingInternal.CDelegateSynchronized");
             List<MethodInfo> imports = synchronized.GetMethods(BindingFlags.Public | BindingFlags.Static).Where(method => (method.Attributes & MethodAttributes.PinvokeImpl) != 0).ToList();
-            Type objectTypes = typeof(DrawingObject).GetNestedType("ObjectTypes", BindingFlags.NonPublic);
-            viewObjectType = (int)Enum.Parse(objectTypes, "VIEW");
-            var typeByName = Enum.GetNames(objectTypes).ToDictionary(name => name.Replace("_", string.Empty), name => (int)Enum.Parse(objectTypes, name), StringComparer.OrdinalIgnoreCase);
-            foreach (MethodInfo import in imports)
-            {
-                Match name = Regex.Match(import.Name, "^dotGrExport(\\w+?)(Attributes?)?Handler$");
-                Type record = import.GetParameters().FirstOrDefault()?.ParameterType.GetElementType();
-                if (name.Success && name.Groups[2].Success)
-                {
-                    // Attributes come from the attribute files, which the stand-in does not have: the record keeps its values.
-                    RegisterDrawingEntry(import.Name, (pointer, unused, third) => Answer(true, import));
-                }
-                else if (name.Success && record != null && BeginsWithDatabaseObject(record) && typeByName.TryGetValue(name.Groups[1].Value, out int type))
-                {
-                    drawingObjectTypes.Add(record);
-                    RegisterDrawingEntry(import.Name, (pointer, unused, third) => Answer(DrawingObjectOperation(pointer, record, type), import));
-                }
-            }
+            RegisterDrawingObjects(imports);
             drawings = Drawings.Open(ModelFolder, drawingObjectTypes);
 
             RegisterDrawingEntry("dotGrExportDrawingHandler", Struct<dotGrDrawingAttributes_t>(DrawingOperation));
@@ -129,6 +121,16 @@ namespace GarlaDorHost
                 print.ReturnValue = (int)(done ? ReturnValuesEnum.DOT_GR_OPERATION_OK : ReturnValuesEnum.DOT_GR_OPERATION_FAILED);
                 return done ? 1 : 0;
             }));
+            // A drawing's plot file: its name (the drawing's identifier when it has none), in the model's PlotFiles folder when asked for the full name.
+            foreach (string entry in new[] { "dotGrExportGetDrawingExportFileName", "dotGrExportGetDrawingExportFileNameExt" })
+            {
+                RegisterDrawingEntry(entry, (id, name, format, revision, withoutVariables, fullName, fileName) =>
+                {
+                    string plotName = Marshal.PtrToStringAnsi(name);
+                    plotName = string.IsNullOrEmpty(plotName) ? ((int)id).ToString(CultureInfo.InvariantCulture) : plotName;
+                    return WriteString(fileName, PlotFileNameLength, (int)fullName != 0 ? Path.Combine(ModelFolder, "PlotFiles", plotName) : plotName);
+                });
+            }
             RegisterDrawingEntry("dotGrExportUserPropertyHandler", Struct<dotGrUserProperty_t>(DrawingUserProperty));
             RegisterDrawingEntry("dotGrExportModelDatabaseUserPropertyHandler", Struct<dotGrUserProperty_t>(DrawingUserProperty));
             RegisterDrawingLists<dotGrPointList_t>("Point", 3);
@@ -139,7 +141,36 @@ namespace GarlaDorHost
 
             foreach (MethodInfo import in imports.Where(import => import.Name.StartsWith("dotGr") && !drawingEntries.Contains(import.Name)))
             {
-                RegisterDrawingEntry(import.Name, (pointer, unused, third) => Answer(Refuse(pointer, import), import));
+                bool operationCode = AnswersOperationCode(import);
+                RegisterDrawingEntry(import.Name, (pointer, unused, third) => Answer(Refuse(pointer, import), operationCode));
+            }
+        }
+
+        /// <summary>
+        /// The drawing object entries (dotGrExportXHandler, X an object type of the API, taking a
+        /// record that begins with the database object header) and the attributes entries.
+        /// Attributes come from the attribute files, which the stand-in does not have: the record
+        /// keeps its values.
+        /// </summary>
+        private void RegisterDrawingObjects(List<MethodInfo> imports)
+        {
+            Type objectTypes = typeof(DrawingObject).GetNestedType("ObjectTypes", BindingFlags.NonPublic);
+            viewObjectType = (int)Enum.Parse(objectTypes, "VIEW");
+            var typeByName = Enum.GetNames(objectTypes).ToDictionary(name => name.Replace("_", string.Empty), name => (int)Enum.Parse(objectTypes, name), StringComparer.OrdinalIgnoreCase);
+            foreach (MethodInfo import in imports)
+            {
+                Match name = Regex.Match(import.Name, "^dotGrExport(\\w+?)(Attributes?)?Handler$");
+                Type record = import.GetParameters().FirstOrDefault()?.ParameterType.GetElementType();
+                bool operationCode = AnswersOperationCode(import);
+                if (name.Success && name.Groups[2].Success)
+                {
+                    RegisterDrawingEntry(import.Name, (pointer, unused, third) => Answer(true, operationCode));
+                }
+                else if (name.Success && record != null && BeginsWithDatabaseObject(record) && typeByName.TryGetValue(name.Groups[1].Value, out int type))
+                {
+                    drawingObjectTypes.Add(record);
+                    RegisterDrawingEntry(import.Name, (pointer, unused, third) => Answer(DrawingObjectOperation(pointer, record, type), operationCode));
+                }
             }
         }
 
@@ -150,23 +181,38 @@ namespace GarlaDorHost
 
         private void RegisterDrawingEntry(string entry, Entry3 handler)
         {
+            KeepDrawingEntry(entry, handler, RegisterEntry(entry, handler));
+        }
+
+        private void RegisterDrawingEntry(string entry, Entry7 handler)
+        {
+            KeepDrawingEntry(entry, handler, RegisterEntry(entry, handler));
+        }
+
+        /// <summary>Keeps the handler alive while the native library holds it; the library must have the entry.</summary>
+        private void KeepDrawingEntry(string entry, Delegate handler, int registered)
+        {
             drawingHandlers.Add(handler);
             drawingEntries.Add(entry);
-            if (RegisterEntry(entry, handler) == 0)
+            if (registered == 0)
             {
                 throw new EntryPointNotFoundException("The API imports no entry " + entry + ".");
             }
         }
 
         /// <summary>
-        /// The entry's result as its callers read it: a drawing operation code (0 for success)
-        /// when the API's interface or its callers take it so, else non-zero for success.
+        /// Whether the entry's callers read its result as a drawing operation code (0 for success):
+        /// the API's interface member returns one, or its callers take the int so; else non-zero is success.
         /// </summary>
-        private static int Answer(bool done, MethodInfo import)
+        private static bool AnswersOperationCode(MethodInfo import)
         {
             Type api = typeof(dotGrDrawingAttributes_t).Assembly.GetType("GarlaDor.DrawingInternal.ICDelegate");
             MethodInfo wrapper = api.GetMethods().FirstOrDefault(method => "dotGr" + method.Name == import.Name);
-            bool operationCode = (wrapper ?? import).ReturnType == typeof(ReturnValuesEnum) || OperationCodeByCallers.Contains(import.Name);
+            return (wrapper ?? import).ReturnType == typeof(ReturnValuesEnum) || OperationCodeByCallers.Contains(import.Name);
+        }
+
+        private static int Answer(bool done, bool operationCode)
+        {
             return done == operationCode ? 0 : 1;
         }
 
