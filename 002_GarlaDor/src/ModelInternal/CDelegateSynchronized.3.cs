@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using GarlaDor.Geometry3d;
@@ -754,62 +755,545 @@ namespace GarlaDor.ModelInternal
 
         public string GetEventTimeGuid(string eventName) => Marshal.PtrToStringAnsi(dotGetDbEventTimeGuid(eventName));
 
-        // The calls below are not carried to the host library by this layer (it declares no entry
-        // point for them, or none in their shape): they answer failure, as the host does for an
-        // entry point it lacks.
-        public bool CheckABMNumbering(ref List<dotCheckABMResult_t> checkResults) => false;
-        public bool ExportAppendMetadata(string guid, ref dotClientId_t clientId) => false;
-        public int ExportChangeManagerAllowNumbering(bool NumberingFlag) => 0;
-        public int ExportChangeManagerAllowSave(bool SaveFlag) => 0;
-        public int ExportCompareObjects(int ObjectId, int ObjectToCompareId) => 0;
-        public bool ExportComponentDeleteAttributes(ref dotBaseComponent_t pBaseComponent, ref List<string> attributeNames) => false;
-        public bool ExportComponentGetAppliedAttributes(ref dotBaseComponent_t pBaseComponent, ref List<object> pNames, ref List<object> pValues, bool ignoreDefaultValues) => false;
-        public bool ExportComponentSetAppliedAttributes(ref dotBaseComponent_t pBaseComponent, ref List<object> pNames, ref List<object> pValues, bool addNewAttributes) => false;
-        public int ExportCreateLoftedPlate(ref dotPart_t pPart, ref List<List<dotPolycurvePoint_t>> baseCurves, int FaceType) => 0;
-        public bool ExportCreateViewSnapshotToFile(string filePath, int viewId, SnapshotSettings settings, bool overwrite) => false;
-        public int ExportDeleteAllGraphicObjectContainers(ref dotGraphicObjectContainer_t Id) => 0;
-        public int ExportDeleteGraphicObjectContainer(ref dotGraphicObjectContainer_t Id) => 0;
-        public bool ExportDeleteMetadata(string guid, string key) => false;
-        public int ExportExtractBentPlateFromComponent(int partId) => 0;
-        public Serializable<List<ModelObject>> ExportFetchFromDatabase(ref List<string> Guids, bool SelectInstances) => default(Serializable<List<ModelObject>>);
-        public Serializable<List<ModelObject>> ExportFetchFromDatabaseWithIds(ref List<int> Ids, bool SelectInstances) => default(Serializable<List<ModelObject>>);
-        public int ExportGetAllProperties(ref dotGetProperties_t pProperties, ref List<object> pNames, ref List<object> pValues) => 0;
-        public int ExportGetBoltedPartsHoleElevations(int boltId, Dictionary<int, Tuple<double, double>> holeElevations) => 0;
-        public bool ExportGetHandlePoints(dotClientId_t clientId, string guid, ref List<Point> handlePoints) => false;
-        public int ExportGetPointInputChangedEvent(ref List<ContourPoint> pPoints) => 0;
-        public int ExportGetRebarComplexGeometries(ref dotRebarComplexGeometry_t pRebarData, ref List<List<dotPolycurvePoint_t>> pPolycurves) => 0;
-        public int ExportGetRebarPluginData(ref dotRebarPluginData_t data, ref IList<double> bendingRadii, ref IList<double> bendingAngles, ref IList<double> legLengths) => 0;
-        public Serializable<List<ModelObject>> ExportGetSnapshotFromDatabase(ref dotEnumerator_t Enumerator, bool SelectInstances) => default(Serializable<List<ModelObject>>);
-        public bool ExportGetSolidBrep(ref dotPolymesh_t polymeshToClean, ref dotPolymesh_t polymeshCleaned) => false;
-        public int ExportGetStringPropertyFromDatabase(ref dotStringProperty_t pProperty, ref List<string> stringValues) => 0;
-        public int ExportGetVirtualBarIdentifiersByGuid(ref dotIdentifier_t inputId, ref IList<int> outputIds) => 0;
-        public int ExportModel(string aOutPath, string aBasePointGuid, string aBasePointExportType, string aExportType, string aPropertiesPath, int selectedOnly, ref dotCreateTrimBimFromModel_t info, IProgressReportCallback progressCb) => 0;
-        public int ExportModifyLoftedPlate(ref dotPart_t pPart, ref List<List<dotPolycurvePoint_t>> baseCurves, int FaceType) => 0;
-        public int ExportRenderGraphicContainer(ref dotGraphicObjectContainer_t Id, ref List<Point> pPoints, ref List<GraphicLine> pLines, ref List<GraphicPolyLine> pPolyLines, ref List<GraphicFace> pSurfaces, ref List<GraphicText> pTexts) => 0;
-        public int ExportSelectLoftedPlate(ref dotPart_t pPart, ref List<List<dotPolycurvePoint_t>> baseCurves, ref int FaceType) => 0;
-        public int ExportSelectRebarBars(ref dotWire_t pWire) => 0;
-        public bool ExportSetAttributeFileSubdirectory(ref dotTryGetSubdirectoryFromFileName_t data) => false;
-        public bool ExportSetHandlePoints(ref dotClientId_t clientId, string guid) => false;
-        public int ExportSetStringPropertyToDatabase(ref dotStringProperty_t pProperty, ref List<string> stringValues) => 0;
-        public int ExportSetTemporaryColors_FAST(ref List<Identifier> pObjects, ref dotSetTemporaryColors_t pSetTemporaryColors) => 0;
-        public int ExportSetTemporaryStates_FAST(ref List<Identifier> pObjects, ref dotSetTemporaryStates_t pSetTemporaryStates) => 0;
-        public int ExportStartPolyLineInputGeometry(ref dotInputGeometry_t pClientID, ref List<ContourPoint> pPoints) => 0;
-        public int ExportUIObjectPick(ref dotUIPickerWrapper_t pPicker) => 0;
-        public int ExportUIObjectsPick(ref dotUIPickerWrapper_t pPicker) => 0;
-        public int ExportValidateLoftedPlate(ref List<List<dotPolycurvePoint_t>> baseCurves) => 0;
-        public byte[] GetNumberingTemporaryRecordList() => default(byte[]);
-        public int GetOverlayModelEntitiesIfcGuidsFromIds(string path, List<int> ids, ref List<string> guids) => 0;
-        public int GetOverlayModelEntityIdsFromIfcGuids(string path, List<string> guids, ref List<int> ids) => 0;
-        public int GetOverlayModelHiddenEntityGuids(string path, ref List<string> guids) => 0;
-        public int GetOverlayModelSelectedEntityGuids(string path, ref List<string> guids) => 0;
-        public int GetOverlayModelTCIdAndVersionId(string path, ref string tcModelId, ref string tcModelVersionId) => 0;
-        public byte[] GetPendingChangeSets(string eventName) => default(byte[]);
-        public int ImportExternalRefenceModel(ref dotExternalReferenceModel_t aExternalReferenceModel) => 0;
-        public bool ProcessABMNumbering(List<int> selectedModelObjects) => false;
-        public bool RegisterAssertCallback(IAssertEventCallback callback) => false;
-        public int RunTqlQuery(ref dotUseTql_t tql) => 0;
-        public bool SendCustomPartsToABMNumbering(List<int> partIds, string propertiesPath, ref string changesFilePath, ref string allHistoryFilePath) => false;
-        public bool StartLiveSharing(GarlaDor.Model.Internal.IChangeSetCreatedCallback callback) => false;
-        public bool StopLiveSharing() => false;
+        // The callbacks handed to the host library, kept alive while the host may call them.
+        private LiveSharingChangeSetFunctionPtr liveSharingCallback;
+        private AssertEventFunctionPtr assertCallback;
+        private ProgressReportFunctionPtr progressCallback;
+
+        /// <summary>Copies the host's array of ANSI strings into a list and frees the strings and the array.</summary>
+        private static List<string> TakeStrings(IntPtr items, int count)
+        {
+            var list = new List<string>(count);
+            for (int k = 0; k < count; k++)
+            {
+                IntPtr item = Marshal.ReadIntPtr(items, k * IntPtr.Size);
+                list.Add(Marshal.PtrToStringAnsi(item));
+                Marshal.FreeCoTaskMem(item);
+            }
+            Marshal.FreeCoTaskMem(items);
+            return list;
+        }
+
+        /// <summary>Copies the host's bytes into an array and frees them.</summary>
+        private static unsafe byte[] TakeBytes(byte* data, int size)
+        {
+            byte[] bytes = new byte[size];
+            Marshal.Copy((IntPtr)data, bytes, 0, size);
+            Marshal.FreeCoTaskMem((IntPtr)data);
+            return bytes;
+        }
+
+        /// <summary>Copies the curves into task memory as an array of point arrays with their point counts; TakeCurves frees them.</summary>
+        private static unsafe dotPolycurvePoint_t** GiveCurves(List<List<dotPolycurvePoint_t>> curves, out int* pointCounts)
+        {
+            var pointers = (dotPolycurvePoint_t**)Marshal.AllocCoTaskMem(IntPtr.Size * Math.Max(1, curves.Count));
+            pointCounts = (int*)Marshal.AllocCoTaskMem(sizeof(int) * Math.Max(1, curves.Count));
+            for (int i = 0; i < curves.Count; i++)
+            {
+                pointCounts[i] = curves[i].Count;
+                pointers[i] = (dotPolycurvePoint_t*)Marshal.AllocCoTaskMem(sizeof(dotPolycurvePoint_t) * Math.Max(1, curves[i].Count));
+                for (int k = 0; k < curves[i].Count; k++) pointers[i][k] = curves[i][k];
+            }
+            return pointers;
+        }
+
+        /// <summary>Copies an array of point arrays into lists and frees the arrays and the counts.</summary>
+        private static unsafe List<List<dotPolycurvePoint_t>> TakeCurves(dotPolycurvePoint_t** curves, int count, int* pointCounts)
+        {
+            var list = new List<List<dotPolycurvePoint_t>>(count);
+            for (int i = 0; i < count; i++) list.Add(TakeList(curves[i], pointCounts[i]));
+            Marshal.FreeCoTaskMem((IntPtr)curves);
+            Marshal.FreeCoTaskMem((IntPtr)pointCounts);
+            return list;
+        }
+
+        /// <summary>The name or string value slot (aName0..aName9, aStringValue0..aStringValue9) of the properties.</summary>
+        private static System.Reflection.FieldInfo PropertySlot(string name, int index) => typeof(dotGetProperties_t).GetField(name + index);
+
+        /// <summary>
+        /// The objects with the identifiers, built by their type; with selectInstances each is
+        /// selected here, through this delegate, since the host has no client connection of its own.
+        /// </summary>
+        private Serializable<List<ModelObject>> FetchObjects(IEnumerable<dotIdentifier_t> identifiers, bool selectInstances)
+        {
+            var objects = new List<ModelObject>();
+            ICDelegate client = DelegateProxy.Delegate;
+            DelegateProxy.Delegate = this;
+            try
+            {
+                foreach (dotIdentifier_t identifier in identifiers)
+                {
+                    var header = new dotModelObject_t();
+                    header.Object.Identifier = identifier;
+                    if (dotExportGetDotType(ref header) > 0)
+                    {
+                        var id = new Identifier();
+                        identifier.FromStruct(id);
+                        ModelObject modelObject = ModelObjectFactory.GetCorrectInstance(null, id, header.Type.PrimaryType, header.Type.SecondaryType);
+                        if (!selectInstances || modelObject.Select())
+                        {
+                            objects.Add(modelObject);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                DelegateProxy.Delegate = client;
+            }
+            return objects;
+        }
+
+        public unsafe bool CheckABMNumbering(ref List<dotCheckABMResult_t> checkResults)
+        {
+            char** guids, marks, preliminaryMarks, profiles, oldProfiles, materials, oldMaterials;
+            int* statuses, submittals;
+            double* lengths, oldLengths, widths;
+            int size;
+            int result = dotCheckABMNumbering(out guids, out statuses, out marks, out submittals, out preliminaryMarks, out lengths, out oldLengths, out profiles, out oldProfiles, out materials, out oldMaterials, out widths, out size);
+            List<string>[] texts = { TakeStrings((IntPtr)guids, size), TakeStrings((IntPtr)marks, size), TakeStrings((IntPtr)preliminaryMarks, size), TakeStrings((IntPtr)profiles, size), TakeStrings((IntPtr)oldProfiles, size), TakeStrings((IntPtr)materials, size), TakeStrings((IntPtr)oldMaterials, size) };
+            List<int> statusList = TakeList(statuses, size), submittalList = TakeList(submittals, size);
+            List<double> lengthList = TakeList(lengths, size), oldLengthList = TakeList(oldLengths, size), widthList = TakeList(widths, size);
+            checkResults = new List<dotCheckABMResult_t>();
+            for (int i = 0; i < size; i++)
+            {
+                checkResults.Add(new dotCheckABMResult_t { Guid = texts[0][i], AbmStatus = statusList[i], AbmMark = texts[1][i], SubmittalNumber = submittalList[i], PreliminaryAbmMark = texts[2][i], Length = lengthList[i], OldLength = oldLengthList[i], Profile = texts[3][i], OldProfile = texts[4][i], Material = texts[5][i], OldMaterial = texts[6][i], Width = widthList[i] });
+            }
+            return result != 0;
+        }
+
+        public bool ExportAppendMetadata(string guid, ref dotClientId_t clientId) => dotExportAppendMetadataToShape(guid, ref clientId);
+        public int ExportChangeManagerAllowNumbering(bool NumberingFlag) => dotExportSetChangeManagementNumberingFlag(NumberingFlag);
+        public int ExportChangeManagerAllowSave(bool SaveFlag) => dotExportSetChangeManagementModelSaveFlag(SaveFlag);
+        public int ExportCompareObjects(int ObjectId, int ObjectToCompareId) => dotExportCompareTwoObjects(ObjectId, ObjectToCompareId);
+
+        /// <summary>Each attribute is deleted with its own call; the result tells whether all were.</summary>
+        public bool ExportComponentDeleteAttributes(ref dotBaseComponent_t pBaseComponent, ref List<string> attributeNames)
+        {
+            bool deleted = true;
+            foreach (string name in attributeNames)
+            {
+                deleted &= dotExportComponentDeleteAttribute(ref pBaseComponent, name) != 0;
+            }
+            return deleted;
+        }
+
+        /// <summary>The host answers the applied attributes in the properties' slots, values of the properties' type.</summary>
+        public bool ExportComponentGetAppliedAttributes(ref dotBaseComponent_t pBaseComponent, ref List<object> pNames, ref List<object> pValues, bool ignoreDefaultValues)
+        {
+            var properties = new dotGetProperties_t { aDoubleValues = new double[10], aIntValues = new int[10], aSuccess = new int[10] };
+            int result = dotExportComponentGetAppliedAttributes(ref pBaseComponent, ignoreDefaultValues, ref properties);
+            pNames = new List<object>();
+            pValues = new List<object>();
+            for (int i = 0; i < properties.nProperties; i++)
+            {
+                pNames.Add(PropertySlot("aName", i).GetValue(properties));
+                pValues.Add(properties.Type == 0 ? properties.aIntValues[i] : properties.Type == 1 ? properties.aDoubleValues[i] : PropertySlot("aStringValue", i).GetValue(properties));
+            }
+            return result != 0;
+        }
+
+        /// <summary>Each attribute is set with its own call, in the slot of its value's type; the result tells whether all were.</summary>
+        public bool ExportComponentSetAppliedAttributes(ref dotBaseComponent_t pBaseComponent, ref List<object> pNames, ref List<object> pValues, bool addNewAttributes)
+        {
+            bool set = true;
+            for (int i = 0; i < pNames.Count; i++)
+            {
+                object properties = new dotGetProperties_t { nProperties = 1, aName0 = (string)pNames[i], Type = pValues[i] is int ? 0 : pValues[i] is double ? 1 : 2, aDoubleValues = new double[10], aIntValues = new int[10], aSuccess = new int[10] };
+                PropertySlot("aStringValue", 0).SetValue(properties, pValues[i] as string);
+                dotGetProperties_t value = (dotGetProperties_t)properties;
+                value.aIntValues[0] = pValues[i] is int integer ? integer : 0;
+                value.aDoubleValues[0] = pValues[i] is double number ? number : 0.0;
+                set &= dotExportComponentSetAppliedAttributes(ref pBaseComponent, addNewAttributes, ref value) != 0;
+            }
+            return set;
+        }
+
+        public unsafe int ExportCreateLoftedPlate(ref dotPart_t pPart, ref List<List<dotPolycurvePoint_t>> baseCurves, int FaceType)
+        {
+            int* counts;
+            dotPolycurvePoint_t** curves = GiveCurves(baseCurves, out counts);
+            int result = dotExportCreateLoftedPlate(ref pPart, curves, baseCurves.Count, counts, FaceType);
+            TakeCurves(curves, baseCurves.Count, counts);
+            return result;
+        }
+
+        public bool ExportCreateViewSnapshotToFile(string filePath, int viewId, SnapshotSettings settings, bool overwrite) => dotExportCreateViewSnapshotToFile(filePath, viewId, settings, overwrite) != 0;
+        public int ExportDeleteAllGraphicObjectContainers(ref dotGraphicObjectContainer_t Id) => dotExportDeleteAllGraphicObjectContainers(ref Id);
+        public int ExportDeleteGraphicObjectContainer(ref dotGraphicObjectContainer_t Id) => dotExportDeleteGraphicObjectContainer(ref Id);
+        public bool ExportDeleteMetadata(string guid, string key) => dotExportDeleteMetadataFromShape(guid, key);
+        public int ExportExtractBentPlateFromComponent(int partId) => dotExtractBentPlateFromComponent(partId);
+
+        /// <summary>The objects are found by GUID and built here (see FetchObjects).</summary>
+        public Serializable<List<ModelObject>> ExportFetchFromDatabase(ref List<string> Guids, bool SelectInstances) => FetchObjects(Guids.Select(guid => new dotIdentifier_t { aGUID = guid }), SelectInstances);
+
+        public Serializable<List<ModelObject>> ExportFetchFromDatabaseWithIds(ref List<int> Ids, bool SelectInstances) => FetchObjects(Ids.Select(id => new dotIdentifier_t { ID = id }), SelectInstances);
+
+        public unsafe int ExportGetAllProperties(ref dotGetProperties_t pProperties, ref List<object> pNames, ref List<object> pValues)
+        {
+            IntPtr names, strings;
+            int* types, integers;
+            double* numbers;
+            int count;
+            int result = dotExportGetAllProperties(ref pProperties, out names, out types, out integers, out numbers, out strings, out count);
+            pNames = TakeStrings(names, count).ConvertAll(name => (object)name);
+            List<int> typeList = TakeList(types, count), integerList = TakeList(integers, count);
+            List<double> numberList = TakeList(numbers, count);
+            List<string> stringList = TakeStrings(strings, count);
+            pValues = new List<object>();
+            for (int i = 0; i < count; i++)
+            {
+                pValues.Add(typeList[i] == 0 ? integerList[i] : typeList[i] == 1 ? (object)numberList[i] : stringList[i]);
+            }
+            return result;
+        }
+
+        /// <summary>Each bolted part's pair of hole elevations is added under the part's id.</summary>
+        public unsafe int ExportGetBoltedPartsHoleElevations(int boltId, Dictionary<int, Tuple<double, double>> holeElevations)
+        {
+            int count;
+            int* parts;
+            double* first, second;
+            int result = dotExportGetBoltedPartsHoleElevations(boltId, out count, out parts, out first, out second);
+            List<int> partList = TakeList(parts, count);
+            List<double> firstList = TakeList(first, count), secondList = TakeList(second, count);
+            for (int i = 0; i < count; i++)
+            {
+                holeElevations[partList[i]] = Tuple.Create(firstList[i], secondList[i]);
+            }
+            return result;
+        }
+
+        public bool ExportGetHandlePoints(dotClientId_t clientId, string guid, ref List<Point> handlePoints)
+        {
+            var list = new dotnetPointList_t(50);
+            bool result = dotExportGetShapeHandlePoints(ref clientId, guid, ref list);
+            var points = new PointList();
+            list.FromStruct(points);
+            handlePoints = points.Cast<Point>().ToList();
+            return result;
+        }
+
+        public unsafe int ExportGetPointInputChangedEvent(ref List<ContourPoint> pPoints)
+        {
+            dotContourPoint_t* points;
+            int count;
+            int result = dotExportGetPointInputChangedEvent(out points, out count);
+            pPoints = TakeList(points, count).ConvertAll(point =>
+            {
+                var contourPoint = new ContourPoint();
+                contourPoint.FromStruct(point);
+                return contourPoint;
+            });
+            return result;
+        }
+
+        public unsafe int ExportGetRebarComplexGeometries(ref dotRebarComplexGeometry_t pRebarData, ref List<List<dotPolycurvePoint_t>> pPolycurves)
+        {
+            dotPolycurvePoint_t** curves;
+            int count;
+            int* counts;
+            int result = dotExportGetRebarComplexGeometries(ref pRebarData, out curves, out count, out counts);
+            pPolycurves = TakeCurves(curves, count, counts);
+            return result;
+        }
+
+        /// <summary>The host answers a bending radius and angle for each bending and a length for each leg.</summary>
+        public unsafe int ExportGetRebarPluginData(ref dotRebarPluginData_t data, ref IList<double> bendingRadii, ref IList<double> bendingAngles, ref IList<double> legLengths)
+        {
+            double* radii, angles, legs;
+            int result = dotExportGetRebarPluginData(ref data, out radii, out angles, out legs);
+            bendingRadii = TakeList(radii, data.NumberOfBendings);
+            bendingAngles = TakeList(angles, data.NumberOfBendings);
+            legLengths = TakeList(legs, data.NumberOfLegs);
+            return result;
+        }
+
+        /// <summary>The enumeration's objects, paged through as ExportEnumerateObjects answers them, built here (see FetchObjects).</summary>
+        public Serializable<List<ModelObject>> ExportGetSnapshotFromDatabase(ref dotEnumerator_t Enumerator, bool SelectInstances)
+        {
+            var identifiers = new List<dotIdentifier_t>();
+            while (dotExportEnumerateObjects(ref Enumerator) > 0)
+            {
+                for (int i = 0; i < Enumerator.nObjects; i++) identifiers.Add(Enumerator.aObjects[i]);
+                Enumerator.nObjectToStart += Enumerator.nObjects;
+                if (Enumerator.MoreObjectsLeft <= 0) break;
+            }
+            return FetchObjects(identifiers, SelectInstances);
+        }
+
+        public bool ExportGetSolidBrep(ref dotPolymesh_t polymeshToClean, ref dotPolymesh_t polymeshCleaned) => dotExportCleanPolymesh(ref polymeshToClean, ref polymeshCleaned);
+
+        /// <summary>The text comes in parts of the struct's buffer, ValueStringIteration naming the next part or 0 after the last.</summary>
+        public int ExportGetStringPropertyFromDatabase(ref dotStringProperty_t pProperty, ref List<string> stringValues)
+        {
+            stringValues = new List<string>();
+            pProperty.ValueStringIteration = 0;
+            do
+            {
+                if (dotExportGetStringTableProperty(ref pProperty) <= 0) return 0;
+                stringValues.Add(pProperty.aValueString);
+            }
+            while (pProperty.ValueStringIteration != 0);
+            return 1;
+        }
+
+        public unsafe int ExportGetVirtualBarIdentifiersByGuid(ref dotIdentifier_t inputId, ref IList<int> outputIds)
+        {
+            int* ids;
+            int count = dotExportGetVirtualBarIdentifiersByGuid(ref inputId, out ids);
+            outputIds = TakeList(ids, count);
+            return count;
+        }
+
+        public int ExportModel(string aOutPath, string aBasePointGuid, string aBasePointExportType, string aExportType, string aPropertiesPath, int selectedOnly, ref dotCreateTrimBimFromModel_t info, IProgressReportCallback progressCb)
+        {
+            progressCallback = progressCb == null ? null : new ProgressReportFunctionPtr(progressCb.OnProgressChanged);
+            return dotExportModel(aOutPath, aBasePointGuid, aBasePointExportType, aExportType, aPropertiesPath, selectedOnly, ref info, progressCallback);
+        }
+
+        public unsafe int ExportModifyLoftedPlate(ref dotPart_t pPart, ref List<List<dotPolycurvePoint_t>> baseCurves, int FaceType)
+        {
+            int* counts;
+            dotPolycurvePoint_t** curves = GiveCurves(baseCurves, out counts);
+            int result = dotExportModifyLoftedPlate(ref pPart, curves, baseCurves.Count, counts, FaceType);
+            TakeCurves(curves, baseCurves.Count, counts);
+            return result;
+        }
+
+        /// <summary>
+        /// The items go to the host in kind order, each item's points one after another (a point,
+        /// a line's two ends, a polyline's or face's points, a text's place), with the texts apart.
+        /// </summary>
+        public unsafe int ExportRenderGraphicContainer(ref dotGraphicObjectContainer_t Id, ref List<Point> pPoints, ref List<GraphicLine> pLines, ref List<GraphicPolyLine> pPolyLines, ref List<GraphicFace> pSurfaces, ref List<GraphicText> pTexts)
+        {
+            var items = new List<IEnumerable<Point>>();
+            items.AddRange(pPoints.Select(point => new[] { point }));
+            items.AddRange(pLines.Select(line => new[] { line.Line.Point1, line.Line.Point2 }));
+            items.AddRange(pPolyLines.Select(polyLine => polyLine.PolyLine.Points.Cast<Point>()));
+            items.AddRange(pSurfaces.Select(face => face.Polygon.Points.Cast<Point>()));
+            items.AddRange(pTexts.Select(text => new[] { text.Point }));
+            dotPoint_t[] points = items.SelectMany(item => item).Select(point => new dotPoint_t(point)).ToArray();
+            int[] counts = items.Select(item => item.Count()).ToArray();
+            fixed (dotPoint_t* p = points)
+            fixed (int* c = counts)
+                return dotExportRenderGraphicContainer(ref Id, pPoints.Count, pLines.Count, pPolyLines.Count, pSurfaces.Count, pTexts.Count, p, c, pTexts.Select(text => text.Text).ToArray());
+        }
+
+        public unsafe int ExportSelectLoftedPlate(ref dotPart_t pPart, ref List<List<dotPolycurvePoint_t>> baseCurves, ref int FaceType)
+        {
+            dotPolycurvePoint_t** curves;
+            int count;
+            int* counts;
+            int result = dotExportSelectLoftedPlate(ref pPart, ref FaceType, out curves, out count, out counts);
+            baseCurves = TakeCurves(curves, count, counts);
+            return result;
+        }
+
+        public int ExportSelectRebarBars(ref dotWire_t pWire) => dotExportSelectRebarGeometries(ref pWire);
+        public bool ExportSetAttributeFileSubdirectory(ref dotTryGetSubdirectoryFromFileName_t data) => dotExportAddAttributeFileSubdir(ref data);
+        public bool ExportSetHandlePoints(ref dotClientId_t clientId, string guid) => dotExportSetShapeHandlePoints(ref clientId, guid);
+
+        /// <summary>The text goes in parts of the struct's buffer, ValueStringIteration numbering them from 0; an empty text goes as one empty part.</summary>
+        public int ExportSetStringPropertyToDatabase(ref dotStringProperty_t pProperty, ref List<string> stringValues)
+        {
+            int part = 0;
+            do
+            {
+                pProperty.aValueString = part < stringValues.Count ? stringValues[part] : string.Empty;
+                pProperty.ValueStringIteration = part;
+                if (dotExportSetStringTableProperty(ref pProperty) <= 0) return 0;
+            }
+            while (++part < stringValues.Count);
+            return 1;
+        }
+
+        /// <summary>The objects go in as many calls as the struct's slots need.</summary>
+        public int ExportSetTemporaryColors_FAST(ref List<Identifier> pObjects, ref dotSetTemporaryColors_t pSetTemporaryColors)
+        {
+            int result = 1;
+            for (int start = 0; start < pObjects.Count && result > 0; start += pSetTemporaryColors.aObjectIDs.Length)
+            {
+                pSetTemporaryColors.nObjects = Math.Min(pSetTemporaryColors.aObjectIDs.Length, pObjects.Count - start);
+                for (int i = 0; i < pSetTemporaryColors.nObjects; i++) pSetTemporaryColors.aObjectIDs[i] = (uint)pObjects[start + i].ID;
+                result = dotExportSetTemporaryColors(ref pSetTemporaryColors);
+            }
+            return result;
+        }
+
+        /// <summary>The objects go in as many calls as the struct's slots need.</summary>
+        public int ExportSetTemporaryStates_FAST(ref List<Identifier> pObjects, ref dotSetTemporaryStates_t pSetTemporaryStates)
+        {
+            int result = 1;
+            for (int start = 0; start < pObjects.Count && result > 0; start += pSetTemporaryStates.aObjectIDs.Length)
+            {
+                pSetTemporaryStates.nObjects = Math.Min(pSetTemporaryStates.aObjectIDs.Length, pObjects.Count - start);
+                for (int i = 0; i < pSetTemporaryStates.nObjects; i++) pSetTemporaryStates.aObjectIDs[i] = (uint)pObjects[start + i].ID;
+                result = dotExportSetTemporaryStates(ref pSetTemporaryStates);
+            }
+            return result;
+        }
+
+        public unsafe int ExportStartPolyLineInputGeometry(ref dotInputGeometry_t pClientID, ref List<ContourPoint> pPoints)
+        {
+            dotContourPoint_t[] points = pPoints.Select(point =>
+            {
+                var contourPoint = new dotContourPoint_t();
+                point.ToStruct(ref contourPoint);
+                return contourPoint;
+            }).ToArray();
+            fixed (dotContourPoint_t* p = points)
+                return dotExportStartPolyLineInputGeometry(ref pClientID, p, points.Length);
+        }
+
+        /// <summary>
+        /// Single and multiple picks share the host's one pick entry, which tells them apart by
+        /// PickType and calls the wrapper's synchronization when the user is done.
+        /// </summary>
+        public int ExportUIObjectPick(ref dotUIPickerWrapper_t pPicker) => Pick(ref pPicker);
+        public int ExportUIObjectsPick(ref dotUIPickerWrapper_t pPicker) => Pick(ref pPicker);
+
+        private static int Pick(ref dotUIPickerWrapper_t pPicker)
+        {
+            ISyncWrapper sync = pPicker.SyncCallback;
+            var picker = new dotUIPicker_t { PickType = pPicker.PickType, PickEnum = pPicker.PickEnum, nPoints = pPicker.nPoints, Prompt = pPicker.Prompt, aX = pPicker.aX, aY = pPicker.aY, aZ = pPicker.aZ, IsReferencePointAvailable = pPicker.IsReferencePointAvailable, aRefX = pPicker.aRefX, aRefY = pPicker.aRefY, aRefZ = pPicker.aRefZ, PickCommandStart = pPicker.PickCommandStart, MoreObjectsLeft = pPicker.MoreObjectsLeft, nObjects = pPicker.nObjects, nObjectToStart = pPicker.nObjectToStart, aObjects = pPicker.aObjects, aObjectTypes = pPicker.aObjectTypes, SyncCallback = () => sync?.Sync() };
+            int result = dotExportUIObjectPick(ref picker);
+            pPicker.nPoints = picker.nPoints;
+            pPicker.aX = picker.aX;
+            pPicker.aY = picker.aY;
+            pPicker.aZ = picker.aZ;
+            pPicker.PickCommandStart = picker.PickCommandStart;
+            pPicker.MoreObjectsLeft = picker.MoreObjectsLeft;
+            pPicker.nObjects = picker.nObjects;
+            pPicker.nObjectToStart = picker.nObjectToStart;
+            pPicker.aObjects = picker.aObjects;
+            pPicker.aObjectTypes = picker.aObjectTypes;
+            return result;
+        }
+
+        public unsafe int ExportValidateLoftedPlate(ref List<List<dotPolycurvePoint_t>> baseCurves)
+        {
+            int* counts;
+            dotPolycurvePoint_t** curves = GiveCurves(baseCurves, out counts);
+            int result = dotExportValidateLoftedPlate(curves, baseCurves.Count, counts);
+            TakeCurves(curves, baseCurves.Count, counts);
+            return result;
+        }
+
+        public unsafe byte[] GetNumberingTemporaryRecordList()
+        {
+            byte* records;
+            int size;
+            return dotGetNumberingTemporaryRecordList(out records, out size) != 0 ? TakeBytes(records, size) : null;
+        }
+
+        public unsafe int GetOverlayModelEntitiesIfcGuidsFromIds(string path, List<int> ids, ref List<string> guids)
+        {
+            IntPtr strings;
+            int count;
+            int result;
+            fixed (int* p = ids.ToArray())
+                result = dotGetOverlayModelEntitiesIfcGuidsFromIds(path, p, ids.Count, out strings, out count);
+            guids = TakeStrings(strings, count);
+            return result;
+        }
+
+        public unsafe int GetOverlayModelEntityIdsFromIfcGuids(string path, List<string> guids, ref List<int> ids)
+        {
+            IntPtr[] strings = guids.Select(Marshal.StringToCoTaskMemAnsi).ToArray();
+            int* p;
+            int count;
+            int result;
+            fixed (IntPtr* s = strings)
+                result = dotGetOverlayModelEntityIdsFromIfcGuids(path, (IntPtr)s, strings.Length, out p, out count);
+            Array.ForEach(strings, Marshal.FreeCoTaskMem);
+            ids = TakeList(p, count);
+            return result;
+        }
+
+        public int GetOverlayModelHiddenEntityGuids(string path, ref List<string> guids)
+        {
+            IntPtr strings;
+            int count;
+            int result = dotGetOverlayModelHiddenEntityGuids(path, out strings, out count);
+            guids = TakeStrings(strings, count);
+            return result;
+        }
+
+        public int GetOverlayModelSelectedEntityGuids(string path, ref List<string> guids)
+        {
+            IntPtr strings;
+            int count;
+            int result = dotGetOverlayModelSelectedEntityGuids(path, out strings, out count);
+            guids = TakeStrings(strings, count);
+            return result;
+        }
+
+        public int GetOverlayModelTCIdAndVersionId(string path, ref string tcModelId, ref string tcModelVersionId)
+        {
+            IntPtr modelId, versionId;
+            int result = dotGetOverlayModelTCIdAndVersionId(path, out modelId, out versionId);
+            tcModelId = Marshal.PtrToStringAnsi(modelId);
+            tcModelVersionId = Marshal.PtrToStringAnsi(versionId);
+            Marshal.FreeCoTaskMem(modelId);
+            Marshal.FreeCoTaskMem(versionId);
+            return result;
+        }
+
+        public unsafe byte[] GetPendingChangeSets(string eventName)
+        {
+            byte* data;
+            int size;
+            return dotGetPendingChangeSets(eventName, out data, out size) != 0 ? TakeBytes(data, size) : null;
+        }
+
+        public int ImportExternalRefenceModel(ref dotExternalReferenceModel_t aExternalReferenceModel) => dotImportExternalReferenceModel(ref aExternalReferenceModel);
+
+        public unsafe bool ProcessABMNumbering(List<int> selectedModelObjects)
+        {
+            fixed (int* p = selectedModelObjects.ToArray())
+                return dotProcessABMNumberingWithGivenParts(p, selectedModelObjects.Count) != 0;
+        }
+
+        public bool RegisterAssertCallback(IAssertEventCallback callback)
+        {
+            assertCallback = callback.OnAssertOccured;
+            dotRegisterAssertTrackingCB(assertCallback);
+            return true;
+        }
+
+        public int RunTqlQuery(ref dotUseTql_t tql) => dotExecuteTql(ref tql);
+
+        public unsafe bool SendCustomPartsToABMNumbering(List<int> partIds, string propertiesPath, ref string changesFilePath, ref string allHistoryFilePath)
+        {
+            var changes = new StringBuilder(1024);
+            var history = new StringBuilder(1024);
+            int result;
+            fixed (int* p = partIds.ToArray())
+                result = dotSendCustomPartsToABMNumbering(p, partIds.Count, propertiesPath, changes, history);
+            changesFilePath = changes.ToString();
+            allHistoryFilePath = history.ToString();
+            return result != 0;
+        }
+
+        /// <summary>Each change set the host reports is copied out of its buffer and handed to the callback.</summary>
+        public bool StartLiveSharing(GarlaDor.Model.Internal.IChangeSetCreatedCallback callback)
+        {
+            liveSharingCallback = (data, size) =>
+            {
+                byte[] bytes = new byte[size];
+                Marshal.Copy(data, bytes, 0, size);
+                callback.OnChangeSetCreated(bytes);
+            };
+            dotStartLiveSharing(liveSharingCallback);
+            return true;
+        }
+
+        public bool StopLiveSharing()
+        {
+            dotEndLiveSharing();
+            liveSharingCallback = null;
+            return true;
+        }
     }
 }

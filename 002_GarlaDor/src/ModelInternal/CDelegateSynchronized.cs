@@ -900,6 +900,47 @@ namespace GarlaDor.ModelInternal
             ref dotClientId_t pArgument
             );
 
+        /// <summary>
+        /// Draws a container of temporary graphics under its Guid and schema. Its items come in
+        /// kind order (points, lines, polylines, faces, texts, as many of each as the counts say),
+        /// each item's points one after another in pItemPoints, pItemPointCounts giving the number
+        /// of points of each item, and pTexts the texts in the order of the text items.
+        /// </summary>
+        [DllImport("GarlaDor_Application.dll")]
+        public static extern unsafe Int32 dotExportRenderGraphicContainer(
+            ref dotGraphicObjectContainer_t pId,
+            Int32 nPoints,
+            Int32 nLines,
+            Int32 nPolyLines,
+            Int32 nSurfaces,
+            Int32 nTexts,
+            dotPoint_t* pItemPoints,
+            Int32* pItemPointCounts,
+            string[] pTexts
+            );
+
+        [DllImport("GarlaDor_Application.dll")]
+        public static extern Int32 dotExportDeleteGraphicObjectContainer(
+            ref dotGraphicObjectContainer_t pId
+            );
+
+        /// <summary>Removes every container of the schema that pId names.</summary>
+        [DllImport("GarlaDor_Application.dll")]
+        public static extern Int32 dotExportDeleteAllGraphicObjectContainers(
+            ref dotGraphicObjectContainer_t pId
+            );
+
+        /// <summary>
+        /// Starts the input of a polyline through the given points, which the host reads during
+        /// the call only.
+        /// </summary>
+        [DllImport("GarlaDor_Application.dll")]
+        public static extern unsafe Int32 dotExportStartPolyLineInputGeometry(
+            ref dotInputGeometry_t pInputGeometry,
+            dotContourPoint_t* pPoints,
+            Int32 nPoints
+            );
+
         [DllImport("GarlaDor_Application.dll")]
         public static extern Int32 dotExportDrawTemporaryPolygonSurface(
             ref dotDrawPolygonSurface_t pArgument
@@ -1122,6 +1163,23 @@ namespace GarlaDor.ModelInternal
             ref dotGetProperties_t pProperties
             );
 
+        /// <summary>
+        /// Every user property of the object (of the type asked for, or of every type for
+        /// Int32.MinValue): pCount names as ANSI strings, each with its type (0 int, 1 double,
+        /// 2 string) and its value at the same index of the array of that type. The host allocates
+        /// the arrays and strings with CoTaskMemAlloc; the caller frees them.
+        /// </summary>
+        [DllImport("GarlaDor_Application.dll")]
+        public static extern unsafe Int32 dotExportGetAllProperties(
+            ref dotGetProperties_t pProperties,
+            out IntPtr pNames,
+            out Int32* pTypes,
+            out Int32* pIntValues,
+            out double* pDoubleValues,
+            out IntPtr pStringValues,
+            out Int32 pCount
+            );
+
 
         [DllImport("GarlaDor_Application.dll")]
         public static extern Int32 dotExportSetProperty(
@@ -1239,6 +1297,13 @@ namespace GarlaDor.ModelInternal
         [DllImport("GarlaDor_Application.dll")]
         public static extern int dotExportGetViewIdFromCameraChangedEvent(
             ref Int32 pViewId
+            );
+
+        /// <summary>The points of the last point input event, allocated by the host; the caller frees them.</summary>
+        [DllImport("GarlaDor_Application.dll")]
+        public static extern unsafe int dotExportGetPointInputChangedEvent(
+            out dotContourPoint_t* pPoints,
+            out Int32 nPoints
             );
 
         [DllImport("GarlaDor_Application.dll")]
