@@ -1,0 +1,111 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using GarlaDor;
+using GarlaDor.Geometry3d;
+using GarlaDor.Model;
+using GarlaDor.Model.UI;
+using GarlaDor.ModelInternal;
+using Xunit;
+
+namespace Host.Tests
+{
+    [Collection("Host")]
+    public class ModelDelegateTests
+    {
+        private readonly HostFixture host;
+
+        public ModelDelegateTests(HostFixture host)
+        {
+            this.host = host;
+        }
+
+        [Fact]
+        public void AllUserPropertiesAndDynamicStringsAreRead()
+        {
+            var plane = new ControlPlane(new Plane(), false);
+            Assert.True(plane.Insert());
+            Assert.True(plane.SetUserProperty("COMMENT", "east") && plane.SetUserProperty("FACTOR", 1.5) && plane.SetUserProperty("COUNT", 4));
+
+            var all = new Hashtable();
+            Assert.True(plane.GetAllUserProperties(ref all));
+            Assert.Equal(new Hashtable { { "COMMENT", "east" }, { "FACTOR", 1.5 }, { "COUNT", 4 } }, all);
+            var strings = new Hashtable();
+            Assert.True(plane.GetStringUserProperties(ref strings));
+            Assert.Equal(new[] { "COMMENT" }, strings.Keys.Cast<string>());
+
+            string text = new string('x', 700) + "end", read = null;
+            Assert.True(plane.SetDynamicStringProperty("NOTES", text));
+            Assert.True(plane.GetDynamicStringProperty("NOTES", ref read));
+            Assert.Equal(text, read);
+        }
+
+        [Fact]
+        public void PicksAreReadFromThePicksFile()
+        {
+            var grid = new Grid();
+            var point = new ControlPoint(new Point(1, 2, 3));
+            Assert.True(grid.Insert() && point.Insert());
+            string picks = Path.Combine(host.ModelFolder, "picks.txt");
+            File.WriteAllLines(picks, new[] { point.Identifier.GUID.ToString(), grid.Identifier.ID.ToString(), "100 200 0" });
+            try
+            {
+                PickerInternal.PickedObject picked = PickerInternal.PickObject(PickerInternal.PickType.PICK_OBJECT, PickerInternal.PickObjectType.AnyObject, "Pick a point");
+                Assert.Equal(point.Identifier.ID, picked.ObjectId.ID);
+                Assert.Equal((int)ModelObject.ModelObjectEnum.CONTROL_POINT, picked.ObjectType);
+                List<PickerInternal.PickedObject> all = PickerInternal.PickObjects(PickerInternal.PickType.PICK_OBJECTS, PickerInternal.PickObjectType.AnyObject, "Pick objects");
+                Assert.Equal(new[] { point.Identifier.ID, grid.Identifier.ID }, all.Select(pick => pick.ObjectId.ID));
+            }
+            finally
+            {
+                File.Delete(picks);
+            }
+            Assert.Throws<ApplicationException>(() => PickerInternal.PickObject(PickerInternal.PickType.PICK_OBJECT, PickerInternal.PickObjectType.AnyObject, "Nothing to pick"));
+        }
+
+        [Fact]
+        public void TemporaryGraphicsColoursAndChangeManagerFlagsAreLogged()
+        {
+            var point = new ControlPoint(new Point(0, 0, 0));
+            Assert.True(point.Insert());
+            var container = new GraphicObjectContainer("test.schema");
+            container.Points.Add(new Point(0, 0, 0));
+            container.Lines.Add(new GraphicLine(new LineSegment(new Point(0, 0, 0), new Point(1000, 0, 0)), new Color(1, 0, 0)));
+            container.Texts.Add(new GraphicText("here", new Point(0, 0, 500), new Color(), 10));
+            var drawer = new GraphicsDrawer();
+            Assert.True(drawer.Draw(container));
+            drawer.RemoveAllGraphicObjectContainers("test.schema");
+            Assert.True(dotTemporaryState.SetColor_FAST(new List<Identifier> { point.Identifier }, new Color(0, 1, 0)));
+            Assert.True(new ChangeManager().AllowSave(false));
+
+            string[] log = File.ReadAllLines(Path.Combine(host.ModelFolder, "application.log"));
+            Assert.Contains("draw graphics " + container.Id + " test.schema: 1 points, 1 lines, 0 polylines, 0 faces, 1 texts", log);
+            Assert.Contains("remove all graphics test.schema", log);
+            Assert.Contains("temporary color 0 1 0 on " + point.Identifier.ID, log);
+            Assert.Contains("allow save False", log);
+        }
+
+        [Fact]
+        public void SnapshotEnumerationGivesSelectedObjects()
+        {
+            var point = new ControlPoint(new Point(5, 6, 7));
+            Assert.True(point.Insert());
+            ModelObjectEnumerator.AutoFetch = true;
+            try
+            {
+                var points = new List<ControlPoint>();
+                foreach (ControlPoint found in new Model().GetModelObjectSelector().GetAllObjectsWithType(ModelObject.ModelObjectEnum.CONTROL_POINT))
+                {
+                    points.Add(found);
+                }
+                Assert.Equal(6, points.Single(found => found.Identifier.ID == point.Identifier.ID).Point.Y);
+            }
+            finally
+            {
+                ModelObjectEnumerator.AutoFetch = false;
+            }
+        }
+    }
+}
