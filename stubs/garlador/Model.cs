@@ -71,6 +71,7 @@ namespace GarlaDorHost
     [KnownType(typeof(dotGridPlane_t))]
     [KnownType(typeof(dotControlObject_t))]
     [KnownType(typeof(dotFittingOrCutPlane_t))]
+    [KnownType(typeof(LoftedPlateData))]
     public sealed class StoredObject
     {
         [DataMember]

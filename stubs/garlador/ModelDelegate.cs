@@ -63,6 +63,19 @@ namespace GarlaDorHost
                 return 1;
             }));
             Register("dotExportUIObjectPick", Struct<dotUIPicker_t>(Pick));
+            Register("dotExportSelectLoftedPlate", (pointer, faceType, curves, count, counts, unused1, unused2, unused3, unused4) =>
+            {
+                if (!(Find(Marshal.PtrToStructure<dotModelObject_t>(pointer).Object.Identifier)?.Data is LoftedPlateData plate))
+                {
+                    return 0;
+                }
+                Marshal.StructureToPtr(plate.Part, pointer, false);
+                Marshal.WriteInt32(faceType, plate.FaceType);
+                Marshal.WriteIntPtr(curves, Give(plate.BaseCurves.Select(curve => Give(curve.ToArray())).ToArray()));
+                Marshal.WriteIntPtr(counts, Give(plate.BaseCurves.Select(curve => curve.Count).ToArray()));
+                Marshal.WriteInt32(count, plate.BaseCurves.Count);
+                return 1;
+            });
             Register("dotExportRenderGraphicContainer", (pointer, points, lines, polyLines, surfaces, texts, unused1, unused2, unused3) =>
             {
                 var container = Marshal.PtrToStructure<dotGraphicObjectContainer_t>(pointer);
@@ -195,5 +208,19 @@ namespace GarlaDorHost
                 new DataContractSerializer(typeof(Dictionary<string, string>)).WriteObject(writer, dynamicStrings);
             }
         }
+    }
+
+    /// <summary>A lofted plate as the model keeps it (the application makes it; the API's insert is licence-guarded): its part data, base curves and face type.</summary>
+    [DataContract]
+    public sealed class LoftedPlateData
+    {
+        [DataMember]
+        public dotPart_t Part;
+
+        [DataMember]
+        public List<List<dotPolycurvePoint_t>> BaseCurves = new List<List<dotPolycurvePoint_t>>();
+
+        [DataMember]
+        public int FaceType;
     }
 }

@@ -88,6 +88,37 @@ namespace Host.Tests
         }
 
         [Fact]
+        public void LoftedPlateKeptInTheModelIsSelected()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-lofted-" + Guid.NewGuid().ToString("N"))).FullName;
+            var model = GarlaDorHost.Model.Open(folder);
+            var plate = new GarlaDorHost.LoftedPlateData { FaceType = 1 };
+            plate.Part.ModelObject.Type.PrimaryType = ModelObject.ModelObjectEnum.LOFTED_PLATE;
+            plate.BaseCurves.Add(new List<dotPolycurvePoint_t> { new dotPolycurvePoint_t { Type = 0 }, new dotPolycurvePoint_t { Point = { X = 1000 }, Type = 1 } });
+            plate.BaseCurves.Add(new List<dotPolycurvePoint_t> { new dotPolycurvePoint_t { Point = { Y = 2000 }, Type = 0 }, new dotPolycurvePoint_t { Point = { X = 1000, Y = 2000, Z = 500 }, Type = 1 } });
+            model.Objects.Add(new GarlaDorHost.StoredObject { Id = 1, Guid = Guid.NewGuid().ToString(), Type = plate.Part.ModelObject.Type, Data = plate });
+            model.LastId = 1;
+            model.Save(folder);
+
+            string session = "HostTestsLofted" + Guid.NewGuid().ToString("N"), ownSession = Environment.GetEnvironmentVariable("SESSIONNAME");
+            System.Diagnostics.Process lofted = HostFixture.Start(folder, session);
+            Environment.SetEnvironmentVariable("SESSIONNAME", session);
+            AppDomain domain = AppDomain.CreateDomain("lofted plate client", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                var client = (LoftedPlateClient)domain.CreateInstanceAndUnwrap(typeof(LoftedPlateClient).Assembly.FullName, typeof(LoftedPlateClient).FullName);
+                Assert.Equal("BoundedByCurvePlanes 2 (1000, 2000, 500)", client.Read(1));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SESSIONNAME", ownSession);
+                AppDomain.Unload(domain);
+                HostFixture.Stop(lofted);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void SnapshotEnumerationGivesSelectedObjects()
         {
             var point = new ControlPoint(new Point(5, 6, 7));
@@ -106,6 +137,19 @@ namespace Host.Tests
             {
                 ModelObjectEnumerator.AutoFetch = false;
             }
+        }
+    }
+
+    /// <summary>A client of the API, in an application domain of its own, of a host on another model.</summary>
+    public sealed class LoftedPlateClient : MarshalByRefObject
+    {
+        /// <summary>The plate's face type, number of base curves and the last curve's end point.</summary>
+        public string Read(int id)
+        {
+            var plate = new LoftedPlate { Identifier = new Identifier(id) };
+            Assert.True(plate.Select());
+            var last = (LineSegment)plate.BaseCurves.Last();
+            return plate.FaceType + " " + plate.BaseCurves.Count + " (" + last.EndPoint.X + ", " + last.EndPoint.Y + ", " + last.EndPoint.Z + ")";
         }
     }
 }
