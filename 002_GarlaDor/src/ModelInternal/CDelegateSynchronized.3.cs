@@ -899,12 +899,10 @@ namespace GarlaDor.ModelInternal
             bool set = true;
             for (int i = 0; i < pNames.Count; i++)
             {
-                object properties = new dotGetProperties_t { nProperties = 1, aName0 = (string)pNames[i], Type = pValues[i] is int ? 0 : pValues[i] is double ? 1 : 2, aDoubleValues = new double[10], aIntValues = new int[10], aSuccess = new int[10] };
-                PropertySlot("aStringValue", 0).SetValue(properties, pValues[i] as string);
-                dotGetProperties_t value = (dotGetProperties_t)properties;
-                value.aIntValues[0] = pValues[i] is int integer ? integer : 0;
-                value.aDoubleValues[0] = pValues[i] is double number ? number : 0.0;
-                set &= dotExportComponentSetAppliedAttributes(ref pBaseComponent, addNewAttributes, ref value) != 0;
+                var properties = new dotGetProperties_t { nProperties = 1, aName0 = (string)pNames[i], Type = pValues[i] is int ? 0 : pValues[i] is double ? 1 : 2, aStringValue0 = pValues[i] as string, aDoubleValues = new double[10], aIntValues = new int[10], aSuccess = new int[10] };
+                properties.aIntValues[0] = pValues[i] is int integer ? integer : 0;
+                properties.aDoubleValues[0] = pValues[i] is double number ? number : 0.0;
+                set &= dotExportComponentSetAppliedAttributes(ref pBaseComponent, addNewAttributes, ref properties) != 0;
             }
             return set;
         }
