@@ -1,4 +1,4 @@
-// Stand-in for the CAD application's answers to the model interface's entry points that the 54 once-failing ICDelegate members reach: all user properties, dynamic string properties, picking, temporary graphics, colours and states, and the change manager's flags.
+// Stand-in for the CAD application's answers to the model interface's entry points that the 54 once-failing ICDelegate members reach: all user properties, dynamic string properties, picking, temporary graphics, colours and states, lofted plates, modifiers' handle points and the change manager's flags.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -25,6 +25,12 @@ namespace GarlaDorHost
 
         /// <summary>The objects' dynamic string properties, by "GUID/NAME".</summary>
         public const string DynamicStringsFileName = "dynamicstrings.xml";
+
+        /// <summary>The modifiers' handle points, a line a modifier: its GUID, then X Y Z of each point.</summary>
+        public const string HandlePointsFileName = "handlepoints.txt";
+
+        /// <summary>The points each client (process/thread) exported last, as X Y Z values.</summary>
+        private readonly Dictionary<string, List<double>> exportedPoints = new Dictionary<string, List<double>>();
 
         /// <summary>Keeps the handlers alive while the native library holds them.</summary>
         private readonly List<ModelDelegateEntry> modelDelegateHandlers = new List<ModelDelegateEntry>();
@@ -86,6 +92,44 @@ namespace GarlaDorHost
             Register("dotExportDeleteAllGraphicObjectContainers", Struct((ref dotGraphicObjectContainer_t container) => Log("remove all graphics " + container.aSchema)));
             Register("dotExportSetTemporaryColors", Struct((ref dotSetTemporaryColors_t colors) => Log(string.Format(CultureInfo.InvariantCulture, "temporary color {0} {1} {2} on {3}", colors.Color.Red, colors.Color.Green, colors.Color.Blue, string.Join(" ", colors.aObjectIDs.Take(colors.nObjects))))));
             Register("dotExportSetTemporaryStates", Struct((ref dotSetTemporaryStates_t states) => Log("temporary state " + states.State + " on " + string.Join(" ", states.aObjectIDs.Take(states.nObjects)))));
+            Register("dotExportPointListHandler", Struct((ref dotnetPointList_t list) =>
+            {
+                string client = list.ClientId.ProcessId + "/" + list.ClientId.ThreadId;
+                if (list.IndexCurrentItem == 0)
+                {
+                    exportedPoints[client] = new List<double>();
+                }
+                exportedPoints[client].AddRange(list.aPointList.Take(3 * Math.Max(0, list.NumberItemsInSet)));
+                return 1;
+            }));
+            Register("dotExportSetShapeHandlePoints", (clientId, guid) =>
+            {
+                var client = Marshal.PtrToStructure<GarlaDor.ModelInternal.dotClientId_t>(clientId);
+                if (!exportedPoints.TryGetValue(client.ProcessId + "/" + client.ThreadId, out List<double> points))
+                {
+                    return 0;
+                }
+                string modifier = Marshal.PtrToStringAnsi(guid);
+                File.WriteAllLines(Path.Combine(ModelFolder, HandlePointsFileName), ReadHandlePoints().Where(line => line[0] != modifier).Select(line => string.Join(" ", line))
+                    .Concat(new[] { modifier + " " + string.Join(" ", points.Select(value => value.ToString("R", CultureInfo.InvariantCulture))) }));
+                return 1;
+            });
+            Register("dotExportGetShapeHandlePoints", (clientId, guid, pointer, unused1, unused2, unused3, unused4, unused5, unused6) =>
+            {
+                string modifier = Marshal.PtrToStringAnsi(guid);
+                string[] found = ReadHandlePoints().FirstOrDefault(line => line[0] == modifier);
+                if (found == null)
+                {
+                    return 0;
+                }
+                var list = Marshal.PtrToStructure<dotnetPointList_t>(pointer);
+                double[] values = found.Skip(1).Select(value => double.Parse(value, CultureInfo.InvariantCulture)).ToArray();
+                list.NumberItems = values.Length / 3;
+                list.NumberItemsInSet = Math.Min(list.NumberItems, list.aPointList.Length / 3);
+                Array.Copy(values, list.aPointList, 3 * list.NumberItemsInSet);
+                Marshal.StructureToPtr(list, pointer, false);
+                return 1;
+            });
             Register("dotExportSetChangeManagementModelSaveFlag", (flag, unused) => Log("allow save " + (flag != IntPtr.Zero)));
             Register("dotExportSetChangeManagementNumberingFlag", (flag, unused) => Log("allow numbering " + (flag != IntPtr.Zero)));
         }
@@ -186,6 +230,13 @@ namespace GarlaDorHost
             }
             picker.MoreObjectsLeft = 0;
             return picker.nObjects + picker.nPoints > 0 ? 1 : 0;
+        }
+
+        /// <summary>The lines of the handle points file, split at blanks.</summary>
+        private IEnumerable<string[]> ReadHandlePoints()
+        {
+            string file = Path.Combine(ModelFolder, HandlePointsFileName);
+            return (File.Exists(file) ? File.ReadAllLines(file) : new string[0]).Select(line => line.Split(' ')).ToList();
         }
 
         private string DynamicStringKey(dotStringProperty_t property)

@@ -23,7 +23,7 @@ namespace Host.Tests
         }
 
         [Fact]
-        public void AllUserPropertiesAndDynamicStringsAreRead()
+        public void AllUserPropertiesDynamicStringsAndHandlePointsAreRead()
         {
             var plane = new ControlPlane(new Plane(), false);
             Assert.True(plane.Insert());
@@ -35,6 +35,10 @@ namespace Host.Tests
             var strings = new Hashtable();
             Assert.True(plane.GetStringUserProperties(ref strings));
             Assert.Equal(new[] { "COMMENT" }, strings.Keys.Cast<string>());
+
+            string modifier = Guid.NewGuid().ToString();
+            Assert.True(GarlaDor.Model.Operations.Operation.SetHandlePoints(modifier, new List<Point> { new Point(1, 2, 3), new Point(4, 5, 6) }));
+            Assert.Equal(new[] { 4.0, 5, 6 }, GarlaDor.Model.Operations.Operation.GetHandlePoints(modifier).Select(point => new[] { point.X, point.Y, point.Z }).Last());
 
             string text = new string('x', 700) + "end", read = null;
             Assert.True(plane.SetDynamicStringProperty("NOTES", text));
