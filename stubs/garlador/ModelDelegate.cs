@@ -130,8 +130,8 @@ namespace GarlaDorHost
                 Marshal.StructureToPtr(list, pointer, false);
                 return 1;
             });
-            Register("dotExportSetChangeManagementModelSaveFlag", (flag, unused) => Log("allow save " + (flag != IntPtr.Zero)));
-            Register("dotExportSetChangeManagementNumberingFlag", (flag, unused) => Log("allow numbering " + (flag != IntPtr.Zero)));
+            Register("dotExportSetChangeManagementModelSaveFlag", (flag, unused) => Log("allow save " + ((int)flag != 0)));
+            Register("dotExportSetChangeManagementNumberingFlag", (flag, unused) => Log("allow numbering " + ((int)flag != 0)));
         }
 
         private void Register(string entry, ModelDelegateEntry handler)
