@@ -85,7 +85,7 @@ namespace GarlaDorHost
             Register("dotExportRenderGraphicContainer", (pointer, points, lines, polyLines, surfaces, texts, unused1, unused2, unused3) =>
             {
                 var container = Marshal.PtrToStructure<dotGraphicObjectContainer_t>(pointer);
-                Log(string.Format(CultureInfo.InvariantCulture, "draw graphics {0} {1}: {2} points, {3} lines, {4} polylines, {5} faces, {6} texts", container.Guid, container.aSchema, (int)points, (int)lines, (int)polyLines, (int)surfaces, (int)texts));
+                Log(string.Format(CultureInfo.InvariantCulture, "draw graphics {0} {1}: {2} points, {3} lines, {4} polylines, {5} faces, {6} texts", container.Guid, container.aSchema, (int)(long)points, (int)(long)lines, (int)(long)polyLines, (int)(long)surfaces, (int)(long)texts));
                 return 1;
             });
             Register("dotExportDeleteGraphicObjectContainer", Struct((ref dotGraphicObjectContainer_t container) => Log("remove graphics " + container.Guid + " " + container.aSchema)));
@@ -130,8 +130,8 @@ namespace GarlaDorHost
                 Marshal.StructureToPtr(list, pointer, false);
                 return 1;
             });
-            Register("dotExportSetChangeManagementModelSaveFlag", (flag, unused) => Log("allow save " + ((int)flag != 0)));
-            Register("dotExportSetChangeManagementNumberingFlag", (flag, unused) => Log("allow numbering " + ((int)flag != 0)));
+            Register("dotExportSetChangeManagementModelSaveFlag", (flag, unused) => Log("allow save " + ((int)(long)flag != 0)));
+            Register("dotExportSetChangeManagementNumberingFlag", (flag, unused) => Log("allow numbering " + ((int)(long)flag != 0)));
         }
 
         private void Register(string entry, ModelDelegateEntry handler)
