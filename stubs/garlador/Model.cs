@@ -79,6 +79,7 @@ namespace GarlaDorHost
     [KnownType(typeof(StoredBoltGroup))]
     [KnownType(typeof(StoredAssembly))]
     [KnownType(typeof(dotWeld_t))]
+    [KnownType(typeof(LoftedPlateData))]
     public sealed class StoredObject
     {
         [DataMember]
