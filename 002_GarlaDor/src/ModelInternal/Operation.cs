@@ -174,6 +174,20 @@ namespace GarlaDor.ModelInternal
             return GetShapeStrings(DelegateProxy.Delegate.ExportGetShapeMetadataVal(guid, key, ref clientId) > 0);
         }
 
+        /// <summary>The attribute files with the suffix that the host knows (the user attribute folders); null when the host answers none.</summary>
+        public static string[] dotExportGetAttributeFiles(string suffix)
+        {
+            dotGetAttributeFiles_t data = new dotGetAttributeFiles_t { Prefix = string.Empty, Suffix = suffix, ClientId = dotClientId_t.GetClientId() };
+            return DelegateProxy.Delegate.ExportGetAttributeFiles(ref data) > 0 ? GetShapeStrings(true).ToArray() : null;
+        }
+
+        /// <summary>Tells the host the subdirectory of the model folder that the attribute files with the suffix are kept in; true when it took it.</summary>
+        public static bool dotExportSetAttributeFileSubdirectory(string suffix, string subDirectory)
+        {
+            dotTryGetSubdirectoryFromFileName_t data = new dotTryGetSubdirectoryFromFileName_t { Prefix = string.Empty, Suffix = suffix, SubDirectory = subDirectory };
+            return DelegateProxy.Delegate.ExportSetAttributeFileSubdirectory(ref data);
+        }
+
         private static bool ExportShapeStrings(List<string> strings)
         {
             StringList list = new StringList();

@@ -23,6 +23,21 @@ namespace GarlaDor.Dialog
 		}
 
 		/// <summary>
+		/// True when the dialog interface of a running application can be reached.
+		/// </summary>
+		public bool GetConnectionStatus()
+		{
+			try
+			{
+				return GarlaDor.DialogInternal.DelegateProxy.Delegate != null;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
 		/// The data context must be set before the storage is initialised, so storage binds to this
 		/// view model.
 		/// </summary>

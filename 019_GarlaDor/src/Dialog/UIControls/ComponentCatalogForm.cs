@@ -197,11 +197,11 @@ namespace GarlaDor.Dialog.UIControls
 			string systemBasicsComponentFile = string.Empty;
 			// At most one configuration matches. Any other configuration leaves the name empty,
 			// and no basic file is read.
-			if (ModuleManager.Configuration == ModuleManager.ProgramConfigurationEnum.GarlaDor_Concrete) {
+			if (ModuleManager.Configuration == ModuleManager.ProgramConfigurationEnum.CONFIGURATION_PRECAST_CONCRETE_DETAILING) {
 				systemBasicsComponentFile = SYSTEMBASICSCOMPONENTSFILECD;
-			} if (ModuleManager.Configuration == ModuleManager.ProgramConfigurationEnum.GarlaDor) {
+			} if (ModuleManager.Configuration == ModuleManager.ProgramConfigurationEnum.CONFIGURATION_STEEL_DETAILING) {
 				systemBasicsComponentFile = SYSTEMBASICSCOMPONENTSFILESD;
-			} if (ModuleManager.Configuration == ModuleManager.ProgramConfigurationEnum.GarlaDor_Fitting) {
+			} if (ModuleManager.Configuration == ModuleManager.ProgramConfigurationEnum.CONFIGURATION_FULL) {
 				systemBasicsComponentFile = SYSTEMBASICSCOMPONENTSFILEFD;
 			}
 
@@ -622,7 +622,7 @@ namespace GarlaDor.Dialog.UIControls
 				// Types not listed keep the cell's own value.
 				switch (typeValue)
 				{
-					case ComponentItem.ComponentTypeEnum.S2K_CATALOG_MACRO_TYPE:
+					case ComponentItem.ComponentTypeEnum.COMPONENT:
 						if (numberValue > 0)
 						{
 							e.Value = this.componentImage;
@@ -632,9 +632,9 @@ namespace GarlaDor.Dialog.UIControls
 							e.Value = this.customComponentImage;
 						}
 						break;
-					case ComponentItem.ComponentTypeEnum.S2K_CATALOG_CONNECTION_TYPE:
+					case ComponentItem.ComponentTypeEnum.CONNECTION:
 					// Symbols share the connection icons.
-					case ComponentItem.ComponentTypeEnum.S2K_CATALOG_SYMBOL_TYPE:
+					case ComponentItem.ComponentTypeEnum.SEAM:
 						if (numberValue > 0)
 						{
 							e.Value = this.connectionImage;
@@ -644,7 +644,7 @@ namespace GarlaDor.Dialog.UIControls
 							e.Value = this.customConnectionImage;
 						}
 						break;
-					case ComponentItem.ComponentTypeEnum.S2K_CATALOG_PART_TYPE:
+					case ComponentItem.ComponentTypeEnum.CUSTOM_PART:
 						if (numberValue > 0)
 						{
 							e.Value = this.partImage;
@@ -654,7 +654,7 @@ namespace GarlaDor.Dialog.UIControls
 							e.Value = this.customPartImage;
 						}
 						break;
-					case ComponentItem.ComponentTypeEnum.S2K_CATALOG_DETAIL_TYPE:
+					case ComponentItem.ComponentTypeEnum.DETAIL:
 						if (numberValue > 0)
 						{
 							e.Value = this.detailImage;

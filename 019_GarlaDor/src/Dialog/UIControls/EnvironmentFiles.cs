@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows;
 using GarlaDor.DialogInternal;
 using GarlaDor.ModelInternal;
-using GarlaDor.Sorting;
+using static GarlaDor.Dialog.UIControls.Sorting;
 
 namespace GarlaDor.Dialog.UIControls
 {
@@ -141,7 +141,7 @@ namespace GarlaDor.Dialog.UIControls
       FileInfo attributeFile = EnvironmentFiles.GetAttributeFile(EnvironmentFiles.files.PropertyFileDirectories, fileName);
       if (attributeFile != null)
         return attributeFile;
-      string str = GarlaDor.GarlaDorInternal.Operation.dotExportGetAttributeFile(fileName, GarlaDor.GarlaDorInternal.Operation.SharingAttributeFileLocationType.DEFAULT);
+      string str = GarlaDor.GarlaDorInternal.Operation.dotExportGetAttributeFile(fileName, GarlaDor.GarlaDorInternal.Operation.SharingAttributeFileLocationType.ANY);
       if (string.IsNullOrEmpty(str) || !System.IO.File.Exists(str))
         return (FileInfo) null;
       return new FileInfo(str);

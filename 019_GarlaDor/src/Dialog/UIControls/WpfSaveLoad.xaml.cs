@@ -5,15 +5,16 @@ using System.IO;
 using System.Diagnostics;
 using System.Windows;
 using System.Windows.Controls;
-using LocalizeForm;
 using TeklaHelp = GarlaDor.Dialog.HelpViewer;
-using Delegate = GarlaDor.DialogInternal.DelegateProxy.Delegate;
+using GarlaDor.DialogInternal;
 using GarlaDor.Internal;
 using GarlaDor.ModelInternal;
 using Window = System.Windows.Window;
 
 namespace GarlaDor.Dialog.UIControls
 {
+    using Localization = LocalizeForm.Localization;
+
     /// <summary>
     /// Interaction logic for WpfSaveLoad.xaml
     /// </summary>
@@ -300,7 +301,7 @@ namespace GarlaDor.Dialog.UIControls
                     {
                         // Only names that are not rooted are resolved. The export fills result
                         // with the located path, and result stays empty if nothing is found.
-                        Delegate.ExportFindAttributeFile(fullFileName, ref result);
+                        DelegateProxy.Delegate.ExportFindAttributeFile(fullFileName, ref result);
                     }
 
                     if (File.Exists(result))
@@ -453,7 +454,7 @@ namespace GarlaDor.Dialog.UIControls
                         if (!Path.IsPathRooted(fullFileName))
                         {
                             string appPath = string.Empty;
-                            Delegate.ExportGetModelPath(ref appPath);
+                            DelegateProxy.Delegate.ExportGetModelPath(ref appPath);
                             // Application window saves go to the model's attributes folder, which
                             // is the folder the list reads from.
                             appPath = Path.Combine(appPath, @"attributes\");
