@@ -1,9 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using GarlaDor;
 using GarlaDor.Analysis;
 using GarlaDor.Geometry3d;
+using GarlaDor.Internal;
+using GarlaDor.Model;
+using GarlaDor.ModelInternal;
+using GarlaDorHost;
+using PribeDex.Interop;
+using PribeDex.Interop.StruXML.net;
+using PribeDex.Interop.Tekla.Analysis;
 using Xunit;
 using AnalysisSelector = GarlaDor.Analysis.UI.AnalysisObjectSelector;
 
@@ -135,6 +145,121 @@ namespace Host.Tests
             Assert.Equal(1, selector.SetSelectedObjects(new List<AnalysisObject> { second }, true));
 
             Assert.Equal(new[] { first.ID.ID, second.ID.ID }, Objects(selector.GetSelectedObjects(name)).Select(found => found.ID.ID));
+        }
+    }
+
+    /// <summary>
+    /// The analysis link's export of an analysis model that a host of its own holds: parts 1 (a
+    /// beam) and 2 (a wall plate) and two level grid planes in model.xml. The host is reached from
+    /// an application domain of its own, whose channels carry the host's session name.
+    /// </summary>
+    [Collection("Host")]
+    public class AnalysisLinkHostTests
+    {
+        [Fact]
+        public void SaveModelWritesTheHeldAnalysisModelsBarsWallAndStoreys()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-analysis-" + Guid.NewGuid().ToString("N"))).FullName;
+            string session = "AnalysisLinkTests" + Guid.NewGuid().ToString("N"), file = Path.Combine(folder, "frame.struxml");
+            Directory.CreateDirectory(Path.Combine(folder, "Analysis", "Frame"));
+            var model = new GarlaDorHost.Model();
+            model.Objects.Add(Part(1, ModelObject.ModelObjectEnum.BEAM, "HEA200", new Point(0, 0, 0), new Point(6000, 0, 0)));
+            model.Objects.Add(Part(2, ModelObject.ModelObjectEnum.CONTOURPLATE, "PL250", new Point(0, 0, 0), new Point(6000, 0, 0), new Point(6000, 0, 3000), new Point(0, 0, 3000)));
+            model.Objects.Add(GridPlane(3, "+0.000", 0));
+            model.Objects.Add(GridPlane(4, "+3.000", 3000));
+            model.LastId = 4;
+            model.Save(folder);
+            Process host = HostFixture.Start(folder, session);
+            string previous = Environment.GetEnvironmentVariable("SESSIONNAME");
+            AppDomain domain = AppDomain.CreateDomain(session, null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(new Uri(typeof(AnalysisLinkClient).Assembly.CodeBase).LocalPath) });
+            try
+            {
+                Environment.SetEnvironmentVariable("SESSIONNAME", session);
+                var client = (AnalysisLinkClient)domain.CreateInstanceAndUnwrap(typeof(AnalysisLinkClient).Assembly.FullName, typeof(AnalysisLinkClient).FullName);
+                Environment.SetEnvironmentVariable("SESSIONNAME", previous);
+
+                Assert.True(client.InsertAndSave("Frame", file));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SESSIONNAME", previous);
+                AppDomain.Unload(domain);
+                HostFixture.Stop(host);
+            }
+
+            database written = database.Load(file, true);
+            bar_type bar = Assert.Single(written.entities.bar);
+            Assert.Equal(model.Objects[0].Guid, bar.guid);
+            Assert.Equal(new[] { 6.0, 0.0 }, bar.bar_part[0].curve.point.Select(point => point.x));
+            Assert.Equal((AnalysisLinkClient.MaterialGuid, AnalysisLinkClient.SectionGuid), (bar.bar_part[0].complex_material, bar.bar_part[0].complex_section));
+            slab_type wall = Assert.Single(written.entities.slab);
+            Assert.Equal((slabtype.W, model.Objects[1].Guid, 0.25), (wall.type, wall.guid, wall.slab_part[0].thickness[0].val));
+            Assert.Equal(new[] { "+0.000", "+3.000" }, written.entities.storeys.Select(storey => storey.name));
+            Assert.Equal(new[] { 0.0, 3.0 }, written.entities.storeys.Select(storey => storey.origo.z));
+        }
+
+        private static StoredObject Part(int id, ModelObject.ModelObjectEnum type, string profile, params Point[] points)
+        {
+            var part = new dotPart_t { Profile = new dotProfile_t { aProfileString = profile } };
+            part.Material.aMaterialString = "S355";
+            var stored = new StoredPart { Part = part, Contour = points.Select(point => new dotContourPoint_t { Point = new dotPoint_t(point) }).ToList() };
+            return new StoredObject { Id = id, Guid = Guid.NewGuid().ToString().ToUpperInvariant(), Type = new dotModelObjectType_t { PrimaryType = type }, Data = stored };
+        }
+
+        private static StoredObject GridPlane(int id, string label, double level)
+        {
+            var plane = new dotGridPlane_t { aLabel = label, ExtensionLeft = 1000, ExtensionRight = 1000, ExtensionAbove = 1000, ExtensionBelow = 1000 };
+            plane.ModelObject.Object.Identifier.ID = id;
+            // The struct's axes are points: their ends from the origin.
+            plane.Plane.Origin.Z = plane.Plane.AxisX.Z = plane.Plane.AxisY.Z = level;
+            plane.Plane.AxisX.X = plane.Plane.AxisY.Y = 6000;
+            return new StoredObject { Id = id, Guid = Guid.NewGuid().ToString().ToUpperInvariant(), Type = new dotModelObjectType_t { PrimaryType = ModelObject.ModelObjectEnum.GRIDPLANE }, Data = plane };
+        }
+    }
+
+    /// <summary>
+    /// The analysis link's client in an application domain of its own: inserts the analysis model
+    /// (a bar on part 1, a wall on part 2) and exports it with a map of S355 and HEA200.
+    /// </summary>
+    public sealed class AnalysisLinkClient : MarshalByRefObject
+    {
+        public const string MaterialGuid = "0b9f3d60-0000-4000-8000-000000000001", SectionGuid = "0b9f3d60-0000-4000-8000-000000000002";
+
+        public AnalysisLinkClient()
+        {
+            // The session name is read once, here, while the caller has it set to the host's.
+            Channels.GenerateUniqueRemotingChannel(string.Empty);
+        }
+
+        public bool InsertAndSave(string name, string file)
+        {
+            new AnalysisModel { AnalysisModelName = name }.Insert();
+            new AnalysisCrossSection { AnalysisModelName = name, Name = "HEA200" }.Insert();
+            var nodes = new[] { new Vector(0, 0, 0), new Vector(6000, 0, 0), new Vector(6000, 0, 3000), new Vector(0, 0, 3000) }.Select(position => new AnalysisNode { AnalysisModelName = name, Position = position }).ToList();
+            nodes.ForEach(node => node.Insert());
+            var beam = new AnalysisPart { AnalysisModelName = name, PartID = new Identifier(1) };
+            var bar = new AnalysisBar { AnalysisModelName = name };
+            bar.Material.Name = "S355";
+            bar.ProfileStart.Name = "HEA200";
+            bar.Add(new AnalysisPosition { AnalysisModelName = name, ID = new Identifier(nodes[0].ID.ID) });
+            bar.Add(new AnalysisPosition { AnalysisModelName = name, ID = new Identifier(nodes[1].ID.ID) });
+            beam.Add(bar);
+            beam.Insert();
+            var wall = new AnalysisPart { AnalysisModelName = name, PartID = new Identifier(2) };
+            var area = new AnalysisArea { AnalysisModelName = name, Thickness = 250 };
+            area.Material.Name = "S355";
+            nodes.ForEach(node => area.Area.Add(new AnalysisPosition { AnalysisModelName = name, ID = new Identifier(node.ID.ID) }));
+            wall.Add(area);
+            wall.Insert();
+
+            var materials = new MaterialMap();
+            materials.Pairs.Add(new MaterialMap.Pair(new MaterialMap.Material("S355", "")) { Native = new MaterialMap.Material("S 355", MaterialGuid) });
+            var sections = new SectionMap();
+            sections.Pairs.Add(new SectionMap.Pair(new SectionMap.Section("HEA200", "")) { Native = new SectionMap.Section("HE200A", SectionGuid) });
+            var materialDatabase = new database { materials = new databaseMaterials { material = new List<material_type> { new material_type { guid = MaterialGuid, name = "S 355", Item = new material_typeSteel() } } } };
+            var sectionDatabase = new database { sections = new databaseSections { section = new List<section_type> { new section_type { guid = SectionGuid, name = "HE200A", fdmat = "0" } } } };
+            StruXMLExport engine = StruXMLExport.Initialize(new TeklaStruXMLSettings { SaveGrids = true }, materials, sections, materialDatabase, sectionDatabase, Standard.Eurocode);
+            return engine.SaveModel(name, file, progress => { }, (report, parameters) => { }, CancellationToken.None);
         }
     }
 }
