@@ -76,6 +76,13 @@ namespace GarlaDorHost
                 issue.Count = 0;
                 return FindModel(issue.AnalysisModelName) == null ? 0 : 1;
             }));
+            Register("dotExportAnalysisObjectOperation", ObjectOperation);
+            Register("dotExportMoveAnalysisPosition", (pointer, unused) =>
+            {
+                var node = Marshal.PtrToStructure<dotIdentifier_t>(pointer + Marshal.OffsetOf<DotAnalysisPositionMove>("_NodeId").ToInt32());
+                var move = Marshal.PtrToStructure<dotPoint_t>(pointer + Marshal.OffsetOf<DotAnalysisPositionMove>("_Move").ToInt32());
+                return MoveNodes(new[] { node.ID }, move);
+            });
             RegisterAnalysisResults();
         }
 
@@ -361,6 +368,62 @@ namespace GarlaDorHost
             }
             analysis.Save(ModelFolder);
             return 1;
+        }
+
+        /// <summary>
+        /// Moves by the vector (Point1) the nodes of the object (a node, or the nodes of the
+        /// positions under a part, bar or area), or a part's handle nodes (AnalysisObject2 and 3);
+        /// resetting a part's positions keeps them where they are.
+        /// </summary>
+        private int ObjectOperation(IntPtr pointer, IntPtr unused)
+        {
+            var operation = Marshal.PtrToStructure<dotAnalysisObjectOperation_t>(pointer);
+            Func<string, int> id = field => Marshal.PtrToStructure<AnalysisHeader>(pointer + Marshal.OffsetOf<dotAnalysisObjectOperation_t>(field).ToInt32()).Id.ID;
+            AnalysisRecord target = analysis.Objects.FirstOrDefault(record => id("AnalysisObject") > 0 && record.Header.Id.ID == id("AnalysisObject"));
+            switch (operation.OperationType)
+            {
+                case AnalysisObjectOperationTypeEnum.TranslationByVector when target != null:
+                    return MoveNodes(NodesOf(target).Distinct().ToList(), operation.Point1);
+                case AnalysisObjectOperationTypeEnum.PartHandleTranslationByVector when target != null:
+                    return MoveNodes(new[] { id("AnalysisObject2"), id("AnalysisObject3") }.Where(node => node > 0).ToList(), operation.Point1);
+                case AnalysisObjectOperationTypeEnum.ResetPartPositions:
+                    return target == null ? 0 : 1;
+            }
+            return 0;
+        }
+
+        /// <summary>The node, the node of the position, or the nodes of the positions under the object.</summary>
+        private IEnumerable<int> NodesOf(AnalysisRecord record)
+        {
+            AnalysisHeader header = record.Header;
+            if (record.Kind == "Node")
+            {
+                return new[] { header.Id.ID };
+            }
+            if (record.Kind == PositionKind)
+            {
+                return new[] { ReadAt<dotIdentifier_t>(record.Data, Marshal.OffsetOf<DotAnalysisPosition>("_NodeId").ToInt32()).ID };
+            }
+            return analysis.Objects.Where(other => other.Header.ModelName == header.ModelName && (other.Header.FatherId.ID == header.Id.ID || other.Header.Father2Id.ID == header.Id.ID))
+                .ToList().SelectMany(NodesOf);
+        }
+
+        private int MoveNodes(IList<int> nodes, dotPoint_t move)
+        {
+            int offset = Marshal.OffsetOf<DotAnalysisNode>("position").ToInt32();
+            List<AnalysisRecord> found = analysis.Objects.Where(record => record.Kind == "Node" && nodes.Contains(record.Header.Id.ID)).ToList();
+            foreach (AnalysisRecord node in found)
+            {
+                var position = ReadAt<dotPoint_t>(node.Data, offset);
+                position.X += move.X;
+                position.Y += move.Y;
+                position.Z += move.Z;
+                GCHandle pinned = GCHandle.Alloc(node.Data, GCHandleType.Pinned);
+                Marshal.StructureToPtr(position, pinned.AddrOfPinnedObject() + offset, false);
+                pinned.Free();
+            }
+            analysis.Save(ModelFolder);
+            return found.Count > 0 ? 1 : 0;
         }
 
         private static TValue ReadAt<TValue>(byte[] data, int offset)

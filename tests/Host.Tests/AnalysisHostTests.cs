@@ -135,7 +135,7 @@ namespace Host.Tests
         }
 
         [Fact]
-        public void SelectedObjectsAreKeptAndEnumerated()
+        public void SelectedObjectsAreKeptEnumeratedAndMoved()
         {
             InsertModel();
             AnalysisNode first = InsertNode(0), second = InsertNode(1000);
@@ -145,6 +145,9 @@ namespace Host.Tests
             Assert.Equal(1, selector.SetSelectedObjects(new List<AnalysisObject> { second }, true));
 
             Assert.Equal(new[] { first.ID.ID, second.ID.ID }, Objects(selector.GetSelectedObjects(name)).Select(found => found.ID.ID));
+            Assert.True(GarlaDor.Analysis.Operations.Operation.MoveObject(second, new Vector(0, 0, 100)));
+            second.Select();
+            Assert.Equal(100, second.Position.Z);
         }
     }
 
