@@ -15,7 +15,8 @@ namespace GarlaDorHost
 
     public sealed partial class Application
     {
-        private const string ModelKind = "Model", PartKind = "Part", PositionKind = "Position", MaterialKind = "Material", CrossSectionKind = "CrossSection";
+        /// <summary>The kinds of analysis object, as the entry names name them.</summary>
+        private const string ModelKind = "Model", PartKind = "Part", NodeKind = "Node", BarKind = "Bar", AreaKind = "Area", MemberKind = "Member", PositionKind = "Position", MaterialKind = "Material", CrossSectionKind = "CrossSection";
 
         private AnalysisStore analysis;
 
@@ -31,11 +32,11 @@ namespace GarlaDorHost
             // A model is found by its name, the first field of its header.
             RegisterAnalysisObjects<DotAnalysisModel>(ModelKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_MODEL, "analysisObject", "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisObjects<DotAnalysisPart>(PartKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_PART, null, "Insert", "Select", "Modify", "Delete");
-            RegisterAnalysisObjects<DotAnalysisNode>("Node", AnalysisObject.AnalysisObjectEnum.ANALYSIS_NODE, null, "Insert", "Select", "Modify", "Delete");
+            RegisterAnalysisObjects<DotAnalysisNode>(NodeKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_NODE, null, "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisObjects<DotAnalysisNodeLink>("NodeLink", AnalysisObject.AnalysisObjectEnum.ANALYSIS_NODE_LINK, null, "Insert", "Select", "Modify", "Delete");
-            RegisterAnalysisObjects<DotAnalysisBar>("Bar", AnalysisObject.AnalysisObjectEnum.ANALYSIS_BAR, null, "Insert", "Select", "Modify", "Delete");
-            RegisterAnalysisObjects<DotAnalysisArea>("Area", AnalysisObject.AnalysisObjectEnum.ANALYSIS_AREA, null, "Insert", "Select", "Modify", "Delete");
-            RegisterAnalysisObjects<DotAnalysisMember>("Member", AnalysisObject.AnalysisObjectEnum.ANALYSIS_MEMBER, null, "Select", "Modify");
+            RegisterAnalysisObjects<DotAnalysisBar>(BarKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_BAR, null, "Insert", "Select", "Modify", "Delete");
+            RegisterAnalysisObjects<DotAnalysisArea>(AreaKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_AREA, null, "Insert", "Select", "Modify", "Delete");
+            RegisterAnalysisObjects<DotAnalysisMember>(MemberKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_MEMBER, null, "Select", "Modify");
             RegisterAnalysisObjects<DotAnalysisPosition>(PositionKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_POSITION_BAR, null, "Insert", "Select");
             RegisterAnalysisObjects<DotAnalysisCrossSection>(CrossSectionKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_CROSS_SECTION, "name", "Insert", "Select", "Delete");
             RegisterAnalysisObjects<DotAnalysisMaterial>(MaterialKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_MATERIAL, "name", "Select");
@@ -242,7 +243,7 @@ namespace GarlaDorHost
             if (kind == PartKind)
             {
                 var parts = new HashSet<int>(analysis.Objects.Where(record => record.Kind == PartKind).Select(record => record.Header.Id.ID));
-                foreach (AnalysisRecord record in analysis.Objects.Where(record => record.Kind == "Bar" || record.Kind == "Area"))
+                foreach (AnalysisRecord record in analysis.Objects.Where(record => record.Kind == BarKind || record.Kind == AreaKind))
                 {
                     AnalysisHeader child = record.Header;
                     if (child.ModelName == header.ModelName && !parts.Contains(child.FatherId.ID))
@@ -258,7 +259,7 @@ namespace GarlaDorHost
             {
                 header.Type = (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_MEMBER;
                 header.Father2Type = (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_BAR;
-                NewAnalysisObject<DotAnalysisMember>("Member", null, header);
+                NewAnalysisObject<DotAnalysisMember>(MemberKind, null, header);
             }
         }
 
@@ -358,9 +359,7 @@ namespace GarlaDorHost
             if (operation == 1 && parts.Count == 0)
             {
                 var part = NewAnalysisObject<DotAnalysisPart>(PartKind, null, new AnalysisHeader { ModelName = model.Name, Type = (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_PART });
-                GCHandle pinned = GCHandle.Alloc(part.Data, GCHandleType.Pinned);
-                Marshal.StructureToPtr(new dotIdentifier_t { ID = modelObject.Id, aGUID = modelObject.Guid }, pinned.AddrOfPinnedObject() + partOffset, false);
-                pinned.Free();
+                WriteAt(part.Data, partOffset, new dotIdentifier_t { ID = modelObject.Id, aGUID = modelObject.Guid });
             }
             else if (operation == 2)
             {
@@ -379,7 +378,8 @@ namespace GarlaDorHost
         {
             var operation = Marshal.PtrToStructure<dotAnalysisObjectOperation_t>(pointer);
             Func<string, int> id = field => Marshal.PtrToStructure<AnalysisHeader>(pointer + Marshal.OffsetOf<dotAnalysisObjectOperation_t>(field).ToInt32()).Id.ID;
-            AnalysisRecord target = analysis.Objects.FirstOrDefault(record => id("AnalysisObject") > 0 && record.Header.Id.ID == id("AnalysisObject"));
+            int targetId = id("AnalysisObject");
+            AnalysisRecord target = analysis.Objects.FirstOrDefault(record => targetId > 0 && record.Header.Id.ID == targetId);
             switch (operation.OperationType)
             {
                 case AnalysisObjectOperationTypeEnum.TranslationByVector when target != null:
@@ -396,7 +396,7 @@ namespace GarlaDorHost
         private IEnumerable<int> NodesOf(AnalysisRecord record)
         {
             AnalysisHeader header = record.Header;
-            if (record.Kind == "Node")
+            if (record.Kind == NodeKind)
             {
                 return new[] { header.Id.ID };
             }
@@ -411,27 +411,40 @@ namespace GarlaDorHost
         private int MoveNodes(IList<int> nodes, dotPoint_t move)
         {
             int offset = Marshal.OffsetOf<DotAnalysisNode>("position").ToInt32();
-            List<AnalysisRecord> found = analysis.Objects.Where(record => record.Kind == "Node" && nodes.Contains(record.Header.Id.ID)).ToList();
+            List<AnalysisRecord> found = analysis.Objects.Where(record => record.Kind == NodeKind && nodes.Contains(record.Header.Id.ID)).ToList();
             foreach (AnalysisRecord node in found)
             {
                 var position = ReadAt<dotPoint_t>(node.Data, offset);
                 position.X += move.X;
                 position.Y += move.Y;
                 position.Z += move.Z;
-                GCHandle pinned = GCHandle.Alloc(node.Data, GCHandleType.Pinned);
-                Marshal.StructureToPtr(position, pinned.AddrOfPinnedObject() + offset, false);
-                pinned.Free();
+                WriteAt(node.Data, offset, position);
             }
             analysis.Save(ModelFolder);
             return found.Count > 0 ? 1 : 0;
         }
 
+        /// <summary>The struct at the offset of a kept struct's bytes.</summary>
         private static TValue ReadAt<TValue>(byte[] data, int offset)
         {
             GCHandle pinned = GCHandle.Alloc(data, GCHandleType.Pinned);
             try
             {
                 return Marshal.PtrToStructure<TValue>(pinned.AddrOfPinnedObject() + offset);
+            }
+            finally
+            {
+                pinned.Free();
+            }
+        }
+
+        /// <summary>Writes the struct at the offset of a kept struct's bytes.</summary>
+        private static void WriteAt<TValue>(byte[] data, int offset, TValue value)
+        {
+            GCHandle pinned = GCHandle.Alloc(data, GCHandleType.Pinned);
+            try
+            {
+                Marshal.StructureToPtr(value, pinned.AddrOfPinnedObject() + offset, false);
             }
             finally
             {
