@@ -1,6 +1,7 @@
 // Stand-in for the CAD application's answers to the analysis interface's entry points (part 017's CDelegateSynchronized imports): analysis models and their objects.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -29,17 +30,18 @@ namespace GarlaDorHost
         partial void RegisterAnalysis()
         {
             analysis = AnalysisStore.Open(ModelFolder);
-            // A model is found by its name, the first field of its header.
-            RegisterAnalysisObjects<DotAnalysisModel>(ModelKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_MODEL, "analysisObject", "Insert", "Select", "Modify", "Delete");
-            RegisterAnalysisObjects<DotAnalysisPart>(PartKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_PART, null, "Insert", "Select", "Modify", "Delete");
+            // A model is found by its name, the first field of its header; a part by its model
+            // object's ID; a cross section and a material by their names.
+            RegisterAnalysisObjects<DotAnalysisModel>(ModelKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_MODEL, Marshal.PtrToStringAnsi, "Insert", "Select", "Modify", "Delete");
+            RegisterAnalysisObjects<DotAnalysisPart>(PartKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_PART, PartName, "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisObjects<DotAnalysisNode>(NodeKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_NODE, null, "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisObjects<DotAnalysisNodeLink>("NodeLink", AnalysisObject.AnalysisObjectEnum.ANALYSIS_NODE_LINK, null, "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisObjects<DotAnalysisBar>(BarKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_BAR, null, "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisObjects<DotAnalysisArea>(AreaKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_AREA, null, "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisObjects<DotAnalysisMember>(MemberKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_MEMBER, null, "Select", "Modify");
             RegisterAnalysisObjects<DotAnalysisPosition>(PositionKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_POSITION_BAR, null, "Insert", "Select");
-            RegisterAnalysisObjects<DotAnalysisCrossSection>(CrossSectionKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_CROSS_SECTION, "name", "Insert", "Select", "Delete");
-            RegisterAnalysisObjects<DotAnalysisMaterial>(MaterialKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_MATERIAL, "name", "Select");
+            RegisterAnalysisObjects<DotAnalysisCrossSection>(CrossSectionKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_CROSS_SECTION, pointer => Marshal.PtrToStringAnsi(pointer + Marshal.OffsetOf<DotAnalysisCrossSection>("name").ToInt32()), "Insert", "Select", "Delete");
+            RegisterAnalysisObjects<DotAnalysisMaterial>(MaterialKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_MATERIAL, pointer => Marshal.PtrToStringAnsi(pointer + Marshal.OffsetOf<DotAnalysisMaterial>("name").ToInt32()), "Select");
             RegisterAnalysisObjects<DotAnalysisLoadCombination>("LoadCombination", AnalysisObject.AnalysisObjectEnum.ANALYSIS_LOAD_COMBINATION, null, "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisProperties<DotAnalysisModelDesignProperties>("Design");
             RegisterAnalysisProperties<DotAnalysisModelJobProperties>("Job");
@@ -100,14 +102,14 @@ namespace GarlaDorHost
         /// The Insert, Select, Modify and Delete entries (those named) of one kind of analysis
         /// object. Every analysis struct begins with the analysis object header (AnalysisHeader):
         /// insert gives a new identifier and the kind's type when the struct names none; select
-        /// finds by identifier, or by name (the nameField string) in the model without one; modify
+        /// finds by identifier, or by the name that name reads in the model without one; modify
         /// keeps the identifier and type; delete takes the objects that name the object as father
         /// along. Materials and cross sections that an object's struct carries are kept as the
         /// model's, by name.
         /// </summary>
-        private void RegisterAnalysisObjects<T>(string kind, AnalysisObject.AnalysisObjectEnum type, string nameField, params string[] operations)
+        private void RegisterAnalysisObjects<T>(string kind, AnalysisObject.AnalysisObjectEnum type, Func<IntPtr, string> name, params string[] operations)
         {
-            Func<IntPtr, string> name = pointer => nameField == null ? null : Marshal.PtrToStringAnsi(pointer + Marshal.OffsetOf<T>(nameField).ToInt32());
+            name = name ?? (pointer => null);
             Func<IntPtr, AnalysisRecord> find = pointer => FindAnalysisObject(kind, Marshal.PtrToStructure<AnalysisHeader>(pointer), name(pointer));
             var entries = new Dictionary<string, Entry>
             {
@@ -202,6 +204,13 @@ namespace GarlaDorHost
                 analysis.Save(ModelFolder);
                 return 1;
             });
+        }
+
+        /// <summary>An analysis part's name to be found by: the ID of its model object.</summary>
+        private static string PartName(IntPtr pointer)
+        {
+            int id = Marshal.PtrToStructure<dotIdentifier_t>(pointer + Marshal.OffsetOf<DotAnalysisPart>("partID").ToInt32()).ID;
+            return id > 0 ? id.ToString(CultureInfo.InvariantCulture) : null;
         }
 
         private static byte[] Copy(IntPtr pointer, int length)
@@ -354,12 +363,12 @@ namespace GarlaDorHost
             {
                 return 0;
             }
-            int partOffset = Marshal.OffsetOf<DotAnalysisPart>("partID").ToInt32();
-            List<AnalysisRecord> parts = analysis.Objects.Where(record => record.Kind == PartKind && record.Header.ModelName == model.Name && ReadAt<dotIdentifier_t>(record.Data, partOffset).ID == modelObject.Id).ToList();
+            string partName = modelObject.Id.ToString(CultureInfo.InvariantCulture);
+            List<AnalysisRecord> parts = analysis.Objects.Where(record => record.Kind == PartKind && record.Header.ModelName == model.Name && record.Name == partName).ToList();
             if (operation == 1 && parts.Count == 0)
             {
-                var part = NewAnalysisObject<DotAnalysisPart>(PartKind, null, new AnalysisHeader { ModelName = model.Name, Type = (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_PART });
-                WriteAt(part.Data, partOffset, new dotIdentifier_t { ID = modelObject.Id, aGUID = modelObject.Guid });
+                var part = NewAnalysisObject<DotAnalysisPart>(PartKind, partName, new AnalysisHeader { ModelName = model.Name, Type = (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_PART });
+                WriteAt(part.Data, Marshal.OffsetOf<DotAnalysisPart>("partID").ToInt32(), new dotIdentifier_t { ID = modelObject.Id, aGUID = modelObject.Guid });
             }
             else if (operation == 2)
             {

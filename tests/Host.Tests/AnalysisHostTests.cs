@@ -77,7 +77,7 @@ namespace Host.Tests
             InsertModel();
             AnalysisNode start = InsertNode(0), end = InsertNode(6000);
             new AnalysisCrossSection { AnalysisModelName = name, Name = "HEA200", A = 5380 }.Insert();
-            var part = new AnalysisPart { AnalysisModelName = name };
+            var part = new AnalysisPart { AnalysisModelName = name, PartID = new Identifier(501) };
             var bar = new AnalysisBar { AnalysisModelName = name };
             bar.Material.Name = "S355";
             bar.ProfileStart.Name = "HEA200";
@@ -88,8 +88,9 @@ namespace Host.Tests
 
             end.Position = new Vector(6000, 0, 500);
             end.Modify();
-            var selected = new AnalysisPart { AnalysisModelName = name, ID = new Identifier(part.ID.ID) };
+            var selected = new AnalysisPart { AnalysisModelName = name, PartID = new Identifier(501) };
             selected.Select();
+            Assert.Equal(part.ID.ID, selected.ID.ID);
             AnalysisBar found = Assert.Single(selected.AnalysisBars);
             Assert.Equal(5380, found.ProfileStart.A);
             Assert.Equal("S355", found.Material.Name);
