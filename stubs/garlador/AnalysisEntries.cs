@@ -11,21 +11,12 @@ using GarlaDor.Internal;
 
 namespace GarlaDorHost
 {
-    /// <summary>An entry point as the native library hands it on: its first four arguments.</summary>
-    public delegate int AnalysisEntry(IntPtr first, IntPtr second, IntPtr third, IntPtr fourth);
-
     public sealed partial class Application
     {
         /// <summary>The kinds of analysis object, as the entry names name them.</summary>
         private const string ModelKind = "Model", PartKind = "Part", NodeKind = "Node", BarKind = "Bar", AreaKind = "Area", MemberKind = "Member", PositionKind = "Position", MaterialKind = "Material", CrossSectionKind = "CrossSection";
 
         private AnalysisStore analysis;
-
-        /// <summary>Keeps the four-argument handlers alive while the native library holds them.</summary>
-        private readonly List<AnalysisEntry> analysisHandlers = new List<AnalysisEntry>();
-
-        [DllImport("garlador_application.dll", EntryPoint = "garlador_register")]
-        private static extern int RegisterEntry(string entry, AnalysisEntry handler);
 
         partial void RegisterAnalysis()
         {
@@ -87,15 +78,6 @@ namespace GarlaDorHost
                 return MoveNodes(new[] { node.ID }, move);
             });
             RegisterAnalysisResults();
-        }
-
-        private void RegisterAnalysisEntry(string entry, AnalysisEntry handler)
-        {
-            analysisHandlers.Add(handler);
-            if (RegisterEntry(entry, handler) == 0)
-            {
-                throw new EntryPointNotFoundException("The API imports no entry " + entry + ".");
-            }
         }
 
         /// <summary>

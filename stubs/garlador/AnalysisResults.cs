@@ -8,6 +8,9 @@ using GarlaDor.AnalysisInternal;
 
 namespace GarlaDorHost
 {
+    /// <summary>dotExportGetAnalysisResults (the query, sort, out the values and their count) and dotExportUISetSelectedAnalysisObjects (the objects, their count, append).</summary>
+    public delegate int AnalysisEntry(IntPtr first, IntPtr second, IntPtr third, IntPtr fourth);
+
     public sealed partial class Application
     {
         /// <summary>
@@ -68,8 +71,8 @@ namespace GarlaDorHost
                 analysis.Save(ModelFolder);
                 return 1;
             });
-            RegisterAnalysisEntry("dotExportGetAnalysisResults", GetAnalysisResults);
-            RegisterAnalysisEntry("dotExportUISetSelectedAnalysisObjects", (objects, count, append, unused) =>
+            RegisterWithMoreArguments("dotExportGetAnalysisResults", new AnalysisEntry(GetAnalysisResults));
+            RegisterWithMoreArguments("dotExportUISetSelectedAnalysisObjects", new AnalysisEntry((objects, count, append, unused) =>
             {
                 if (append == IntPtr.Zero)
                 {
@@ -82,7 +85,7 @@ namespace GarlaDorHost
                 }
                 analysis.Save(ModelFolder);
                 return 1;
-            });
+            }));
         }
 
         /// <summary>The number of the result case with the model name, number and name (a new one when asked), or 0.</summary>
