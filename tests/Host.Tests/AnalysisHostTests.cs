@@ -200,6 +200,7 @@ namespace Host.Tests
             Assert.Equal((slabtype.W, model.Objects[1].Guid, 0.25), (wall.type, wall.guid, wall.slab_part[0].thickness[0].val));
             Assert.Equal(new[] { "+0.000", "+3.000" }, written.entities.storeys.Select(storey => storey.name));
             Assert.Equal(new[] { 0.0, 3.0 }, written.entities.storeys.Select(storey => storey.origo.z));
+            Directory.Delete(folder, true);
         }
 
         private static StoredObject Part(int id, ModelObject.ModelObjectEnum type, string profile, params Point[] points)
