@@ -167,6 +167,7 @@ namespace PribeDex.Interop.Tekla.Analysis
             {
                 // Invalid entries are removed from this instance itself, not only from the file.
                 RemoveInvalid();
+                Directory.CreateDirectory(folder);
                 using (StreamWriter sw = new StreamWriter(folder + fileName))
                 {
                     XmlSerializer ser = new XmlSerializer(typeof(StruXMLData));

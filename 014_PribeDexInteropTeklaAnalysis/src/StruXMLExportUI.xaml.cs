@@ -500,11 +500,11 @@ namespace PribeDex.Interop.Tekla.Analysis
 		// If the analysis model changes then we need to load it from file
 		private void UpdateModelDependent()
 		{
-			var sPath = GetAnalysisModelFolder();
+			var sPath = AnalysisLink.GetAnalysisModelFolder(SelectedModel.Value.Item1);
 
 			var data = new StruXMLData();
 			// A standard stored with the model overrides the user's choice, and a warning says so.
-			if (data.Load(sPath))
+			if (data.Load(sPath) && data.GetData(SelectedModel.Value.Item2) != null)
 			{
 				var standard = (Standard)data.StandardID;
 				if (standard != null && SelectedStandard.Value != standard)
@@ -512,8 +512,6 @@ namespace PribeDex.Interop.Tekla.Analysis
 					SelectedStandard.Value = standard;
 					Log.WarningMessage(Properties.Resources.StandardUpdated);
 				}
-
-				data.GetData(SelectedModel.Value.Item2);
 			}
 		}
 

@@ -22,7 +22,7 @@ namespace Analysis.Tests
     /// interface (over the remoting channel to FakeApplication) and the physical parts through the
     /// model interface, and writes a StruXML file.
     /// </summary>
-    public sealed class ExportJobTests
+    public sealed partial class ExportJobTests
     {
         private const string MaterialGuid = "0b9f3d60-0000-4000-8000-000000000001";
         private const string SectionGuid = "0b9f3d60-0000-4000-8000-000000000002";
@@ -34,7 +34,7 @@ namespace Analysis.Tests
         public ExportJobTests()
         {
             FakeApplication.Start();
-            Directory.CreateDirectory(Path.Combine(folder, "Analysis", "Frame A"));
+            Directory.CreateDirectory(folder);
             FakeApplication.Model.ModelPath = folder;
             FakeApplication.Model.Materials.Clear();
             FakeApplication.Model.Materials[100] = "S355";

@@ -921,6 +921,7 @@ namespace PribeDex.Interop.Tekla.Analysis
                 // The cache holds per-object hashes, dates and guids from earlier exports of this
                 // analysis model and is written back only after all objects are converted.
                 struXMLData.Load(struXMLCachePath);
+                struXMLData.ResetUsage();
 
                 // The database guid is read from the per-model cache; an empty value stops the
                 // export before anything is converted.
@@ -1036,6 +1037,10 @@ namespace PribeDex.Interop.Tekla.Analysis
                         }
                     }
                 }
+
+                // Cached objects that this export did not reach are written as removed.
+                evn.Invoke(processingDeletedObjectsEvent);
+                SaveDeleted();
 
                 evn.Invoke(objectsProcessedEvent, processed, succeeded);
                 db.end_time = DateTime.UtcNow;
