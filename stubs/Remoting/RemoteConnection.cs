@@ -179,12 +179,17 @@ namespace Brimeto.Remoting
             {
                 throw new RemotingIOException("Call on channel " + channelName + " failed.", e);
             }
+            catch (ObjectDisposedException e)
+            {
+                throw new RemotingIOException("Call on channel " + channelName + " failed.", e);
+            }
         }
 
         private void Exchange(byte[] message)
         {
             answered = false;
-            stream = client.GetStream();
+            // A connection closed on this side meanwhile (e.g. at process exit) is a broken one.
+            stream = client.Connected ? client.GetStream() : throw new IOException("The connection to channel " + channelName + " is closed.");
             Channel.WriteFrame(stream, message);
             var response = Channel.ReadFrame(stream) ?? throw new IOException("Channel " + channelName + " closed the connection.");
             Reader = new BinaryReader(new MemoryStream(response));

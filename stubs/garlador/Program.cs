@@ -42,17 +42,44 @@ namespace GarlaDorHost
             string folder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
             foreach (string file in Directory.GetFiles(folder, "GarlaDor.*.dll"))
             {
-                foreach (MethodInfo method in Types(Assembly.LoadFrom(file)).SelectMany(type => type.GetMethods(BindingFlags.Public | BindingFlags.Static)))
+                foreach (MethodInfo method in Types(Assembly.LoadFrom(file)).SelectMany(Methods))
                 {
-                    string name = method.GetCustomAttribute<DotNetKit.CallbackAttribute>()?.Name;
+                    string name = CallbackName(method);
                     if (name != null && name.StartsWith("Run") && name.EndsWith("Proxy"))
                     {
                         method.Invoke(null, new object[] { string.Empty });
                     }
                 }
             }
-            // The plug-in interface has no such entry: the application publishes it itself.
+            // The plug-in and dialog interfaces have no such entry: the application publishes them itself.
             GarlaDor.PluginsInternal.Remoter.InitializeSandBox();
+            GarlaDor.DialogInternal.Remoter.InitializeSandBox();
+        }
+
+        /// <summary>The type's public static methods; none when the type needs a library this machine lacks (WPF).</summary>
+        private static MethodInfo[] Methods(Type type)
+        {
+            try
+            {
+                return type.GetMethods(BindingFlags.Public | BindingFlags.Static);
+            }
+            catch (TypeLoadException)
+            {
+                return new MethodInfo[0];
+            }
+        }
+
+        /// <summary>The method's callback entry name; none when its attributes need a library this machine lacks (WPF).</summary>
+        private static string CallbackName(MethodInfo method)
+        {
+            try
+            {
+                return method.GetCustomAttribute<DotNetKit.CallbackAttribute>()?.Name;
+            }
+            catch (FileNotFoundException)
+            {
+                return null;
+            }
         }
 
         /// <summary>The types that load; parts of an API assembly may need libraries this machine lacks.</summary>

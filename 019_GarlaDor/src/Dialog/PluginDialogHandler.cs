@@ -649,12 +649,18 @@ namespace GarlaDor.Dialog
                 return new WinFormsDialog(dialogType);
             }
 
-            if (dialogType.IsSubclassOf(typeof(PluginWindowBase)))
+            if (PluginLoader.DerivesFrom(dialogType, PluginLoader.PluginWindowBaseName))
             {
-                return new WpfDialog(dialogType);
+                return CreateWpfDialog(dialogType);
             }
 
             return new NoDialog(dialogType);
+        }
+
+        /// <summary>Apart, so that only a WPF dialog loads the WPF strategy's types (see PluginLoader.PluginWindowBaseName).</summary>
+        private static PluginDialogStrategy CreateWpfDialog(Type dialogType)
+        {
+            return new WpfDialog(dialogType);
         }
         
 

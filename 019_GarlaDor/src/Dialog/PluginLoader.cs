@@ -21,6 +21,13 @@ namespace GarlaDor.Dialog
 
 		private const string PluginsDirectory = @"plugins\Tekla";
 
+		/// <summary>
+		/// The WPF dialog bases, named: naming them by type loads WPF as the method compiles, which
+		/// fails where WPF is missing (Mono), for WinForms dialogs too.
+		/// </summary>
+		internal const string PluginWindowBaseName = "GarlaDor.Dialog.PluginWindowBase";
+		private const string ApplicationWindowBaseName = "GarlaDor.Dialog.ApplicationWindowBase";
+
 		private readonly Localization localization;
 		private readonly string binFolder;
 		private readonly string[] extensionDirectories;
@@ -173,8 +180,8 @@ namespace GarlaDor.Dialog
 						var allTypes = asm.GetTypes();
 						foreach (var actual in allTypes)
 						{
-							if (typeof(ApplicationWindowBase).IsAssignableFrom(actual) ||
-								typeof(PluginWindowBase).IsAssignableFrom(actual) ||
+							if (DerivesFrom(actual, ApplicationWindowBaseName) ||
+								DerivesFrom(actual, PluginWindowBaseName) ||
 								typeof(ApplicationFormBase).IsAssignableFrom(actual) ||
 								typeof(PluginFormBase).IsAssignableFrom(actual))
 							{
@@ -371,7 +378,7 @@ namespace GarlaDor.Dialog
 						}
 
 						if (type.BaseType.FullName == typeof(PluginFormBase).FullName ||
-							type.BaseType.FullName == typeof(PluginWindowBase).FullName)
+							type.BaseType.FullName == PluginWindowBaseName)
 						{
 							containsDialogPlugin = true;
 							break;
@@ -395,7 +402,7 @@ namespace GarlaDor.Dialog
 					try
 					{
 						if (!plugin.IsSubclassOf(typeof(PluginFormBase)) &&
-							!plugin.IsSubclassOf(typeof(PluginWindowBase)))
+							!DerivesFrom(plugin, PluginWindowBaseName))
 						{
 							continue;
 						}
@@ -530,6 +537,17 @@ namespace GarlaDor.Dialog
 			public void Dispose()
 			{
 			}
+		}
+
+		/// <summary>Whether the type derives from the base type of the given full name.</summary>
+		internal static bool DerivesFrom(Type type, string baseTypeName)
+		{
+			for (Type current = type.BaseType; current != null; current = current.BaseType)
+			{
+				if (current.FullName == baseTypeName)
+					return true;
+			}
+			return false;
 		}
 
 		private static void SessionLogWrite(string message)
