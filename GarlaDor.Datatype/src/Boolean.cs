@@ -11,7 +11,7 @@ namespace GarlaDor.Datatype
     /// </remarks>
     [Serializable]
     [TypeConverter(typeof(BooleanConverter))]
-    internal struct Boolean : IIntDataType
+    internal struct Boolean : IIntDataType, IConvertible
     {
         public Boolean(bool value)
         {
@@ -30,6 +30,27 @@ namespace GarlaDor.Datatype
         public override int GetHashCode() => ((bool)this).GetHashCode();
 
         public override string ToString() => ((bool)this).ToString(CultureInfo.InvariantCulture);
+
+        /// <summary>Converts as the bool it stands for (a check box takes it through Convert.ChangeType).</summary>
+        private IConvertible Flag => (bool)this;
+
+        TypeCode IConvertible.GetTypeCode() => TypeCode.Boolean;
+        bool IConvertible.ToBoolean(IFormatProvider provider) => this;
+        byte IConvertible.ToByte(IFormatProvider provider) => Flag.ToByte(provider);
+        char IConvertible.ToChar(IFormatProvider provider) => Flag.ToChar(provider);
+        DateTime IConvertible.ToDateTime(IFormatProvider provider) => Flag.ToDateTime(provider);
+        decimal IConvertible.ToDecimal(IFormatProvider provider) => Flag.ToDecimal(provider);
+        double IConvertible.ToDouble(IFormatProvider provider) => Flag.ToDouble(provider);
+        short IConvertible.ToInt16(IFormatProvider provider) => Flag.ToInt16(provider);
+        int IConvertible.ToInt32(IFormatProvider provider) => Flag.ToInt32(provider);
+        long IConvertible.ToInt64(IFormatProvider provider) => Flag.ToInt64(provider);
+        sbyte IConvertible.ToSByte(IFormatProvider provider) => Flag.ToSByte(provider);
+        float IConvertible.ToSingle(IFormatProvider provider) => Flag.ToSingle(provider);
+        string IConvertible.ToString(IFormatProvider provider) => Flag.ToString(provider);
+        object IConvertible.ToType(Type conversionType, IFormatProvider provider) => Flag.ToType(conversionType, provider);
+        ushort IConvertible.ToUInt16(IFormatProvider provider) => Flag.ToUInt16(provider);
+        uint IConvertible.ToUInt32(IFormatProvider provider) => Flag.ToUInt32(provider);
+        ulong IConvertible.ToUInt64(IFormatProvider provider) => Flag.ToUInt64(provider);
 
         /// <summary>Converts between the value and its text ("True"/"False", or an integer) or a bool.</summary>
         public sealed class BooleanConverter : TypeConverter

@@ -156,8 +156,8 @@ namespace GarlaDorHost
         /// A user at the plug-in's dialog (the dialog its definition names): the dialog is opened
         /// as the application opens it, on the main window's user interface thread; the model folder's
         /// NAME.dialog says what the user does, a line each: "CONTROL=TEXT" types the text into the
-        /// control (a check box takes True or False), "CONTROL" clicks it (e.g. the dialog's Apply
-        /// button); then the dialog is closed. Answers done, or not found (no such dialog loaded).
+        /// control (a check box takes True or False; of a list, the item of that text is picked),
+        /// "CONTROL" clicks it (e.g. the dialog's Apply button); then the dialog is closed. Answers done, or not found (no such dialog loaded).
         /// </summary>
         private string RunDialog(string plugin)
         {
@@ -188,6 +188,10 @@ namespace GarlaDorHost
                         else if (control is CheckBox box)
                         {
                             box.Checked = bool.Parse(parts[1]);
+                        }
+                        else if (control is ComboBox list && list.FindStringExact(parts[1]) >= 0)
+                        {
+                            list.SelectedIndex = list.FindStringExact(parts[1]);
                         }
                         else
                         {

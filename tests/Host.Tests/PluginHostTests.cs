@@ -66,6 +66,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using GarlaDor.Dialog;
+using GarlaDor.Dialog.UIControls;
 using GarlaDor.Geometry3d;
 using GarlaDor.Plugins;
 
@@ -74,6 +75,9 @@ public class BeamData
     [StructuresField(""length"")] public double Length;
     [StructuresField(""name"")] public string Name;
     [StructuresField(""count"")] public int Count;
+    [StructuresField(""tall"")] public int Tall;
+    [StructuresField(""bolt"")] public string Bolt;
+    [StructuresField(""boltsize"")] public double BoltSize;
 }
 
 [Plugin(""Demo.Beam"")]
@@ -86,7 +90,7 @@ public class Beam : PluginBase
     public override bool Run(List<InputDefinition> input)
     {
         Point end = (Point)((ArrayList)input[0].GetInput())[1];
-        File.WriteAllText(Path.ChangeExtension(GetType().Assembly.Location, ""beam""), data.Length + "" "" + data.Name + "" "" + data.Count + "" "" + end.X);
+        File.WriteAllText(Path.ChangeExtension(GetType().Assembly.Location, ""beam""), string.Join("" "", data.Length, data.Name, data.Count, data.Tall, data.Bolt, data.BoltSize, end.X));
         return true;
     }
 }
@@ -96,6 +100,9 @@ public class BeamForm : PluginFormBase
     public BeamForm()
     {
         TextBox length = new TextBox { Name = ""length"" }, name = new TextBox { Name = ""name"" }, count = new TextBox { Name = ""count"" };
+        CheckBox tall = new CheckBox { Name = ""tall"" };
+        BoltCatalogSize boltSize = new BoltCatalogSize { Name = ""boltsize"" };
+        BoltCatalogStandard bolt = new BoltCatalogStandard { Name = ""bolt"", LinkedBoltCatalogSize = boltSize };
         Button apply = new Button { Name = ""apply"" };
         apply.Click += delegate { Apply(); };
         structuresExtender.SetAttributeName(length, ""length"");
@@ -104,7 +111,13 @@ public class BeamForm : PluginFormBase
         structuresExtender.SetAttributeTypeName(name, ""String"");
         structuresExtender.SetAttributeName(count, ""count"");
         structuresExtender.SetAttributeTypeName(count, ""Integer"");
-        Controls.AddRange(new Control[] { length, name, count, apply });
+        structuresExtender.SetAttributeName(tall, ""tall"");
+        structuresExtender.SetAttributeTypeName(tall, ""Boolean"");
+        structuresExtender.SetAttributeName(bolt, ""bolt"");
+        structuresExtender.SetAttributeTypeName(bolt, ""String"");
+        structuresExtender.SetAttributeName(boltSize, ""boltsize"");
+        structuresExtender.SetAttributeTypeName(boltSize, ""Distance"");
+        Controls.AddRange(new Control[] { length, name, count, tall, bolt, boltSize, apply });
     }
 }
 
@@ -136,7 +149,7 @@ public class Twice : PluginBase
             ModelFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-plugins-" + Guid.NewGuid().ToString("N"))).FullName;
             string extensions = Directory.CreateDirectory(Path.Combine(ModelFolder, "data", "extensions")).FullName;
             PluginAssembly = Path.Combine(extensions, "Demo.dll");
-            File.Copy(Compile(Demo, ".dll", "GarlaDor.dll", "GarlaDor.Plugins.dll", "GarlaDor.Dialog.dll", "System.dll", "System.Drawing.dll", "System.Windows.Forms.dll"), PluginAssembly);
+            File.Copy(Compile(Demo, ".dll", "GarlaDor.dll", "GarlaDor.Plugins.dll", "GarlaDor.Dialog.dll", "GarlaDor.Datatype.dll", "System.dll", "System.Drawing.dll", "System.Windows.Forms.dll"), PluginAssembly);
             File.WriteAllLines(Path.Combine(ModelFolder, "options.ini"), new[] { "XSBIN=" + HostFolder, "XSDATADIR=" + Path.Combine(ModelFolder, "data") });
             StartDisplay();
             host = HostFixture.Start(ModelFolder, "PluginHostTests" + Guid.NewGuid().ToString("N"));
@@ -204,12 +217,14 @@ public class Twice : PluginBase
         [Fact]
         public void TheModelPluginRunsWithItsPickedInputAndTheValuesAppliedInItsDialog()
         {
-            File.WriteAllLines(Path.Combine(host.ModelFolder, "Demo.Beam.dialog"), new[] { "length=2500", "name=B7", "count=3", "apply" });
+            // The bolt lists offer the catalog's bolts: size 24 only once standard 7990 is picked.
+            File.WriteAllLines(Path.Combine(host.ModelFolder, "bolts.txt"), new[] { "8.8XOX;20;BOLT;50", "7990;24;BOLT;70" });
+            File.WriteAllLines(Path.Combine(host.ModelFolder, "Demo.Beam.dialog"), new[] { "length=2500", "name=B7", "count=3", "tall=True", "bolt=7990", "boltsize=24", "apply" });
             File.WriteAllText(Path.Combine(host.ModelFolder, "Demo.Beam.input"), "2 0 0 0 6000 0 0");
 
             Assert.Equal("dialog Demo.Beam: done", host.Request("dialog Demo.Beam"));
             Assert.Equal("run Demo.Beam: done", host.Request("run Demo.Beam"));
-            Assert.Equal("2500 B7 3 6000", File.ReadAllText(Path.ChangeExtension(host.PluginAssembly, "beam")));
+            Assert.Equal("2500 B7 3 1 7990 24 6000", File.ReadAllText(Path.ChangeExtension(host.PluginAssembly, "beam")));
         }
 
         [Fact]
