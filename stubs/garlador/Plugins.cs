@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using GarlaDor.DialogInternal;
 using GarlaDor.Internal;
 using Plugins = GarlaDor.Internal.Plugins;
@@ -111,9 +112,10 @@ namespace GarlaDorHost
             part.GetType(nameSpace + ".DelegateProxy").GetProperty("Delegate", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).SetValue(null, published);
         }
 
+        /// <summary>Keeps the plug-in's definition by its name; answers how many are registered.</summary>
         private int AddPlugin(IntPtr pointer, bool drawing)
         {
-            dotPluginDefinition_t definition = System.Runtime.InteropServices.Marshal.PtrToStructure<dotPluginDefinition_t>(pointer);
+            dotPluginDefinition_t definition = Marshal.PtrToStructure<dotPluginDefinition_t>(pointer);
             pluginDefinitions[definition.Name] = definition;
             if (drawing)
             {
