@@ -45,7 +45,7 @@ namespace GarlaDorHost
             }
         }
 
-        public string ModelFolder { get; }
+        public string ModelFolder { get; private set; }
 
         [DllImport("garlador_application.dll", EntryPoint = "garlador_register")]
         private static extern int RegisterEntry(string entry, Entry handler);

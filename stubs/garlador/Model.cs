@@ -71,6 +71,12 @@ namespace GarlaDorHost
     [KnownType(typeof(dotGridPlane_t))]
     [KnownType(typeof(dotControlObject_t))]
     [KnownType(typeof(dotFittingOrCutPlane_t))]
+    [KnownType(typeof(dotPart_t))]
+    [KnownType(typeof(dotReferenceModel_t))]
+    [KnownType(typeof(dotTask_t))]
+    [KnownType(typeof(dotTaskDependency_t))]
+    [KnownType(typeof(dotTaskWorktype_t))]
+    [KnownType(typeof(dotBaseComponent_t))]
     public sealed class StoredObject
     {
         [DataMember]

@@ -27,6 +27,7 @@ namespace GarlaDorHost
             Register("dotExportCommitChanges", Struct((ref dotModelCommit_t commit) =>
             {
                 model.Save(ModelFolder);
+                Committed();
                 return 1;
             }));
             RegisterObjects();

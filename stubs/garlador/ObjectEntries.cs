@@ -31,7 +31,7 @@ namespace GarlaDorHost
                 header.Type = stored.Type;
                 return 1;
             }));
-            Register("dotExportDeleteObject", Struct((ref dotIdentifier_t identifier) => model.Objects.Remove(Find(identifier)) ? 1 : 0));
+            Register("dotExportDeleteObject", Struct((ref dotIdentifier_t identifier) => Deleted(Find(identifier)) ? 1 : 0));
             Register("dotExportEnumerateObjects", Struct<dotEnumerator_t>(Enumerate));
             Register("dotExportGetProperties", Struct<dotGetProperties_t>(GetProperties));
             Register("dotExportSetProperty", Struct((ref dotSetProperty_t property) =>
@@ -42,6 +42,7 @@ namespace GarlaDorHost
                     return 0;
                 }
                 stored.UserProperties[property.aName] = property.Type == 0 ? property.IntValue : property.Type == 1 ? (object)property.DoubleValue : property.aStringValue;
+                Changed(stored, ChangeKind.Attribute);
                 return 1;
             }));
         }
@@ -58,6 +59,7 @@ namespace GarlaDorHost
                 stored.Type = SetIdentifier(pointer, stored).Type;
                 stored.Data = Marshal.PtrToStructure<T>(pointer);
                 model.Objects.Add(stored);
+                Changed(stored, ChangeKind.Insert);
                 return 1;
             });
             Register("dotExportSelect" + type, (pointer, unused) =>
@@ -82,6 +84,7 @@ namespace GarlaDorHost
                 header.Type = stored.Type;
                 Marshal.StructureToPtr(header, pointer, false);
                 stored.Data = Marshal.PtrToStructure<T>(pointer);
+                Changed(stored, ChangeKind.Modify);
                 return 1;
             });
         }
@@ -129,6 +132,20 @@ namespace GarlaDorHost
                     var type = (ModelObject.ModelObjectEnum)enumerator.SubFilter;
                     bool anyType = enumerator.Filter != ModelObjectEnumerator.EnumeratorTypeEnum.FILTERED_OBJECTS_WITH_TYPE;
                     found = model.Objects.Where(stored => (anyType || stored.Type.PrimaryType == type) && filter.Matches(stored)).ToList();
+                    break;
+                case ModelObjectEnumerator.EnumeratorTypeEnum.MODELOBJECT_FATHERS:
+                case ModelObjectEnumerator.EnumeratorTypeEnum.BY_BOUNDING_BOX:
+                    found = EnumerateRelated(ref enumerator);
+                    break;
+                case ModelObjectEnumerator.EnumeratorTypeEnum.MODIFIED_OBJECTS_AFTER_STAMP:
+                case ModelObjectEnumerator.EnumeratorTypeEnum.MODIFIED_OBJECTS_BY_FILTER_NAME:
+                case ModelObjectEnumerator.EnumeratorTypeEnum.CREATED_OBJECTS_AFTER_STAMP:
+                case ModelObjectEnumerator.EnumeratorTypeEnum.DELETED_OBJECTS_AFTER_STAMP:
+                case ModelObjectEnumerator.EnumeratorTypeEnum.ATTRIBUTE_MODIFIED_OBJECTS_AFTER_STAMP:
+                case ModelObjectEnumerator.EnumeratorTypeEnum.NUMBERING_MODIFIED_OBJECTS_AFTER_STAMP:
+                case ModelObjectEnumerator.EnumeratorTypeEnum.PHASE_MODIFIED_OBJECTS_AFTER_STAMP:
+                case ModelObjectEnumerator.EnumeratorTypeEnum.OBJECTS_WITH_ANY_MODIFICATION_AFTER_STAMP:
+                    found = EnumerateModified(ref enumerator);
                     break;
                 default:
                     return 0;

@@ -1,0 +1,378 @@
+// Stand-in for the CAD application's answers to the rest of the model interface: solids, phases, filters, views, reference models, tasks, components, the work plane, move and copy, saving and opening models.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
+using GarlaDor.Geometry3d;
+using GarlaDor.Internal;
+using GarlaDor.Model;
+using GarlaDor.ModelInternal;
+
+namespace GarlaDorHost
+{
+    public sealed partial class Application
+    {
+        /// <summary>The model's views, one "ID NAME" line each (what the user has opened on the screen).</summary>
+        private const string ViewsFile = "views.txt";
+
+        /// <summary>Kinds of dotSolid_t queries and answers, as 002's Solid numbers them.</summary>
+        private const int SolidExtremaMinimum = 4, SolidExtremaMaximum = 5, SolidEdges = 8, SolidNextEdge = 4, SolidComplete = 5;
+
+        /// <summary>Kinds of dotManipulateObject_t, as 002's Operation numbers them.</summary>
+        private const int MoveWithVector = 0, MoveWithCoordinateSystems = 1, CopyWithVector = 2, CopyWithCoordinateSystems = 3;
+
+        /// <summary>The current work plane (global until a client sets one), both matrices of 12 values.</summary>
+        private dotTransformationPlane_t workPlane = new dotTransformationPlane_t(12);
+
+        partial void RegisterModelApi()
+        {
+            workPlane.MatrixToLocal.ToStruct(new Matrix());
+            workPlane.MatrixToGlobal.ToStruct(new Matrix());
+            RegisterHistory();
+            RegisterApplicationLog();
+            // A reference model is kept as any object is (RegisterObjects adds its Create, Select
+            // and Modify answers in that order), once its file is found.
+            RegisterObjects<dotReferenceModel_t>("ReferenceModel");
+            Entry create = handlers[handlers.Count - 3], modify = handlers[handlers.Count - 1];
+            Register("dotExportCreateReferenceModel", ReferenceModel(create));
+            Register("dotExportModifyReferenceModel", ReferenceModel(modify));
+            RegisterObjects<dotTask_t>("Task");
+            RegisterObjects<dotTaskDependency_t>("TaskDependency");
+            RegisterObjects<dotTaskWorktype_t>("TaskWorktype");
+            RegisterObjects<dotBaseComponent_t>("Component");
+            Register("dotExportInitializeComponentStacks", (unused, unusedToo) => 1);
+            Register("dotExportGetSolid", Struct<dotSolid_t>(GetSolid));
+            Register("dotExportGetObjectPhase", Struct((ref dotPhase_t phase) =>
+            {
+                StoredObject stored = Find(phase.Id);
+                if (stored == null)
+                {
+                    return 0;
+                }
+                phase.PhaseNumber = history.Phases.TryGetValue(stored.Id, out int number) ? number : model.CurrentPhase;
+                phase.IsCurrentPhase = phase.PhaseNumber == model.CurrentPhase ? 1 : 0;
+                phase.Result = 1;
+                return 1;
+            }));
+            Register("dotExportSetObjectPhase", Struct((ref dotPhase_t phase) =>
+            {
+                StoredObject stored = Find(phase.Id);
+                if (stored == null)
+                {
+                    return 0;
+                }
+                history.Phases[stored.Id] = phase.PhaseNumber;
+                Changed(stored, ChangeKind.Phase);
+                phase.Result = 1;
+                return 1;
+            }));
+            Register("dotExportObjectMatchesToFilter", (identifier, filterName) =>
+            {
+                StoredObject stored = Find(Marshal.PtrToStructure<dotIdentifier_t>(identifier));
+                ObjectFilter filter = ObjectFilter.Open(ModelFolder, Marshal.PtrToStringAnsi(filterName) ?? string.Empty);
+                return stored != null && filter != null && filter.Matches(stored) ? 1 : 0;
+            });
+            Register("dotExportSelectView", Struct<dotView_t>(SelectView));
+            Register("dotExportGetTransformationPlane", Struct((ref dotTransformationPlane_t plane) =>
+            {
+                plane.MatrixToLocal = workPlane.MatrixToLocal;
+                plane.MatrixToGlobal = workPlane.MatrixToGlobal;
+                return 1;
+            }));
+            Register("dotExportSetTransformationPlane", Struct((ref dotTransformationPlane_t plane) =>
+            {
+                workPlane.MatrixToLocal = plane.MatrixToLocal;
+                workPlane.MatrixToGlobal = plane.MatrixToGlobal;
+                return 1;
+            }));
+            Register("dotExportManipulateObject", Struct<dotManipulateObject_t>(Manipulate));
+            Register("dotExportSaveOperation", Struct((ref dotSaveOperation_t save) =>
+            {
+                model.Save(ModelFolder);
+                Saved();
+                Log("Save", save.aComment, save.aID, save.aReason);
+                RaiseEvent("OnModelSaveUserSave");
+                return 1;
+            }));
+            Register("dotExportGetSetModelInfo", Struct<dotModelInfo_t>(OpenOrCloseModel));
+        }
+
+        /// <summary>
+        /// A reference model's file is taken from the model folder (or the path given); a file that
+        /// is not there is refused, and the one found is answered as the active file.
+        /// </summary>
+        private Entry ReferenceModel(Entry stored)
+        {
+            return (pointer, unused) =>
+            {
+                dotReferenceModel_t reference = Marshal.PtrToStructure<dotReferenceModel_t>(pointer);
+                string file = Path.Combine(ModelFolder, reference.aFilename ?? string.Empty);
+                if (!File.Exists(file))
+                {
+                    return 0;
+                }
+                reference.aActiveFilePath = Path.GetFullPath(file);
+                Marshal.StructureToPtr(reference, pointer, false);
+                return stored(pointer, unused);
+            };
+        }
+
+        /// <summary>
+        /// Answers the open model's info, opens the model in another folder (a folder without a
+        /// model gives a new, empty model), or closes the open model, which keeps its folder until
+        /// another is opened.
+        /// </summary>
+        private int OpenOrCloseModel(ref dotModelInfo_t info)
+        {
+            if (info.Mode == dotModelInfoModeEnum.GetModelInfo)
+            {
+                return GetSetModelInfo(ref info);
+            }
+            if (info.Mode == dotModelInfoModeEnum.CloseModel)
+            {
+                RaiseEvent("OnModelUnloading");
+                return 1;
+            }
+            if (string.IsNullOrEmpty(info.aModelPath))
+            {
+                return 0;
+            }
+            Directory.CreateDirectory(info.aModelPath);
+            ModelFolder = Path.GetFullPath(info.aModelPath);
+            model = Model.Open(ModelFolder);
+            history = ModelHistory.Open(ModelFolder);
+            RaiseEvent("OnModelLoadOpen");
+            return 1;
+        }
+
+        /// <summary>The view of the identifier's ID named in the model's views.txt.</summary>
+        private int SelectView(ref dotView_t view)
+        {
+            string file = Path.Combine(ModelFolder, ViewsFile);
+            int id = view.Identifier.ID;
+            string line = File.Exists(file) ? File.ReadAllLines(file).FirstOrDefault(entry => entry.Split(new[] { ' ' }, 2)[0] == id.ToString(CultureInfo.InvariantCulture)) : null;
+            if (line == null)
+            {
+                return 0;
+            }
+            view.aName = line.Contains(' ') ? line.Substring(line.IndexOf(' ') + 1) : string.Empty;
+            return 1;
+        }
+
+        /// <summary>
+        /// Moves the object, or a copy of it (a new identifier and GUID, with its user properties),
+        /// by the vector in Point1, or from the coordinate system in Point1..3 to the one in
+        /// EndPoint1..3: every point of its data moves, every axis turns with it.
+        /// </summary>
+        private int Manipulate(ref dotManipulateObject_t manipulation)
+        {
+            StoredObject stored = Find(manipulation.Identifier);
+            if (stored == null || manipulation.ManipulationType > CopyWithCoordinateSystems)
+            {
+                return 0;
+            }
+            Matrix transformation = new Matrix();
+            if (manipulation.ManipulationType == MoveWithVector || manipulation.ManipulationType == CopyWithVector)
+            {
+                transformation[3, 0] = manipulation.Point1.X;
+                transformation[3, 1] = manipulation.Point1.Y;
+                transformation[3, 2] = manipulation.Point1.Z;
+            }
+            else
+            {
+                transformation = MatrixFactory.FromCoordinateSystem(Axes(manipulation.EndPoint1, manipulation.EndPoint2, manipulation.EndPoint3))
+                    * MatrixFactory.ToCoordinateSystem(Axes(manipulation.Point1, manipulation.Point2, manipulation.Point3));
+            }
+            StoredObject moved = stored;
+            if (manipulation.ManipulationType == CopyWithVector || manipulation.ManipulationType == CopyWithCoordinateSystems)
+            {
+                moved = new StoredObject { Id = ++model.LastId, Guid = Guid.NewGuid().ToString().ToUpperInvariant(), Type = stored.Type, Data = stored.Data };
+                moved.UserProperties = new Dictionary<string, object>(stored.UserProperties);
+                model.Objects.Add(moved);
+            }
+            moved.Data = Transformed(moved.Data, transformation, moved);
+            Changed(moved, moved == stored ? ChangeKind.Modify : ChangeKind.Insert);
+            manipulation.Result = new dotIdentifier_t { ID = moved.Id, aGUID = moved.Guid };
+            return 1;
+        }
+
+        private static CoordinateSystem Axes(dotPoint_t origin, dotPoint_t onAxisX, dotPoint_t onAxisY)
+        {
+            var start = new Point(origin.X, origin.Y, origin.Z);
+            return new CoordinateSystem(start, new Vector(onAxisX.X - origin.X, onAxisX.Y - origin.Y, onAxisX.Z - origin.Z), new Vector(onAxisY.X - origin.X, onAxisY.Y - origin.Y, onAxisY.Z - origin.Z));
+        }
+
+        /// <summary>
+        /// The struct with its points transformed: a dotPoint_t field whose name begins with "Axis"
+        /// or holds "Vector" is a direction and only turns. The first identifier (the object's own
+        /// header) takes the object's identity, for a copy.
+        /// </summary>
+        private static object Transformed(object data, Matrix transformation, StoredObject owner)
+        {
+            bool identified = false;
+            return Transformed(data, transformation, false, owner, ref identified);
+        }
+
+        private static object Transformed(object data, Matrix transformation, bool direction, StoredObject owner, ref bool identified)
+        {
+            if (data is dotPoint_t point)
+            {
+                Point result = transformation.Transform(new Point(point.X, point.Y, point.Z));
+                Point origin = direction ? transformation.Transform(new Point()) : new Point();
+                return new dotPoint_t { X = result.X - origin.X, Y = result.Y - origin.Y, Z = result.Z - origin.Z };
+            }
+            if (data is dotIdentifier_t && !identified)
+            {
+                identified = true;
+                return new dotIdentifier_t { ID = owner.Id, aGUID = owner.Guid };
+            }
+            if (data is Array array)
+            {
+                for (int i = 0; i < array.Length; i++)
+                {
+                    array.SetValue(Transformed(array.GetValue(i), transformation, direction, owner, ref identified), i);
+                }
+                return array;
+            }
+            if (data == null || !data.GetType().IsValueType || data.GetType().IsPrimitive || data.GetType().IsEnum)
+            {
+                return data;
+            }
+            foreach (FieldInfo field in data.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
+            {
+                bool axis = field.Name.StartsWith("Axis", StringComparison.Ordinal) || field.Name.Contains("Vector");
+                field.SetValue(data, Transformed(field.GetValue(data), transformation, axis, owner, ref identified));
+            }
+            return data;
+        }
+
+        /// <summary>
+        /// Every value of the type found in the object's stored data (and in any other stored member,
+        /// e.g. a part's contour), in order, walking structs, arrays and lists.
+        /// </summary>
+        private static List<T> Values<T>(object data)
+        {
+            var found = new List<T>();
+            if (data is T value)
+            {
+                found.Add(value);
+            }
+            else if (data is IEnumerable items && !(data is string) && !(data is IDictionary))
+            {
+                foreach (object item in items)
+                {
+                    found.AddRange(Values<T>(item));
+                }
+            }
+            else if (data != null && (data.GetType().IsValueType || data is StoredObject) && !data.GetType().IsPrimitive && !data.GetType().IsEnum)
+            {
+                foreach (FieldInfo field in data.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
+                {
+                    found.AddRange(Values<T>(field.GetValue(data)));
+                }
+            }
+            return found;
+        }
+
+        /// <summary>
+        /// Fathers: the objects that the object's data names besides itself (a fitting's part).
+        /// Bounding box: the objects with a point (or a part's solid) inside the box.
+        /// </summary>
+        private List<StoredObject> EnumerateRelated(ref dotEnumerator_t enumerator)
+        {
+            if (enumerator.Filter == ModelObjectEnumerator.EnumeratorTypeEnum.MODELOBJECT_FATHERS)
+            {
+                StoredObject child = Find(enumerator.AdditionalId);
+                var fathers = child == null ? new List<int>() : Values<dotIdentifier_t>(child.Data).Skip(1).Select(identifier => identifier.ID).ToList();
+                return model.Objects.Where(stored => fathers.Contains(stored.Id)).ToList();
+            }
+            dotPoint_t minimum = enumerator.MinPoint, maximum = enumerator.MaxPoint;
+            return model.Objects.Where(stored => Corners(stored).Any(point => point.X >= minimum.X && point.X <= maximum.X && point.Y >= minimum.Y && point.Y <= maximum.Y && point.Z >= minimum.Z && point.Z <= maximum.Z)).ToList();
+        }
+
+        /// <summary>A part's solid corners, or the object's points.</summary>
+        private static List<dotPoint_t> Corners(StoredObject stored)
+        {
+            List<List<dotPoint_t>> loops = SolidLoops(stored);
+            return loops != null ? loops.SelectMany(loop => loop).ToList() : Values<dotPoint_t>(stored);
+        }
+
+        /// <summary>
+        /// A part's solid as two loops of corners: a beam (two points) as a box of its profile's
+        /// height and width along its line; a plate (three points or more) as its contour at both
+        /// faces, the profile's first number being the thickness. Null for other objects.
+        /// </summary>
+        private static List<List<dotPoint_t>> SolidLoops(StoredObject stored)
+        {
+            if (!(stored?.Data is dotPart_t part))
+            {
+                return null;
+            }
+            List<Point> points = Values<dotPoint_t>(stored).Select(point => new Point(point.X, point.Y, point.Z)).ToList();
+            double[] sizes = Regex.Matches(part.Profile.aProfileString ?? string.Empty, @"\d+(\.\d+)?").Cast<Match>().Select(match => double.Parse(match.Value, CultureInfo.InvariantCulture)).ToArray();
+            if (points.Count < 2 || sizes.Length == 0)
+            {
+                return null;
+            }
+            double height = sizes[0], width = sizes.Length > 1 ? sizes[1] : sizes[0];
+            if (points.Count == 2)
+            {
+                Vector along = new Vector(points[1] - points[0]).GetNormal();
+                Vector side = Vector.Cross(Math.Abs(along.Z) > 0.999 ? new Vector(0, 1, 0) : new Vector(0, 0, 1), along).GetNormal();
+                Vector up = Vector.Cross(along, side);
+                var corners = new[] { -1, 1 }.SelectMany(s => new[] { -1, 1 }.Select(u => side * (s * width / 2) + up * (u * height / 2))).ToArray();
+                var section = new[] { corners[0], corners[1], corners[3], corners[2] };
+                return points.Select(end => section.Select(offset => Struct(end + offset)).ToList()).ToList();
+            }
+            Vector normal = Vector.Cross(new Vector(points[1] - points[0]), new Vector(points[2] - points[0])).GetNormal();
+            return new[] { -0.5, 0.5 }.Select(face => points.Select(point => Struct(point + normal * (face * height))).ToList()).ToList();
+        }
+
+        private static dotPoint_t Struct(Point point)
+        {
+            return new dotPoint_t { X = point.X, Y = point.Y, Z = point.Z };
+        }
+
+        /// <summary>
+        /// A part's solid: its extreme points, its edges one at a time (the loops' sides, then the
+        /// edges joining them), or whether it has one.
+        /// </summary>
+        private int GetSolid(ref dotSolid_t solid)
+        {
+            List<List<dotPoint_t>> loops = SolidLoops(Find(new dotIdentifier_t { ID = solid.SolidId }));
+            if (loops == null)
+            {
+                return 0;
+            }
+            List<dotPoint_t> corners = loops.SelectMany(loop => loop).ToList();
+            switch (solid.QueryType)
+            {
+                case SolidExtremaMinimum:
+                    solid.VertexPoint = new dotPoint_t { X = corners.Min(point => point.X), Y = corners.Min(point => point.Y), Z = corners.Min(point => point.Z) };
+                    return 1;
+                case SolidExtremaMaximum:
+                    solid.VertexPoint = new dotPoint_t { X = corners.Max(point => point.X), Y = corners.Max(point => point.Y), Z = corners.Max(point => point.Z) };
+                    return 1;
+                case SolidEdges:
+                    var edges = loops.SelectMany(loop => loop.Select((point, i) => Tuple.Create(point, loop[(i + 1) % loop.Count])))
+                        .Concat(loops[0].Select((point, i) => Tuple.Create(point, loops[1][i]))).ToList();
+                    if (solid.EdgeIndex >= edges.Count)
+                    {
+                        return 0;
+                    }
+                    Tuple<dotPoint_t, dotPoint_t> edge = edges[solid.EdgeIndex];
+                    solid.Edges = new dotEdges_t { nEdges = 1, StartX = edge.Item1.X, StartY = edge.Item1.Y, StartZ = edge.Item1.Z, EndX = edge.Item2.X, EndY = edge.Item2.Y, EndZ = edge.Item2.Z };
+                    solid.ReturnValue = solid.EdgeIndex + 1 < edges.Count ? SolidNextEdge : SolidComplete;
+                    return 1;
+                default:
+                    solid.ShellCount = 1;
+                    return 1;
+            }
+        }
+    }
+}

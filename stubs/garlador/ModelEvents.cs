@@ -1,0 +1,245 @@
+// Stand-in for the CAD application's model history and model events: modification stamps, the objects changed after a stamp, object phases, and the events it raises to the API's registered clients.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using System.Xml;
+using GarlaDor.Internal;
+using GarlaDor.Model;
+using GarlaDor.ModelInternal;
+
+namespace GarlaDorHost
+{
+    /// <summary>An entry point that takes five pointers (e.g. dotExportGetCommitData).</summary>
+    public delegate int Entry5(IntPtr first, IntPtr second, IntPtr third, IntPtr fourth, IntPtr fifth);
+
+    /// <summary>What a change did to an object; the first three are the API's commit types (ChangeData.ChangeTypeEnum).</summary>
+    public enum ChangeKind
+    {
+        Insert = 1,
+        Modify,
+        Delete,
+        Attribute,
+        Phase,
+    }
+
+    /// <summary>A change to an object at a modification stamp.</summary>
+    [DataContract]
+    public sealed class Change
+    {
+        [DataMember]
+        public int Stamp;
+
+        [DataMember]
+        public int Id;
+
+        [DataMember]
+        public string Guid;
+
+        [DataMember]
+        public ModelObject.ModelObjectEnum Type;
+
+        [DataMember]
+        public ChangeKind Kind;
+    }
+
+    /// <summary>
+    /// The model's history, kept in history.xml in the model folder (written on commit and save):
+    /// the modification stamp (one a change) and save stamp, the changes, and the objects' phases.
+    /// </summary>
+    [DataContract]
+    public sealed class ModelHistory
+    {
+        public const string FileName = "history.xml";
+
+        [DataMember]
+        public int ModificationStamp;
+
+        [DataMember]
+        public int SaveStamp;
+
+        [DataMember]
+        public List<Change> Changes = new List<Change>();
+
+        /// <summary>Phase numbers by object ID; an object without one is in the model's current phase.</summary>
+        [DataMember]
+        public Dictionary<int, int> Phases = new Dictionary<int, int>();
+
+        public static ModelHistory Open(string folder)
+        {
+            string file = Path.Combine(folder, FileName);
+            if (!File.Exists(file))
+            {
+                return new ModelHistory();
+            }
+            using (XmlReader reader = XmlReader.Create(file))
+            {
+                return (ModelHistory)new DataContractSerializer(typeof(ModelHistory)).ReadObject(reader);
+            }
+        }
+
+        public void Save(string folder)
+        {
+            using (XmlWriter writer = XmlWriter.Create(Path.Combine(folder, FileName), new XmlWriterSettings { Indent = true }))
+            {
+                new DataContractSerializer(typeof(ModelHistory)).WriteObject(writer, this);
+            }
+        }
+    }
+
+    public sealed partial class Application
+    {
+        /// <summary>The user's selection in the model views: identifiers in this file of the model folder; a change to it is a selection change.</summary>
+        private const string SelectionFile = "selection.txt";
+
+        /// <summary>The name the API's event callback is registered under (DotNetKit.Callback).</summary>
+        private const string EventCallback = "GarlaDor.ModelInternal.EventHandler.OnEvent";
+
+        private ModelHistory history;
+
+        /// <summary>Changes not yet reported to the clients; reported on commit.</summary>
+        private readonly Queue<Change> uncommitted = new Queue<Change>();
+
+        private readonly List<Delegate> otherHandlers = new List<Delegate>();
+        private MethodInfo onEvent;
+        private System.Threading.Tasks.Task lastEvent = System.Threading.Tasks.Task.FromResult(0);
+        private FileSystemWatcher selection;
+
+        [DllImport("garlador_application.dll", EntryPoint = "garlador_register")]
+        private static extern int RegisterEntry(string entry, Entry5 handler);
+
+        private void RegisterHistory()
+        {
+            history = ModelHistory.Open(ModelFolder);
+            onEvent = typeof(GarlaDor.Model.Model).Assembly.GetTypes().SelectMany(type => type.GetMethods(BindingFlags.Public | BindingFlags.Static))
+                .First(method => method.GetCustomAttribute<DotNetKit.CallbackAttribute>()?.Name == EventCallback);
+            Register("dotExportGetModificationStamp", Struct((ref dotModificationStamp_t stamp) =>
+            {
+                stamp.CurrentModStamp = history.ModificationStamp;
+                stamp.CurrentSaveStamp = history.SaveStamp;
+                return 1;
+            }));
+            Register("dotExportGetModificationStampGuid", (buffer, unused) => WriteString(buffer, 1024, new GarlaDor.Model.History.ModificationStamp(history.ModificationStamp, history.SaveStamp).Guid));
+            Entry5 commitData = (identifier, type, subType, commitType, sourceType) =>
+            {
+                if (uncommitted.Count == 0)
+                {
+                    return 0;
+                }
+                Change change = uncommitted.Dequeue();
+                Marshal.StructureToPtr(new dotIdentifier_t { ID = change.Id, aGUID = change.Guid }, identifier, false);
+                Marshal.WriteInt32(type, (int)change.Type);
+                Marshal.WriteInt32(subType, 0);
+                Marshal.WriteInt32(commitType, (int)(change.Kind > ChangeKind.Delete ? ChangeKind.Modify : change.Kind));
+                Marshal.WriteInt32(sourceType, (int)ChangeData.ChangeSourceTypeEnum.LOCAL);
+                return 1;
+            };
+            otherHandlers.Add(commitData);
+            RegisterEntry("dotExportGetCommitData", commitData);
+            selection = new FileSystemWatcher(ModelFolder, SelectionFile) { EnableRaisingEvents = true };
+            selection.Changed += (sender, arguments) => RaiseEvent("OnSelectionChange");
+            selection.Created += (sender, arguments) => RaiseEvent("OnSelectionChange");
+        }
+
+        /// <summary>Records a change to the object at the next modification stamp.</summary>
+        private void Changed(StoredObject stored, ChangeKind kind)
+        {
+            var change = new Change { Stamp = ++history.ModificationStamp, Id = stored.Id, Guid = stored.Guid, Type = stored.Type.PrimaryType, Kind = kind };
+            history.Changes.Add(change);
+            uncommitted.Enqueue(change);
+        }
+
+        /// <summary>Deletes the object, a change of its own; false when there is none.</summary>
+        private bool Deleted(StoredObject stored)
+        {
+            if (stored == null)
+            {
+                return false;
+            }
+            Changed(stored, ChangeKind.Delete);
+            history.Phases.Remove(stored.Id);
+            return model.Objects.Remove(stored);
+        }
+
+        /// <summary>On commit: the history is kept, and the clients hear of the changed objects, then of the commit.</summary>
+        private void Committed()
+        {
+            history.Save(ModelFolder);
+            if (uncommitted.Count > 0)
+            {
+                RaiseEvent("OnModelObjectChanged");
+            }
+            RaiseEvent("OnDbCommit");
+        }
+
+        /// <summary>On save: the save stamp goes up and the history is kept.</summary>
+        private void Saved()
+        {
+            history.SaveStamp++;
+            history.Save(ModelFolder);
+        }
+
+        /// <summary>
+        /// Calls the API's event callback with the event's name, as the application does, after the
+        /// entry that caused it has answered; events go out one at a time in order.
+        /// </summary>
+        private void RaiseEvent(string name)
+        {
+            lock (uncommitted)
+            {
+                lastEvent = lastEvent.ContinueWith(previous => onEvent.Invoke(null, new object[] { name }));
+            }
+        }
+
+        /// <summary>
+        /// The objects changed after the enumerator's stamp (all changes for no stamp), of the types
+        /// listed (up to the first UNKNOWN; any type for none): modified (created or modified),
+        /// created, deleted (not those created after the stamp, unless asked), with attributes or
+        /// phase changed, or changed in any way; by filter name, the modified ones the filter passes.
+        /// The model numbers nothing, so no object has its numbering changed.
+        /// </summary>
+        private List<StoredObject> EnumerateModified(ref dotEnumerator_t enumerator)
+        {
+            string hex = (enumerator.ModificationStamp ?? string.Empty).Replace("-", string.Empty);
+            int stamp = hex.Length == 32 ? int.Parse(hex.Substring(24), NumberStyles.HexNumber, CultureInfo.InvariantCulture) : 0;
+            var types = (enumerator.aObjectTypes ?? new ModelObject.ModelObjectEnum[0]).TakeWhile(type => type != ModelObject.ModelObjectEnum.UNKNOWN).ToList();
+            var kinds = new List<ChangeKind>();
+            switch (enumerator.Filter)
+            {
+                case ModelObjectEnumerator.EnumeratorTypeEnum.MODIFIED_OBJECTS_AFTER_STAMP:
+                case ModelObjectEnumerator.EnumeratorTypeEnum.MODIFIED_OBJECTS_BY_FILTER_NAME:
+                    kinds.AddRange(new[] { ChangeKind.Insert, ChangeKind.Modify });
+                    break;
+                case ModelObjectEnumerator.EnumeratorTypeEnum.CREATED_OBJECTS_AFTER_STAMP:
+                    kinds.Add(ChangeKind.Insert);
+                    break;
+                case ModelObjectEnumerator.EnumeratorTypeEnum.DELETED_OBJECTS_AFTER_STAMP:
+                    kinds.Add(ChangeKind.Delete);
+                    break;
+                case ModelObjectEnumerator.EnumeratorTypeEnum.ATTRIBUTE_MODIFIED_OBJECTS_AFTER_STAMP:
+                    kinds.Add(ChangeKind.Attribute);
+                    break;
+                case ModelObjectEnumerator.EnumeratorTypeEnum.PHASE_MODIFIED_OBJECTS_AFTER_STAMP:
+                    kinds.Add(ChangeKind.Phase);
+                    break;
+                case ModelObjectEnumerator.EnumeratorTypeEnum.OBJECTS_WITH_ANY_MODIFICATION_AFTER_STAMP:
+                    kinds.AddRange(new[] { ChangeKind.Insert, ChangeKind.Modify, ChangeKind.Attribute, ChangeKind.Phase });
+                    break;
+            }
+            List<Change> after = history.Changes.Where(change => change.Stamp > stamp && (types.Count == 0 || types.Contains(change.Type))).ToList();
+            if (enumerator.Filter == ModelObjectEnumerator.EnumeratorTypeEnum.DELETED_OBJECTS_AFTER_STAMP)
+            {
+                bool createdToo = enumerator.ReturnAlsoIfObjectIsCreatedAndDeletedAfterEvent;
+                return after.Where(change => change.Kind == ChangeKind.Delete && (createdToo || !after.Any(created => created.Id == change.Id && created.Kind == ChangeKind.Insert)))
+                    .Select(change => new StoredObject { Id = change.Id, Guid = change.Guid, Type = new dotModelObjectType_t { PrimaryType = change.Type } }).ToList();
+            }
+            ObjectFilter filter = enumerator.Filter == ModelObjectEnumerator.EnumeratorTypeEnum.MODIFIED_OBJECTS_BY_FILTER_NAME ? ObjectFilter.Open(ModelFolder, enumerator.aFilterName ?? string.Empty) : null;
+            var changed = new HashSet<int>(after.Where(change => kinds.Contains(change.Kind)).Select(change => change.Id));
+            return model.Objects.Where(stored => changed.Contains(stored.Id) && (filter == null || filter.Matches(stored))).ToList();
+        }
+    }
+}
