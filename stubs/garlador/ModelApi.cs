@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using GarlaDor.Geometry3d;
@@ -54,7 +55,7 @@ namespace GarlaDorHost
                 {
                     return 0;
                 }
-                phase.PhaseNumber = history.Phases.TryGetValue(stored.Id, out int number) ? number : model.CurrentPhase;
+                phase.PhaseNumber = stored.Data is StoredPart part && part.Phase > 0 ? part.Phase : history.Phases.TryGetValue(stored.Id, out int number) ? number : model.CurrentPhase;
                 phase.IsCurrentPhase = phase.PhaseNumber == model.CurrentPhase ? 1 : 0;
                 phase.Result = 1;
                 return 1;
@@ -66,7 +67,14 @@ namespace GarlaDorHost
                 {
                     return 0;
                 }
-                history.Phases[stored.Id] = phase.PhaseNumber;
+                if (stored.Data is StoredPart part)
+                {
+                    part.Phase = phase.PhaseNumber;
+                }
+                else
+                {
+                    history.Phases[stored.Id] = phase.PhaseNumber;
+                }
                 Changed(stored, ChangeKind.Phase);
                 phase.Result = 1;
                 return 1;
@@ -145,6 +153,8 @@ namespace GarlaDorHost
             Directory.CreateDirectory(info.aModelPath);
             ModelFolder = Path.GetFullPath(info.aModelPath);
             model = Model.Open(ModelFolder);
+            // As at start (RegisterProjectInfo), the project info gets its identifier once.
+            model.ProjectInfoObject = model.ProjectInfoObject ?? new StoredObject { Id = ++model.LastId, Guid = model.ProjectInfo.GUID };
             history = ModelHistory.Open(ModelFolder);
             RaiseEvent("OnModelLoadOpen");
             return 1;
@@ -191,8 +201,14 @@ namespace GarlaDorHost
             StoredObject moved = stored;
             if (manipulation.ManipulationType == CopyWithVector || manipulation.ManipulationType == CopyWithCoordinateSystems)
             {
-                moved = new StoredObject { Id = ++model.LastId, Guid = Guid.NewGuid().ToString().ToUpperInvariant(), Type = stored.Type, Data = stored.Data };
-                moved.UserProperties = new Dictionary<string, object>(stored.UserProperties);
+                // A copy of all the object's data, made by writing and reading it as model.xml does.
+                var copy = new MemoryStream();
+                var serializer = new DataContractSerializer(typeof(StoredObject));
+                serializer.WriteObject(copy, stored);
+                copy.Position = 0;
+                moved = (StoredObject)serializer.ReadObject(copy);
+                moved.Id = ++model.LastId;
+                moved.Guid = Guid.NewGuid().ToString().ToUpperInvariant();
                 model.Objects.Add(moved);
             }
             moved.Data = Transformed(moved.Data, transformation, moved);
@@ -208,9 +224,10 @@ namespace GarlaDorHost
         }
 
         /// <summary>
-        /// The struct with its points transformed: a dotPoint_t field whose name begins with "Axis"
-        /// or holds "Vector" is a direction and only turns. The first identifier (the object's own
-        /// header) takes the object's identity, for a copy.
+        /// The data with its points transformed in place (structs, lists and the stored classes of
+        /// model.xml): a dotPoint_t field whose name begins with "Axis" or holds "Vector" is a
+        /// direction and only turns. The first identifier (the object's own header) takes the
+        /// object's identity, for a copy.
         /// </summary>
         private static object Transformed(object data, Matrix transformation, StoredObject owner)
         {
@@ -231,15 +248,15 @@ namespace GarlaDorHost
                 identified = true;
                 return new dotIdentifier_t { ID = owner.Id, aGUID = owner.Guid };
             }
-            if (data is Array array)
+            if (data is IList list && !(data is string))
             {
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < list.Count; i++)
                 {
-                    array.SetValue(Transformed(array.GetValue(i), transformation, direction, owner, ref identified), i);
+                    list[i] = Transformed(list[i], transformation, direction, owner, ref identified);
                 }
-                return array;
+                return list;
             }
-            if (data == null || !data.GetType().IsValueType || data.GetType().IsPrimitive || data.GetType().IsEnum)
+            if (data == null || !data.GetType().IsValueType && data.GetType().GetCustomAttribute<DataContractAttribute>() == null || data.GetType().IsPrimitive || data.GetType().IsEnum)
             {
                 return data;
             }
@@ -304,17 +321,18 @@ namespace GarlaDorHost
 
         /// <summary>
         /// A part's solid as two loops of corners: a beam (two points) as a box of its profile's
-        /// height and width along its line; a plate (three points or more) as its contour at both
-        /// faces, the profile's first number being the thickness. Null for other objects.
+        /// height and width (its first and second number, e.g. 300*200; HEA300 is 300 square)
+        /// along its line; a plate (three points or more) as its contour at both faces, the
+        /// profile's first number being the thickness. Null for other objects.
         /// </summary>
         private static List<List<dotPoint_t>> SolidLoops(StoredObject stored)
         {
-            if (!(stored?.Data is dotPart_t part))
+            if (!(stored?.Data is StoredPart part))
             {
                 return null;
             }
-            List<Point> points = Values<dotPoint_t>(stored).Select(point => new Point(point.X, point.Y, point.Z)).ToList();
-            double[] sizes = Regex.Matches(part.Profile.aProfileString ?? string.Empty, @"\d+(\.\d+)?").Cast<Match>().Select(match => double.Parse(match.Value, CultureInfo.InvariantCulture)).ToArray();
+            List<Point> points = part.Contour.Select(point => new Point(point.Point.X, point.Point.Y, point.Point.Z)).ToList();
+            double[] sizes = Regex.Matches(part.Part.Profile.aProfileString ?? string.Empty, @"\d+(\.\d+)?").Cast<Match>().Select(match => double.Parse(match.Value, CultureInfo.InvariantCulture)).ToArray();
             if (points.Count < 2 || sizes.Length == 0)
             {
                 return null;
