@@ -24,6 +24,9 @@ namespace GarlaDorHost
         /// <summary>Kinds of dotSolid_t queries and answers, as 002's Solid numbers them.</summary>
         private const int SolidExtremaMinimum = 4, SolidExtremaMaximum = 5, SolidEdges = 8, SolidNextEdge = 4, SolidComplete = 5;
 
+        /// <summary>The work plane query that gives the plane through three points (origin, on its X axis, on its Y axis).</summary>
+        private const int PlaneByThreePoints = 2;
+
         /// <summary>Kinds of dotManipulateObject_t, as 002's Operation numbers them.</summary>
         private const int MoveWithVector = 0, MoveWithCoordinateSystems = 1, CopyWithVector = 2, CopyWithCoordinateSystems = 3;
 
@@ -88,6 +91,14 @@ namespace GarlaDorHost
             Register("dotExportSelectView", Struct<dotView_t>(SelectView));
             Register("dotExportGetTransformationPlane", Struct((ref dotTransformationPlane_t plane) =>
             {
+                if (plane.QueryType == PlaneByThreePoints)
+                {
+                    double[] points = plane.MatrixToLocal.aMatrix;
+                    CoordinateSystem system = Axes(new dotPoint_t { X = points[0], Y = points[1], Z = points[2] }, new dotPoint_t { X = points[3], Y = points[4], Z = points[5] }, new dotPoint_t { X = points[6], Y = points[7], Z = points[8] });
+                    plane.MatrixToGlobal.ToStruct(MatrixFactory.FromCoordinateSystem(system));
+                    plane.MatrixToLocal.ToStruct(MatrixFactory.ToCoordinateSystem(system));
+                    return 1;
+                }
                 plane.MatrixToLocal = workPlane.MatrixToLocal;
                 plane.MatrixToGlobal = workPlane.MatrixToGlobal;
                 return 1;
@@ -155,7 +166,7 @@ namespace GarlaDorHost
             model = Model.Open(ModelFolder);
             // As at start (RegisterProjectInfo), the project info gets its identifier once.
             model.ProjectInfoObject = model.ProjectInfoObject ?? new StoredObject { Id = ++model.LastId, Guid = model.ProjectInfo.GUID };
-            history = ModelHistory.Open(ModelFolder);
+            history = ChangeHistory.Open(ModelFolder);
             RaiseEvent("OnModelLoadOpen");
             return 1;
         }
@@ -256,7 +267,7 @@ namespace GarlaDorHost
                 }
                 return list;
             }
-            if (data == null || !data.GetType().IsValueType && data.GetType().GetCustomAttribute<DataContractAttribute>() == null || data.GetType().IsPrimitive || data.GetType().IsEnum)
+            if (!Walked(data))
             {
                 return data;
             }
@@ -266,6 +277,12 @@ namespace GarlaDorHost
                 field.SetValue(data, Transformed(field.GetValue(data), transformation, axis, owner, ref identified));
             }
             return data;
+        }
+
+        /// <summary>A struct, or a stored class of model.xml, whose fields hold the object's data.</summary>
+        private static bool Walked(object data)
+        {
+            return data != null && (data.GetType().IsValueType || data.GetType().GetCustomAttribute<DataContractAttribute>() != null) && !data.GetType().IsPrimitive && !data.GetType().IsEnum;
         }
 
         /// <summary>
@@ -286,7 +303,7 @@ namespace GarlaDorHost
                     found.AddRange(Values<T>(item));
                 }
             }
-            else if (data != null && (data.GetType().IsValueType || data is StoredObject) && !data.GetType().IsPrimitive && !data.GetType().IsEnum)
+            else if (Walked(data))
             {
                 foreach (FieldInfo field in data.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
                 {
@@ -297,19 +314,24 @@ namespace GarlaDorHost
         }
 
         /// <summary>
-        /// Fathers: the objects that the object's data names besides itself (a fitting's part).
-        /// Bounding box: the objects with a point (or a part's solid) inside the box.
+        /// Fathers: the objects whose data names the object besides themselves (e.g. a pour its assembly).
+        /// Bounding box: the objects whose points (a part's solid) reach into the box.
         /// </summary>
         private List<StoredObject> EnumerateRelated(ref dotEnumerator_t enumerator)
         {
             if (enumerator.Filter == ModelObjectEnumerator.EnumeratorTypeEnum.MODELOBJECT_FATHERS)
             {
-                StoredObject child = Find(enumerator.AdditionalId);
-                var fathers = child == null ? new List<int>() : Values<dotIdentifier_t>(child.Data).Skip(1).Select(identifier => identifier.ID).ToList();
-                return model.Objects.Where(stored => fathers.Contains(stored.Id)).ToList();
+                int child = Find(enumerator.AdditionalId)?.Id ?? 0;
+                return model.Objects.Where(stored => Values<dotIdentifier_t>(stored.Data).Skip(1).Any(identifier => identifier.ID == child)).ToList();
             }
             dotPoint_t minimum = enumerator.MinPoint, maximum = enumerator.MaxPoint;
-            return model.Objects.Where(stored => Corners(stored).Any(point => point.X >= minimum.X && point.X <= maximum.X && point.Y >= minimum.Y && point.Y <= maximum.Y && point.Z >= minimum.Z && point.Z <= maximum.Z)).ToList();
+            return model.Objects.Where(stored =>
+            {
+                List<dotPoint_t> corners = Corners(stored);
+                return corners.Count > 0 && corners.Min(point => point.X) <= maximum.X && corners.Max(point => point.X) >= minimum.X
+                    && corners.Min(point => point.Y) <= maximum.Y && corners.Max(point => point.Y) >= minimum.Y
+                    && corners.Min(point => point.Z) <= maximum.Z && corners.Max(point => point.Z) >= minimum.Z;
+            }).ToList();
         }
 
         /// <summary>A part's solid corners, or the object's points.</summary>

@@ -52,7 +52,7 @@ namespace GarlaDorHost
     /// the modification stamp (one a change) and save stamp, the changes, and the objects' phases.
     /// </summary>
     [DataContract]
-    public sealed class ModelHistory
+    public sealed class ChangeHistory
     {
         public const string FileName = "history.xml";
 
@@ -69,16 +69,16 @@ namespace GarlaDorHost
         [DataMember]
         public Dictionary<int, int> Phases = new Dictionary<int, int>();
 
-        public static ModelHistory Open(string folder)
+        public static ChangeHistory Open(string folder)
         {
             string file = Path.Combine(folder, FileName);
             if (!File.Exists(file))
             {
-                return new ModelHistory();
+                return new ChangeHistory();
             }
             using (XmlReader reader = XmlReader.Create(file))
             {
-                return (ModelHistory)new DataContractSerializer(typeof(ModelHistory)).ReadObject(reader);
+                return (ChangeHistory)new DataContractSerializer(typeof(ChangeHistory)).ReadObject(reader);
             }
         }
 
@@ -86,7 +86,7 @@ namespace GarlaDorHost
         {
             using (XmlWriter writer = XmlWriter.Create(Path.Combine(folder, FileName), new XmlWriterSettings { Indent = true }))
             {
-                new DataContractSerializer(typeof(ModelHistory)).WriteObject(writer, this);
+                new DataContractSerializer(typeof(ChangeHistory)).WriteObject(writer, this);
             }
         }
     }
@@ -99,7 +99,7 @@ namespace GarlaDorHost
         /// <summary>The name the API's event callback is registered under (DotNetKit.Callback).</summary>
         private const string EventCallback = "GarlaDor.ModelInternal.EventHandler.OnEvent";
 
-        private ModelHistory history;
+        private ChangeHistory history;
 
         /// <summary>Changes not yet reported to the clients; reported on commit.</summary>
         private readonly Queue<Change> uncommitted = new Queue<Change>();
@@ -114,7 +114,7 @@ namespace GarlaDorHost
 
         private void RegisterHistory()
         {
-            history = ModelHistory.Open(ModelFolder);
+            history = ChangeHistory.Open(ModelFolder);
             onEvent = typeof(GarlaDor.Model.Model).Assembly.GetTypes().SelectMany(type => type.GetMethods(BindingFlags.Public | BindingFlags.Static))
                 .First(method => method.GetCustomAttribute<DotNetKit.CallbackAttribute>()?.Name == EventCallback);
             Register("dotExportGetModificationStamp", Struct((ref dotModificationStamp_t stamp) =>

@@ -1,0 +1,218 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using GarlaDor;
+using GarlaDor.Filtering;
+using GarlaDor.Filtering.Categories;
+using GarlaDor.Geometry3d;
+using GarlaDor.Internal;
+using GarlaDor.Model;
+using GarlaDor.Model.History;
+using Operation = GarlaDor.Model.Operations.Operation;
+using GarlaDor.ModelInternal;
+using GarlaDorHost;
+using Xunit;
+using ModelObjectEnum = GarlaDor.Model.ModelObject.ModelObjectEnum;
+
+namespace Host.Tests
+{
+    /// <summary>The rest of the model API's purposes, one call each, through the host stand-in.</summary>
+    [Collection("Host")]
+    public class ModelApiHostTests
+    {
+        private readonly HostFixture host;
+
+        public ModelApiHostTests(HostFixture host)
+        {
+            this.host = host;
+        }
+
+        [Fact]
+        public void ObjectDataIsComputedFromTheOpenedModelFolder()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-data-" + Guid.NewGuid().ToString("N"))).FullName;
+            var model = new GarlaDorHost.Model { LastId = 1 };
+            var part = new dotPart_t { Profile = new dotProfile_t { aProfileString = "400*200" } };
+            var points = new[] { new dotContourPoint_t { Point = new dotPoint_t() }, new dotContourPoint_t { Point = new dotPoint_t { X = 6000 } } };
+            model.Objects.Add(new StoredObject { Id = 1, Guid = Guid.NewGuid().ToString(), Type = new dotModelObjectType_t { PrimaryType = ModelObjectEnum.BEAM }, Data = new StoredPart { Part = part, Contour = points.ToList(), Phase = 2 } });
+            model.Save(folder);
+            File.WriteAllLines(Path.Combine(folder, "views.txt"), new[] { "7 3d view" });
+            Assert.True(new ModelHandler().Open(folder, false));
+            try
+            {
+                var beam = new Beam { Identifier = new Identifier(1) };
+                Solid solid = beam.GetSolid();
+                Assert.Equal((0.0, -100.0, -200.0), (solid.MinimumPoint.X, solid.MinimumPoint.Y, solid.MinimumPoint.Z));
+                Assert.Equal((6000.0, 100.0, 200.0), (solid.MaximumPoint.X, solid.MaximumPoint.Y, solid.MaximumPoint.Z));
+                int edges = 0;
+                for (var enumerator = solid.GetEdgeEnumerator(); enumerator.MoveNext(); edges++)
+                {
+                }
+                Assert.Equal(12, edges);
+
+                Assert.True(beam.GetPhase(out Phase phase) && phase.PhaseNumber == 2);
+                Assert.True(beam.SetPhase(new Phase(3)) && beam.GetPhase(out phase) && phase.PhaseNumber == 3);
+                Directory.CreateDirectory(Path.Combine(folder, "attributes"));
+                Assert.True(Operation.ObjectMatchesToFilter(beam, new BinaryFilterExpression(new ObjectFilterExpressions.IdNumber(), NumericOperatorType.IS_EQUAL, new NumericConstantFilterExpression(1))));
+                var inBox = new GarlaDor.Model.Model().GetModelObjectSelector().GetObjectsByBoundingBox(new Point(5900, -10, -10), new Point(7000, 10, 10));
+                Assert.True(inBox.MoveNext() && inBox.Current.Identifier.ID == 1);
+                var view = new GarlaDor.Model.UI.View { Identifier = new Identifier(7) };
+                Assert.True(view.Select());
+                Assert.Equal("3d view", view.Name);
+            }
+            finally
+            {
+                Assert.True(new ModelHandler().Open(host.ModelFolder, false));
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ModifiedAndDeletedObjectsAreToldAfterAStamp()
+        {
+            var kept = new ControlPoint(new Point(1, 1, 1));
+            var gone = new ControlPoint(new Point(2, 2, 2));
+            Assert.True(kept.Insert() && gone.Insert());
+            int goneId = gone.Identifier.ID;
+            ModificationStamp stamp = ModelHistory.GetCurrentModificationStamp();
+            var added = new ControlPoint(new Point(3, 3, 3));
+            kept.Point = new Point(4, 4, 4);
+            Assert.True(added.Insert() && kept.Modify() && gone.Delete());
+
+            Assert.True(ModelHistory.GetCurrentModificationStamp().LocalStamp > stamp.LocalStamp);
+            Assert.Equal(new[] { kept.Identifier.ID, added.Identifier.ID }, Identifiers(ModelHistory.GetModifiedObjects(stamp)).OrderBy(id => id));
+            Assert.Equal(new[] { goneId }, Identifiers(ModelHistory.GetDeletedObjects(stamp)));
+        }
+
+        [Fact]
+        public void WorkPlaneIsKeptAndObjectsAreMovedAndCopied()
+        {
+            var handler = new GarlaDor.Model.Model().GetWorkPlaneHandler();
+            var plane = new TransformationPlane(new CoordinateSystem(new Point(1000, 0, 0), new Vector(0, 1, 0), new Vector(-1, 0, 0)));
+            Assert.True(handler.SetCurrentTransformationPlane(plane));
+            Assert.Equal(1000, handler.GetCurrentTransformationPlane().TransformationMatrixToGlobal[3, 0]);
+            Assert.True(handler.SetCurrentTransformationPlane(new TransformationPlane()));
+
+            var point = new ControlPoint(new Point(100, 0, 0));
+            Assert.True(point.Insert());
+            Assert.True(Operation.MoveObject(point, new Vector(0, 0, 500)));
+            var copy = (ControlPoint)Operation.CopyObject(point, new CoordinateSystem(), new CoordinateSystem(new Point(), new Vector(0, 1, 0), new Vector(-1, 0, 0)));
+            Assert.True(point.Select());
+            Assert.Equal((100.0, 0.0, 500.0), (point.Point.X, point.Point.Y, point.Point.Z));
+            Assert.NotEqual(point.Identifier.ID, copy.Identifier.ID);
+            Assert.Equal(100.0, copy.Point.Y, 6);
+            Assert.Equal(0.0, copy.Point.X, 6);
+        }
+
+        [Fact]
+        public void ModelIsSavedAndAnotherFolderOpenedAsANewModel()
+        {
+            var grid = new Grid();
+            Assert.True(grid.Insert());
+            Assert.True(new ModelHandler().Save("comment", "user", "reason"));
+            Assert.Equal(1, ModelHistory.GetCurrentModificationStamp().ServerStamp);
+            string other = Path.Combine(Path.GetTempPath(), "garlador-new-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Assert.True(new ModelHandler().Open(other, false));
+                Assert.Equal(other, new GarlaDor.Model.Model().GetInfo().ModelPath);
+                Assert.Null(new GarlaDor.Model.Model().SelectModelObject(grid.Identifier));
+            }
+            finally
+            {
+                Assert.True(new ModelHandler().Open(host.ModelFolder, false));
+                Directory.Delete(other, true);
+            }
+            Assert.NotNull(new GarlaDor.Model.Model().SelectModelObject(grid.Identifier));
+        }
+
+        [Fact]
+        public void ApplicationOnlyOperationsAreLoggedInTheModelFolder()
+        {
+            var point = new ControlPoint(new Point());
+            Assert.True(point.Insert());
+            string log = Path.Combine(host.ModelFolder, GarlaDorHost.Application.ApplicationLogFile);
+            File.Delete(log);
+
+            Assert.True(Operation.CreateReportFromAll("Part_list", "/tmp/parts.xsr", "a", "b", "c"));
+            Assert.True(Operation.CreateNCFilesFromAll("DSTV", "/tmp/nc"));
+            Assert.True(Operation.CreateIFC4ExportFromAll("/tmp/model.ifc", Operation.IFCExportViewTypeEnum.REFERENCE_VIEW, new[] { "Default" }, Operation.ExportBasePoint.GLOBAL, "Name", "ByObjectClass", new Operation.IFCExportFlags(), null));
+            Assert.True(Operation.RunMacro("macro.cs"));
+            Assert.True(Operation.IsNumberingUpToDateAll());
+            Assert.True(new ClashCheckHandler().RunClashCheck());
+            Assert.True(Operation.DisplayPrompt("Pick a part"));
+            Assert.True(Operation.Highlight(new List<ModelObject> { point }));
+
+            string[] operations = File.ReadAllLines(log).Select(line => line.Split('\t')[0]).ToArray();
+            Assert.Equal(new[] { "CreateReport", "CreateNC", "CreateIFC", "RunMacro", "NumberingUpToDate", "RunClashCheck", "DisplayPrompt", "Highlight", "Highlight" }, operations);
+            Assert.EndsWith("\t" + point.Identifier.ID, File.ReadAllLines(log).Last());
+        }
+
+        [Fact]
+        public void RegisteredClientHearsOfChangedObjectsCommitsAndSelection()
+        {
+            var changes = new List<ChangeData>();
+            var committed = new ManualResetEventSlim();
+            var selected = new ManualResetEventSlim();
+            var events = new Events();
+            events.ModelObjectChanged += list => changes.AddRange(list);
+            events.ModelChanged += () => committed.Set();
+            events.SelectionChange += () => selected.Set();
+            events.Register();
+            try
+            {
+                var point = new ControlPoint(new Point());
+                Assert.True(point.Insert());
+                Assert.True(new GarlaDor.Model.Model().CommitChanges());
+                Assert.True(committed.Wait(10000));
+                Assert.Contains(changes, change => change.Object.Identifier.ID == point.Identifier.ID && change.Type == ChangeData.ChangeTypeEnum.OBJECT_INSERT);
+
+                File.WriteAllText(Path.Combine(host.ModelFolder, "selection.txt"), point.Identifier.ID.ToString());
+                Assert.True(selected.Wait(10000));
+            }
+            finally
+            {
+                events.UnRegister();
+            }
+        }
+
+        [Fact]
+        public void ReferenceModelsTasksAndComponentsAreKept()
+        {
+            File.WriteAllText(Path.Combine(host.ModelFolder, "site.ifc"), "ISO-10303-21;");
+            var reference = new ReferenceModel("site.ifc", new Point(), 1.0);
+            Assert.True(reference.Insert());
+            Assert.Equal(Path.Combine(host.ModelFolder, "site.ifc"), reference.ActiveFilePath);
+            Assert.False(new ReferenceModel("missing.ifc", new Point(), 1.0).Insert());
+
+            var task = new Task { Name = "Erect columns" };
+            Assert.True(task.Insert());
+            var selected = new Task(task.Identifier);
+            Assert.True(selected.Select());
+            Assert.Equal("Erect columns", selected.Name);
+            Assert.True(selected.Delete());
+            Assert.False(new Task(task.Identifier).Select());
+
+            var component = new Component { Name = "Stiffeners", Number = 1003 };
+            Assert.True(component.Insert());
+            var connection = new Connection { Identifier = component.Identifier };
+            Assert.True(connection.Select());
+            Assert.Equal(("Stiffeners", 1003), (connection.Name, connection.Number));
+            Assert.True(connection.Delete());
+        }
+
+        private static List<int> Identifiers(ModelObjectEnumerator enumerator)
+        {
+            enumerator.SelectInstances = false;
+            var identifiers = new List<int>();
+            while (enumerator.MoveNext())
+            {
+                identifiers.Add(enumerator.Current.Identifier.ID);
+            }
+            return identifiers;
+        }
+    }
+}
