@@ -1,5 +1,6 @@
 // Stand-in for what only the CAD application itself does for the model interface (reports, NC and IFC files, macros, numbering, clash check, prompts, highlighting, the session log): each call is one line in the model folder's application.log, answered as done.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -12,6 +13,9 @@ namespace GarlaDorHost
     {
         /// <summary>The log of what the application was asked to do, one tab-separated line a call.</summary>
         public const string ApplicationLogFile = "application.log";
+
+        /// <summary>The strings a client sent last (dotExportStringListHandler), e.g. an IFC export's property sets.</summary>
+        private readonly List<string> exportedStrings = new List<string>();
 
         private void RegisterApplicationLog()
         {
@@ -27,10 +31,22 @@ namespace GarlaDorHost
                 nc.FileOutput = string.Join("\t", "CreateNC", nc.aNCFileSettingsName, nc.aDestinationFolderName, nc.PartId.ID.ToString(CultureInfo.InvariantCulture));
                 return Log("CreateNC", nc.aNCFileSettingsName, nc.aDestinationFolderName, Selected(nc.OnlySelected), nc.PartId.ID.ToString(CultureInfo.InvariantCulture));
             }));
+            Register("dotExportStringListHandler", Struct((ref dotnetStringList_t list) =>
+            {
+                if (list.IndexCurrentItem == 0)
+                {
+                    exportedStrings.Clear();
+                }
+                if (!string.IsNullOrEmpty(list.CurrentItem))
+                {
+                    exportedStrings.Add(list.CurrentItem);
+                }
+                return 1;
+            }));
             Register("dotExportCreateIFC", Struct((ref dotCreateIFCFromModel_t ifc) =>
             {
                 ifc.Result = 1;
-                return Log("CreateIFC", ifc.aFileFullName, ifc.ViewType.ToString(CultureInfo.InvariantCulture), Selected(ifc.OnlySelected));
+                return Log("CreateIFC", ifc.aFileFullName, ifc.ViewType.ToString(CultureInfo.InvariantCulture), Selected(ifc.OnlySelected), string.Join(",", exportedStrings));
             }));
             Register("dotExportWriteToSessionLog", (message, unused) => Log("SessionLog", Marshal.PtrToStringAnsi(message)));
             Register("dotExportWriteErrorToSessionLog", (message, unused) => Log("SessionLogError", Marshal.PtrToStringAnsi(message)));

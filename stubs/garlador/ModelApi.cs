@@ -30,6 +30,12 @@ namespace GarlaDorHost
         /// <summary>Kinds of dotManipulateObject_t, as 002's Operation numbers them.</summary>
         private const int MoveWithVector = 0, MoveWithCoordinateSystems = 1, CopyWithVector = 2, CopyWithCoordinateSystems = 3;
 
+        /// <summary>The value types of a component attribute's types (the API's ComponentAttributeTypeEnum: int, double, string).</summary>
+        private static readonly Type[] AttributeTypes = { typeof(int), typeof(double), typeof(string) };
+
+        /// <summary>The attributes stacked for the next component insert or modify.</summary>
+        private readonly List<dotComponentAttribute_t> stackedAttributes = new List<dotComponentAttribute_t>();
+
         /// <summary>The current work plane (global until a client sets one), both matrices of 12 values.</summary>
         private dotTransformationPlane_t workPlane = new dotTransformationPlane_t(12);
 
@@ -48,8 +54,37 @@ namespace GarlaDorHost
             RegisterObjects<dotTask_t>("Task");
             RegisterObjects<dotTaskDependency_t>("TaskDependency");
             RegisterObjects<dotTaskWorktype_t>("TaskWorktype");
+            // A component keeps the attributes stacked for its insert or modify as its user
+            // properties (RegisterObjects adds its Create, Select and Modify answers in that order).
             RegisterObjects<dotBaseComponent_t>("Component");
-            Register("dotExportInitializeComponentStacks", (unused, unusedToo) => 1);
+            create = handlers[handlers.Count - 3];
+            modify = handlers[handlers.Count - 1];
+            Register("dotExportCreateComponent", WithAttributes(create));
+            Register("dotExportModifyComponent", WithAttributes(modify));
+            Register("dotExportInitializeComponentStacks", (unused, unusedToo) =>
+            {
+                stackedAttributes.Clear();
+                return 1;
+            });
+            Register("dotExportAddComponentAttributeToStack", Struct((ref dotComponentAttribute_t attribute) =>
+            {
+                stackedAttributes.Add(attribute);
+                return 1;
+            }));
+            Register("dotExportGetComponentAttribute", (identifier, pointer) =>
+            {
+                StoredObject stored = Find(Marshal.PtrToStructure<dotIdentifier_t>(identifier));
+                dotComponentAttribute_t attribute = Marshal.PtrToStructure<dotComponentAttribute_t>(pointer);
+                if (stored == null || !stored.UserProperties.TryGetValue(attribute.aName, out object value))
+                {
+                    return 0;
+                }
+                attribute.IValue = value is int integer ? integer : 0;
+                attribute.DValue = value is double number ? number : 0;
+                attribute.aStrValue = value as string;
+                Marshal.StructureToPtr(attribute, pointer, false);
+                return value.GetType() == AttributeTypes[attribute.AttributeType] ? 1 : 0;
+            });
             Register("dotExportGetSolid", Struct<dotSolid_t>(GetSolid));
             Register("dotExportGetObjectPhase", Struct((ref dotPhase_t phase) =>
             {
@@ -121,6 +156,24 @@ namespace GarlaDorHost
             Register("dotExportGetSetModelInfo", Struct<dotModelInfo_t>(OpenOrCloseModel));
         }
 
+        /// <summary>After the component's insert or modify, its stacked attributes become its user properties.</summary>
+        private Entry WithAttributes(Entry stored)
+        {
+            return (pointer, unused) =>
+            {
+                if (stored(pointer, unused) == 0)
+                {
+                    return 0;
+                }
+                StoredObject component = Find(Marshal.PtrToStructure<dotModelObject_t>(pointer).Object.Identifier);
+                foreach (dotComponentAttribute_t attribute in stackedAttributes)
+                {
+                    component.UserProperties[attribute.aName] = AttributeTypes[attribute.AttributeType] == typeof(int) ? attribute.IValue : AttributeTypes[attribute.AttributeType] == typeof(double) ? (object)attribute.DValue : attribute.aStrValue;
+                }
+                return 1;
+            };
+        }
+
         /// <summary>
         /// A reference model's file is taken from the model folder (or the path given); a file that
         /// is not there is refused, and the one found is answered as the active file.
@@ -167,6 +220,8 @@ namespace GarlaDorHost
             // As at start (RegisterProjectInfo), the project info gets its identifier once.
             model.ProjectInfoObject = model.ProjectInfoObject ?? new StoredObject { Id = ++model.LastId, Guid = model.ProjectInfo.GUID };
             history = ChangeHistory.Open(ModelFolder);
+            uncommitted.Clear();
+            selection.Path = ModelFolder;
             RaiseEvent("OnModelLoadOpen");
             return 1;
         }

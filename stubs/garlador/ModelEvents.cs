@@ -101,9 +101,10 @@ namespace GarlaDorHost
 
         private ChangeHistory history;
 
-        /// <summary>Changes not yet reported to the clients; reported on commit.</summary>
+        /// <summary>Changes not yet reported to the clients, reported on commit (the events' thread takes them; also the lock of the events' order).</summary>
         private readonly Queue<Change> uncommitted = new Queue<Change>();
 
+        /// <summary>Keeps the handlers of five arguments alive while the native library holds them.</summary>
         private readonly List<Delegate> otherHandlers = new List<Delegate>();
         private MethodInfo onEvent;
         private System.Threading.Tasks.Task lastEvent = System.Threading.Tasks.Task.FromResult(0);
@@ -126,11 +127,15 @@ namespace GarlaDorHost
             Register("dotExportGetModificationStampGuid", (buffer, unused) => WriteString(buffer, 1024, new GarlaDor.Model.History.ModificationStamp(history.ModificationStamp, history.SaveStamp).Guid));
             Entry5 commitData = (identifier, type, subType, commitType, sourceType) =>
             {
-                if (uncommitted.Count == 0)
+                Change change;
+                lock (uncommitted)
                 {
-                    return 0;
+                    if (uncommitted.Count == 0)
+                    {
+                        return 0;
+                    }
+                    change = uncommitted.Dequeue();
                 }
-                Change change = uncommitted.Dequeue();
                 Marshal.StructureToPtr(new dotIdentifier_t { ID = change.Id, aGUID = change.Guid }, identifier, false);
                 Marshal.WriteInt32(type, (int)change.Type);
                 Marshal.WriteInt32(subType, 0);
@@ -150,7 +155,10 @@ namespace GarlaDorHost
         {
             var change = new Change { Stamp = ++history.ModificationStamp, Id = stored.Id, Guid = stored.Guid, Type = stored.Type.PrimaryType, Kind = kind };
             history.Changes.Add(change);
-            uncommitted.Enqueue(change);
+            lock (uncommitted)
+            {
+                uncommitted.Enqueue(change);
+            }
         }
 
         /// <summary>Deletes the object, a change of its own; false when there is none.</summary>

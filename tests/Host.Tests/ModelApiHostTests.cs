@@ -139,7 +139,7 @@ namespace Host.Tests
 
             Assert.True(Operation.CreateReportFromAll("Part_list", "/tmp/parts.xsr", "a", "b", "c"));
             Assert.True(Operation.CreateNCFilesFromAll("DSTV", "/tmp/nc"));
-            Assert.True(Operation.CreateIFC4ExportFromAll("/tmp/model.ifc", Operation.IFCExportViewTypeEnum.REFERENCE_VIEW, new[] { "Default" }, Operation.ExportBasePoint.GLOBAL, "Name", "ByObjectClass", new Operation.IFCExportFlags(), null));
+            Assert.True(Operation.CreateIFC4ExportFromAll(Path.Combine(host.ModelFolder, "model.ifc"), Operation.IFCExportViewTypeEnum.REFERENCE_VIEW, null, Operation.ExportBasePoint.GLOBAL, "Name", "ByObjectClass", new Operation.IFCExportFlags(), null));
             Assert.True(Operation.RunMacro("macro.cs"));
             Assert.True(Operation.IsNumberingUpToDateAll());
             Assert.True(new ClashCheckHandler().RunClashCheck());
@@ -197,10 +197,12 @@ namespace Host.Tests
             Assert.False(new Task(task.Identifier).Select());
 
             var component = new Component { Name = "Stiffeners", Number = 1003 };
+            component.SetAttribute("thickness", 12.0);
             Assert.True(component.Insert());
             var connection = new Connection { Identifier = component.Identifier };
-            Assert.True(connection.Select());
-            Assert.Equal(("Stiffeners", 1003), (connection.Name, connection.Number));
+            double thickness = 0;
+            Assert.True(connection.Select() && connection.GetAttribute("thickness", ref thickness));
+            Assert.Equal(("Stiffeners", 1003, 12.0), (connection.Name, connection.Number, thickness));
             Assert.True(connection.Delete());
         }
 

@@ -162,7 +162,8 @@ namespace GarlaDor.ModelInternal
 
 			do
 			{
-				Data.CurrentItem = StringList[Data.IndexCurrentItem];
+				// An empty list goes as the one call without an item, emptying the host's list.
+				Data.CurrentItem = Data.IndexCurrentItem < StringList.Count ? StringList[Data.IndexCurrentItem] : null;
 
 				if (cDelegate.ExportStringListHandler(ref Data) <= 0)
 				{
