@@ -24,6 +24,9 @@ namespace GarlaDorHost
         /// <summary>Kinds of dotSolid_t queries and answers, as 002's Solid numbers them.</summary>
         private const int SolidExtremaMinimum = 4, SolidExtremaMaximum = 5, SolidEdges = 8, SolidNextEdge = 4, SolidComplete = 5;
 
+        /// <summary>The task object attacher's functionality that attaches (the other detaches).</summary>
+        private const int AttachToTask = 0;
+
         /// <summary>The work plane query that gives the plane through three points (origin, on its X axis, on its Y axis).</summary>
         private const int PlaneByThreePoints = 2;
 
@@ -54,6 +57,23 @@ namespace GarlaDorHost
             RegisterObjects<dotTask_t>("Task");
             RegisterObjects<dotTaskDependency_t>("TaskDependency");
             RegisterObjects<dotTaskWorktype_t>("TaskWorktype");
+            Register("dotExportTaskObjectAttach", Struct((ref dotTaskObjectAttacher_t attacher) =>
+            {
+                StoredObject task = Find(attacher.ModelObject.Object.Identifier);
+                if (!(task?.Data is dotTask_t))
+                {
+                    return 0;
+                }
+                List<int> objects = history.TaskObjects.TryGetValue(task.Id, out List<int> attached) ? attached : history.TaskObjects[task.Id] = new List<int>();
+                IEnumerable<int> batch = attacher.aObjects.Take(attacher.nObjects).ToList();
+                objects.RemoveAll(batch.Contains);
+                if (attacher.Functionality == AttachToTask)
+                {
+                    objects.AddRange(batch);
+                }
+                Changed(task, ChangeKind.Modify);
+                return 1;
+            }));
             // A component keeps the attributes stacked for its insert or modify as its user
             // properties (RegisterObjects adds its Create, Select and Modify answers in that order).
             RegisterObjects<dotBaseComponent_t>("Component");
@@ -369,15 +389,27 @@ namespace GarlaDorHost
         }
 
         /// <summary>
-        /// Fathers: the objects whose data names the object besides themselves (e.g. a pour its assembly).
-        /// Bounding box: the objects whose points (a part's solid) reach into the box.
+        /// Children of a task: its objects. Fathers: the objects whose data names the object besides
+        /// themselves (e.g. a pour its assembly) and the tasks it is attached to. Tasks of the
+        /// selected objects: the tasks of those in the model's selection.txt. Bounding box: the
+        /// objects whose points (a part's solid) reach into the box.
         /// </summary>
         private List<StoredObject> EnumerateRelated(ref dotEnumerator_t enumerator)
         {
-            if (enumerator.Filter == ModelObjectEnumerator.EnumeratorTypeEnum.MODELOBJECT_FATHERS)
+            int id = Find(enumerator.AdditionalId)?.Id ?? 0;
+            switch (enumerator.Filter)
             {
-                int child = Find(enumerator.AdditionalId)?.Id ?? 0;
-                return model.Objects.Where(stored => Values<dotIdentifier_t>(stored.Data).Skip(1).Any(identifier => identifier.ID == child)).ToList();
+                case ModelObjectEnumerator.EnumeratorTypeEnum.MODELOBJECT_CHILDREN:
+                    List<int> attached = history.TaskObjects.TryGetValue(id, out List<int> taskObjects) ? taskObjects : new List<int>();
+                    return model.Objects.Where(stored => attached.Contains(stored.Id)).ToList();
+                case ModelObjectEnumerator.EnumeratorTypeEnum.MODELOBJECT_FATHERS:
+                    return model.Objects.Where(stored => Values<dotIdentifier_t>(stored.Data).Skip(1).Any(identifier => identifier.ID == id)
+                        || history.TaskObjects.TryGetValue(stored.Id, out List<int> objects) && objects.Contains(id)).ToList();
+                case ModelObjectEnumerator.EnumeratorTypeEnum.TASKS_OF_SELECTED_OBJECTS:
+                    string file = Path.Combine(ModelFolder, SelectionFile);
+                    string[] selected = File.Exists(file) ? File.ReadAllText(file).Split((char[])null, StringSplitOptions.RemoveEmptyEntries) : new string[0];
+                    return model.Objects.Where(stored => history.TaskObjects.TryGetValue(stored.Id, out List<int> objects)
+                        && objects.Any(attachedId => selected.Contains(attachedId.ToString(CultureInfo.InvariantCulture)))).ToList();
             }
             dotPoint_t minimum = enumerator.MinPoint, maximum = enumerator.MaxPoint;
             return model.Objects.Where(stored =>
@@ -387,6 +419,11 @@ namespace GarlaDorHost
                     && corners.Min(point => point.Y) <= maximum.Y && corners.Max(point => point.Y) >= minimum.Y
                     && corners.Min(point => point.Z) <= maximum.Z && corners.Max(point => point.Z) >= minimum.Z;
             }).ToList();
+        }
+
+        private bool IsTask(dotIdentifier_t identifier)
+        {
+            return Find(identifier)?.Data is dotTask_t;
         }
 
         /// <summary>A part's solid corners, or the object's points.</summary>

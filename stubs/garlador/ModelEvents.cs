@@ -49,7 +49,8 @@ namespace GarlaDorHost
 
     /// <summary>
     /// The model's history, kept in history.xml in the model folder (written on commit and save):
-    /// the modification stamp (one a change) and save stamp, the changes, and the objects' phases.
+    /// the modification stamp (one a change) and save stamp, the changes, the objects' phases and
+    /// the tasks' objects.
     /// </summary>
     [DataContract]
     public sealed class ChangeHistory
@@ -68,6 +69,10 @@ namespace GarlaDorHost
         /// <summary>Phase numbers by object ID; an object without one is in the model's current phase.</summary>
         [DataMember]
         public Dictionary<int, int> Phases = new Dictionary<int, int>();
+
+        /// <summary>The IDs of the objects attached to a task, by the task's ID.</summary>
+        [DataMember]
+        public Dictionary<int, List<int>> TaskObjects = new Dictionary<int, List<int>>();
 
         public static ChangeHistory Open(string folder)
         {
@@ -170,6 +175,7 @@ namespace GarlaDorHost
             }
             Changed(stored, ChangeKind.Delete);
             history.Phases.Remove(stored.Id);
+            history.TaskObjects.Remove(stored.Id);
             return model.Objects.Remove(stored);
         }
 

@@ -133,6 +133,9 @@ namespace GarlaDorHost
                     bool anyType = enumerator.Filter != ModelObjectEnumerator.EnumeratorTypeEnum.FILTERED_OBJECTS_WITH_TYPE;
                     found = model.Objects.Where(stored => (anyType || stored.Type.PrimaryType == type) && filter.Matches(stored)).ToList();
                     break;
+                case ModelObjectEnumerator.EnumeratorTypeEnum.MODELOBJECT_CHILDREN when IsTask(enumerator.AdditionalId):
+                    found = EnumerateRelated(ref enumerator);
+                    break;
                 case ModelObjectEnumerator.EnumeratorTypeEnum.MODELOBJECT_CHILDREN:
                     found = Children(enumerator.AdditionalId, enumerator.SubFilter);
                     if (found == null)
@@ -141,6 +144,7 @@ namespace GarlaDorHost
                     }
                     break;
                 case ModelObjectEnumerator.EnumeratorTypeEnum.MODELOBJECT_FATHERS:
+                case ModelObjectEnumerator.EnumeratorTypeEnum.TASKS_OF_SELECTED_OBJECTS:
                 case ModelObjectEnumerator.EnumeratorTypeEnum.BY_BOUNDING_BOX:
                     found = EnumerateRelated(ref enumerator);
                     break;

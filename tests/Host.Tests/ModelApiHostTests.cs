@@ -189,10 +189,15 @@ namespace Host.Tests
             Assert.False(new ReferenceModel("missing.ifc", new Point(), 1.0).Insert());
 
             var task = new Task { Name = "Erect columns" };
-            Assert.True(task.Insert());
+            var column = new ControlPoint(new Point());
+            var subtask = new Task { Name = "Grout" };
+            Assert.True(task.Insert() && column.Insert() && subtask.Insert());
+            Assert.True(task.AddObjectsToTask(new ArrayList { column, subtask }));
             var selected = new Task(task.Identifier);
             Assert.True(selected.Select());
             Assert.Equal("Erect columns", selected.Name);
+            Assert.Equal(new[] { column.Identifier.ID, subtask.Identifier.ID }, Identifiers(selected.GetChildren()));
+            Assert.Equal(new[] { task.Identifier.ID }, Identifiers(subtask.GetFathers()));
             Assert.True(selected.Delete());
             Assert.False(new Task(task.Identifier).Select());
 
