@@ -49,8 +49,8 @@ namespace GarlaDorHost
 
     /// <summary>
     /// The model's history, kept in history.xml in the model folder (written on commit and save):
-    /// the modification stamp (one a change) and save stamp, the changes, the objects' phases and
-    /// the tasks' objects.
+    /// the modification stamp (one a change), the save stamp and the stamp saved at, the stamps kept
+    /// by name, the changes, the objects' phases and the tasks' objects.
     /// </summary>
     [DataContract]
     public sealed class ChangeHistory
@@ -62,6 +62,14 @@ namespace GarlaDorHost
 
         [DataMember]
         public int SaveStamp;
+
+        /// <summary>The modification stamp at the last save (the model as written out).</summary>
+        [DataMember]
+        public int SavedAtStamp;
+
+        /// <summary>Stamps that clients keep under a name (their GUID strings).</summary>
+        [DataMember]
+        public Dictionary<string, string> NamedStamps = new Dictionary<string, string>();
 
         [DataMember]
         public List<Change> Changes = new List<Change>();
@@ -130,6 +138,19 @@ namespace GarlaDorHost
                 return 1;
             }));
             Register("dotExportGetModificationStampGuid", (buffer, unused) => WriteString(buffer, 1024, new GarlaDor.Model.History.ModificationStamp(history.ModificationStamp, history.SaveStamp).Guid));
+            Register("dotExportGetWriteOutStampGuid", (buffer, unused) => WriteString(buffer, 1024, new GarlaDor.Model.History.ModificationStamp(history.SavedAtStamp, history.SaveStamp).Guid));
+            Register("dotExportGetSetModstamp", Struct((ref dotModStamp_t stamp) =>
+            {
+                if (stamp.Direction == dotModStamp_t.ActionEnum.WRITE)
+                {
+                    history.NamedStamps[stamp.aName] = stamp.aValue;
+                }
+                else
+                {
+                    stamp.aValue = history.NamedStamps.TryGetValue(stamp.aName, out string value) ? value : string.Empty;
+                }
+                return 1;
+            }));
             Entry5 commitData = (identifier, type, subType, commitType, sourceType) =>
             {
                 Change change;
@@ -194,6 +215,7 @@ namespace GarlaDorHost
         private void Saved()
         {
             history.SaveStamp++;
+            history.SavedAtStamp = history.ModificationStamp;
             history.Save(ModelFolder);
         }
 

@@ -71,20 +71,24 @@ namespace Host.Tests
         }
 
         [Fact]
-        public void ModifiedAndDeletedObjectsAreToldAfterAStamp()
+        public void ModificationsAreTakenByNameAfterTheStampKeptLast()
         {
             var kept = new ControlPoint(new Point(1, 1, 1));
             var gone = new ControlPoint(new Point(2, 2, 2));
             Assert.True(kept.Insert() && gone.Insert());
             int goneId = gone.Identifier.ID;
-            ModificationStamp stamp = ModelHistory.GetCurrentModificationStamp();
+            int stamp = ModelHistory.GetCurrentModificationStamp().LocalStamp;
+            ModelHistory.UpdateModificationStampToLatest("ApiTests");
             var added = new ControlPoint(new Point(3, 3, 3));
             kept.Point = new Point(4, 4, 4);
             Assert.True(added.Insert() && kept.Modify() && gone.Delete());
 
-            Assert.True(ModelHistory.GetCurrentModificationStamp().LocalStamp > stamp.LocalStamp);
-            Assert.Equal(new[] { kept.Identifier.ID, added.Identifier.ID }, Identifiers(ModelHistory.GetModifiedObjects(stamp)).OrderBy(id => id));
-            Assert.Equal(new[] { goneId }, Identifiers(ModelHistory.GetDeletedObjects(stamp)));
+            Assert.True(ModelHistory.GetCurrentModificationStamp().LocalStamp > stamp);
+            ModificationInfo taken = ModelHistory.TakeModifications("ApiTests");
+            Assert.Equal(new[] { kept.Identifier.ID, added.Identifier.ID }, Identifiers(taken.Modified).OrderBy(id => id));
+            Assert.Equal(new[] { goneId }, Identifiers(taken.Deleted));
+            Assert.True(taken.ModifiedWithInfo.Single(info => info.ModelObject.Identifier.ID == added.Identifier.ID).IsCreated);
+            Assert.Empty(Identifiers(ModelHistory.TakeModifications("ApiTests").Modified));
         }
 
         [Fact]
