@@ -14,8 +14,8 @@ using GarlaDor.ModelInternal;
 
 namespace GarlaDorHost
 {
-    /// <summary>An entry point that takes five pointers (e.g. dotExportGetCommitData).</summary>
-    public delegate int Entry5(IntPtr first, IntPtr second, IntPtr third, IntPtr fourth, IntPtr fifth);
+    /// <summary>dotExportGetCommitData: out the changed object's identifier, type, subtype, commit type and source type.</summary>
+    public delegate int CommitDataEntry(IntPtr identifier, IntPtr type, IntPtr subType, IntPtr commitType, IntPtr sourceType);
 
     /// <summary>What a change did to an object; the first three are the API's commit types (ChangeData.ChangeTypeEnum).</summary>
     public enum ChangeKind
@@ -117,14 +117,9 @@ namespace GarlaDorHost
         /// <summary>Changes not yet reported to the clients, reported on commit (the events' thread takes them; also the lock of the events' order).</summary>
         private readonly Queue<Change> uncommitted = new Queue<Change>();
 
-        /// <summary>Keeps the handlers of five arguments alive while the native library holds them.</summary>
-        private readonly List<Delegate> otherHandlers = new List<Delegate>();
         private MethodInfo onEvent;
         private System.Threading.Tasks.Task lastEvent = System.Threading.Tasks.Task.FromResult(0);
         private FileSystemWatcher selection;
-
-        [DllImport("garlador_application.dll", EntryPoint = "garlador_register")]
-        private static extern int RegisterEntry(string entry, Entry5 handler);
 
         private void RegisterHistory()
         {
@@ -151,7 +146,7 @@ namespace GarlaDorHost
                 }
                 return 1;
             }));
-            Entry5 commitData = (identifier, type, subType, commitType, sourceType) =>
+            RegisterWithMoreArguments("dotExportGetCommitData", new CommitDataEntry((identifier, type, subType, commitType, sourceType) =>
             {
                 Change change;
                 lock (uncommitted)
@@ -168,9 +163,7 @@ namespace GarlaDorHost
                 Marshal.WriteInt32(commitType, (int)(change.Kind > ChangeKind.Delete ? ChangeKind.Modify : change.Kind));
                 Marshal.WriteInt32(sourceType, (int)ChangeData.ChangeSourceTypeEnum.LOCAL);
                 return 1;
-            };
-            otherHandlers.Add(commitData);
-            RegisterEntry("dotExportGetCommitData", commitData);
+            }));
             selection = new FileSystemWatcher(ModelFolder, SelectionFile) { EnableRaisingEvents = true };
             selection.Changed += (sender, arguments) => RaiseEvent("OnSelectionChange");
             selection.Created += (sender, arguments) => RaiseEvent("OnSelectionChange");
