@@ -11,10 +11,10 @@ using GarlaDor.Geometry3d;
 using GarlaDor.Internal;
 using GarlaDor.Model;
 using GarlaDor.Model.History;
-using Operation = GarlaDor.Model.Operations.Operation;
 using GarlaDor.ModelInternal;
 using GarlaDorHost;
 using Xunit;
+using Operation = GarlaDor.Model.Operations.Operation;
 using ModelObjectEnum = GarlaDor.Model.ModelObject.ModelObjectEnum;
 
 namespace Host.Tests
@@ -116,8 +116,9 @@ namespace Host.Tests
         {
             var grid = new Grid();
             Assert.True(grid.Insert());
+            int saves = ModelHistory.GetCurrentModificationStamp().ServerStamp;
             Assert.True(new ModelHandler().Save("comment", "user", "reason"));
-            Assert.Equal(1, ModelHistory.GetCurrentModificationStamp().ServerStamp);
+            Assert.Equal(saves + 1, ModelHistory.GetCurrentModificationStamp().ServerStamp);
             string other = Path.Combine(Path.GetTempPath(), "garlador-new-" + Guid.NewGuid().ToString("N"));
             try
             {
