@@ -80,6 +80,11 @@ namespace GarlaDorHost
     [KnownType(typeof(StoredAssembly))]
     [KnownType(typeof(dotWeld_t))]
     [KnownType(typeof(LoftedPlateData))]
+    [KnownType(typeof(dotReferenceModel_t))]
+    [KnownType(typeof(dotTask_t))]
+    [KnownType(typeof(dotTaskDependency_t))]
+    [KnownType(typeof(dotTaskWorktype_t))]
+    [KnownType(typeof(dotBaseComponent_t))]
     public sealed class StoredObject
     {
         [DataMember]
