@@ -11,7 +11,6 @@ namespace GarlaDorHost
         private void RegisterModel()
         {
             model = Model.Open(ModelFolder);
-            Register("dotExportGetSetModelInfo", Struct<dotModelInfo_t>(GetSetModelInfo));
             Register("dotExportGetProjectInfo", Struct((ref dotProjectInfo_t info) =>
             {
                 info = model.ProjectInfo;
@@ -33,7 +32,7 @@ namespace GarlaDorHost
             RegisterObjects();
         }
 
-        /// <summary>Only reading the info of the open model answers; opening and closing models does not.</summary>
+        /// <summary>Reads the info of the open model; other modes answer failure here (OpenOrCloseModel in ModelApi.cs opens and closes models).</summary>
         private int GetSetModelInfo(ref dotModelInfo_t info)
         {
             if (info.Mode != dotModelInfoModeEnum.GetModelInfo)

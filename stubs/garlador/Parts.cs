@@ -155,16 +155,6 @@ namespace GarlaDorHost
             {
                 model.ProjectInfoObject = new StoredObject { Id = ++model.LastId, Guid = model.ProjectInfo.GUID };
             }
-            Register("dotExportGetIdentifierByGUID", Struct((ref GarlaDor.Internal.dotIdentifierToGUID_t identifier) =>
-            {
-                StoredObject stored = Find(new dotIdentifier_t { aGUID = identifier.GUID });
-                if (stored == null)
-                {
-                    return 0;
-                }
-                identifier.Identifier = new dotIdentifier_t { ID = stored.Id, aGUID = stored.Guid };
-                return 1;
-            }));
         }
 
         /// <summary>Registers a handler of more than two arguments (the native library hands on up to twelve).</summary>
