@@ -47,6 +47,9 @@ namespace GarlaDorHost
 
         /// <summary>The lists the API exported last, by list record type (points as X, Y, Z triples); the API imports them back.</summary>
         private readonly Dictionary<Type, List<object>> drawingLists = new Dictionary<Type, List<object>>();
+
+        /// <summary>The list of a type that an import hands back once the current one is all handed back (the values after the names).</summary>
+        private readonly Dictionary<Type, List<object>> queuedLists = new Dictionary<Type, List<object>>();
         private readonly HashSet<int> selectedDrawingObjects = new HashSet<int>();
         private int activeDrawing;
         private int viewObjectType;
@@ -136,7 +139,7 @@ namespace GarlaDorHost
             RegisterDrawingLists<dotGrPointList_t>("Point", 3);
             RegisterDrawingLists<dotGrIntList_t>("Int", 1);
             RegisterDrawingLists<dotGrDoubleList_t>("Double", 1);
-            RegisterDrawingLists<dotGrStringList_t>("String", 1);
+            RegisterDrawingLists<dotGrNativeStringList_t>("String", 1, item => Marshal.PtrToStringAnsi((IntPtr)item), item => Marshal.StringToCoTaskMemAnsi((string)item));
             RegisterColors();
 
             foreach (MethodInfo import in imports.Where(import => import.Name.StartsWith("dotGr") && !drawingEntries.Contains(import.Name)))
@@ -484,7 +487,12 @@ namespace GarlaDorHost
             return 1;
         }
 
-        /// <summary>Sets (UDA_QUERY_SET) or reads (UDA_QUERY_GET) a user property of a drawing object or a drawing: 0 int, 1 double, 2 string.</summary>
+        /// <summary>
+        /// Sets (UDA_QUERY_SET) or reads (UDA_QUERY_GET) a user property of a drawing object or a
+        /// drawing: 0 int, 1 double, 2 string. The all-of-a-type queries take the names from the
+        /// string list exported last (all names when it is empty) and hand back the names found with
+        /// that type, then their values.
+        /// </summary>
         private int DrawingUserProperty(ref dotGrUserProperty_t property)
         {
             int id = property.DatabaseObject.Identifier.ID;
@@ -492,6 +500,21 @@ namespace GarlaDorHost
             if (properties != null && property.DatabaseObject.QueryType == QueryTypeEnum.UDA_QUERY_SET)
             {
                 properties[property.aName] = property.Type == PropertyType.TYPE_INT ? property.IntValue : property.Type == PropertyType.TYPE_DOUBLE ? (object)property.DoubleValue : property.aStringValue;
+                return (int)ReturnValuesEnum.DOT_GR_OPERATION_OK;
+            }
+            var listed = new Dictionary<QueryTypeEnum, Type[]>
+            {
+                [QueryTypeEnum.UDA_QUERY_ALL_INTEGERS] = new[] { typeof(dotGrIntList_t), typeof(int) },
+                [QueryTypeEnum.UDA_QUERY_ALL_DOUBLES] = new[] { typeof(dotGrDoubleList_t), typeof(double) },
+                [QueryTypeEnum.UDA_QUERY_ALL_STRINGS] = new[] { typeof(dotGrNativeStringList_t), typeof(string) },
+            };
+            if (properties != null && listed.TryGetValue(property.DatabaseObject.QueryType, out Type[] types))
+            {
+                Type valueList = types[0], valueType = types[1];
+                drawingLists.TryGetValue(typeof(dotGrNativeStringList_t), out List<object> asked);
+                List<object> names = (asked?.Count > 0 ? asked : properties.Keys.Cast<object>()).Where(name => properties.TryGetValue((string)name, out object found) && found.GetType() == valueType).ToList();
+                drawingLists[typeof(dotGrNativeStringList_t)] = names;
+                (valueList == typeof(dotGrNativeStringList_t) ? queuedLists : drawingLists)[valueList] = names.Select(name => properties[(string)name]).ToList();
                 return (int)ReturnValuesEnum.DOT_GR_OPERATION_OK;
             }
             object value = null;
@@ -508,9 +531,10 @@ namespace GarlaDorHost
         /// <summary>
         /// The export and import entries of one list record type (fields: current index, count,
         /// count in this part, the part, the client). An export beginning at 0 starts the list
-        /// anew; an import hands back the list from the record's current index.
+        /// anew; an import hands back the list from the record's current index. Strings are kept
+        /// as text and handed back in new CoTaskMem pointers, which the API frees.
         /// </summary>
-        private void RegisterDrawingLists<T>(string name, int stride)
+        private void RegisterDrawingLists<T>(string name, int stride, Func<object, object> fromNative = null, Func<object, object> toNative = null)
         {
             FieldInfo[] fields = typeof(T).GetFields();
             RegisterDrawingEntry("dotGrExport" + name + "ListHandler", (pointer, unused) =>
@@ -521,7 +545,7 @@ namespace GarlaDorHost
                 {
                     drawingLists[typeof(T)] = new List<object>();
                 }
-                drawingLists[typeof(T)].AddRange(((Array)fields[3].GetValue(list)).Cast<object>().Take(inPart * stride));
+                drawingLists[typeof(T)].AddRange(((Array)fields[3].GetValue(list)).Cast<object>().Take(inPart * stride).Select(fromNative ?? (item => item)));
                 return 1;
             });
             RegisterDrawingEntry("dotGrImport" + name + "ListHandler", (pointer, unused) =>
@@ -533,10 +557,15 @@ namespace GarlaDorHost
                 int current = (int)fields[0].GetValue(list), inPart = Math.Max(0, Math.Min(part.Length / stride, items.Count / stride - current));
                 for (int i = 0; i < inPart * stride; i++)
                 {
-                    part.SetValue(items[current * stride + i], i);
+                    part.SetValue((toNative ?? (item => item))(items[current * stride + i]), i);
                 }
                 fields[1].SetValue(list, items.Count / stride);
                 fields[2].SetValue(list, inPart);
+                if (current + inPart >= items.Count / stride && queuedLists.TryGetValue(typeof(T), out List<object> next))
+                {
+                    drawingLists[typeof(T)] = next;
+                    queuedLists.Remove(typeof(T));
+                }
                 Marshal.StructureToPtr(list, pointer, false);
                 return 1;
             });

@@ -16,6 +16,9 @@ using GarlaDor.ModelInternal;
 
 namespace GarlaDorHost
 {
+    /// <summary>dotExportGetSolid2 as the native library hands it on: the solid asked for, then where its arrays and counts go.</summary>
+    public delegate int SolidFacesEntry(IntPtr solidId, IntPtr creationType, IntPtr formingStates, IntPtr queryType, IntPtr vertices, IntPtr vertexCount, IntPtr normals, IntPtr normalCount, IntPtr loopStarts, IntPtr loopStartCount, IntPtr shellCount, IntPtr shellIndices, IntPtr originIds);
+
     public sealed partial class Application
     {
         /// <summary>The model's views, one "ID NAME" line each (what the user has opened on the screen).</summary>
@@ -41,6 +44,12 @@ namespace GarlaDorHost
 
         /// <summary>The current work plane (global until a client sets one), both matrices of 12 values.</summary>
         private dotTransformationPlane_t workPlane = new dotTransformationPlane_t(12);
+
+        /// <summary>Keeps the faces handler alive while the native library holds it.</summary>
+        private SolidFacesEntry solidFaces;
+
+        [DllImport("garlador_application.dll", EntryPoint = "garlador_register")]
+        private static extern int RegisterSolidFacesEntry(string entry, SolidFacesEntry handler);
 
         partial void RegisterModelApi()
         {
@@ -106,6 +115,7 @@ namespace GarlaDorHost
                 return value.GetType() == AttributeTypes[attribute.AttributeType] ? 1 : 0;
             });
             Register("dotExportGetSolid", Struct<dotSolid_t>(GetSolid));
+            RegisterSolidFacesEntry("dotExportGetSolid2", solidFaces = GetSolidFaces);
             Register("dotExportGetObjectPhase", Struct((ref dotPhase_t phase) =>
             {
                 StoredObject stored = Find(phase.Id);
@@ -505,6 +515,58 @@ namespace GarlaDorHost
                     solid.ShellCount = 1;
                     return 1;
             }
+        }
+
+        /// <summary>
+        /// A part's solid as faces of one shell: its two loops and the sides between them, a loop
+        /// a face, each with its outward normal. The vertices go loop after loop; each face gives
+        /// its loop's start and its end (the next face's start), as 002 reads them. Every array is
+        /// CoTaskMem, which the API frees.
+        /// </summary>
+        private int GetSolidFaces(IntPtr solidId, IntPtr creationType, IntPtr formingStates, IntPtr queryType, IntPtr vertices, IntPtr vertexCount, IntPtr normals, IntPtr normalCount, IntPtr loopStarts, IntPtr loopStartCount, IntPtr shellCount, IntPtr shellIndices, IntPtr originIds)
+        {
+            List<List<dotPoint_t>> loops = SolidLoops(Find(new dotIdentifier_t { ID = (int)solidId }));
+            if (loops == null)
+            {
+                return 0;
+            }
+            var faces = new List<List<dotPoint_t>>(loops);
+            faces.AddRange(loops[0].Select((point, i) => new List<dotPoint_t> { point, loops[0][(i + 1) % loops[0].Count], loops[1][(i + 1) % loops[1].Count], loops[1][i] }));
+            List<dotPoint_t> corners = loops.SelectMany(loop => loop).ToList();
+            var centre = new Point(corners.Average(point => point.X), corners.Average(point => point.Y), corners.Average(point => point.Z));
+            Func<dotPoint_t, Point> toPoint = point => new Point(point.X, point.Y, point.Z);
+            List<dotPoint_t> faceNormals = faces.Select(face =>
+            {
+                Vector normal = Vector.Cross(new Vector(toPoint(face[1]) - toPoint(face[0])), new Vector(toPoint(face[2]) - toPoint(face[0]))).GetNormal();
+                return Struct(new Point(normal * Math.Sign(normal.Dot(new Vector(toPoint(face[0]) - centre)))));
+            }).ToList();
+            var starts = new List<int>();
+            foreach (List<dotPoint_t> face in faces)
+            {
+                starts.Add(starts.Count == 0 ? 0 : starts[starts.Count - 1]);
+                starts.Add(starts[starts.Count - 1] + face.Count);
+            }
+            Marshal.WriteIntPtr(vertices, CoTaskMemArray(faces.SelectMany(face => face).ToList()));
+            Marshal.WriteInt32(vertexCount, faces.Sum(face => face.Count));
+            Marshal.WriteIntPtr(normals, CoTaskMemArray(faceNormals));
+            Marshal.WriteInt32(normalCount, faces.Count);
+            Marshal.WriteIntPtr(loopStarts, CoTaskMemArray(starts));
+            Marshal.WriteInt32(loopStartCount, starts.Count);
+            Marshal.WriteInt32(shellCount, 1);
+            Marshal.WriteIntPtr(shellIndices, CoTaskMemArray(faces.Select(face => 0).ToList()));
+            Marshal.WriteIntPtr(originIds, CoTaskMemArray(faces.Select(face => (int)solidId).ToList()));
+            return 1;
+        }
+
+        private static IntPtr CoTaskMemArray<T>(List<T> items)
+        {
+            int size = Marshal.SizeOf<T>();
+            IntPtr array = Marshal.AllocCoTaskMem(Math.Max(1, items.Count * size));
+            for (int i = 0; i < items.Count; i++)
+            {
+                Marshal.StructureToPtr(items[i], array + i * size, false);
+            }
+            return array;
         }
     }
 }

@@ -85,6 +85,19 @@ namespace Host.Tests
             Assert.Equal(index, TSDrawingColorHandler.GetColorIndexFromSaveFormat(TSDrawingColorHandler.GetSaveFormatFromColorIndex(index)));
         }
 
+        [Fact]
+        public void UserPropertiesAreReadAllAtOnceByType()
+        {
+            var drawing = new GADrawing();
+            Assert.True(drawing.Insert());
+            Assert.True(drawing.SetUserProperty("TITLE", "Ground floor plan") && drawing.SetUserProperty("CHECKER", "AB") && drawing.SetUserProperty("SHEETS", 3));
+
+            Assert.True(drawing.GetStringUserProperties(out Dictionary<string, string> strings));
+            Assert.Equal(new Dictionary<string, string> { ["TITLE"] = "Ground floor plan", ["CHECKER"] = "AB" }, strings);
+            Assert.True(drawing.GetIntegerUserProperties(new List<string> { "SHEETS", "TITLE" }, out Dictionary<string, int> integers));
+            Assert.Equal(3, Assert.Single(integers).Value);
+        }
+
         private static List<DrawingObject> Objects(DrawingObjectEnumerator enumerator)
         {
             var objects = new List<DrawingObject>();

@@ -52,6 +52,12 @@ namespace Host.Tests
                 {
                 }
                 Assert.Equal(12, edges);
+                var normals = new List<string>();
+                for (var faces = solid.GetFaceEnumerator(); faces.MoveNext();)
+                {
+                    normals.Add(faces.Current.Normal.ToString());
+                }
+                Assert.Equal(new[] { "(-1.000, 0.000, 0.000)", "(1.000, 0.000, 0.000)", "(0.000, -1.000, 0.000)", "(0.000, 0.000, 1.000)", "(0.000, 1.000, 0.000)", "(0.000, 0.000, -1.000)" }, normals);
 
                 Assert.True(beam.GetPhase(out Phase phase) && phase.PhaseNumber == 2);
                 Assert.True(beam.SetPhase(new Phase(3)) && beam.GetPhase(out phase) && phase.PhaseNumber == 3);

@@ -78,10 +78,10 @@ namespace GarlaDor.DrawingInternal
         public static extern int dotGrImportDoubleListHandler(ref dotGrDoubleList_t pDoubleList);
 
         [DllImport("garlador_application.dll")]
-        public static extern int dotGrExportStringListHandler(ref dotGrStringList_t pStringList);
+        public static extern int dotGrExportStringListHandler(ref dotGrNativeStringList_t pStringList);
 
         [DllImport("garlador_application.dll")]
-        public static extern int dotGrImportStringListHandler(ref dotGrStringList_t pStringList);
+        public static extern int dotGrImportStringListHandler(ref dotGrNativeStringList_t pStringList);
 
         [DllImport("garlador_application.dll")]
         public static extern int dotGrExportMarkElementListHandler(ref dotGrElementList_t pElementList);
@@ -596,12 +596,12 @@ namespace GarlaDor.DrawingInternal
 
         public int ExportStringListHandler(ref dotGrStringList_t pStringList)
         {
-            return dotGrExportStringListHandler(ref pStringList);
+            return dotGrStringList_t.CallNative(ref pStringList, dotGrExportStringListHandler);
         }
 
         public int ImportStringListHandler(ref dotGrStringList_t pStringList)
         {
-            return dotGrImportStringListHandler(ref pStringList);
+            return dotGrStringList_t.CallNative(ref pStringList, dotGrImportStringListHandler);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using GarlaDor.Drawing;
@@ -232,5 +233,40 @@ namespace GarlaDor.DrawingInternal
                 stringList.Add(aStringList[i]);
             iCurrentItem += nItemsInSet;
         }
+
+        /// <summary>
+        /// Hands the list to a native entry as dotGrNativeStringList_t and takes back what the
+        /// entry wrote. Every string pointer, sent or answered, is freed here.
+        /// </summary>
+        internal static int CallNative(ref dotGrStringList_t list, NativeStringListEntry entry)
+        {
+            IntPtr[] sent = Array.ConvertAll(list.aStringList, Marshal.StringToCoTaskMemAnsi);
+            var native = new dotGrNativeStringList_t { iCurrentItem = list.iCurrentItem, nItems = list.nItems, nItemsInSet = list.nItemsInSet, aStringList = (IntPtr[])sent.Clone(), ClientId = list.ClientId };
+            int result = entry(ref native);
+            list.iCurrentItem = native.iCurrentItem;
+            list.nItems = native.nItems;
+            list.nItemsInSet = native.nItemsInSet;
+            list.aStringList = Array.ConvertAll(native.aStringList, Marshal.PtrToStringAnsi);
+            foreach (IntPtr pointer in sent.Union(native.aStringList))
+                Marshal.FreeCoTaskMem(pointer);
+            return result;
+        }
+    }
+
+    internal delegate int NativeStringListEntry(ref dotGrNativeStringList_t list);
+
+    /// <summary>
+    /// dotGrStringList_t as the native entries take it: Mono marshals no by-value array of
+    /// strings, so each string goes as a pointer to its ANSI text (CoTaskMem).
+    /// </summary>
+    [Serializable]
+    public struct dotGrNativeStringList_t
+    {
+        public int iCurrentItem;
+        public int nItems;
+        public int nItemsInSet;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10)]
+        public IntPtr[] aStringList;
+        public dotClientId_t ClientId;
     }
 }
