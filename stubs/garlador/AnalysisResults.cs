@@ -133,13 +133,7 @@ namespace GarlaDorHost
             {
                 found = found.OrderBy(stored => stored.ObjectId).ThenBy(stored => stored.LoadCaseId).ThenBy(stored => stored.Position).ToList();
             }
-            int size = Marshal.SizeOf<dotADResultValue_t>();
-            IntPtr values = Marshal.AllocCoTaskMem(Math.Max(1, found.Count) * size);
-            for (int i = 0; i < found.Count; i++)
-            {
-                Marshal.StructureToPtr(found[i], values + i * size, false);
-            }
-            Marshal.WriteIntPtr(buffer, values);
+            Marshal.WriteIntPtr(buffer, Give(found.ToArray()));
             Marshal.WriteInt32(count, found.Count);
             return 1;
         }

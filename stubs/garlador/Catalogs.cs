@@ -65,8 +65,8 @@ namespace GarlaDorHost
             Register("tsReadFinishes", (finishes, descriptions, length) =>
             {
                 List<string[]> items = ReadCatalog(FinishesFile);
-                Marshal.WriteIntPtr(finishes, AnsiStringArray(items.Select(item => ItemField(item, 0)).ToList()));
-                Marshal.WriteIntPtr(descriptions, AnsiStringArray(items.Select(item => ItemField(item, 1)).ToList()));
+                Marshal.WriteIntPtr(finishes, Give(items.Select(item => Marshal.StringToCoTaskMemAnsi(ItemField(item, 0))).ToArray()));
+                Marshal.WriteIntPtr(descriptions, Give(items.Select(item => Marshal.StringToCoTaskMemAnsi(ItemField(item, 1))).ToArray()));
                 Marshal.WriteInt32(length, items.Count);
                 return 1;
             });
@@ -441,17 +441,6 @@ namespace GarlaDorHost
         private static int ItemEnumeration<T>(string[] fields, int index) where T : struct
         {
             return Enum.TryParse(ItemField(fields, index), true, out T value) ? Convert.ToInt32(value) : 0;
-        }
-
-        /// <summary>An array of ANSI strings in task memory, as the finish list hands them over (the API frees the array).</summary>
-        private static IntPtr AnsiStringArray(List<string> texts)
-        {
-            IntPtr array = Marshal.AllocCoTaskMem(Math.Max(1, texts.Count) * IntPtr.Size);
-            for (int i = 0; i < texts.Count; i++)
-            {
-                Marshal.WriteIntPtr(array, i * IntPtr.Size, Marshal.StringToCoTaskMemAnsi(texts[i]));
-            }
-            return array;
         }
     }
 }

@@ -546,27 +546,16 @@ namespace GarlaDorHost
                 starts.Add(starts.Count == 0 ? 0 : starts[starts.Count - 1]);
                 starts.Add(starts[starts.Count - 1] + face.Count);
             }
-            Marshal.WriteIntPtr(vertices, CoTaskMemArray(faces.SelectMany(face => face).ToList()));
+            Marshal.WriteIntPtr(vertices, Give(faces.SelectMany(face => face).ToArray()));
             Marshal.WriteInt32(vertexCount, faces.Sum(face => face.Count));
-            Marshal.WriteIntPtr(normals, CoTaskMemArray(faceNormals));
+            Marshal.WriteIntPtr(normals, Give(faceNormals.ToArray()));
             Marshal.WriteInt32(normalCount, faces.Count);
-            Marshal.WriteIntPtr(loopStarts, CoTaskMemArray(starts));
+            Marshal.WriteIntPtr(loopStarts, Give(starts.ToArray()));
             Marshal.WriteInt32(loopStartCount, starts.Count);
             Marshal.WriteInt32(shellCount, 1);
-            Marshal.WriteIntPtr(shellIndices, CoTaskMemArray(faces.Select(face => 0).ToList()));
-            Marshal.WriteIntPtr(originIds, CoTaskMemArray(faces.Select(face => (int)solidId).ToList()));
+            Marshal.WriteIntPtr(shellIndices, Give(faces.Select(face => 0).ToArray()));
+            Marshal.WriteIntPtr(originIds, Give(faces.Select(face => (int)solidId).ToArray()));
             return 1;
-        }
-
-        private static IntPtr CoTaskMemArray<T>(List<T> items)
-        {
-            int size = Marshal.SizeOf<T>();
-            IntPtr array = Marshal.AllocCoTaskMem(Math.Max(1, items.Count * size));
-            for (int i = 0; i < items.Count; i++)
-            {
-                Marshal.StructureToPtr(items[i], array + i * size, false);
-            }
-            return array;
         }
     }
 }

@@ -289,24 +289,9 @@ namespace GarlaDorHost
         }
 
         /// <summary>The items in a native array the API copies and frees (CoTaskMem); zero when there are none.</summary>
-        private static IntPtr NativeArray<T>(List<T> items)
+        private static IntPtr NativeArray<T>(List<T> items) where T : struct
         {
-            if (items == null || items.Count == 0)
-            {
-                return IntPtr.Zero;
-            }
-            int size = Marshal.SizeOf<T>();
-            IntPtr array = Marshal.AllocCoTaskMem(size * items.Count);
-            if (items is List<double> numbers)
-            {
-                Marshal.Copy(numbers.ToArray(), 0, array, numbers.Count);
-                return array;
-            }
-            for (int i = 0; i < items.Count; i++)
-            {
-                Marshal.StructureToPtr(items[i], array + i * size, false);
-            }
-            return array;
+            return items == null || items.Count == 0 ? IntPtr.Zero : Give(items.ToArray());
         }
 
         /// <summary>
