@@ -79,9 +79,9 @@ namespace GarlaDor.Model
         }
 
         /// <summary>
-        /// Sends the attributes and the given inputs to the host's stacks, then creates the component.
+        /// Checks the type's licence, then sends the attributes to the host's freshly initialized stacks.
         /// </summary>
-        internal bool CreateComponent(ArrayList inputs, ModelObjectEnum type)
+        private void StackAttributes(ModelObjectEnum type)
         {
             ModuleManager.CheckModules(type);
             DelegateProxy.Delegate.ExportInitializeComponentStacks();
@@ -91,6 +91,14 @@ namespace GarlaDor.Model
                 attribute.ToStruct(ref a);
                 DelegateProxy.Delegate.ExportAddComponentAttributeToStack(ref a);
             }
+        }
+
+        /// <summary>
+        /// Sends the attributes and the given inputs to the host's stacks, then creates the component.
+        /// </summary>
+        internal bool CreateComponent(ArrayList inputs, ModelObjectEnum type)
+        {
+            StackAttributes(type);
             foreach (ComponentInputObject input in inputs)
             {
                 dotComponentInputObject_t o = new dotComponentInputObject_t();
@@ -123,14 +131,7 @@ namespace GarlaDor.Model
 
         internal bool ModifyComponent(ModelObjectEnum type)
         {
-            ModuleManager.CheckModules(type);
-            DelegateProxy.Delegate.ExportInitializeComponentStacks();
-            foreach (ComponentAttribute attribute in attributes)
-            {
-                dotComponentAttribute_t a = new dotComponentAttribute_t();
-                attribute.ToStruct(ref a);
-                DelegateProxy.Delegate.ExportAddComponentAttributeToStack(ref a);
-            }
+            StackAttributes(type);
             dotBaseComponent_t component = new dotBaseComponent_t();
             ToStruct(ref component);
             component.ModelObject.Type.PrimaryType = type;
