@@ -137,6 +137,7 @@ namespace GarlaDor.Catalogs.Tests
             {
                 "/* code grade size usage ...",
                 "EN A500HW 10 Main 10 10.5 20 0.617 78.5 0 20 100 0 20 100 0 20 100 400 10 \"full\" 60 5 2 1.5 2000",
+                "EN B500B 8 Tie 8",
                 "EN A500HW 12 Main 12 12.5 24 0.888 113 0 24 120 0 24 120 0 24 120",
             });
 
@@ -149,6 +150,33 @@ namespace GarlaDor.Catalogs.Tests
             Assert.Equal("full", rebars.Current.CrankedLengthType);
             Assert.Equal(2000, rebars.Current.MaxRadiusRequiringBending);
             Assert.Same(rebars.Current, RebarItemEnumerator.SelectRebarItem("A500HW", "10", 20));
+            // The short row is skipped without shifting the row after it.
+            Assert.True(rebars.MoveNext());
+            Assert.Equal("12", rebars.Current.Size);
+            Assert.True(new RebarItem().Select("A500HW", "12", 24));
+            Directory.Delete(host.ModelPath, true);
+        }
+
+        [Fact]
+        public void EnumerateMeshesFromTheModelsMeshDatabase()
+        {
+            host.ModelPath = Path.Combine(Path.GetTempPath(), "catalogs-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(host.ModelPath);
+            File.WriteAllLines(Path.Combine(host.ModelPath, "mesh_database.inp"), new[]
+            {
+                "B500A Q131 5 150 5000 0 0 75 75 5 150 2150 0 0 75 75",
+                "B500B Q188 6",
+                "B500A Q257 7 150 6000 0 0 75 75 7 150 2300 0 0 75 75",
+            });
+
+            MeshItemEnumerator meshes = new CatalogHandler().GetMeshItems();
+
+            Assert.Equal(2, meshes.GetSize());
+            Assert.True(meshes.MoveNext());
+            Assert.True(meshes.MoveNext());
+            Assert.Equal("7", meshes.Current.DiameterLongitudinal);
+            Assert.Equal(6000, meshes.Current.Length);
+            Assert.True(new MeshItem().Select("Q257", "B500A"));
             Directory.Delete(host.ModelPath, true);
         }
     }

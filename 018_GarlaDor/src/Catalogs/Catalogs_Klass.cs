@@ -363,6 +363,8 @@ namespace GarlaDor.Catalogs
                             }
                             #endregion
 
+                            if (parameters.Count <= MAX_RADIUS_REQUIRING_BENDING_INDEX)
+                                throw new ArgumentOutOfRangeException("parameters");
                             RebarList.Grade.Add(parameters[REBAR_GRADE_INDEX]);
                             RebarList.Size.Add(parameters[SIZE_INDEX]);
                             RebarList.Usage.Add(parameters[USAGE_INDEX]);
@@ -459,6 +461,8 @@ namespace GarlaDor.Catalogs
                             for (int i = 0; i < parameters.Count; i++)
                                 parameters[i] = parameters[i].Trim(new char[] { '\"', '\t' });
 
+                            if (parameters.Count <= RIGHT_OVERHANG_CROSS_INDEX)
+                                throw new ArgumentOutOfRangeException("parameters");
                             MeshList.Grade.Add(parameters[MESH_GRADE_INDEX]);
                             MeshList.Name.Add(parameters[NAME_INDEX]);
                             MeshList.DiameterLongitudinal.Add(parameters[DIAMETER_LONGITUDINAL_INDEX]);
