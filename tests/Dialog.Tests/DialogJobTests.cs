@@ -69,16 +69,27 @@ namespace GarlaDor.Dialog.Tests
 
                 form.Length.Text = "2500";
                 form.LengthSelected.Checked = true;
+                form.Kind.SelectedIndex = 2;
                 form.SaveValues("mine");
                 string path = Path.Combine(fake.ModelFolder, "attributes", "mine." + typeof(SaveLoadForm).FullName + ".xml");
                 Assert.Contains("<attribute name=\"length\">2500</attribute>", File.ReadAllText(path));
+                form.PressApply();
 
                 form.Length.Text = "1";
                 form.LengthSelected.Checked = false;
+                form.Kind.SelectedIndex = 0;
                 Assert.True(form.LoadValues("mine"));
                 Assert.Equal("2500", form.Length.Text);
                 Assert.True(form.LengthSelected.Checked);
+                Assert.Equal(2, form.Kind.SelectedIndex);
                 Assert.False(form.LoadValues("missing"));
+            }
+
+            // Reopened, the dialog shows the applied values again.
+            using (SaveLoadForm form = new SaveLoadForm())
+            {
+                form.InitializeForm();
+                Assert.Equal(2, form.Kind.SelectedIndex);
             }
         }
 

@@ -28,5 +28,18 @@ namespace GarlaDor.Dialog.Tests
 
     public class ApplyForm : LengthForm { }
 
-    public class SaveLoadForm : LengthForm { }
+    /// <summary>Adds a combo bound by its SelectedIndex to an Integer attribute.</summary>
+    public class SaveLoadForm : LengthForm
+    {
+        public readonly ComboBox Kind = new ComboBox();
+
+        public SaveLoadForm()
+        {
+            Kind.Items.AddRange(new object[] { "a", "b", "c" });
+            structuresExtender.SetAttributeName(Kind, "kind");
+            structuresExtender.SetAttributeTypeName(Kind, "Integer");
+            structuresExtender.SetBindPropertyName(Kind, "SelectedIndex");
+            Controls.Add(Kind);
+        }
+    }
 }

@@ -135,6 +135,9 @@ namespace GarlaDor.DialogInternal
                 return ToText(value);
             if (converter.CanConvertFrom(value.GetType()))
                 return converter.ConvertFrom(null, CultureInfo.InvariantCulture, value);
+            TypeConverter valueConverter = TypeDescriptor.GetConverter(value);
+            if (valueConverter.CanConvertTo(type))
+                return valueConverter.ConvertTo(null, CultureInfo.InvariantCulture, value, type);
             return System.Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
 
