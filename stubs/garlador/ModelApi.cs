@@ -321,9 +321,9 @@ namespace GarlaDorHost
 
         /// <summary>
         /// The data with its points transformed in place (structs, lists and the stored classes of
-        /// model.xml): a dotPoint_t field whose name begins with "Axis" or holds "Vector" is a
-        /// direction and only turns. The first identifier (the object's own header) takes the
-        /// object's identity, for a copy.
+        /// model.xml): a dotPoint_t field whose name begins with "Axis" (but in a dotPlane_t, whose
+        /// axes are end points) or holds "Vector" is a direction and only turns. The first
+        /// identifier (the object's own header) takes the object's identity, for a copy.
         /// </summary>
         private static object Transformed(object data, Matrix transformation, StoredObject owner)
         {
@@ -358,7 +358,7 @@ namespace GarlaDorHost
             }
             foreach (FieldInfo field in data.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
             {
-                bool axis = field.Name.StartsWith("Axis", StringComparison.Ordinal) || field.Name.Contains("Vector");
+                bool axis = (field.Name.StartsWith("Axis", StringComparison.Ordinal) && !(data is dotPlane_t)) || field.Name.Contains("Vector");
                 field.SetValue(data, Transformed(field.GetValue(data), transformation, axis, owner, ref identified));
             }
             return data;
@@ -400,7 +400,8 @@ namespace GarlaDorHost
 
         /// <summary>
         /// Children of a task: its objects. Fathers: the objects whose data names the object besides
-        /// themselves (e.g. a pour its assembly) and the tasks it is attached to. Tasks of the
+        /// themselves (e.g. a pour its assembly) and the tasks it is attached to; of those, the
+        /// hierarchic objects when the hierarchies are asked for. Tasks of the
         /// selected objects: the tasks of those in the model's selection.txt. Bounding box: the
         /// objects whose points (a part's solid) reach into the box.
         /// </summary>
@@ -413,8 +414,10 @@ namespace GarlaDorHost
                     List<int> attached = history.TaskObjects.TryGetValue(id, out List<int> taskObjects) ? taskObjects : new List<int>();
                     return model.Objects.Where(stored => attached.Contains(stored.Id)).ToList();
                 case ModelObjectEnumerator.EnumeratorTypeEnum.MODELOBJECT_FATHERS:
-                    return model.Objects.Where(stored => Values<dotIdentifier_t>(stored.Data).Skip(1).Any(identifier => identifier.ID == id)
-                        || history.TaskObjects.TryGetValue(stored.Id, out List<int> objects) && objects.Contains(id)).ToList();
+                    bool hierarchies = enumerator.SubFilter == ConnectedHierarchies;
+                    return model.Objects.Where(stored => (!hierarchies || stored.Type.PrimaryType == ModelObject.ModelObjectEnum.HIERARCHIC_OBJECT)
+                        && (Values<dotIdentifier_t>(stored.Data).Skip(1).Any(identifier => identifier.ID == id)
+                        || history.TaskObjects.TryGetValue(stored.Id, out List<int> objects) && objects.Contains(id))).ToList();
                 case ModelObjectEnumerator.EnumeratorTypeEnum.TASKS_OF_SELECTED_OBJECTS:
                     string file = Path.Combine(ModelFolder, SelectionFile);
                     string[] selected = File.Exists(file) ? File.ReadAllText(file).Split((char[])null, StringSplitOptions.RemoveEmptyEntries) : new string[0];

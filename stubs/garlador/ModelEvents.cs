@@ -169,11 +169,15 @@ namespace GarlaDorHost
             selection.Created += (sender, arguments) => RaiseEvent("OnSelectionChange");
         }
 
-        /// <summary>Records a change to the object at the next modification stamp.</summary>
+        /// <summary>Records a change to the object at the next modification stamp; the commit data takes those of model objects (the project info has no type).</summary>
         private void Changed(StoredObject stored, ChangeKind kind)
         {
             var change = new Change { Stamp = ++history.ModificationStamp, Id = stored.Id, Guid = stored.Guid, Type = stored.Type.PrimaryType, Kind = kind };
             history.Changes.Add(change);
+            if (change.Type == ModelObject.ModelObjectEnum.UNKNOWN)
+            {
+                return;
+            }
             lock (uncommitted)
             {
                 uncommitted.Enqueue(change);

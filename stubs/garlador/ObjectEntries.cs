@@ -23,8 +23,9 @@ namespace GarlaDorHost
             RegisterObjects<dotFittingOrCutPlane_t>("FittingOrCutPlane");
             Register("dotExportGetDotType", Struct((ref dotModelObject_t header) =>
             {
+                // The project info, held for its user properties, is no model object: it has no type.
                 StoredObject stored = Find(header.Object.Identifier);
-                if (stored == null)
+                if (stored == null || stored.Type.PrimaryType == ModelObject.ModelObjectEnum.UNKNOWN)
                 {
                     return 0;
                 }

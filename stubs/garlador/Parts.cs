@@ -78,8 +78,8 @@ namespace GarlaDorHost
 
     public sealed partial class Application
     {
-        /// <summary>The children an enumeration asks for (the API's EnumeratorSubTypeEnum): all, booleans, bolts, welds.</summary>
-        private const int AllChildren = 0, ConnectedBooleans = 1, ConnectedBolts = 2, ConnectedWelds = 3;
+        /// <summary>The children or fathers an enumeration asks for (the API's EnumeratorSubTypeEnum): all, booleans, bolts, welds, hierarchic objects.</summary>
+        private const int AllChildren = 0, ConnectedBooleans = 1, ConnectedBolts = 2, ConnectedWelds = 3, ConnectedHierarchies = 7;
 
         /// <summary>The external draw operation that asks an object's GUID (the API's ExternalDrawOperationEnum).</summary>
         private const int GetGuidByModelObject = 3;

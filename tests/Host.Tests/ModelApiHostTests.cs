@@ -115,6 +115,23 @@ namespace Host.Tests
             Assert.NotEqual(point.Identifier.ID, copy.Identifier.ID);
             Assert.Equal(100.0, copy.Point.Y, 6);
             Assert.Equal(0.0, copy.Point.X, 6);
+
+            // A plane's axes move with its origin and turn with a rotation.
+            var control = new ControlPlane(new Plane(), false);
+            var cut = new CutPlane { Father = point };
+            Assert.True(control.Insert() && cut.Insert());
+            Assert.True(Operation.MoveObject(control, new Vector(0, 0, 500)) && Operation.MoveObject(cut, new Vector(0, 0, 500)));
+            var turn = new[] { new CoordinateSystem(), new CoordinateSystem(new Point(), new Vector(0, 1, 0), new Vector(-1, 0, 0)) };
+            Plane[] turned = { ((ControlPlane)Operation.CopyObject(control, turn[0], turn[1])).Plane, ((CutPlane)Operation.CopyObject(cut, turn[0], turn[1])).Plane };
+            Assert.True(control.Select() && cut.Select());
+            foreach (Plane moved in new[] { control.Plane, cut.Plane })
+            {
+                Assert.Equal((500.0, 1000.0, 0.0, 0.0), (moved.Origin.Z, moved.AxisX.X, moved.AxisX.Y, moved.AxisX.Z));
+            }
+            foreach (Plane copied in turned)
+            {
+                Assert.Equal((0.0, 1000.0, 0.0), (Math.Round(copied.AxisX.X, 6), Math.Round(copied.AxisX.Y, 6), Math.Round(copied.AxisX.Z, 6)));
+            }
         }
 
         [Fact]
@@ -175,6 +192,7 @@ namespace Host.Tests
             events.Register();
             try
             {
+                Assert.True(new GarlaDor.Model.Model().GetProjectInfo().SetUserProperty("STAGE", "erection"));
                 var point = new ControlPoint(new Point());
                 Assert.True(point.Insert());
                 Assert.True(new GarlaDor.Model.Model().CommitChanges());
@@ -209,6 +227,8 @@ namespace Host.Tests
             Assert.Equal("Erect columns", selected.Name);
             Assert.Equal(new[] { column.Identifier.ID, subtask.Identifier.ID }, Identifiers(selected.GetChildren()));
             Assert.Equal(new[] { task.Identifier.ID }, Identifiers(subtask.GetFathers()));
+            Assert.True(new CutPlane { Father = column }.Insert());
+            Assert.Empty(Identifiers(column.GetHierarchicObjects()));
             Assert.True(selected.Delete());
             Assert.False(new Task(task.Identifier).Select());
 

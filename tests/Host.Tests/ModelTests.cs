@@ -33,6 +33,7 @@ namespace Host.Tests
             var model = new Model();
             ProjectInfo info = model.GetProjectInfo();
             Assert.NotEmpty(info.GUID);
+            Assert.Null(model.SelectModelObject(info.Identifier));
             info.Name = "Bridge 7";
             info.Designer = "Design office";
             Assert.True(info.Modify());

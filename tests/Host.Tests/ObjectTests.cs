@@ -58,6 +58,7 @@ namespace Host.Tests
             List<ModelObject> points = Objects(selector.GetAllObjectsWithType(ModelObject.ModelObjectEnum.CONTROL_POINT));
             Assert.All(points, found => Assert.IsType<ControlPoint>(found));
             Assert.Equal(2000, points.Cast<ControlPoint>().Single(found => found.Identifier.ID == point.Identifier.ID).Point.Y);
+            Assert.Equal(points.Select(found => found.Identifier.ID), Objects(selector.GetAllObjectsWithType(new[] { typeof(ControlPoint) })).Select(found => found.Identifier.ID));
         }
 
         [Fact]
