@@ -21,6 +21,7 @@ namespace GarlaDorHost
                 // The project info keeps its own GUID.
                 info.GUID = model.ProjectInfo.GUID;
                 model.ProjectInfo = info;
+                Changed(model.ProjectInfoObject, ChangeKind.Modify);
                 return 1;
             }));
             Register("dotExportCommitChanges", Struct((ref dotModelCommit_t commit) =>

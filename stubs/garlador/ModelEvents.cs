@@ -169,13 +169,14 @@ namespace GarlaDorHost
             selection.Created += (sender, arguments) => RaiseEvent("OnSelectionChange");
         }
 
-        /// <summary>Records a change to the object at the next modification stamp; the commit data takes those of model objects (the project info has no type).</summary>
+        /// <summary>Records a change to the object at the next modification stamp; the commit data takes those of model objects (the project info has no type: the clients hear of its change at once).</summary>
         private void Changed(StoredObject stored, ChangeKind kind)
         {
             var change = new Change { Stamp = ++history.ModificationStamp, Id = stored.Id, Guid = stored.Guid, Type = stored.Type.PrimaryType, Kind = kind };
             history.Changes.Add(change);
             if (change.Type == ModelObject.ModelObjectEnum.UNKNOWN)
             {
+                RaiseEvent("OnProjectInfoChanged");
                 return;
             }
             lock (uncommitted)

@@ -185,7 +185,9 @@ namespace Host.Tests
             var changes = new List<ChangeData>();
             var committed = new ManualResetEventSlim();
             var selected = new ManualResetEventSlim();
+            var infoChanged = new ManualResetEventSlim();
             var events = new Events();
+            events.ProjectInfoChanged += () => infoChanged.Set();
             events.ModelObjectChanged += list => changes.AddRange(list);
             events.ModelChanged += () => committed.Set();
             events.SelectionChange += () => selected.Set();
@@ -193,6 +195,7 @@ namespace Host.Tests
             try
             {
                 Assert.True(new GarlaDor.Model.Model().GetProjectInfo().SetUserProperty("STAGE", "erection"));
+                Assert.True(infoChanged.Wait(10000));
                 var point = new ControlPoint(new Point());
                 Assert.True(point.Insert());
                 Assert.True(new GarlaDor.Model.Model().CommitChanges());
