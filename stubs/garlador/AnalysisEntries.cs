@@ -8,13 +8,14 @@ using System.Runtime.InteropServices;
 using GarlaDor.Analysis;
 using GarlaDor.AnalysisInternal;
 using GarlaDor.Internal;
+using GarlaDor.ModelInternal;
 
 namespace GarlaDorHost
 {
     public sealed partial class Application
     {
         /// <summary>The kinds of analysis object, as the entry names name them.</summary>
-        private const string ModelKind = "Model", PartKind = "Part", NodeKind = "Node", BarKind = "Bar", AreaKind = "Area", MemberKind = "Member", PositionKind = "Position", MaterialKind = "Material", CrossSectionKind = "CrossSection";
+        private const string ModelKind = "Model", PartKind = "Part", NodeKind = "Node", BarKind = "Bar", AreaKind = "Area", MemberKind = "Member", PositionKind = "Position", MaterialKind = "Material", CrossSectionKind = "CrossSection", NodeLinkKind = "NodeLink", ModelLoadKind = "ModelLoad";
 
         private AnalysisStore analysis;
 
@@ -26,7 +27,7 @@ namespace GarlaDorHost
             RegisterAnalysisObjects<DotAnalysisModel>(ModelKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_MODEL, Marshal.PtrToStringAnsi, "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisObjects<DotAnalysisPart>(PartKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_PART, PartName, "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisObjects<DotAnalysisNode>(NodeKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_NODE, null, "Insert", "Select", "Modify", "Delete");
-            RegisterAnalysisObjects<DotAnalysisNodeLink>("NodeLink", AnalysisObject.AnalysisObjectEnum.ANALYSIS_NODE_LINK, null, "Insert", "Select", "Modify", "Delete");
+            RegisterAnalysisObjects<DotAnalysisNodeLink>(NodeLinkKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_NODE_LINK, null, "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisObjects<DotAnalysisBar>(BarKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_BAR, null, "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisObjects<DotAnalysisArea>(AreaKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_AREA, null, "Insert", "Select", "Modify", "Delete");
             RegisterAnalysisObjects<DotAnalysisMember>(MemberKind, AnalysisObject.AnalysisObjectEnum.ANALYSIS_MEMBER, null, "Select", "Modify");
@@ -64,12 +65,7 @@ namespace GarlaDorHost
                 return 1;
             });
             Register("dotExportAnalysisModelObjectOperation", ModelObjectOperation);
-            Register("dotExportFetchAnalysisModelIssue", Struct((ref DotAnalysisModelIssue issue) =>
-            {
-                // The model check finds no issues.
-                issue.Count = 0;
-                return FindModel(issue.AnalysisModelName) == null ? 0 : 1;
-            }));
+            Register("dotExportFetchAnalysisModelIssue", Struct<DotAnalysisModelIssue>(FetchModelIssue));
             Register("dotExportAnalysisObjectOperation", ObjectOperation);
             Register("dotExportMoveAnalysisPosition", (pointer, unused) =>
             {
@@ -77,6 +73,7 @@ namespace GarlaDorHost
                 var move = Marshal.PtrToStructure<dotPoint_t>(pointer + Marshal.OffsetOf<DotAnalysisPositionMove>("_Move").ToInt32());
                 return MoveNodes(new[] { node.ID }, move);
             });
+            RegisterAnalysisLoadGroups();
             RegisterAnalysisResults();
         }
 
@@ -298,12 +295,14 @@ namespace GarlaDorHost
         /// <summary>
         /// The objects of the enumerator's model (every model's without a name): the selected ones
         /// (of the type, when one is given), all, or those of the type (under the father Id2, when
-        /// given), a page of at most the struct's slots at a time from NumberOfObjectToStart.
+        /// given); the sub parts of the part Id1 (the parts naming it as father) or its main part
+        /// (the part it names as father); the parts and the node links on the node Id1; a page of
+        /// at most the struct's slots at a time from NumberOfObjectToStart.
         /// </summary>
         private int EnumerateAnalysisObjects(ref DotAnalysisObjectEnumerator enumerator)
         {
             string modelName = enumerator.AnalysisModelName;
-            int type = enumerator.ObjectTypeToSelect, father = enumerator.Id2;
+            int type = enumerator.ObjectTypeToSelect, father = enumerator.Id2, first = enumerator.Id1;
             IEnumerable<AnalysisRecord> found = analysis.Objects.Where(record => string.IsNullOrEmpty(modelName) || record.Header.ModelName == modelName);
             switch ((AnalysisObjectEnumerator.AnalysisEnumeratorTypeEnum)enumerator.Filter)
             {
@@ -314,6 +313,19 @@ namespace GarlaDorHost
                     break;
                 case AnalysisObjectEnumerator.AnalysisEnumeratorTypeEnum.ALL_OBJECTS_WITH_TYPE:
                     found = found.Where(record => record.Header.Type == type && (father == 0 || record.Header.FatherId.ID == father || record.Header.Father2Id.ID == father));
+                    break;
+                case AnalysisObjectEnumerator.AnalysisEnumeratorTypeEnum.SUB_ANALYSIS_PARTS_OF_ANALYSIS_PART:
+                    found = found.Where(record => record.Kind == PartKind && record.Header.FatherId.ID == first);
+                    break;
+                case AnalysisObjectEnumerator.AnalysisEnumeratorTypeEnum.MAIN_ANALYSIS_PARTS_OF_ANALYSIS_PART:
+                    int main = analysis.Objects.FirstOrDefault(record => record.Kind == PartKind && record.Header.Id.ID == first)?.Header.FatherId.ID ?? 0;
+                    found = found.Where(record => record.Kind == PartKind && record.Header.Id.ID == main);
+                    break;
+                case AnalysisObjectEnumerator.AnalysisEnumeratorTypeEnum.ANALYSIS_PARTS_BY_NODE:
+                    found = found.Where(record => record.Kind == PartKind && NodesOf(record).Contains(first));
+                    break;
+                case AnalysisObjectEnumerator.AnalysisEnumeratorTypeEnum.ANALYSIS_NODELINKS_BY_NODE:
+                    found = found.Where(record => record.Kind == NodeLinkKind && LinkNodes(record).Contains(first));
                     break;
                 default:
                     return 0;
@@ -331,8 +343,9 @@ namespace GarlaDorHost
         }
 
         /// <summary>
-        /// Adds an analysis part for a model object (AddPart, AddLoad) to the analysis model, or
-        /// removes the model's analysis parts of it (RemovePart, RemoveLoad).
+        /// Adds an analysis part for a model object (AddPart), or a model load for a load of
+        /// model.xml (AddLoad), to the analysis model, or removes the model's analysis parts or
+        /// model loads of it (RemovePart, RemoveLoad).
         /// </summary>
         private int ModelObjectOperation(IntPtr pointer, IntPtr unused)
         {
@@ -346,8 +359,13 @@ namespace GarlaDorHost
                 return 0;
             }
             string partName = modelObject.Id.ToString(CultureInfo.InvariantCulture);
-            List<AnalysisRecord> parts = analysis.Objects.Where(record => record.Kind == PartKind && record.Header.ModelName == model.Name && record.Name == partName).ToList();
-            if (operation == 1 && parts.Count == 0)
+            string kind = modelObject.Data is dotLoadCommonAttributes_t ? ModelLoadKind : PartKind;
+            List<AnalysisRecord> parts = analysis.Objects.Where(record => record.Kind == kind && record.Header.ModelName == model.Name && record.Name == partName).ToList();
+            if (operation == 1 && parts.Count == 0 && kind == ModelLoadKind)
+            {
+                NewAnalysisObject<DotAnalysisModelLoad>(kind, partName, new AnalysisHeader { ModelName = model.Name, Type = (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_MODEL_LOAD });
+            }
+            else if (operation == 1 && parts.Count == 0)
             {
                 var part = NewAnalysisObject<DotAnalysisPart>(PartKind, partName, new AnalysisHeader { ModelName = model.Name, Type = (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_PART });
                 WriteAt(part.Data, Marshal.OffsetOf<DotAnalysisPart>("partID").ToInt32(), new dotIdentifier_t { ID = modelObject.Id, aGUID = modelObject.Guid });
@@ -399,6 +417,12 @@ namespace GarlaDorHost
                 .ToList().SelectMany(NodesOf);
         }
 
+        /// <summary>The start and end node of a node link.</summary>
+        private static IEnumerable<int> LinkNodes(AnalysisRecord link)
+        {
+            return new[] { "startNodeID", "endNodeID" }.Select(field => ReadAt<dotIdentifier_t>(link.Data, Marshal.OffsetOf<DotAnalysisNodeLink>(field).ToInt32()).ID);
+        }
+
         private int MoveNodes(IList<int> nodes, dotPoint_t move)
         {
             int offset = Marshal.OffsetOf<DotAnalysisNode>("position").ToInt32();
@@ -413,6 +437,125 @@ namespace GarlaDorHost
             }
             analysis.Save(ModelFolder);
             return found.Count > 0 ? 1 : 0;
+        }
+
+        /// <summary>
+        /// The model check, an issue a call (Index -1 asks for the count only): each bar and area
+        /// that shares no node with another bar, area or node link (an error), then each two nodes
+        /// nearer than the model's node position tolerance (a warning); with the objects and the
+        /// positions of their nodes.
+        /// </summary>
+        private int FetchModelIssue(ref DotAnalysisModelIssue issue)
+        {
+            AnalysisRecord model = FindModel(issue.AnalysisModelName);
+            if (model == null)
+            {
+                return 0;
+            }
+            List<(AnalysisModelIssue.TypeEnum Type, List<AnalysisRecord> Objects, List<int> Nodes)> issues = ModelIssues(model.Name, BitConverter.ToDouble(model.Data, Marshal.OffsetOf<DotAnalysisModel>("nodePositionTolerance").ToInt32()));
+            issue.Count = issues.Count;
+            if (issue.Index < 0 || issue.Index >= issues.Count)
+            {
+                return issue.Index < 0 ? 1 : 0;
+            }
+            var (type, objects, nodes) = issues[issue.Index];
+            issue.Type = (int)type;
+            issue.Severity = (int)(type == AnalysisModelIssue.TypeEnum.NearNodes ? AnalysisModelIssue.SeverityEnum.Warning : AnalysisModelIssue.SeverityEnum.Error);
+            issue.Description = type == AnalysisModelIssue.TypeEnum.NearNodes ? "Nodes nearer than the node position tolerance" : objects[0].Kind + " shares no node with another bar, area or node link";
+            issue.Details = string.Join("\n", objects.Select(found => found.Kind + " " + found.Header.Id.ID.ToString(CultureInfo.InvariantCulture)));
+            issue.AnalysisObjectCount = Math.Min(objects.Count, issue.AnalysisObjects.Length);
+            for (int i = 0; i < issue.AnalysisObjectCount; i++)
+            {
+                issue.AnalysisObjects[i] = ReadAt<DotAnalysisObject>(objects[i].Data, 0);
+            }
+            int offset = Marshal.OffsetOf<DotAnalysisNode>("position").ToInt32();
+            List<dotVector_t> positions = nodes.Select(node => analysis.Objects.FirstOrDefault(record => record.Kind == NodeKind && record.Header.Id.ID == node)).Where(node => node != null)
+                .Select(node => ReadAt<dotVector_t>(node.Data, offset)).Take(issue.Positions.Length).ToList();
+            issue.PositionCount = positions.Count;
+            positions.CopyTo(issue.Positions);
+            return 1;
+        }
+
+        /// <summary>The model's issues in the order of its objects: bars and areas not connected, then near nodes.</summary>
+        private List<(AnalysisModelIssue.TypeEnum Type, List<AnalysisRecord> Objects, List<int> Nodes)> ModelIssues(string modelName, double tolerance)
+        {
+            List<AnalysisRecord> objects = analysis.Objects.Where(record => record.Header.ModelName == modelName).ToList();
+            var joining = objects.Where(record => record.Kind == BarKind || record.Kind == AreaKind || record.Kind == NodeLinkKind)
+                .Select(record => (Record: record, Nodes: (record.Kind == NodeLinkKind ? LinkNodes(record) : NodesOf(record)).Distinct().ToList())).ToList();
+            var issues = joining.Where(item => item.Record.Kind != NodeLinkKind && !joining.Any(other => other.Record != item.Record && other.Nodes.Intersect(item.Nodes).Any()))
+                .Select(item => (item.Record.Kind == BarKind ? AnalysisModelIssue.TypeEnum.BarNotConnected : AnalysisModelIssue.TypeEnum.AreaNotConnected, new List<AnalysisRecord> { item.Record }, item.Nodes)).ToList();
+            int offset = Marshal.OffsetOf<DotAnalysisNode>("position").ToInt32();
+            List<AnalysisRecord> nodes = objects.Where(record => record.Kind == NodeKind).ToList();
+            for (int i = 0; i < nodes.Count; i++)
+            {
+                for (int j = i + 1; j < nodes.Count; j++)
+                {
+                    dotVector_t a = ReadAt<dotVector_t>(nodes[i].Data, offset), b = ReadAt<dotVector_t>(nodes[j].Data, offset);
+                    if (Math.Sqrt((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y) + (a.Z - b.Z) * (a.Z - b.Z)) < tolerance)
+                    {
+                        issues.Add((AnalysisModelIssue.TypeEnum.NearNodes, new List<AnalysisRecord> { nodes[i], nodes[j] }, new List<int> { nodes[i].Header.Id.ID, nodes[j].Header.Id.ID }));
+                    }
+                }
+            }
+            return issues;
+        }
+
+        /// <summary>
+        /// An analysis model's load groups are the model's own (model.xml's objects whose data is a
+        /// dotLoadGroup_t), by the same identifier: select answers the group's name, type,
+        /// direction and compatibility numbers; the query answers a type's name (the API's
+        /// LoadGroupTypeEnum name) or how many of the analysis model's loads (added by AddLoad)
+        /// are in the group.
+        /// </summary>
+        private void RegisterAnalysisLoadGroups()
+        {
+            Func<string, int> offset = field => Marshal.OffsetOf<DotAnalysisLoadGroup>(field).ToInt32();
+            Register("dotExportSelectAnalysisLoadGroup", (pointer, unused) =>
+            {
+                AnalysisHeader header = Marshal.PtrToStructure<AnalysisHeader>(pointer);
+                StoredObject stored = Find(header.Id);
+                if (!(stored?.Data is dotLoadGroup_t group))
+                {
+                    return 0;
+                }
+                header.Type = (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_LOAD_GROUP;
+                Marshal.StructureToPtr(header, pointer, false);
+                Marshal.StructureToPtr(new dotIdentifier_t { ID = stored.Id, aGUID = stored.Guid }, pointer + offset("loadGroupId"), false);
+                Marshal.WriteInt32(pointer + offset("compatible"), group.Compatible);
+                Marshal.WriteInt32(pointer + offset("direction"), group.Direction);
+                Marshal.WriteInt32(pointer + offset("incompatible"), group.Incompatible);
+                Marshal.WriteInt32(pointer + offset("type"), group.GroupType);
+                return WriteString(pointer + offset("name"), 80, group.GroupName ?? string.Empty);
+            });
+            Register("dotExportQueryAnalysisLoadGroup", (pointer, unused) =>
+            {
+                var query = Marshal.PtrToStructure<DotAnalysisLoadGroupQuery>(pointer);
+                AnalysisHeader header = Marshal.PtrToStructure<AnalysisHeader>(pointer + Marshal.OffsetOf<DotAnalysisLoadGroupQuery>("AnalysisObject").ToInt32());
+                string typeName = Enum.GetName(typeof(AnalysisLoadGroup.LoadGroupTypeEnum), query.LoadGroupType);
+                if (query.Operation == DotAnalysisLoadGroupQuery.OperationEnum.LoadGroupTypeName && typeName != null)
+                {
+                    query.LoadGroupTypeName = typeName;
+                }
+                else if (query.Operation == DotAnalysisLoadGroupQuery.OperationEnum.LoadsExist && Find(header.Id)?.Data is dotLoadGroup_t)
+                {
+                    var loads = new HashSet<string>(model.Objects.Where(stored => stored.Data is dotLoadCommonAttributes_t load && load.LoadGroupId.ID == header.Id.ID).Select(stored => stored.Id.ToString(CultureInfo.InvariantCulture)));
+                    query.LoadsExist = analysis.Objects.Count(record => record.Kind == ModelLoadKind && (string.IsNullOrEmpty(header.ModelName) || record.Header.ModelName == header.ModelName) && loads.Contains(record.Name));
+                }
+                else
+                {
+                    return 0;
+                }
+                Marshal.StructureToPtr(query, pointer, false);
+                return 1;
+            });
+        }
+
+        /// <summary>The analysis object a pick names by its ID: of the kind the pick asks for (a part, node or node link), else of any kind.</summary>
+        private AnalysisRecord PickedAnalysisObject(int pickEnum, string pick)
+        {
+            string kind = pickEnum == (int)PickerInternal.PickObjectType.AnalysisPart ? PartKind : pickEnum == (int)PickerInternal.PickObjectType.AnalysisNode ? NodeKind
+                : pickEnum == (int)PickerInternal.PickObjectType.AnalysisNodeLink ? NodeLinkKind : null;
+            return int.TryParse(pick, out int id) ? analysis.Objects.FirstOrDefault(record => record.Header.Id.ID == id && (kind == null || record.Kind == kind)) : null;
         }
 
         /// <summary>The struct at the offset of a kept struct's bytes.</summary>

@@ -85,6 +85,8 @@ namespace GarlaDorHost
     [KnownType(typeof(dotTaskDependency_t))]
     [KnownType(typeof(dotTaskWorktype_t))]
     [KnownType(typeof(dotBaseComponent_t))]
+    [KnownType(typeof(dotLoadGroup_t))]
+    [KnownType(typeof(dotLoadCommonAttributes_t))]
     public sealed class StoredObject
     {
         [DataMember]

@@ -187,12 +187,13 @@ namespace GarlaDorHost
 
         /// <summary>
         /// Reads the user's picks from the model's picks file: the objects (the first for a single
-        /// pick) and the points. With no pick there the user interrupted.
+        /// pick; an analysis pick takes analysis objects by ID, any other pick the model's objects
+        /// first) and the points. With no pick there the user interrupted.
         /// </summary>
         private int Pick(ref dotUIPicker_t picker)
         {
             string file = Path.Combine(ModelFolder, PicksFileName);
-            var objects = new List<StoredObject>();
+            var objects = new List<(int Id, int Type)>();
             var points = new List<double[]>();
             foreach (string line in File.Exists(file) ? File.ReadAllLines(file) : new string[0])
             {
@@ -203,10 +204,15 @@ namespace GarlaDorHost
                 }
                 else if (parts.Length == 1)
                 {
-                    StoredObject stored = Find(int.TryParse(parts[0], out int id) ? new dotIdentifier_t { ID = id } : new dotIdentifier_t { aGUID = parts[0] });
+                    StoredObject stored = picker.PickEnum < (int)PickerInternal.PickObjectType.AnyAnalysisObject ? Find(int.TryParse(parts[0], out int id) ? new dotIdentifier_t { ID = id } : new dotIdentifier_t { aGUID = parts[0] }) : null;
+                    AnalysisRecord picked = stored == null ? PickedAnalysisObject(picker.PickEnum, parts[0]) : null;
                     if (stored != null)
                     {
-                        objects.Add(stored);
+                        objects.Add((stored.Id, (int)stored.Type.PrimaryType));
+                    }
+                    else if (picked != null)
+                    {
+                        objects.Add((picked.Header.Id.ID, picked.Header.Type));
                     }
                 }
             }
@@ -219,7 +225,7 @@ namespace GarlaDorHost
             for (int i = 0; i < picker.nObjects; i++)
             {
                 picker.aObjects[i] = objects[i].Id;
-                picker.aObjectTypes[i] = (int)objects[i].Type.PrimaryType;
+                picker.aObjectTypes[i] = objects[i].Type;
             }
             picker.nPoints = Math.Min(points.Count, picker.aX.Length);
             for (int i = 0; i < picker.nPoints; i++)

@@ -16,6 +16,7 @@ using PribeDex.Interop.StruXML.net;
 using PribeDex.Interop.Tekla.Analysis;
 using Xunit;
 using AnalysisSelector = GarlaDor.Analysis.UI.AnalysisObjectSelector;
+using AnalysisPicker = GarlaDor.Analysis.UI.AnalysisObjectPicker;
 
 namespace Host.Tests
 {
@@ -23,6 +24,13 @@ namespace Host.Tests
     public class AnalysisHostTests
     {
         private readonly string name = "Frame " + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        private readonly HostFixture host;
+
+        public AnalysisHostTests(HostFixture host)
+        {
+            this.host = host;
+        }
 
         private AnalysisModel InsertModel()
         {
@@ -99,9 +107,65 @@ namespace Host.Tests
             var model = new AnalysisModel { AnalysisModelName = name };
             model.Select();
             Assert.Equal((2, 1), (model.AnalysisNodes.GetSize(), model.AnalysisParts.GetSize()));
+            Assert.Equal(part.ID.ID, Assert.Single(Objects(start.GetAnalysisParts())).ID.ID);
 
             Assert.True(selected.DeleteAnalysisPart());
             Assert.Throws<Exception>(() => new AnalysisBar { AnalysisModelName = name, ID = found.ID }.Select());
+        }
+
+        [Fact]
+        public void ModelCheckListsAnUnconnectedBarAndNearNodesAndNoneOnceALinkJoinsThem()
+        {
+            AnalysisModel model = InsertModel();
+            AnalysisNode start = InsertNode(0), end = InsertNode(6000), near = InsertNode(6005);
+            var part = new AnalysisPart { AnalysisModelName = name, PartID = new Identifier(502) };
+            var bar = new AnalysisBar { AnalysisModelName = name };
+            bar.Add(new AnalysisPosition { AnalysisModelName = name, ID = new Identifier(start.ID.ID) });
+            bar.Add(new AnalysisPosition { AnalysisModelName = name, ID = new Identifier(end.ID.ID) });
+            part.Add(bar);
+            part.Insert();
+
+            List<AnalysisModelIssue> issues = model.GetIssues();
+            Assert.Equal((2, AnalysisModelIssue.TypeEnum.BarNotConnected, AnalysisModelIssue.TypeEnum.NearNodes), (issues.Count, issues[0].Type, issues[1].Type));
+            Assert.Equal(bar.ID.ID, Assert.Single(issues[0].AnalysisObjects).ID.ID);
+            Assert.Equal(new[] { 0.0, 6000.0 }, issues[0].Positions.Select(position => position.X));
+            Assert.Equal(new[] { end.ID.ID, near.ID.ID }, issues[1].AnalysisObjects.Select(found => found.ID.ID));
+            Assert.Equal(new[] { 6000.0, 6005.0 }, issues[1].Positions.Select(position => position.X));
+
+            var link = new AnalysisNodeLink { AnalysisModelName = name, StartNode = end, EndNode = near };
+            link.Insert();
+            Assert.True(GarlaDor.Analysis.Operations.Operation.MoveObject(near, new Vector(0, 0, 3000)));
+            Assert.Equal(link.ID.ID, Assert.Single(Objects(end.GetAnalysisNodeLinks())).ID.ID);
+            Assert.Empty(model.GetIssues());
+        }
+
+        [Fact]
+        public void LoadGroupHeldInTheModelIsSelectedAndALoadInItAddedToTheAnalysisModel()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-loads-" + Guid.NewGuid().ToString("N"))).FullName;
+            var held = new GarlaDorHost.Model { LastId = 2 };
+            var group = new dotLoadGroup_t { GroupName = "Wind", GroupType = (int)LoadGroup.LoadGroupType.EUROCODE_WIND_LOAD, Direction = 1 };
+            held.Objects.Add(new StoredObject { Id = 1, Guid = Guid.NewGuid().ToString(), Type = new dotModelObjectType_t { PrimaryType = ModelObject.ModelObjectEnum.LOAD_GROUP }, Data = group });
+            var load = new dotLoadCommonAttributes_t { LoadGroupId = new dotIdentifier_t { ID = 1 } };
+            held.Objects.Add(new StoredObject { Id = 2, Guid = Guid.NewGuid().ToString(), Type = new dotModelObjectType_t { PrimaryType = ModelObject.ModelObjectEnum.LOAD_POINT }, Data = load });
+            held.Save(folder);
+            Assert.True(new ModelHandler().Open(folder, false));
+            try
+            {
+                AnalysisModel model = InsertModel();
+                var selected = new AnalysisLoadGroup { AnalysisModelName = name, ID = new Identifier(1) };
+                selected.Select();
+                Assert.Equal(("Wind", AnalysisLoadGroup.LoadGroupTypeEnum.LOADM_WIND_LOAD_EC, 1), (selected.Name, selected.Type, selected.LoadGroupID.ID));
+                Assert.Equal("LOADM_WIND_LOAD_EC", AnalysisLoadGroup.GetTypeName(selected.Type));
+                Assert.True(selected.IsEmpty());
+                new AnalysisModelHandler().AddLoad(model, new LoadPoint { Identifier = new Identifier(2) });
+                Assert.False(selected.IsEmpty());
+            }
+            finally
+            {
+                Assert.True(new ModelHandler().Open(host.ModelFolder, false));
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]
@@ -146,6 +210,16 @@ namespace Host.Tests
             Assert.Equal(1, selector.SetSelectedObjects(new List<AnalysisObject> { second }, true));
 
             Assert.Equal(new[] { first.ID.ID, second.ID.ID }, Objects(selector.GetSelectedObjects(name)).Select(found => found.ID.ID));
+            string picks = Path.Combine(host.ModelFolder, "picks.txt");
+            File.WriteAllLines(picks, new[] { second.ID.ID.ToString() });
+            try
+            {
+                Assert.Equal(second.ID.ID, new AnalysisPicker().PickObject(name, AnalysisPicker.PickObjectType.AnalysisNode, "Pick a node").ID.ID);
+            }
+            finally
+            {
+                File.Delete(picks);
+            }
             Assert.True(GarlaDor.Analysis.Operations.Operation.MoveObject(second, new Vector(0, 0, 100)));
             second.Select();
             Assert.Equal(100, second.Position.Z);
