@@ -104,6 +104,7 @@ namespace GarlaDorHost
             RegisterWithMoreArguments("dotExportSelectPart", new ContourEntry(SelectPart));
             RegisterWithMoreArguments("dotExportSelectBoltGroup", new BoltGroupEntry(SelectBoltGroup));
             Register("dotExportSelectWeld", (pointer, unused) => Select<dotWeld_t>(pointer, stored => stored.Data is dotWeld_t weld ? weld : (dotWeld_t?)null));
+            Register("dotExportSelectLoadGroup", (pointer, unused) => Select<dotLoadGroup_t>(pointer, stored => stored.Data is dotLoadGroup_t group ? group : (dotLoadGroup_t?)null));
             Register("dotExportSelectAssembly", Struct<dotAssembly_t>(SelectAssembly));
             Register("dotImportDoubleListHandler", Struct((ref dotnetDoubleList_t list) =>
             {

@@ -152,6 +152,8 @@ namespace Host.Tests
             Assert.True(new ModelHandler().Open(folder, false));
             try
             {
+                var modelGroup = new LoadGroup { Identifier = new Identifier(1) };
+                Assert.True(modelGroup.Select() && modelGroup.GroupName == "Wind");
                 AnalysisModel model = InsertModel();
                 var selected = new AnalysisLoadGroup { AnalysisModelName = name, ID = new Identifier(1) };
                 selected.Select();
