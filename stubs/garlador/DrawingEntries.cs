@@ -25,6 +25,9 @@ namespace GarlaDorHost
         /// <summary>What only the application does with drawings (placing views, updating, printing, automatic drawings) is written here, a line each.</summary>
         private const string DrawingLogFile = "drawings.log";
 
+        /// <summary>The user's selection in the drawing list: drawing identifiers, split at white space.</summary>
+        private const string DrawingSelectionFile = "drawingselection.txt";
+
         /// <summary>The drawing API's event callback, called by name as the application calls its callbacks.</summary>
         private const string DrawingEventCallback = "GarlaDor.DrawingInternal.EventHandler.OnEvent";
 
@@ -52,8 +55,8 @@ namespace GarlaDorHost
         private readonly Dictionary<Type, List<object>> queuedLists = new Dictionary<Type, List<object>>();
         private readonly HashSet<int> selectedDrawingObjects = new HashSet<int>();
         private int activeDrawing;
-        private int viewObjectType;
-        private int changedDrawing;
+        private int viewObjectType, containerViewObjectType;
+        private StoredDrawing changedDrawing;
         private Task drawingEvents = Task.FromResult(0);
 
         [DllImport("garlador_application.dll", EntryPoint = "garlador_register")]
@@ -85,9 +88,8 @@ namespace GarlaDorHost
             }));
             RegisterDrawingEntry("dotGrExportGetChangedDrawingForUpdatedEvent", Struct((ref dotGrDrawingAttributes_t attributes) =>
             {
-                StoredDrawing stored = FindDrawing(new dotIdentifier_t { ID = changedDrawing });
-                attributes = stored?.Data ?? attributes;
-                return stored != null ? 1 : 0;
+                attributes = changedDrawing?.Data ?? attributes;
+                return changedDrawing != null ? 1 : 0;
             }));
             RegisterDrawingEntry("dotGrExportDrawingObjectSelectorHandler", Struct((ref dotDrawingObjectSelector_t selector) =>
             {
@@ -159,6 +161,7 @@ namespace GarlaDorHost
         {
             Type objectTypes = typeof(DrawingObject).GetNestedType("ObjectTypes", BindingFlags.NonPublic);
             viewObjectType = (int)Enum.Parse(objectTypes, "VIEW");
+            containerViewObjectType = (int)Enum.Parse(objectTypes, "CONTAINER_VIEW");
             var typeByName = Enum.GetNames(objectTypes).ToDictionary(name => name.Replace("_", string.Empty), name => (int)Enum.Parse(objectTypes, name), StringComparer.OrdinalIgnoreCase);
             foreach (MethodInfo import in imports)
             {
@@ -282,7 +285,12 @@ namespace GarlaDorHost
                     attributes.UpToDateStatus = (int)DrawingUpToDateStatus.DrawingIsUpToDate;
                     stored.Data = attributes;
                     drawings.Items.Add(stored);
-                    // The application places a new drawing's views; the stand-in gives it one view on its sheet.
+                    // The application places a new drawing's views; the stand-in gives it its sheet and one view on it.
+                    var sheet = new dotGrView_t { OriginInSheet = 1 };
+                    sheet.DrawingObject.DatabaseObject.Identifier.ID = stored.SheetId;
+                    sheet.DrawingObject.DatabaseObject.DrawingIdentifier.ID = stored.Id;
+                    sheet.DrawingObject.DatabaseObject.QueryType = QueryTypeEnum.QUERY_INSERT;
+                    drawings.Objects.Add(new StoredDrawingObject { Id = stored.SheetId, DrawingId = stored.Id, Type = containerViewObjectType, Data = sheet });
                     var view = new dotGrView_t { ViewName = "View" };
                     view.DrawingObject.DatabaseObject.Identifier.ID = ++drawings.LastId;
                     view.DrawingObject.DatabaseObject.DrawingIdentifier.ID = stored.Id;
@@ -410,8 +418,10 @@ namespace GarlaDorHost
         private bool DrawingObjectOperation(IntPtr pointer, Type record, int type)
         {
             dotGrDatabaseObject_t header = Marshal.PtrToStructure<dotGrDatabaseObject_t>(pointer);
-            StoredDrawingObject stored = drawings.Objects.FirstOrDefault(candidate => candidate.Id == header.Identifier.ID && candidate.Data?.GetType() == record);
             StoredDrawing drawing = FindDrawing(header.DrawingIdentifier);
+            // The API names every drawing's sheet by one identifier: it is the drawing's own sheet.
+            int id = header.Identifier.ID == Drawings.SheetId && drawing != null ? drawing.SheetId : header.Identifier.ID;
+            StoredDrawingObject stored = drawings.Objects.FirstOrDefault(candidate => candidate.Id == id && candidate.Data?.GetType() == record);
             List<object> points = TakeDrawingList(typeof(dotGrPointList_t));
             switch (header.QueryType)
             {
@@ -450,18 +460,21 @@ namespace GarlaDorHost
         }
 
         /// <summary>
-        /// The drawings (no father and no drawing), the objects under a father in a drawing (of the
-        /// object types the API exported last, if any; SubFilter 1 for all below), or the selected
-        /// objects of a drawing, a page of at most the record's slots at a time from nObjectToStart.
+        /// The drawings, or those selected in the drawing list (no father and no drawing), the objects
+        /// under a father in a drawing (of the object types the API exported last, if any; SubFilter
+        /// 1 for all below), or the selected objects of a drawing, a page of at most the record's
+        /// slots at a time from nObjectToStart.
         /// </summary>
         private int EnumerateDrawingObjects(ref dotEnumerator_t enumerator)
         {
             drawingLists.TryGetValue(typeof(dotGrIntList_t), out List<object> types);
             StoredDrawing drawing = FindDrawing(enumerator.DrawingId);
             List<KeyValuePair<int, int>> found;
-            if (enumerator.Filter == AllObjects && enumerator.FatherId.ID == 0 && enumerator.DrawingId.ID == 0)
+            if ((enumerator.Filter == AllObjects || enumerator.Filter == AllSelected) && enumerator.FatherId.ID == 0 && enumerator.DrawingId.ID == 0)
             {
-                found = drawings.Items.Select(stored => new KeyValuePair<int, int>(stored.Id, stored.Data.DrawingType)).ToList();
+                string file = Path.Combine(ModelFolder, DrawingSelectionFile);
+                string[] selected = enumerator.Filter == AllObjects ? null : File.Exists(file) ? File.ReadAllText(file).Split((char[])null, StringSplitOptions.RemoveEmptyEntries) : new string[0];
+                found = drawings.Items.Where(stored => selected == null || selected.Contains(stored.Id.ToString(CultureInfo.InvariantCulture))).Select(stored => new KeyValuePair<int, int>(stored.Id, stored.Data.DrawingType)).ToList();
             }
             else if (enumerator.Filter == AllObjects && drawing != null)
             {
@@ -623,7 +636,7 @@ namespace GarlaDorHost
 
         private void ChangeDrawing(StoredDrawing drawing, string drawingEvent)
         {
-            changedDrawing = drawing.Id;
+            changedDrawing = drawing;
             SaveDrawings();
             RaiseDrawingEvent(drawingEvent);
         }

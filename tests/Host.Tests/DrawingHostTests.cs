@@ -1,6 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using GarlaDor.Drawing;
 using GarlaDor.DrawingInternal;
@@ -13,26 +15,43 @@ namespace Host.Tests
     [Collection("Host")]
     public class DrawingHostTests
     {
+        private readonly HostFixture host;
+
+        public DrawingHostTests(HostFixture host)
+        {
+            this.host = host;
+        }
+
         [Fact]
         public void DrawingIsInsertedListedOpenedSavedClosedIssuedAndDeleted()
         {
             var inserted = new ManualResetEventSlim();
+            var deleted = new ManualResetEventSlim();
+            Drawing deletedDrawing = null;
             var events = new Events();
             events.DrawingInserted += () => inserted.Set();
+            events.DrawingUpdated += (changed, type) =>
+            {
+                if (type == Events.DrawingUpdateTypeEnum.DELETED)
+                {
+                    deletedDrawing = changed;
+                    deleted.Set();
+                }
+            };
             events.Register();
             string name = "Plan " + System.Guid.NewGuid().ToString("N");
             var drawing = new GADrawing { Name = name };
-            Assert.True(drawing.Insert());
+            var other = new GADrawing { Name = name + " B" };
+            Assert.True(drawing.Insert() && other.Insert());
             Assert.True(inserted.Wait(10000));
-            events.UnRegister();
 
             DrawingHandler handler = DrawingHandler.Instance;
-            var drawings = new List<Drawing>();
-            for (DrawingEnumerator enumerator = handler.GetDrawings(); enumerator.MoveNext();)
-            {
-                drawings.Add(enumerator.Current);
-            }
-            Assert.Contains(drawings, found => found.Name == name);
+            Assert.Contains(Drawings(handler.GetDrawings()), found => found.Name == name);
+            string selection = Path.Combine(host.ModelFolder, "drawingselection.txt");
+            File.WriteAllText(selection, Id(drawing) + " " + Id(other));
+            Assert.Equal(new[] { name, name + " B" }, Drawings(handler.GetDrawingSelector().GetSelected()).Select(found => found.Name));
+            File.Delete(selection);
+            Assert.Empty(Drawings(handler.GetDrawingSelector().GetSelected()));
             Assert.True(handler.SetActiveDrawing(drawing, false));
             Assert.Equal(name, handler.GetActiveDrawing().Name);
             Assert.Throws<CannotDeleteActiveDrawingException>(() => drawing.Delete());
@@ -43,6 +62,9 @@ namespace Host.Tests
             Assert.True(drawing.Select() && drawing.IsIssued);
             Assert.True(drawing.Delete());
             Assert.False(drawing.Select());
+            Assert.True(deleted.Wait(10000));
+            Assert.Equal(name, deletedDrawing?.Name);
+            events.UnRegister();
         }
 
         [Fact]
@@ -50,7 +72,9 @@ namespace Host.Tests
         {
             var drawing = new GADrawing();
             Assert.True(drawing.Insert() && DrawingHandler.Instance.SetActiveDrawing(drawing, false));
-            View view = Assert.IsType<View>(Assert.Single(Objects(drawing.GetSheet().GetViews())));
+            ContainerView sheet = drawing.GetSheet();
+            Assert.True(sheet.Select() && sheet.Modify());
+            View view = Assert.IsType<View>(Assert.Single(Objects(sheet.GetViews())));
 
             var text = new Text(view, new Point(0, 0, 0), "A");
             var line = new Line(view, new Point(0, 0, 0), new Point(1000, 0, 0));
@@ -67,6 +91,7 @@ namespace Host.Tests
             Assert.Equal(2000, found.OfType<Line>().Single().EndPoint.X);
             Assert.Equal(300, found.OfType<StraightDimensionSet>().Single().Distance);
             Assert.Equal(2, found.OfType<StraightDimensionSet>().Single().DimensionPoints.Count);
+            Assert.Equal(found.Count + 1, Objects(sheet.GetAllObjects()).Count);
             Assert.True(DrawingHandler.Instance.GetDrawingObjectSelector().SelectObjects(new ArrayList { text }, false));
             Assert.Equal("B", Assert.IsType<Text>(Assert.Single(Objects(DrawingHandler.Instance.GetDrawingObjectSelector().GetSelected()))).TextString);
 
@@ -96,6 +121,38 @@ namespace Host.Tests
             Assert.Equal(new Dictionary<string, string> { ["TITLE"] = "Ground floor plan", ["CHECKER"] = "AB" }, strings);
             Assert.True(drawing.GetIntegerUserProperties(new List<string> { "SHEETS", "TITLE" }, out Dictionary<string, int> integers));
             Assert.Equal(3, Assert.Single(integers).Value);
+        }
+
+        [Fact]
+        public void ActiveDrawingIsPrintedByThePrintToolUnderXsbin()
+        {
+            var drawing = new GADrawing();
+            var attributes = new DPMPrinterAttributes { OutputType = DotPrintOutputType.PDF };
+            string file = Path.Combine(host.ModelFolder, "plan.pdf");
+            Assert.True(drawing.Insert());
+            // The print tool is built into the host's folder, the model's XSBIN: without it, nothing prints.
+            string tools = Path.Combine(PluginHost.HostFolder, "applications");
+            Directory.Move(tools, tools + ".away");
+            bool printedWithoutTool = DrawingHandler.Instance.PrintDrawing(drawing, attributes, file);
+            Directory.Move(tools + ".away", tools);
+            Assert.False(printedWithoutTool);
+            Assert.True(DrawingHandler.Instance.PrintDrawing(drawing, attributes, file));
+            Assert.Contains("out:" + file, File.ReadAllText(Path.Combine(host.ModelFolder, "drawings.log")));
+        }
+
+        private static int Id(Drawing drawing)
+        {
+            return ((GarlaDor.Identifier)typeof(DatabaseObject).GetProperty("Identifier", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(drawing)).ID;
+        }
+
+        private static List<Drawing> Drawings(DrawingEnumerator enumerator)
+        {
+            var drawings = new List<Drawing>();
+            while (enumerator.MoveNext())
+            {
+                drawings.Add(enumerator.Current);
+            }
+            return drawings;
         }
 
         private static List<DrawingObject> Objects(DrawingObjectEnumerator enumerator)

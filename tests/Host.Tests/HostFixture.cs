@@ -19,7 +19,7 @@ namespace Host.Tests
         {
             Environment.SetEnvironmentVariable("SESSIONNAME", "HostTests" + Guid.NewGuid().ToString("N"));
             ModelFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-model-" + Guid.NewGuid().ToString("N"))).FullName;
-            File.WriteAllLines(Path.Combine(ModelFolder, "options.ini"), new[] { "XS_DRAWING_STATUS=3", "XS_MACRO_DIRECTORY=" + LongOption, "XS_EXTENSION_DIRECTORY=" + Path.Combine(ModelFolder, "extensions") });
+            File.WriteAllLines(Path.Combine(ModelFolder, "options.ini"), new[] { "XS_DRAWING_STATUS=3", "XS_MACRO_DIRECTORY=" + LongOption, "XS_EXTENSION_DIRECTORY=" + Path.Combine(ModelFolder, "extensions"), "XSBIN=" + PluginHost.HostFolder });
             Directory.CreateDirectory(Path.Combine(ModelFolder, "attributes"));
 
             host = Start(ModelFolder);
