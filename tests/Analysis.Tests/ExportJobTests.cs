@@ -13,8 +13,6 @@ using PribeDex.Interop.Tekla;
 using PribeDex.Interop.Tekla.Analysis;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Analysis.Tests
 {
     /// <summary>

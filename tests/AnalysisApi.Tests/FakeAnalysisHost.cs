@@ -9,8 +9,6 @@ using GarlaDor.Geometry3d;
 using GarlaDor.Internal;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace GarlaDor.Analysis.Tests
 {
     /// <summary>

@@ -6,9 +6,6 @@ using Brimeto.Remoting;
 using GarlaDor.ModelInternal;
 using Xunit;
 
-// The model interface and the console are process-wide: the tests take turns.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace OpenBIM.Bridge.Tests
 {
     /// <summary>

@@ -3,9 +3,6 @@ using GarlaDor.CatalogInternal;
 using GarlaDor.RemotingHelper;
 using Xunit;
 
-// The catalog and model delegates are process-wide: the tests that set them run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace GarlaDor.Catalogs.Tests
 {
     /// <summary>

@@ -6,8 +6,6 @@ using GarlaDor.DialogInternal;
 using GarlaDor.RemotingHelper;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace GarlaDor.Dialog.Tests
 {
     /// <summary>
@@ -111,14 +109,12 @@ namespace GarlaDor.Dialog.Tests
             {
                 if (started || Type.GetType("Mono.Runtime") == null || !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
                     return;
+                // Xvfb takes a free display and writes its number once it accepts clients.
                 int self = Process.GetCurrentProcess().Id;
-                string number = (90 + self % 800).ToString();
-                string script = "/usr/bin/Xvfb :" + number + " -screen 0 1024x768x24 -nolisten tcp >/dev/null 2>&1 & x=$!; "
+                string script = "/usr/bin/Xvfb -displayfd 3 -screen 0 1024x768x24 -nolisten tcp 3>&1 >/dev/null 2>&1 & x=$!; "
                     + "while kill -0 " + self + " 2>/dev/null && kill -0 $x 2>/dev/null; do sleep 1; done; kill $x 2>/dev/null";
-                Process.Start(new ProcessStartInfo("/bin/sh", "-c \"" + script + "\"") { UseShellExecute = false });
-                for (int i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X" + number); i++)
-                    System.Threading.Thread.Sleep(100);
-                Environment.SetEnvironmentVariable("DISPLAY", ":" + number);
+                Process display = Process.Start(new ProcessStartInfo("/bin/sh", "-c \"" + script + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                Environment.SetEnvironmentVariable("DISPLAY", ":" + display.StandardOutput.ReadLine());
                 started = true;
             }
         }

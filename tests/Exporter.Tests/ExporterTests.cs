@@ -8,9 +8,6 @@ using GarlaDor.RemotingHelper;
 using PriroRelTeklaData;
 using Xunit;
 
-// The model interface is process-wide: the tests take turns.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace TeklaExporter.Tests
 {
     /// <summary>

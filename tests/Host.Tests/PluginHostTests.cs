@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using GarlaDor;
 using GarlaDor.Internal;
 using GarlaDor.Model;
@@ -191,16 +190,12 @@ public class Twice : PluginBase
             {
                 return;
             }
+            // Xvfb takes a free display and writes its number once it accepts clients.
             int self = Process.GetCurrentProcess().Id;
-            string number = (900 + self % 800).ToString();
-            string script = "/usr/bin/Xvfb :" + number + " -screen 0 1024x768x24 -nolisten tcp >/dev/null 2>&1 & x=$!; "
+            string script = "/usr/bin/Xvfb -displayfd 3 -screen 0 1024x768x24 -nolisten tcp 3>&1 >/dev/null 2>&1 & x=$!; "
                 + "while kill -0 " + self + " 2>/dev/null && kill -0 $x 2>/dev/null; do sleep 1; done; kill $x 2>/dev/null";
-            Process.Start(new ProcessStartInfo("/bin/sh", "-c \"" + script + "\"") { UseShellExecute = false });
-            for (int i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X" + number); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Environment.SetEnvironmentVariable("DISPLAY", ":" + number);
+            Process display = Process.Start(new ProcessStartInfo("/bin/sh", "-c \"" + script + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            Environment.SetEnvironmentVariable("DISPLAY", ":" + display.StandardOutput.ReadLine());
         }
     }
 
