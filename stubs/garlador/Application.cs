@@ -76,6 +76,9 @@ namespace GarlaDorHost
             RegisterModel();
             RegisterParts();
             RegisterModelApi();
+            RegisterPartGeometry();
+            RegisterHierarchies();
+            RegisterModelShapes();
             RegisterModelDelegate();
             RegisterDrawing();
             RegisterAnalysis();
@@ -87,6 +90,9 @@ namespace GarlaDorHost
         // The answers of each family of entry points, each in a file of its own.
         partial void RegisterParts();
         partial void RegisterModelApi();
+        partial void RegisterPartGeometry();
+        partial void RegisterHierarchies();
+        partial void RegisterModelShapes();
         partial void RegisterModelDelegate();
         partial void RegisterDrawing();
         partial void RegisterAnalysis();
