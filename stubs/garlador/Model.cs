@@ -87,6 +87,11 @@ namespace GarlaDorHost
     [KnownType(typeof(dotBaseComponent_t))]
     [KnownType(typeof(dotLoadGroup_t))]
     [KnownType(typeof(dotLoadCommonAttributes_t))]
+    [KnownType(typeof(StoredHierarchic))]
+    [KnownType(typeof(dotBuildingHierarchySiteOperation_t))]
+    [KnownType(typeof(dotBuildingHierarchyBuildingOperation_t))]
+    [KnownType(typeof(dotBuildingHierarchyStoreyOperation_t))]
+    [KnownType(typeof(dotBuildingSpacesSpaceOperation_t))]
     public sealed class StoredObject
     {
         [DataMember]

@@ -1,12 +1,15 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using GarlaDor;
 using GarlaDor.Filtering;
 using GarlaDor.Filtering.Categories;
 using GarlaDor.Geometry3d;
 using GarlaDor.Model;
+using GarlaDor.ModelInternal;
 using Xunit;
 
 namespace Host.Tests
@@ -141,6 +144,67 @@ namespace Host.Tests
             beam.Profile.ProfileString = "HEA300";
             Assert.Throws<MethodAccessException>(() => beam.Insert());
             Assert.False(beam.Identifier.IsValid());
+        }
+
+        [Fact]
+        public void HierarchicObjectHoldsItsChildrenAndMembersAndEachMemberListsIt()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-hierarchy-" + Guid.NewGuid().ToString("N"))).FullName;
+            var held = new GarlaDorHost.Model { LastId = 2 };
+            foreach (int id in new[] { 1, 2 })
+            {
+                held.Objects.Add(new GarlaDorHost.StoredObject { Id = id, Guid = Guid.NewGuid().ToString(), Type = new dotModelObjectType_t { PrimaryType = ModelObject.ModelObjectEnum.BEAM }, Data = new GarlaDorHost.StoredPart() });
+            }
+            held.Save(folder);
+            Assert.True(new ModelHandler().Open(folder, false));
+            try
+            {
+                var floors = new HierarchicDefinition { Name = "Floors" };
+                Assert.True(floors.Insert());
+                var level = new HierarchicObject { Name = "Level 1", Definition = floors };
+                var room = new HierarchicObject { Name = "Room", Definition = floors, Father = level };
+                Assert.True(level.Insert() && room.Insert());
+                level.HierarchicChildren = new ArrayList { room };
+                Assert.True(level.Modify());
+                var selected = new HierarchicObject { Identifier = new Identifier(level.Identifier.ID) };
+                Assert.True(selected.Select());
+                Assert.Equal(("Level 1", floors.Identifier.ID, "Room"), (selected.Name, selected.Definition.Identifier.ID, ((HierarchicObject)Assert.Single(selected.HierarchicChildren)).Name));
+
+                Beam first = new Beam { Identifier = new Identifier(1) }, second = new Beam { Identifier = new Identifier(2) };
+                Assert.True(level.AddObjects(new ArrayList { first, second }));
+                Assert.Equal(new[] { "Level 1" }, Objects(first.GetHierarchicObjects()).Cast<HierarchicObject>().Select(found => found.Name));
+                Assert.True(level.RemoveObjects(new ArrayList { second }));
+                Assert.Equal((1, 0), (Objects(first.GetHierarchicObjects()).Count, Objects(second.GetHierarchicObjects()).Count));
+                Assert.True(room.Delete());
+                Assert.False(new HierarchicObject { Identifier = new Identifier(room.Identifier.ID) }.Select());
+            }
+            finally
+            {
+                Assert.True(new ModelHandler().Open(host.ModelFolder, false));
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void BuildingHierarchyIsInsertedSelectedModifiedDeletedAndEnumeratedByType()
+        {
+            BuildingHierarchyObject[] objects = { new Site { Name = "Site" }, new Building { Name = "Hall", TopElevation = 12000 }, new Storey { Name = "Ground" }, new Space { Name = "Office", Number = 101 } };
+            var types = new[] { ModelObject.ModelObjectEnum.BUILDING_SITE, ModelObject.ModelObjectEnum.BUILDING, ModelObject.ModelObjectEnum.STOREY, ModelObject.ModelObjectEnum.SPACE };
+            ModelObjectSelector selector = new Model().GetModelObjectSelector();
+            var selected = new List<ModelObject>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                Assert.True(objects[i].Insert());
+                objects[i].Description = "changed";
+                Assert.True(objects[i].Modify());
+                var found = (BuildingHierarchyObject)Assert.Single(Objects(selector.GetAllObjectsWithType(types[i])), listed => listed.Identifier.ID == objects[i].Identifier.ID);
+                Assert.IsType(objects[i].GetType(), found);
+                Assert.Equal((objects[i].Name, "changed"), (found.Name, found.Description));
+                Assert.True(found.Delete());
+                Assert.False(objects[i].Select());
+                selected.Add(found);
+            }
+            Assert.Equal((12000.0, 101), (((Building)selected[1]).TopElevation, ((Space)selected[3]).Number));
         }
 
         private static List<ModelObject> Objects(ModelObjectEnumerator enumerator)
