@@ -21,8 +21,11 @@ namespace GarlaDorHost
 
     public sealed partial class Application
     {
-        /// <summary>The model's views, one "ID NAME" line each (what the user has opened on the screen).</summary>
+        /// <summary>The model's views, one "ID NAME" line each; a view open on the screen has a * before its ID.</summary>
         private const string ViewsFile = "views.txt";
+
+        /// <summary>The views query that asks for the open views (the API's View.IsVisible).</summary>
+        private const int VisibleViews = 1;
 
         /// <summary>Kinds of dotSolid_t queries and answers, as 002's Solid numbers them.</summary>
         private const int SolidExtremaMinimum = 4, SolidExtremaMaximum = 5, SolidEdges = 8, SolidNextEdge = 4, SolidComplete = 5;
@@ -44,6 +47,10 @@ namespace GarlaDorHost
 
         /// <summary>The current work plane (global until a client sets one), both matrices of 12 values.</summary>
         private dotTransformationPlane_t workPlane = new dotTransformationPlane_t(12);
+
+        /// <summary>The clip planes of the open views by their ID, by the view's ID, and the clip plane ID given last.</summary>
+        private readonly Dictionary<int, Dictionary<int, dotClipPlane_t>> clipPlanes = new Dictionary<int, Dictionary<int, dotClipPlane_t>>();
+        private int lastClipPlaneId;
 
         /// <summary>Keeps the faces handler alive while the native library holds it.</summary>
         private SolidFacesEntry solidFaces;
@@ -154,6 +161,33 @@ namespace GarlaDorHost
                 return stored != null && filter != null && filter.Matches(stored) ? 1 : 0;
             });
             Register("dotExportSelectView", Struct<dotView_t>(SelectView));
+            Register("dotExportGetViews", Struct((ref dotViewSelector_t selector) =>
+            {
+                if (selector.SelectorType != VisibleViews)
+                {
+                    return 0;
+                }
+                subAssembliesToImport = Views().Where(view => view.Item3).Select(view => view.Item1).ToList();
+                selector.ViewCount = subAssembliesToImport.Count;
+                return 1;
+            }));
+            Register("dotExportCreateClipPlane", (view, plane) => ClipPlanes(view, plane, (planes, clipPlane) =>
+            {
+                clipPlane.ID = ++lastClipPlaneId;
+                planes[clipPlane.ID] = clipPlane;
+                Marshal.StructureToPtr(clipPlane, plane, false);
+                return true;
+            }));
+            Register("dotExportModifyClipPlane", (view, plane) => ClipPlanes(view, plane, (planes, clipPlane) =>
+            {
+                if (!planes.ContainsKey(clipPlane.ID))
+                {
+                    return false;
+                }
+                planes[clipPlane.ID] = clipPlane;
+                return true;
+            }));
+            Register("dotExportDeleteClipPlane", (view, plane) => ClipPlanes(view, plane, (planes, clipPlane) => planes.Remove(clipPlane.ID)));
             Register("dotExportGetTransformationPlane", Struct((ref dotTransformationPlane_t plane) =>
             {
                 if (plane.QueryType == PlaneByThreePoints)
@@ -259,15 +293,41 @@ namespace GarlaDorHost
         /// <summary>The view of the identifier's ID named in the model's views.txt.</summary>
         private int SelectView(ref dotView_t view)
         {
-            string file = Path.Combine(ModelFolder, ViewsFile);
             int id = view.Identifier.ID;
-            string line = File.Exists(file) ? File.ReadAllLines(file).FirstOrDefault(entry => entry.Split(new[] { ' ' }, 2)[0] == id.ToString(CultureInfo.InvariantCulture)) : null;
-            if (line == null)
+            Tuple<int, string, bool> found = Views().FirstOrDefault(entry => entry.Item1 == id);
+            if (found == null)
             {
                 return 0;
             }
-            view.aName = line.Contains(' ') ? line.Substring(line.IndexOf(' ') + 1) : string.Empty;
+            view.aName = found.Item2;
             return 1;
+        }
+
+        /// <summary>The views of the model's views.txt: ID, name and whether it is open (its line begins with *).</summary>
+        private List<Tuple<int, string, bool>> Views()
+        {
+            string file = Path.Combine(ModelFolder, ViewsFile);
+            var views = new List<Tuple<int, string, bool>>();
+            foreach (string[] parts in (File.Exists(file) ? File.ReadAllLines(file) : new string[0]).Select(line => line.Split(new[] { ' ' }, 2)))
+            {
+                if (int.TryParse(parts[0].TrimStart('*'), NumberStyles.Integer, CultureInfo.InvariantCulture, out int id))
+                {
+                    views.Add(Tuple.Create(id, parts.Length > 1 ? parts[1] : string.Empty, parts[0].StartsWith("*", StringComparison.Ordinal)));
+                }
+            }
+            return views;
+        }
+
+        /// <summary>Lets the change act on the clip planes of the view, with the plane the API passed; only an open view has them.</summary>
+        private int ClipPlanes(IntPtr view, IntPtr plane, Func<Dictionary<int, dotClipPlane_t>, dotClipPlane_t, bool> change)
+        {
+            int id = Marshal.PtrToStructure<dotView_t>(view).Identifier.ID;
+            if (!Views().Any(entry => entry.Item1 == id && entry.Item3))
+            {
+                return 0;
+            }
+            Dictionary<int, dotClipPlane_t> planes = clipPlanes.TryGetValue(id, out Dictionary<int, dotClipPlane_t> held) ? held : clipPlanes[id] = new Dictionary<int, dotClipPlane_t>();
+            return change(planes, Marshal.PtrToStructure<dotClipPlane_t>(plane)) ? 1 : 0;
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace GarlaDorHost
         Phase,
     }
 
-    /// <summary>A change to an object at a modification stamp.</summary>
+    /// <summary>A change to an object at a modification stamp, and its time (seconds since 1970, UTC).</summary>
     [DataContract]
     public sealed class Change
     {
@@ -45,6 +45,9 @@ namespace GarlaDorHost
 
         [DataMember]
         public ChangeKind Kind;
+
+        [DataMember]
+        public long Time;
     }
 
     /// <summary>
@@ -164,6 +167,19 @@ namespace GarlaDorHost
                 Marshal.WriteInt32(sourceType, (int)ChangeData.ChangeSourceTypeEnum.LOCAL);
                 return 1;
             }));
+            RegisterWithMoreArguments("dotExportGetObjectLastModified", new Entry3((identifier, time, locallyModified) =>
+            {
+                StoredObject stored = Find(Marshal.PtrToStructure<dotIdentifier_t>(identifier));
+                if (stored == null)
+                {
+                    return 0;
+                }
+                // The time of the object's last change (none before its first), locally modified while that change is unsaved.
+                Change last = history.Changes.LastOrDefault(change => change.Id == stored.Id);
+                Marshal.WriteInt32(time, (int)(last?.Time ?? 0));
+                Marshal.WriteInt32(locallyModified, last?.Stamp > history.SavedAtStamp ? 1 : 0);
+                return 1;
+            }));
             selection = new FileSystemWatcher(ModelFolder, SelectionFile) { EnableRaisingEvents = true };
             selection.Changed += (sender, arguments) => RaiseEvent("OnSelectionChange");
             selection.Created += (sender, arguments) => RaiseEvent("OnSelectionChange");
@@ -172,7 +188,7 @@ namespace GarlaDorHost
         /// <summary>Records a change to the object at the next modification stamp; the commit data takes those of model objects (the project info has no type: the clients hear of its change at once).</summary>
         private void Changed(StoredObject stored, ChangeKind kind)
         {
-            var change = new Change { Stamp = ++history.ModificationStamp, Id = stored.Id, Guid = stored.Guid, Type = stored.Type.PrimaryType, Kind = kind };
+            var change = new Change { Stamp = ++history.ModificationStamp, Id = stored.Id, Guid = stored.Guid, Type = stored.Type.PrimaryType, Kind = kind, Time = DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
             history.Changes.Add(change);
             if (change.Type == ModelObject.ModelObjectEnum.UNKNOWN)
             {

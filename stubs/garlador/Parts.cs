@@ -59,7 +59,7 @@ namespace GarlaDorHost
         public List<dotPoint_t> Positions = new List<dotPoint_t>();
     }
 
-    /// <summary>An assembly as model.xml keeps it: its struct, the ID of its main part, of its secondaries and of its sub-assemblies.</summary>
+    /// <summary>An assembly as model.xml keeps it: its struct, the ID of its main part, of its secondaries and of its sub-assemblies, and its user-defined coordinate system.</summary>
     [DataContract]
     public sealed class StoredAssembly
     {
@@ -74,6 +74,10 @@ namespace GarlaDorHost
 
         [DataMember]
         public List<int> SubAssemblies = new List<int>();
+
+        /// <summary>The user-defined coordinate system, when one is set.</summary>
+        [DataMember]
+        public dotCoordinateSystem_t? UserDefinedCoordSys;
     }
 
     public sealed partial class Application
@@ -92,8 +96,11 @@ namespace GarlaDorHost
         /// <summary>Keeps the handlers of more than two arguments alive while the native library holds them.</summary>
         private readonly List<Delegate> handlersWithMoreArguments = new List<Delegate>();
 
-        /// <summary>The last selected assembly's secondaries and sub-assemblies, handed out by the list import entries.</summary>
+        /// <summary>The last selected assembly's secondaries and sub-assemblies (or the views asked for), handed out by the list import entries.</summary>
         private List<int> secondariesToImport = new List<int>(), subAssembliesToImport = new List<int>();
+
+        /// <summary>The lists a client exported last (the list export entries), e.g. an assembly's new secondaries (doubles) and sub-assemblies (ints).</summary>
+        private readonly List<int> exportedDoubles = new List<int>(), exportedInts = new List<int>();
 
         [DllImport("garlador_application.dll", EntryPoint = "garlador_register")]
         private static extern int RegisterEntryPointer(string entry, IntPtr handler);
@@ -121,6 +128,30 @@ namespace GarlaDorHost
                 Array.Copy(chunk, list.aIntList, chunk.Length);
                 return 1;
             }));
+            Register("dotExportDoubleListHandler", Struct((ref dotnetDoubleList_t list) => Exported(exportedDoubles, list.IndexCurrentItem, list.aDoubleList.Take(list.NumberItemsInSet).Select(Convert.ToInt32))));
+            Register("dotExportIntListHandler", Struct((ref dotnetIntList_t list) => Exported(exportedInts, list.IndexCurrentItem, list.aIntList.Take(list.NumberItemsInSet))));
+            Register("dotExportModifyAssembly", Struct<dotAssembly_t>(ModifyAssembly));
+            Register("dotExportSetUserDefinedAssemblyCoordSys", (pointer, system) =>
+            {
+                StoredAssembly held = HeldAssembly(pointer);
+                if (held == null)
+                {
+                    return 0;
+                }
+                held.UserDefinedCoordSys = Marshal.PtrToStructure<dotCoordinateSystem_t>(system);
+                return 1;
+            });
+            Register("dotExportHasUserDefinedAssemblyCoordSys", (pointer, unused) => HeldAssembly(pointer)?.UserDefinedCoordSys != null ? 1 : 0);
+            Register("dotExportDeleteUserDefinedAssemblyCoordSys", (pointer, unused) =>
+            {
+                StoredAssembly held = HeldAssembly(pointer);
+                if (held?.UserDefinedCoordSys == null)
+                {
+                    return 0;
+                }
+                held.UserDefinedCoordSys = null;
+                return 1;
+            });
             Register("dotExportGetPartMark", Struct((ref dotPartMark_t mark) =>
             {
                 if (!(Find(mark.PartID)?.Data is StoredPart part))
@@ -238,6 +269,41 @@ namespace GarlaDorHost
             subAssembliesToImport = found.SubAssemblies ?? new List<int>();
             assembly.nAssemblyOtherParts = secondariesToImport.Count;
             assembly.nAssemblySubAssemblies = subAssembliesToImport.Count;
+            return 1;
+        }
+
+        /// <summary>
+        /// The held assembly takes the struct's data (its name, numbering and type) and the
+        /// secondaries and sub-assemblies the client exported just before; it answers as its select.
+        /// </summary>
+        private int ModifyAssembly(ref dotAssembly_t assembly)
+        {
+            StoredObject stored = Find(assembly.ModelObject.Object.Identifier);
+            if (!(stored?.Data is StoredAssembly held))
+            {
+                return 0;
+            }
+            held.Assembly = assembly;
+            held.Secondaries = exportedDoubles.ToList();
+            held.SubAssemblies = exportedInts.ToList();
+            Changed(stored, ChangeKind.Modify);
+            return SelectAssembly(ref assembly);
+        }
+
+        /// <summary>The held assembly that the assembly struct at the pointer names; null when there is none.</summary>
+        private StoredAssembly HeldAssembly(IntPtr pointer)
+        {
+            return Find(Marshal.PtrToStructure<dotAssembly_t>(pointer).ModelObject.Object.Identifier)?.Data as StoredAssembly;
+        }
+
+        /// <summary>Takes a part of an exported list: the first part (index 0) starts the list anew.</summary>
+        private static int Exported(List<int> list, int index, IEnumerable<int> items)
+        {
+            if (index == 0)
+            {
+                list.Clear();
+            }
+            list.AddRange(items);
             return 1;
         }
 

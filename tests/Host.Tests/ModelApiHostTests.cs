@@ -11,6 +11,7 @@ using GarlaDor.Geometry3d;
 using GarlaDor.Internal;
 using GarlaDor.Model;
 using GarlaDor.Model.History;
+using GarlaDor.Model.UI;
 using GarlaDor.ModelInternal;
 using GarlaDorHost;
 using Xunit;
@@ -243,6 +244,76 @@ namespace Host.Tests
             Assert.True(connection.Select() && connection.GetAttribute("thickness", ref thickness));
             Assert.Equal(("Stiffeners", 1003, 12.0), (connection.Name, connection.Number, thickness));
             Assert.True(connection.Delete());
+        }
+
+        [Fact]
+        public void AssemblyTakesItsNewSecondariesAndKeepsItsUserDefinedSystem()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-assembly-" + Guid.NewGuid().ToString("N"))).FullName;
+            var model = new GarlaDorHost.Model { LastId = 3 };
+            var points = new List<dotContourPoint_t> { new dotContourPoint_t(), new dotContourPoint_t { Point = new dotPoint_t { X = 6000 } } };
+            foreach (int id in new[] { 1, 2 })
+            {
+                model.Objects.Add(new StoredObject { Id = id, Guid = Guid.NewGuid().ToString(), Type = new dotModelObjectType_t { PrimaryType = ModelObjectEnum.BEAM }, Data = new StoredPart { Contour = points } });
+            }
+            var rebarAssembly = new dotAssembly_t { Type = (int)Assembly.AssemblyTypeEnum.REBAR_ASSEMBLY };
+            model.Objects.Add(new StoredObject { Id = 3, Guid = Guid.NewGuid().ToString(), Type = new dotModelObjectType_t { PrimaryType = ModelObjectEnum.ASSEMBLY }, Data = new StoredAssembly { Assembly = rebarAssembly, MainPart = 1 } });
+            model.Save(folder);
+            Assert.True(new ModelHandler().Open(folder, false));
+            try
+            {
+                var assembly = new Assembly { Identifier = new Identifier(3) };
+                Assert.True(assembly.Select() && assembly.Add(new Beam { Identifier = new Identifier(2) }) && assembly.Modify());
+                var selected = new Assembly { Identifier = new Identifier(3) };
+                Assert.True(selected.Select());
+                Assert.Equal(new[] { 2 }, selected.GetSecondaries().Cast<ModelObject>().Select(part => part.Identifier.ID));
+                Assert.True(selected.Remove(new Beam { Identifier = new Identifier(2) }) && selected.Modify());
+                Assert.True(assembly.Select() && assembly.GetSecondaries().Count == 0);
+
+                Assert.False(selected.HasUserDefinedCoordSys());
+                Assert.True(selected.SetUserDefinedCoordSys(new CoordinateSystem()) && selected.HasUserDefinedCoordSys());
+                Assert.True(selected.DeleteUserDefinedCoordSys() && !selected.HasUserDefinedCoordSys());
+            }
+            finally
+            {
+                Assert.True(new ModelHandler().Open(host.ModelFolder, false));
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ChangedAndCommittedObjectHasALaterModificationTime()
+        {
+            var point = new ControlPoint(new Point());
+            Assert.True(point.Insert() && new GarlaDor.Model.Model().CommitChanges());
+            DateTime? inserted = new ControlPoint { Identifier = point.Identifier }.ModificationTime;
+            Assert.NotNull(inserted);
+            Thread.Sleep(1100);
+            point.Point = new Point(1, 0, 0);
+            Assert.True(point.Modify() && new GarlaDor.Model.Model().CommitChanges());
+            var modified = new ControlPoint { Identifier = point.Identifier };
+            Assert.True(modified.ModificationTime > inserted);
+            Assert.False(modified.IsUpToDate);
+            Assert.True(new ModelHandler().Save("comment", "user", "reason"));
+            Assert.True(new ControlPoint { Identifier = point.Identifier }.IsUpToDate);
+        }
+
+        [Fact]
+        public void ClipPlanesAreHeldInAnOpenViewOnly()
+        {
+            File.WriteAllLines(Path.Combine(host.ModelFolder, "views.txt"), new[] { "*1 3d view", "2 Plan" });
+            var open = new GarlaDor.Model.UI.View { Identifier = new Identifier(1) };
+            var closed = new GarlaDor.Model.UI.View { Identifier = new Identifier(2) };
+            Assert.True(open.IsVisible() && open.Select());
+            Assert.Equal("3d view", open.Name);
+            Assert.False(closed.IsVisible());
+
+            var plane = new ClipPlane { View = open, Location = new Point(0, 0, 1000), UpVector = new Vector(0, 0, 1) };
+            Assert.True(plane.Insert() && plane.ClipPlaneID > 0);
+            plane.Location = new Point(0, 0, 2000);
+            Assert.True(plane.Modify() && plane.Delete());
+            Assert.False(plane.Modify());
+            Assert.False(new ClipPlane { View = closed }.Insert());
         }
 
         private static List<int> Identifiers(ModelObjectEnumerator enumerator)
