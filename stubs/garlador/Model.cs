@@ -37,6 +37,10 @@ namespace GarlaDorHost
         [DataMember]
         public StoredObject ProjectInfoObject;
 
+        /// <summary>The model's base points: no model objects, found by their GUID.</summary>
+        [DataMember]
+        public List<dotBasePointData_t> BasePoints = new List<dotBasePointData_t>();
+
         public static Model Open(string folder)
         {
             string file = Path.Combine(folder, FileName);
@@ -87,6 +91,9 @@ namespace GarlaDorHost
     [KnownType(typeof(dotBaseComponent_t))]
     [KnownType(typeof(dotLoadGroup_t))]
     [KnownType(typeof(dotLoadCommonAttributes_t))]
+    [KnownType(typeof(StoredShape))]
+    [KnownType(typeof(dotPourObject_t))]
+    [KnownType(typeof(dotPourUnit_t))]
     public sealed class StoredObject
     {
         [DataMember]

@@ -152,6 +152,106 @@ namespace Host.Tests
             }
             return objects;
         }
+
+        [Fact]
+        public void SplineAndPolycurveSelectBackWithTheirPoints()
+        {
+            var spline = new ControlSpline { Points = { new Point(0, 0, 0), new Point(1000, 500, 0), new Point(2000, 0, 0) } };
+            Assert.True(spline.Insert());
+            spline.Points[2] = new Point(2000, 300, 0);
+            Assert.True(spline.Modify());
+            var polycurve = new ControlPolycurve(new Polycurve(new ICurve[] { new LineSegment(new Point(0, 0, 0), new Point(1000, 0, 0)), new Arc(new Point(1000, 0, 0), new Point(2000, 0, 0), new Point(1500, 500, 0)) }));
+            Assert.True(polycurve.Insert());
+
+            var selectedSpline = (ControlSpline)new Model().SelectModelObject(spline.Identifier);
+            Assert.Equal(new[] { 0.0, 500, 300 }, selectedSpline.Points.Select(point => point.Y));
+            var selectedCurve = (ControlPolycurve)new Model().SelectModelObject(polycurve.Identifier);
+            Assert.Equal(1000, Assert.IsType<LineSegment>(selectedCurve.Geometry.First()).EndPoint.X);
+            Assert.Equal(500, Assert.IsType<Arc>(selectedCurve.Geometry.Last()).ArcMiddlePoint.Y);
+        }
+
+        [Fact]
+        public void BasePointConvertsAPointToItsSystemAndBack()
+        {
+            var basePoint = new BasePoint("Site") { LocationInModelX = 1000, AngleToNorth = Math.PI / 2, EastWest = 500000, NorthSouth = 7000000, Elevation = 10 };
+            Assert.True(basePoint.Insert());
+            basePoint.LocationInModelY = 3000;
+            Assert.True(basePoint.Modify());
+
+            Point converted = basePoint.ConvertToBasePoint(new Point(1000, 4000, 0));
+            Assert.Equal(new[] { 501000.0, 7000000, 10 }, new[] { converted.X, converted.Y, converted.Z }.Select(value => Math.Round(value, 6)));
+            Point back = basePoint.ConvertFromBasePoint(converted);
+            Assert.Equal(new[] { 1000.0, 4000, 0 }, new[] { back.X, back.Y, back.Z }.Select(value => Math.Round(value, 6)));
+            using (basePoint.SetAsCurrent())
+            {
+                Assert.True(new Model().CommitChanges());
+                Assert.Equal(1, GarlaDorHost.Model.Open(host.ModelFolder).BasePoints.Single(held => held.aGuid == basePoint.Guid.ToString()).IsCurrentBasePoint);
+            }
+            Assert.True(basePoint.Delete());
+            Assert.False(basePoint.Modify());
+        }
+
+        [Fact]
+        public void SurfaceObjectAndPourBreakSelectBackWithTheirMeshAndParent()
+        {
+            WithHeldPours(() =>
+            {
+                var pour = new PourObject { Identifier = new Identifier(1) };
+                var mesh = new FacetedBrep(new[] { new Vector(0, 0, 0), new Vector(1000, 0, 0), new Vector(1000, 1000, 0), new Vector(0, 1000, 0) }, new[] { new[] { 0, 1, 2 }, new[] { 0, 2, 3 } }, null);
+                var surface = new SurfaceObject { Polymesh = mesh, Name = "Top", Father = pour };
+                var pourBreak = new PourBreak { Polymesh = mesh };
+                Assert.True(surface.Insert() && pourBreak.Insert());
+
+                var selected = (SurfaceObject)new Model().SelectModelObject(surface.Identifier);
+                Assert.Equal(("Top", 1), (selected.Name, selected.Father.Identifier.ID));
+                Assert.Equal(new[] { 0, 2, 3 }, selected.Polymesh.GetOuterFace(1));
+                Assert.Equal(1000, selected.Polymesh.Vertices[2].Y);
+                Assert.Equal(1, new SurfaceObject { Identifier = surface.Identifier }.Father.Identifier.ID);
+                var selectedBreak = new PourBreak { Identifier = pourBreak.Identifier };
+                Assert.True(selectedBreak.Select());
+                Assert.Equal(new[] { 0, 1, 2 }, selectedBreak.Polymesh.GetOuterFace(0));
+            });
+        }
+
+        [Fact]
+        public void PourHeldInTheModelSelectsAndModifies()
+        {
+            WithHeldPours(() =>
+            {
+                var pour = new PourObject { Identifier = new Identifier(1) };
+                Assert.True(pour.Select());
+                Assert.Equal(("P1", "C30/37"), (pour.PourNumber, pour.ConcreteMixture));
+                pour.ConcreteMixture = "C35/45";
+                Assert.True(pour.Modify());
+                var again = new PourObject { Identifier = new Identifier(1) };
+                Assert.True(again.Select());
+                Assert.Equal("C35/45", again.ConcreteMixture);
+                var unit = new PourUnit { Identifier = new Identifier(2) };
+                Assert.True(unit.Select());
+                Assert.Equal("Unit 1", unit.Name);
+                Assert.False(new PourObject().Insert());
+            });
+        }
+
+        /// <summary>Runs the test on a model of its own whose model.xml holds pour object 1 and pour unit 2, then opens the fixture's model again.</summary>
+        private void WithHeldPours(Action test)
+        {
+            string folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "garlador-pours-" + Guid.NewGuid().ToString("N"))).FullName;
+            var held = new GarlaDorHost.Model { LastId = 2 };
+            held.Objects.Add(new GarlaDorHost.StoredObject { Id = 1, Guid = Guid.NewGuid().ToString(), Type = new GarlaDor.ModelInternal.dotModelObjectType_t { PrimaryType = ModelObject.ModelObjectEnum.POUR_OBJECT }, Data = new GarlaDor.ModelInternal.dotPourObject_t { PourNumber = "P1", ConcreteMixture = "C30/37" } });
+            held.Objects.Add(new GarlaDorHost.StoredObject { Id = 2, Guid = Guid.NewGuid().ToString(), Type = new GarlaDor.ModelInternal.dotModelObjectType_t { PrimaryType = ModelObject.ModelObjectEnum.POUR_UNIT }, Data = new GarlaDor.ModelInternal.dotPourUnit_t { Name = "Unit 1" } });
+            held.Save(folder);
+            Assert.True(new ModelHandler().Open(folder, false));
+            try
+            {
+                test();
+            }
+            finally
+            {
+                Assert.True(new ModelHandler().Open(host.ModelFolder, false));
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
     }
 
     /// <summary>A client of the API in an application domain of its own.</summary>
