@@ -167,8 +167,8 @@ namespace GarlaDorHost
                 {
                     return 0;
                 }
-                subAssembliesToImport = Views().Where(view => view.Item3).Select(view => view.Item1).ToList();
-                selector.ViewCount = subAssembliesToImport.Count;
+                intsToImport = Views().Where(view => view.Item3).Select(view => view.Item1).ToList();
+                selector.ViewCount = intsToImport.Count;
                 return 1;
             }));
             Register("dotExportCreateClipPlane", (view, plane) => ClipPlanes(view, plane, (planes, clipPlane) =>

@@ -96,11 +96,11 @@ namespace GarlaDorHost
         /// <summary>Keeps the handlers of more than two arguments alive while the native library holds them.</summary>
         private readonly List<Delegate> handlersWithMoreArguments = new List<Delegate>();
 
-        /// <summary>The last selected assembly's secondaries and sub-assemblies (or the views asked for), handed out by the list import entries.</summary>
-        private List<int> secondariesToImport = new List<int>(), subAssembliesToImport = new List<int>();
+        /// <summary>The lists handed out by the list import entries: the last selected assembly's secondaries (doubles) and sub-assemblies (ints), the open views' IDs or a selected mesh's ints.</summary>
+        private List<int> doublesToImport = new List<int>(), intsToImport = new List<int>();
 
-        /// <summary>The lists a client exported last (the list export entries), e.g. an assembly's new secondaries (doubles) and sub-assemblies (ints).</summary>
-        private readonly List<int> exportedDoubles = new List<int>(), exportedInts = new List<int>();
+        /// <summary>The lists each client (process/thread) exported last (the list export entries), e.g. an assembly's new secondaries (doubles) and sub-assemblies (ints), or a mesh's ints.</summary>
+        private readonly Dictionary<string, List<int>> exportedDoubles = new Dictionary<string, List<int>>(), exportedInts = new Dictionary<string, List<int>>();
 
         [DllImport("garlador_application.dll", EntryPoint = "garlador_register")]
         private static extern int RegisterEntryPointer(string entry, IntPtr handler);
@@ -115,7 +115,7 @@ namespace GarlaDorHost
             Register("dotExportSelectAssembly", Struct<dotAssembly_t>(SelectAssembly));
             Register("dotImportDoubleListHandler", Struct((ref dotnetDoubleList_t list) =>
             {
-                int[] chunk = Chunk(secondariesToImport, ref list.IndexCurrentItem, out list.NumberItems, out list.NumberItemsInSet);
+                int[] chunk = Chunk(doublesToImport, ref list.IndexCurrentItem, out list.NumberItems, out list.NumberItemsInSet);
                 for (int i = 0; i < chunk.Length; i++)
                 {
                     list.aDoubleList[i] = chunk[i];
@@ -124,12 +124,12 @@ namespace GarlaDorHost
             }));
             Register("dotImportIntListHandler", Struct((ref dotnetIntList_t list) =>
             {
-                int[] chunk = Chunk(subAssembliesToImport, ref list.IndexCurrentItem, out list.NumberItems, out list.NumberItemsInSet);
+                int[] chunk = Chunk(intsToImport, ref list.IndexCurrentItem, out list.NumberItems, out list.NumberItemsInSet);
                 Array.Copy(chunk, list.aIntList, chunk.Length);
                 return 1;
             }));
-            Register("dotExportDoubleListHandler", Struct((ref dotnetDoubleList_t list) => Exported(exportedDoubles, list.IndexCurrentItem, list.aDoubleList.Take(list.NumberItemsInSet).Select(Convert.ToInt32))));
-            Register("dotExportIntListHandler", Struct((ref dotnetIntList_t list) => Exported(exportedInts, list.IndexCurrentItem, list.aIntList.Take(list.NumberItemsInSet))));
+            Register("dotExportDoubleListHandler", Struct((ref dotnetDoubleList_t list) => Exported(exportedDoubles, list.ClientId, list.IndexCurrentItem, list.aDoubleList.Take(list.NumberItemsInSet).Select(Convert.ToInt32))));
+            Register("dotExportIntListHandler", Struct((ref dotnetIntList_t list) => Exported(exportedInts, list.ClientId, list.IndexCurrentItem, list.aIntList.Take(Math.Max(0, list.NumberItemsInSet)))));
             Register("dotExportModifyAssembly", Struct<dotAssembly_t>(ModifyAssembly));
             Register("dotExportSetUserDefinedAssemblyCoordSys", (pointer, system) =>
             {
@@ -265,10 +265,10 @@ namespace GarlaDorHost
             assembly.MainPart.Object.Identifier = new dotIdentifier_t { ID = mainPart?.Id ?? 0, aGUID = mainPart?.Guid };
             assembly.MainPart.Type = mainPart?.Type ?? default(dotModelObjectType_t);
             assembly.MainAssembly = (uint)(father?.Id ?? 0);
-            secondariesToImport = found.Secondaries ?? new List<int>();
-            subAssembliesToImport = found.SubAssemblies ?? new List<int>();
-            assembly.nAssemblyOtherParts = secondariesToImport.Count;
-            assembly.nAssemblySubAssemblies = subAssembliesToImport.Count;
+            doublesToImport = found.Secondaries ?? new List<int>();
+            intsToImport = found.SubAssemblies ?? new List<int>();
+            assembly.nAssemblyOtherParts = doublesToImport.Count;
+            assembly.nAssemblySubAssemblies = intsToImport.Count;
             return 1;
         }
 
@@ -284,8 +284,8 @@ namespace GarlaDorHost
                 return 0;
             }
             held.Assembly = assembly;
-            held.Secondaries = exportedDoubles.ToList();
-            held.SubAssemblies = exportedInts.ToList();
+            held.Secondaries = ExportedBy(exportedDoubles, assembly.ClientID);
+            held.SubAssemblies = ExportedBy(exportedInts, assembly.ClientID);
             Changed(stored, ChangeKind.Modify);
             return SelectAssembly(ref assembly);
         }
@@ -296,15 +296,22 @@ namespace GarlaDorHost
             return Find(Marshal.PtrToStructure<dotAssembly_t>(pointer).ModelObject.Object.Identifier)?.Data as StoredAssembly;
         }
 
-        /// <summary>Takes a part of an exported list: the first part (index 0) starts the list anew.</summary>
-        private static int Exported(List<int> list, int index, IEnumerable<int> items)
+        /// <summary>Takes a part of a list the client exports: the first part (index 0) starts its list anew.</summary>
+        private static int Exported(Dictionary<string, List<int>> lists, GarlaDor.ModelInternal.dotClientId_t client, int index, IEnumerable<int> items)
         {
-            if (index == 0)
+            string key = client.ProcessId + "/" + client.ThreadId;
+            if (index == 0 || !lists.ContainsKey(key))
             {
-                list.Clear();
+                lists[key] = new List<int>();
             }
-            list.AddRange(items);
+            lists[key].AddRange(items);
             return 1;
+        }
+
+        /// <summary>A copy of the list the client exported last (empty when it sent none).</summary>
+        private static List<int> ExportedBy(Dictionary<string, List<int>> lists, GarlaDor.ModelInternal.dotClientId_t client)
+        {
+            return lists.TryGetValue(client.ProcessId + "/" + client.ThreadId, out List<int> list) ? list.ToList() : new List<int>();
         }
 
         /// <summary>The next part of the list from the struct's index, at most 50 items (the structs' slots); the index moves past it.</summary>
