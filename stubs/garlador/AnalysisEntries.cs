@@ -15,7 +15,7 @@ namespace GarlaDorHost
     public sealed partial class Application
     {
         /// <summary>The kinds of analysis object, as the entry names name them.</summary>
-        private const string ModelKind = "Model", PartKind = "Part", NodeKind = "Node", BarKind = "Bar", AreaKind = "Area", MemberKind = "Member", PositionKind = "Position", MaterialKind = "Material", CrossSectionKind = "CrossSection", NodeLinkKind = "NodeLink", ModelLoadKind = "ModelLoad";
+        private const string ModelKind = "Model", PartKind = "Part", NodeKind = "Node", BarKind = "Bar", AreaKind = "Area", MemberKind = "Member", PositionKind = "Position", MaterialKind = "Material", CrossSectionKind = "CrossSection", NodeLinkKind = "NodeLink", ModelLoadKind = "ModelLoad", SubSectionKind = "SubSection";
 
         private AnalysisStore analysis;
 
@@ -75,6 +75,114 @@ namespace GarlaDorHost
             });
             RegisterAnalysisLoadGroups();
             RegisterAnalysisResults();
+            RegisterDesignParameters<DotAnalysisDesignParameter>("DesignParameter", AnalysisObject.AnalysisObjectEnum.ANALYSIS_DESIGN_PARAMETER);
+            RegisterDesignParameters<DotAnalysisDesignParameterMulti>("DesignParameterMulti", AnalysisObject.AnalysisObjectEnum.ANALYSIS_DESIGN_PARAMETER_MULTI);
+            RegisterWithMoreArguments("dotExportInsertAnalysisSubSection", new ContourEntry(InsertSubSection));
+            RegisterWithMoreArguments("dotExportSelectAnalysisSubSection", new ContourEntry((pointer, points, count) =>
+            {
+                AnalysisRecord record = FindAnalysisObject(SubSectionKind, Marshal.PtrToStructure<AnalysisHeader>(pointer), null);
+                if (record == null)
+                {
+                    return 0;
+                }
+                Marshal.Copy(record.Data, 0, pointer, record.Data.Length);
+                Marshal.WriteIntPtr(points, Give(record.Points.ToArray()));
+                Marshal.WriteInt32(count, record.Points.Count);
+                return 1;
+            }));
+            Register("dotExportAnalysisEngineOperation", EngineOperation);
+        }
+
+        /// <summary>
+        /// The Select and Modify entries of a kind of design parameter, held by model, fathers and
+        /// parameter ID: modify keeps the parameter's struct (a new one for a parameter not held
+        /// yet, of the kind's type), select hands it back.
+        /// </summary>
+        private void RegisterDesignParameters<T>(string kind, AnalysisObject.AnalysisObjectEnum type)
+        {
+            Func<AnalysisHeader, AnalysisRecord> find = header => analysis.DesignParameters.FirstOrDefault(record => record.Kind == kind && record.Header.ModelName == header.ModelName
+                && record.Header.Id.ID == header.Id.ID && record.Header.FatherId.ID == header.FatherId.ID && record.Header.Father2Id.ID == header.Father2Id.ID);
+            Register("dotExportSelectAnalysis" + kind, (pointer, unused) =>
+            {
+                AnalysisRecord record = find(Marshal.PtrToStructure<AnalysisHeader>(pointer));
+                if (record == null)
+                {
+                    return 0;
+                }
+                Marshal.Copy(record.Data, 0, pointer, record.Data.Length);
+                return 1;
+            });
+            Register("dotExportModifyAnalysis" + kind, (pointer, unused) =>
+            {
+                AnalysisHeader header = Marshal.PtrToStructure<AnalysisHeader>(pointer);
+                if (FindModel(header.ModelName) == null)
+                {
+                    return 0;
+                }
+                AnalysisRecord record = find(header);
+                if (record == null)
+                {
+                    analysis.DesignParameters.Add(record = new AnalysisRecord { Kind = kind });
+                }
+                header.Type = (int)type;
+                Marshal.StructureToPtr(header, pointer, false);
+                record.Data = Copy(pointer, Marshal.SizeOf<T>());
+                analysis.Save(ModelFolder);
+                return 1;
+            });
+        }
+
+        /// <summary>A sub-section of the model its header names, with its points: it gets a new identifier, and its cross section once that is inserted.</summary>
+        private int InsertSubSection(IntPtr pointer, IntPtr points, IntPtr count)
+        {
+            AnalysisHeader header = Marshal.PtrToStructure<AnalysisHeader>(pointer);
+            if (FindModel(header.ModelName) == null)
+            {
+                return 0;
+            }
+            header.Id = new dotIdentifier_t { ID = ++analysis.LastId };
+            header.Type = (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_SUB_SECTION;
+            Marshal.StructureToPtr(header, pointer, false);
+            int size = Marshal.SizeOf<dotPoint_t>();
+            analysis.Objects.Add(new AnalysisRecord { Kind = SubSectionKind, Data = Copy(pointer, Marshal.SizeOf<DotAnalysisSubSection>()),
+                Points = Enumerable.Range(0, count.ToInt32()).Select(i => Marshal.PtrToStructure<dotPoint_t>(points + i * size)).ToList() });
+            analysis.Save(ModelFolder);
+            return 1;
+        }
+
+        /// <summary>
+        /// An analysis engine's operation (the record's first field), the engine held by name with
+        /// its type and parameters: insert adds one of a name not held, modify replaces it, delete
+        /// removes it and select hands it back.
+        /// </summary>
+        private int EngineOperation(IntPtr pointer, IntPtr unused)
+        {
+            var operation = (DotAnalysisEngine.OperationEnum)Marshal.ReadInt32(pointer);
+            string engineName = Marshal.PtrToStringAnsi(pointer + Marshal.OffsetOf<DotAnalysisEngine>("analysisEngineName").ToInt32());
+            AnalysisRecord engine = analysis.Engines.FirstOrDefault(record => record.Name == engineName);
+            if (string.IsNullOrEmpty(engineName) || (engine == null) != (operation == DotAnalysisEngine.OperationEnum.Insert))
+            {
+                return 0;
+            }
+            switch (operation)
+            {
+                case DotAnalysisEngine.OperationEnum.Insert:
+                    analysis.Engines.Add(new AnalysisRecord { Kind = "Engine", Name = engineName, Data = Copy(pointer, Marshal.SizeOf<DotAnalysisEngine>()) });
+                    break;
+                case DotAnalysisEngine.OperationEnum.Modify:
+                    engine.Data = Copy(pointer, engine.Data.Length);
+                    break;
+                case DotAnalysisEngine.OperationEnum.Delete:
+                    analysis.Engines.Remove(engine);
+                    break;
+                case DotAnalysisEngine.OperationEnum.Select:
+                    Marshal.Copy(engine.Data, 0, pointer, engine.Data.Length);
+                    return 1;
+                default:
+                    return 0;
+            }
+            analysis.Save(ModelFolder);
+            return 1;
         }
 
         /// <summary>
@@ -223,12 +331,23 @@ namespace GarlaDorHost
 
         /// <summary>
         /// What the application makes of a new object: a part takes the bars and areas inserted
-        /// before it that have no part yet; each bar position after a bar's first makes the member
-        /// between it and the one before.
+        /// before it that have no part yet, a cross section the sub-sections that have no cross
+        /// section yet; each bar position after a bar's first makes the member between it and the
+        /// one before.
         /// </summary>
         private void Inserted(string kind, AnalysisHeader header)
         {
-            if (kind == PartKind)
+            if (kind == CrossSectionKind)
+            {
+                foreach (AnalysisRecord record in analysis.Objects.Where(record => record.Kind == SubSectionKind && record.Header.ModelName == header.ModelName && record.Header.FatherId.ID == 0))
+                {
+                    AnalysisHeader child = record.Header;
+                    child.FatherId = header.Id;
+                    child.FatherType = (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_CROSS_SECTION;
+                    record.Header = child;
+                }
+            }
+            else if (kind == PartKind)
             {
                 var parts = new HashSet<int>(analysis.Objects.Where(record => record.Kind == PartKind).Select(record => record.Header.Id.ID));
                 foreach (AnalysisRecord record in analysis.Objects.Where(record => record.Kind == BarKind || record.Kind == AreaKind))
@@ -279,6 +398,7 @@ namespace GarlaDorHost
         {
             AnalysisHeader header = record.Header;
             analysis.Objects.Remove(record);
+            analysis.DesignParameters.RemoveAll(other => other.Header.ModelName == header.ModelName && (record.Kind == ModelKind || other.Header.FatherId.ID == header.Id.ID));
             if (record.Kind == ModelKind)
             {
                 analysis.Objects.RemoveAll(other => other.Header.ModelName == record.Name);
@@ -294,15 +414,16 @@ namespace GarlaDorHost
 
         /// <summary>
         /// The objects of the enumerator's model (every model's without a name): the selected ones
-        /// (of the type, when one is given), all, or those of the type (under the father Id2, when
-        /// given); the sub parts of the part Id1 (the parts naming it as father) or its main part
-        /// (the part it names as father); the parts and the node links on the node Id1; a page of
-        /// at most the struct's slots at a time from NumberOfObjectToStart.
+        /// (of the type, when one is given), all, or those of the type (under the father Id2, or
+        /// Id1 when only that is given; design parameters with the fathers Id1 and Id2 and the
+        /// material type Id5, when given); the sub parts of the part Id1 (the parts naming it as
+        /// father) or its main part (the part it names as father); the parts and the node links on
+        /// the node Id1; a page of at most the struct's slots at a time from NumberOfObjectToStart.
         /// </summary>
         private int EnumerateAnalysisObjects(ref DotAnalysisObjectEnumerator enumerator)
         {
             string modelName = enumerator.AnalysisModelName;
-            int type = enumerator.ObjectTypeToSelect, father = enumerator.Id2, first = enumerator.Id1;
+            int type = enumerator.ObjectTypeToSelect, first = enumerator.Id1, second = enumerator.Id2, father = second != 0 ? second : first;
             IEnumerable<AnalysisRecord> found = analysis.Objects.Where(record => string.IsNullOrEmpty(modelName) || record.Header.ModelName == modelName);
             switch ((AnalysisObjectEnumerator.AnalysisEnumeratorTypeEnum)enumerator.Filter)
             {
@@ -310,6 +431,11 @@ namespace GarlaDorHost
                     found = found.Where(record => analysis.Selection.Any(selected => selected.Id == record.Header.Id.ID) && (type == 0 || record.Header.Type == type));
                     break;
                 case AnalysisObjectEnumerator.AnalysisEnumeratorTypeEnum.ALL_OBJECTS:
+                    break;
+                case AnalysisObjectEnumerator.AnalysisEnumeratorTypeEnum.ALL_OBJECTS_WITH_TYPE when type == (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_DESIGN_PARAMETER || type == (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_DESIGN_PARAMETER_MULTI:
+                    int material = Marshal.OffsetOf<DotAnalysisDesignParameterBase>("materialType").ToInt32(), id5 = enumerator.Id5;
+                    found = analysis.DesignParameters.Where(record => record.Header.ModelName == modelName && record.Header.Type == type && record.Header.FatherId.ID == first
+                        && record.Header.Father2Id.ID == second && (id5 == 0 || BitConverter.ToInt32(record.Data, material) == id5));
                     break;
                 case AnalysisObjectEnumerator.AnalysisEnumeratorTypeEnum.ALL_OBJECTS_WITH_TYPE:
                     found = found.Where(record => record.Header.Type == type && (father == 0 || record.Header.FatherId.ID == father || record.Header.Father2Id.ID == father));

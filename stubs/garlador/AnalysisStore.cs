@@ -42,6 +42,14 @@ namespace GarlaDorHost
         [DataMember]
         public int ActiveModelId;
 
+        /// <summary>The design parameters, by model, fathers (the part, bar or member they belong to) and parameter ID.</summary>
+        [DataMember]
+        public List<AnalysisRecord> DesignParameters = new List<AnalysisRecord>();
+
+        /// <summary>The analysis engines, by name.</summary>
+        [DataMember]
+        public List<AnalysisRecord> Engines = new List<AnalysisRecord>();
+
         public static AnalysisStore Open(string folder)
         {
             string file = Path.Combine(folder, FileName);
@@ -63,6 +71,14 @@ namespace GarlaDorHost
             }
         }
 
+        /// <summary>A file written before the design parameters and engines were kept has none.</summary>
+        [OnDeserializing]
+        private void Empty(StreamingContext context)
+        {
+            DesignParameters = new List<AnalysisRecord>();
+            Engines = new List<AnalysisRecord>();
+        }
+
         private static DataContractSerializer Serializer()
         {
             return new DataContractSerializer(typeof(AnalysisStore));
@@ -72,7 +88,7 @@ namespace GarlaDorHost
     /// <summary>
     /// An analysis object: the entry family it came through (Model, Node, Bar, ...), its header
     /// (identifier, type, model, fathers), its name where it is found by name, and the struct the
-    /// API passed for it, as the bytes the application received.
+    /// API passed for it, as the bytes the application received (with a sub-section's points).
     /// </summary>
     [DataContract]
     public sealed class AnalysisRecord
@@ -85,6 +101,10 @@ namespace GarlaDorHost
 
         [DataMember]
         public byte[] Data;
+
+        /// <summary>A sub-section's points.</summary>
+        [DataMember(EmitDefaultValue = false)]
+        public List<dotPoint_t> Points;
 
         public AnalysisHeader Header
         {

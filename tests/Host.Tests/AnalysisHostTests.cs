@@ -17,6 +17,7 @@ using PribeDex.Interop.Tekla.Analysis;
 using Xunit;
 using AnalysisSelector = GarlaDor.Analysis.UI.AnalysisObjectSelector;
 using AnalysisPicker = GarlaDor.Analysis.UI.AnalysisObjectPicker;
+using AnalysisEngine = GarlaDor.AnalysisInternal.AnalysisEngine;
 
 namespace Host.Tests
 {
@@ -199,6 +200,71 @@ namespace Host.Tests
             var model = new AnalysisModel { AnalysisModelName = name };
             model.Select();
             Assert.Equal(0, model.AnalysisLoadCombinations.GetSize());
+        }
+
+        [Fact]
+        public void DesignParameterOfAPartIsModifiedSelectedAndListedByItsDesignCode()
+        {
+            InsertModel();
+            var part = new AnalysisPart { AnalysisModelName = name, PartID = new Identifier(503) };
+            part.Insert();
+            Func<AnalysisMaterial.MaterialTypeEnum, int, AnalysisDesignParameter> parameter = (material, id) => new AnalysisDesignParameter((int)material)
+            {
+                AnalysisModelName = name, ID = new Identifier(id), FatherObjectID = new Identifier(part.ID.ID), FatherObjectType = AnalysisObject.AnalysisObjectEnum.ANALYSIS_PART,
+                FatherObject2ID = new Identifier(503), FatherObject2Type = AnalysisObject.AnalysisObjectEnum.ANALYSIS_PART,
+            };
+            AnalysisDesignParameter steel = parameter(AnalysisMaterial.MaterialTypeEnum.STEEL, 12), concrete = parameter(AnalysisMaterial.MaterialTypeEnum.CONCRETE, 13);
+            steel.Value = 1.25;
+            steel.Modify();
+            concrete.Modify();
+            var multi = new AnalysisDesignParameterMulti(1) { AnalysisModelName = name, ID = new Identifier(88), FatherObjectID = new Identifier(part.ID.ID), FatherObject2ID = new Identifier(503) };
+            multi.Modify();
+            multi.Select();
+
+            AnalysisDesignParameter selected = parameter(AnalysisMaterial.MaterialTypeEnum.STEEL, 12);
+            selected.Select();
+            Assert.Equal(1.25, selected.Value);
+            part.Select();
+            var listed = (AnalysisDesignParameter)Assert.Single(Objects(part.AnalysisDesignCode.DesignParameters));
+            Assert.Equal((12, 1.25), (listed.ID.ID, listed.Value));
+        }
+
+        [Fact]
+        public void SubSectionWithItsPointsIsInsertedWithItsCrossSectionAndSelectedBack()
+        {
+            InsertModel();
+            var subSection = new AnalysisSubSection { B = 300 };
+            subSection.Points.AddRange(new[] { new Point(0, 0, 0), new Point(300, 20, 0) });
+            new AnalysisCrossSection { AnalysisModelName = name, Name = "PL20*300", AnalysisSubSections = new List<AnalysisSubSection> { subSection } }.Insert();
+
+            var section = new AnalysisCrossSection { AnalysisModelName = name, Name = "PL20*300" };
+            section.Select();
+            AnalysisSubSection found = Assert.Single(section.AnalysisSubSections);
+            Assert.True(found.ID.ID > 0);
+            var selected = new AnalysisSubSection { AnalysisModelName = name, ID = new Identifier(found.ID.ID) };
+            selected.Select();
+            Assert.Equal(300, selected.B);
+            Assert.Equal(new[] { (0.0, 0.0), (300.0, 20.0) }, selected.Points.Select(point => (point.X, point.Y)));
+        }
+
+        [Fact]
+        public void AnalysisEngineIsInsertedOnceByNameSelectedModifiedAndDeleted()
+        {
+            var engine = new AnalysisEngine { Name = "Engine " + name, Type = AnalysisEngine.TypeEnum.COM64 };
+            engine.Parameters[AnalysisEngine.ParameterEnum.Label] = "Frame solver";
+            engine.Parameters[AnalysisEngine.ParameterEnum.OpenRun] = "solver.exe";
+            Assert.True(engine.Insert());
+            Assert.False(new AnalysisEngine { Name = engine.Name }.Insert());
+
+            var selected = new AnalysisEngine { Name = engine.Name };
+            Assert.True(selected.Select());
+            Assert.Equal((AnalysisEngine.TypeEnum.COM64, "Frame solver", "solver.exe"), (selected.Type, selected.Parameters[AnalysisEngine.ParameterEnum.Label], selected.Parameters[AnalysisEngine.ParameterEnum.OpenRun]));
+            engine.Parameters.Remove(AnalysisEngine.ParameterEnum.OpenRun);
+            Assert.True(engine.Modify());
+            Assert.True(selected.Select());
+            Assert.Single(selected.Parameters);
+            Assert.True(engine.Delete());
+            Assert.False(selected.Select());
         }
 
         [Fact]
