@@ -528,14 +528,14 @@ namespace GarlaDorHost
         /// </summary>
         private int GetSolidFaces(IntPtr solidId, IntPtr creationType, IntPtr formingStates, IntPtr queryType, IntPtr vertices, IntPtr vertexCount, IntPtr normals, IntPtr normalCount, IntPtr loopStarts, IntPtr loopStartCount, IntPtr shellCount, IntPtr shellIndices, IntPtr originIds)
         {
-            List<List<dotPoint_t>> loops = SolidLoops(Find(new dotIdentifier_t { ID = (int)solidId }));
-            if (loops == null)
-            {
-                return 0;
-            }
-            var faces = new List<List<dotPoint_t>>(loops);
-            faces.AddRange(loops[0].Select((point, i) => new List<dotPoint_t> { point, loops[0][(i + 1) % loops[0].Count], loops[1][(i + 1) % loops[1].Count], loops[1][i] }));
-            List<dotPoint_t> corners = loops.SelectMany(loop => loop).ToList();
+            List<List<dotPoint_t>> faces = SolidFaces(Find(new dotIdentifier_t { ID = (int)solidId }));
+            return faces != null ? WriteFaces(faces, (int)solidId, vertices, vertexCount, normals, normalCount, loopStarts, loopStartCount, shellCount, shellIndices, originIds) : 0;
+        }
+
+        /// <summary>The faces written as GetSolidFaces answers them, each given the origin's ID.</summary>
+        private static int WriteFaces(List<List<dotPoint_t>> faces, int origin, IntPtr vertices, IntPtr vertexCount, IntPtr normals, IntPtr normalCount, IntPtr loopStarts, IntPtr loopStartCount, IntPtr shellCount, IntPtr shellIndices, IntPtr originIds)
+        {
+            List<dotPoint_t> corners = faces.SelectMany(face => face).ToList();
             var centre = new Point(corners.Average(point => point.X), corners.Average(point => point.Y), corners.Average(point => point.Z));
             Func<dotPoint_t, Point> toPoint = point => new Point(point.X, point.Y, point.Z);
             List<dotPoint_t> faceNormals = faces.Select(face =>
@@ -557,7 +557,7 @@ namespace GarlaDorHost
             Marshal.WriteInt32(loopStartCount, starts.Count);
             Marshal.WriteInt32(shellCount, 1);
             Marshal.WriteIntPtr(shellIndices, Give(faces.Select(face => 0).ToArray()));
-            Marshal.WriteIntPtr(originIds, Give(faces.Select(face => (int)solidId).ToArray()));
+            Marshal.WriteIntPtr(originIds, Give(faces.Select(face => origin).ToArray()));
             return 1;
         }
     }

@@ -1,15 +1,20 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text.Json;
+using GarlaDor;
+using GarlaDor.Geometry3d;
 using GarlaDor.Internal;
+using GarlaDor.Model;
 using GarlaDor.ModelInternal;
 using GarlaDorHost;
 using OpenBIM.Bridge;
 using Xunit;
 using ModelObjectEnum = GarlaDor.Model.ModelObject.ModelObjectEnum;
+using Operation = GarlaDor.Model.Operations.Operation;
 
 namespace Host.Tests
 {
@@ -57,7 +62,7 @@ namespace Host.Tests
         }
 
         /// <summary>Beams 1 and 2, poly beam 3, plate 4 (PL10), bolt group 5 bolting 1 and 4, weld 6 joining 1 and 2, a cut plane 7 on 1, assembly 8 of them all.</summary>
-        private static void WriteModel(string folder)
+        internal static void WriteModel(string folder)
         {
             var model = new GarlaDorHost.Model { LastId = 8 };
             model.ProjectInfo.GUID = ProjectGuid;
@@ -77,7 +82,7 @@ namespace Host.Tests
             model.Save(folder);
         }
 
-        private static StoredObject Part(int id, ModelObjectEnum type, string prefix, string profile, int phase, params dotContourPoint_t[] points)
+        internal static StoredObject Part(int id, ModelObjectEnum type, string prefix, string profile, int phase, params dotContourPoint_t[] points)
         {
             var part = new dotPart_t { PartNumber = new dotNumberingSeries_t { aPrefix = prefix, StartNumber = id }, Profile = new dotProfile_t { aProfileString = profile } };
             part.Material.aMaterialString = "S235";
@@ -94,7 +99,7 @@ namespace Host.Tests
             return new dotModelObject_t { Object = new dotObject_t { Identifier = new dotIdentifier_t { ID = id } } };
         }
 
-        private static dotContourPoint_t Point(double x, double y)
+        internal static dotContourPoint_t Point(double x, double y)
         {
             return new dotContourPoint_t { Point = new dotPoint_t { X = x, Y = y } };
         }
@@ -116,6 +121,95 @@ namespace Host.Tests
                 process.WaitForExit();
                 return process.ExitCode;
             }
+        }
+    }
+
+    /// <summary>Part geometry through the model API, on the parts model with beam 9 (beam 1 in HEA200, 1000 along Y) opened in the fixture's host.</summary>
+    [Collection("Host")]
+    public class PartGeometryHostTests : IDisposable
+    {
+        private readonly HostFixture host;
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-geometry-" + Guid.NewGuid().ToString("N"))).FullName;
+        private readonly Beam beam = new Beam { Identifier = new Identifier(1) };
+
+        public PartGeometryHostTests(HostFixture host)
+        {
+            this.host = host;
+            PartsHostTests.WriteModel(folder);
+            GarlaDorHost.Model model = GarlaDorHost.Model.Open(folder);
+            StoredObject other = PartsHostTests.Part(1, ModelObjectEnum.BEAM, "B", "HEA200", 2, PartsHostTests.Point(0, 1000), PartsHostTests.Point(6000, 1000));
+            other.Id = model.LastId = 9;
+            model.Objects.Add(other);
+            model.Save(folder);
+            Assert.True(new ModelHandler().Open(folder, false));
+        }
+
+        public void Dispose()
+        {
+            Assert.True(new ModelHandler().Open(host.ModelFolder, false));
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void CoordinateSystemStartsAtTheBeamsStartAlongIt()
+        {
+            CoordinateSystem system = beam.GetCoordinateSystem();
+            Assert.Equal(new[] { "(0.000, 0.000, 0.000)", "(1.000, 0.000, 0.000)", "(0.000, 1.000, 0.000)" }, Texts(new[] { system.Origin, system.AxisX, system.AxisY }));
+        }
+
+        [Fact]
+        public void ReferenceAndCentreLinesAreTheBeamsPoints()
+        {
+            var points = new[] { "(0.000, 0.000, 0.000)", "(6000.000, 0.000, 0.000)" };
+            Assert.Equal(points, Texts(beam.GetReferenceLine(false)));
+            Assert.Equal(points, Texts(beam.GetCenterLine(false)));
+        }
+
+        [Fact]
+        public void PartsAndAssembliesCompareApartFromIdentityAndPosition()
+        {
+            var copy = (Part)Operation.CopyObject(beam, new Vector(0, 2000, 0));
+            Assert.True(beam.CompareTo(beam) && beam.CompareTo(copy));
+            Assert.False(beam.CompareTo(new Beam { Identifier = new Identifier(9) }));
+            var assembly = new Assembly { Identifier = new Identifier(8) };
+            Assert.True(assembly.CompareTo(assembly));
+        }
+
+        [Fact]
+        public void SolidMeetsALineAndAPlaneAndGivesTheOverlapWithACuttingPart()
+        {
+            var solid = beam.GetSolid();
+            Assert.Equal(new[] { "(3000.000, -150.000, 0.000)", "(3000.000, 150.000, 0.000)" }, Texts(solid.Intersect(new LineSegment(new Point(3000, -1000, 0), new Point(3000, 1000, 0)))));
+            var section = new[] { new Point(3000, 0, 0), new Point(3000, 1, 0), new Point(3000, 0, 1) };
+            IEnumerator faces = solid.IntersectAllFaces(section[0], section[1], section[2]);
+            Assert.True(faces.MoveNext());
+            Assert.Equal(new[] { "(3000.000, 150.000, 150.000)", "(3000.000, -150.000, 150.000)", "(3000.000, -150.000, -150.000)", "(3000.000, 150.000, -150.000)" }, Texts((ArrayList)((ArrayList)faces.Current)[0]));
+            var points = new ArrayList();
+            for (IEnumerator all = solid.GetAllIntersectionPoints(section[0], section[1], section[2]); all.MoveNext();)
+            {
+                points.Add(all.Current);
+            }
+            Assert.Equal(4, points.Count);
+
+            var corners = new List<Point>();
+            IEnumerator shells = solid.GetCutPart(new Beam { Identifier = new Identifier(2) }.GetSolid());
+            Assert.True(shells.MoveNext());
+            for (var shellFaces = ((GarlaDor.Solid.Shell)shells.Current).GetFaceEnumerator(); shellFaces.MoveNext();)
+            {
+                for (var loops = shellFaces.Current.GetLoopEnumerator(); loops.MoveNext();)
+                {
+                    for (var vertices = loops.Current.GetVertexEnumerator(); vertices.MoveNext();)
+                    {
+                        corners.Add(vertices.Current);
+                    }
+                }
+            }
+            Assert.Equal("(5850.000, 0.000, -150.000) (6000.000, 150.000, 150.000)", new Point(corners.Min(p => p.X), corners.Min(p => p.Y), corners.Min(p => p.Z)) + " " + new Point(corners.Max(p => p.X), corners.Max(p => p.Y), corners.Max(p => p.Z)));
+        }
+
+        private static string[] Texts(IEnumerable points)
+        {
+            return points.Cast<Point>().Select(point => point.ToString()).ToArray();
         }
     }
 }
