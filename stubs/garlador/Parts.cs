@@ -189,7 +189,7 @@ namespace GarlaDorHost
             }
         }
 
-        /// <summary>Registers a handler of more than two arguments (the native library hands on up to twelve).</summary>
+        /// <summary>Registers a handler of more than two arguments (the native library hands on up to nineteen).</summary>
         private void RegisterWithMoreArguments(string entry, Delegate handler)
         {
             handlersWithMoreArguments.Add(handler);

@@ -11,6 +11,8 @@ using GarlaDor.Geometry3d;
 using GarlaDor.Model;
 using GarlaDor.ModelInternal;
 using Xunit;
+using PourBreak = GarlaDor.Model.PourBreak;
+using PourObject = GarlaDor.Model.PourObject;
 
 namespace Host.Tests
 {
