@@ -255,5 +255,70 @@ namespace Host.Tests
             }
             return identifiers;
         }
+    
+
+        [Fact]
+        public void RemainingApplicationOperationsAreLoggedAndAnsweredDone()
+        {
+            InModelWithParts(folder =>
+            {
+                var beam = new Beam { Identifier = new Identifier(1) };
+                var assembly = new Assembly { Identifier = new Identifier(4) };
+                Assert.True(beam.Select() && assembly.Select());
+                Assert.True(Operation.CalculatePourUnits());
+                Assert.True(Operation.RemoveFromPourUnit(new List<ModelObject> { assembly }));
+                Assert.True(Operation.SplitSlab(1, new FacetedBrep(new[] { new Vector(), new Vector(1000, 0, 0), new Vector(0, 1000, 0) }, new[] { new[] { 0, 1, 2 } }, new Dictionary<int, int[][]>())));
+                // The solver's Success, else it throws; the plate made is read back as no object (see the stand-in).
+                Operation.CreateBentPlateByParts(beam, new Beam { Identifier = new Identifier(2) });
+                Assert.True(Operation.ConvertPartToItem(beam, out _));
+                Assert.Equal(Path.Combine(folder, "shapes", beam.Identifier.GUID.ToString()), Operation.CreateShapeFromGeometry(beam));
+                Assert.True(Operation.SaveSelectedAsWebModel("model.txmz"));
+                Operation.ShowOnlySelected(Operation.UnselectedModeEnum.AsSticks);
+                var bar = new Operation.ProgressBar();
+                Assert.True(bar.Display(100, "Numbering", "Please wait", "Cancel", "Parts"));
+                bar.SetProgress("Assemblies", 50);
+                Assert.False(bar.Canceled());
+                bar.Close();
+                Assert.True(new ClashCheckHandler().RunClashCheckWithOptions(true, false, true, 10, true));
+
+                string[] log = File.ReadAllLines(Path.Combine(folder, GarlaDorHost.Application.ApplicationLogFile));
+                Assert.Equal(new[] { "CalculatePourUnits", "RemoveFromPourUnit", "SplitSlab", "CreateBentPlateByParts", "ConvertPartToItem", "CreateShapeFromGeometry", "SaveAsWebModel", "ShowOnlySelected", "ProgressBar", "ProgressBar", "ProgressBar", "ProgressBar", "RunClashCheckWithOptions" }, log.Select(line => line.Split('\t')[0]));
+                Assert.Equal(new[] { "RemoveFromPourUnit\t" + assembly.Identifier.GUID.ToString().ToUpper(), "CreateBentPlateByParts\t1\t2", "SaveAsWebModel\tmodel.txmz\tselected", "ShowOnlySelected\tAsSticks", "ProgressBar\tSetProgress\t\t\tAssemblies\t50", "RunClashCheckWithOptions\t1\t0\t1\t1" }, log.Where((line, index) => new[] { 1, 3, 6, 7, 9, 12 }.Contains(index)));
+            });
+        }
+
+        [Fact]
+        public void SimilarNumberedObjectsAreThoseOfTheSamePartMark()
+        {
+            InModelWithParts(folder =>
+            {
+                Assert.Equal(new[] { 1, 2 }, Operation.GetSimilarNumberedObjects(new Beam { Identifier = new Identifier(2) }).Select(found => found.Identifier.ID));
+                Assert.Equal(new[] { 3 }, Operation.GetSimilarNumberedObjects(new Beam { Identifier = new Identifier(3) }).Select(found => found.Identifier.ID));
+            });
+        }
+
+        /// <summary>Opens a model of beams 1 and 2 (part mark P1), beam 3 (P2) and assembly 4 of beam 1, runs the test on it, then opens the host's model again.</summary>
+        private void InModelWithParts(Action<string> test)
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-parts-" + Guid.NewGuid().ToString("N"))).FullName;
+            var model = new GarlaDorHost.Model { LastId = 4 };
+            for (int id = 1; id <= 3; id++)
+            {
+                var part = new dotPart_t { PartNumber = new dotNumberingSeries_t { aPrefix = "P", StartNumber = id == 3 ? 2 : 1 } };
+                model.Objects.Add(new StoredObject { Id = id, Guid = Guid.NewGuid().ToString(), Type = new dotModelObjectType_t { PrimaryType = ModelObjectEnum.BEAM }, Data = new StoredPart { Part = part, Contour = { new dotContourPoint_t(), new dotContourPoint_t { Point = new dotPoint_t { X = 6000 } } } } });
+            }
+            model.Objects.Add(new StoredObject { Id = 4, Guid = Guid.NewGuid().ToString(), Type = new dotModelObjectType_t { PrimaryType = ModelObjectEnum.ASSEMBLY }, Data = new StoredAssembly { MainPart = 1 } });
+            model.Save(folder);
+            Assert.True(new ModelHandler().Open(folder, false));
+            try
+            {
+                test(folder);
+            }
+            finally
+            {
+                Assert.True(new ModelHandler().Open(host.ModelFolder, false));
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
