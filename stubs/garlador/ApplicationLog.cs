@@ -1,4 +1,4 @@
-// Stand-in for what only the CAD application itself does for the model interface (reports, NC and IFC files, web models, macros, numbering, clash check, prompts, highlighting, the session log, pour units, slab splits, bent plates, items and shapes made from parts, showing only the selected, the progress bar): each call is one line in the model folder's application.log, answered as done.
+// Stand-in for what only the CAD application itself does for the model interface (reports, NC and IFC files, web models, macros, numbering, clash check, prompts, highlighting, the session log, pour units, slab splits, bent plates, items and shapes made from parts, showing only the selected, the progress bar, the filter cache): each call is one line in the model folder's application.log, answered as done.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -89,6 +89,8 @@ namespace GarlaDorHost
         private void RegisterOperations()
         {
             Register("dotExportCalculatePourUnits", (unused, unusedToo) => Log("CalculatePourUnits"));
+            Register("dotExportInitFilterCache", (unused, unusedToo) => Log("InitFilterCache"));
+            Register("dotExportClearFilterCache", (unused, unusedToo) => Log("ClearFilterCache"));
             Register("dotExportAddToPourUnit", Struct((ref dotPourUnit_t pour) => Log("AddToPourUnit", pour.ModelObject.Object.Identifier.ID.ToString(CultureInfo.InvariantCulture), string.Join(" ", exportedStrings))));
             Register("dotExportRemoveFromPourUnit", (clientId, unused) => Log("RemoveFromPourUnit", string.Join(" ", exportedStrings)));
             Register("dotExportSplitPart", (partId, polymesh) => Log("SplitSlab", Number(partId)));
@@ -120,8 +122,8 @@ namespace GarlaDorHost
                     return 0;
                 }
                 // Handed out by the int list import, as an assembly's sub-assemblies are.
-                subAssembliesToImport = model.Objects.Where(stored => NumberingMark(stored) == mark).Select(stored => stored.Id).ToList();
-                return Log("SimilarNumberedObjects", identifier.ID.ToString(CultureInfo.InvariantCulture), string.Join(" ", subAssembliesToImport));
+                intsToImport = model.Objects.Where(stored => NumberingMark(stored) == mark).Select(stored => stored.Id).ToList();
+                return Log("SimilarNumberedObjects", identifier.ID.ToString(CultureInfo.InvariantCulture), string.Join(" ", intsToImport));
             }));
             Register("dotExportSaveAsWebModel", Struct((ref dotSaveAsWebModel_t webModel) =>
             {

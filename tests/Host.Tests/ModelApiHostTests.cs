@@ -337,6 +337,7 @@ namespace Host.Tests
                 var assembly = new Assembly { Identifier = new Identifier(4) };
                 Assert.True(beam.Select() && assembly.Select());
                 Assert.True(Operation.CalculatePourUnits());
+                Assert.True(Operation.AddToPourUnit(new PourUnit { Identifier = new Identifier(5) }, new List<ModelObject> { assembly }));
                 Assert.True(Operation.RemoveFromPourUnit(new List<ModelObject> { assembly }));
                 Assert.True(Operation.SplitSlab(1, new FacetedBrep(new[] { new Vector(), new Vector(1000, 0, 0), new Vector(0, 1000, 0) }, new[] { new[] { 0, 1, 2 } }, new Dictionary<int, int[][]>())));
                 // The solver's Success, else it throws; the plate made is read back as no object (see the stand-in).
@@ -353,8 +354,8 @@ namespace Host.Tests
                 Assert.True(new ClashCheckHandler().RunClashCheckWithOptions(true, false, true, 10, true));
 
                 string[] log = File.ReadAllLines(Path.Combine(folder, GarlaDorHost.Application.ApplicationLogFile));
-                Assert.Equal(new[] { "CalculatePourUnits", "RemoveFromPourUnit", "SplitSlab", "CreateBentPlateByParts", "ConvertPartToItem", "CreateShapeFromGeometry", "SaveAsWebModel", "ShowOnlySelected", "ProgressBar", "ProgressBar", "ProgressBar", "ProgressBar", "RunClashCheckWithOptions" }, log.Select(line => line.Split('\t')[0]));
-                Assert.Equal(new[] { "RemoveFromPourUnit\t" + assembly.Identifier.GUID.ToString().ToUpper(), "CreateBentPlateByParts\t1\t2", "SaveAsWebModel\tmodel.txmz\tselected", "ShowOnlySelected\tAsSticks", "ProgressBar\tSetProgress\t\t\tAssemblies\t50", "RunClashCheckWithOptions\t1\t0\t1\t1" }, log.Where((line, index) => new[] { 1, 3, 6, 7, 9, 12 }.Contains(index)));
+                Assert.Equal(new[] { "CalculatePourUnits", "AddToPourUnit", "RemoveFromPourUnit", "SplitSlab", "CreateBentPlateByParts", "ConvertPartToItem", "CreateShapeFromGeometry", "SaveAsWebModel", "ShowOnlySelected", "ProgressBar", "ProgressBar", "ProgressBar", "ProgressBar", "RunClashCheckWithOptions" }, log.Select(line => line.Split('\t')[0]));
+                Assert.Equal(new[] { "AddToPourUnit\t5\t" + assembly.Identifier.GUID.ToString().ToUpper(), "RemoveFromPourUnit\t" + assembly.Identifier.GUID.ToString().ToUpper(), "CreateBentPlateByParts\t1\t2", "SaveAsWebModel\tmodel.txmz\tselected", "ShowOnlySelected\tAsSticks", "ProgressBar\tSetProgress\t\t\tAssemblies\t50", "RunClashCheckWithOptions\t1\t0\t1\t1" }, log.Where((line, index) => new[] { 1, 2, 4, 7, 8, 10, 13 }.Contains(index)));
             });
         }
 
@@ -368,7 +369,7 @@ namespace Host.Tests
             });
         }
 
-        /// <summary>Opens a model of beams 1 and 2 (part mark P1), beam 3 (P2) and assembly 4 of beam 1, runs the test on it, then opens the host's model again.</summary>
+        /// <summary>Opens a model of beams 1 and 2 (part mark P1), beam 3 (P2), assembly 4 of beam 1 and pour unit 5, runs the test on it, then opens the host's model again.</summary>
         private void InModelWithParts(Action<string> test)
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garlador-parts-" + Guid.NewGuid().ToString("N"))).FullName;
@@ -379,6 +380,7 @@ namespace Host.Tests
                 model.Objects.Add(new StoredObject { Id = id, Guid = Guid.NewGuid().ToString(), Type = new dotModelObjectType_t { PrimaryType = ModelObjectEnum.BEAM }, Data = new StoredPart { Part = part, Contour = { new dotContourPoint_t(), new dotContourPoint_t { Point = new dotPoint_t { X = 6000 } } } } });
             }
             model.Objects.Add(new StoredObject { Id = 4, Guid = Guid.NewGuid().ToString(), Type = new dotModelObjectType_t { PrimaryType = ModelObjectEnum.ASSEMBLY }, Data = new StoredAssembly { MainPart = 1 } });
+            model.Objects.Add(new StoredObject { Id = 5, Guid = Guid.NewGuid().ToString(), Type = new dotModelObjectType_t { PrimaryType = ModelObjectEnum.POUR_UNIT }, Data = new dotPourUnit_t() });
             model.Save(folder);
             Assert.True(new ModelHandler().Open(folder, false));
             try
