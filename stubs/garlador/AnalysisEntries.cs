@@ -143,9 +143,7 @@ namespace GarlaDorHost
             header.Id = new dotIdentifier_t { ID = ++analysis.LastId };
             header.Type = (int)AnalysisObject.AnalysisObjectEnum.ANALYSIS_SUB_SECTION;
             Marshal.StructureToPtr(header, pointer, false);
-            int size = Marshal.SizeOf<dotPoint_t>();
-            analysis.Objects.Add(new AnalysisRecord { Kind = SubSectionKind, Data = Copy(pointer, Marshal.SizeOf<DotAnalysisSubSection>()),
-                Points = Enumerable.Range(0, count.ToInt32()).Select(i => Marshal.PtrToStructure<dotPoint_t>(points + i * size)).ToList() });
+            analysis.Objects.Add(new AnalysisRecord { Kind = SubSectionKind, Data = Copy(pointer, Marshal.SizeOf<DotAnalysisSubSection>()), Points = Items<dotPoint_t>(points, count) });
             analysis.Save(ModelFolder);
             return 1;
         }

@@ -78,11 +78,7 @@ namespace GarlaDorHost
                 {
                     analysis.Selection.Clear();
                 }
-                int size = Marshal.SizeOf<dotADSelectedObject_t>();
-                for (int i = 0; i < count.ToInt32(); i++)
-                {
-                    analysis.Selection.Add(Marshal.PtrToStructure<dotADSelectedObject_t>(objects + i * size));
-                }
+                analysis.Selection.AddRange(Items<dotADSelectedObject_t>(objects, count));
                 analysis.Save(ModelFolder);
                 return 1;
             }));

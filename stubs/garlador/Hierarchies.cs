@@ -76,11 +76,7 @@ namespace GarlaDorHost
                 switch (Marshal.ReadInt32(pointer, (int)Marshal.OffsetOf<T>("OperationType")))
                 {
                     case HierarchicCreate:
-                        held = new StoredHierarchic();
-                        stored = new StoredObject { Id = ++model.LastId, Guid = Guid.NewGuid().ToString().ToUpperInvariant(), Data = held };
-                        stored.Type = SetIdentifier(pointer, stored).Type;
-                        model.Objects.Add(stored);
-                        Changed(stored, ChangeKind.Insert);
+                        NewObject(pointer).Data = held = new StoredHierarchic();
                         break;
                     case HierarchicSelect when held?.Record is T:
                         Marshal.StructureToPtr((T)held.Record, pointer, false);

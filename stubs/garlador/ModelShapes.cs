@@ -171,12 +171,9 @@ namespace GarlaDorHost
         /// <summary>Holds a new object of the struct at the pointer as a shape; it gets an identifier and GUID, written back.</summary>
         private StoredShape CreateShape<T>(IntPtr pointer)
         {
-            var shape = new StoredShape();
-            var stored = new StoredObject { Id = ++model.LastId, Guid = Guid.NewGuid().ToString().ToUpperInvariant(), Data = shape };
-            stored.Type = SetIdentifier(pointer, stored).Type;
-            shape.Shape = Marshal.PtrToStructure<T>(pointer);
-            model.Objects.Add(stored);
-            Changed(stored, ChangeKind.Insert);
+            StoredObject stored = NewObject(pointer);
+            var shape = new StoredShape { Shape = Marshal.PtrToStructure<T>(pointer) };
+            stored.Data = shape;
             return shape;
         }
 
@@ -213,18 +210,15 @@ namespace GarlaDorHost
             {
                 return null;
             }
-            dotModelObject_t header = SetIdentifier(pointer, stored);
-            header.Type = stored.Type;
-            Marshal.StructureToPtr(header, pointer, false);
+            T data = Modified<T>(pointer, stored);
             if (stored.Data is StoredShape shape)
             {
-                shape.Shape = Marshal.PtrToStructure<T>(pointer);
+                shape.Shape = data;
             }
             else
             {
-                stored.Data = Marshal.PtrToStructure<T>(pointer);
+                stored.Data = data;
             }
-            Changed(stored, ChangeKind.Modify);
             return stored;
         }
 

@@ -56,11 +56,7 @@ namespace GarlaDorHost
         {
             Register("dotExportCreate" + type, (pointer, unused) =>
             {
-                var stored = new StoredObject { Id = ++model.LastId, Guid = Guid.NewGuid().ToString().ToUpperInvariant() };
-                stored.Type = SetIdentifier(pointer, stored).Type;
-                stored.Data = Marshal.PtrToStructure<T>(pointer);
-                model.Objects.Add(stored);
-                Changed(stored, ChangeKind.Insert);
+                NewObject(pointer).Data = Marshal.PtrToStructure<T>(pointer);
                 return 1;
             });
             Register("dotExportSelect" + type, (pointer, unused) =>
@@ -80,14 +76,29 @@ namespace GarlaDorHost
                 {
                     return 0;
                 }
-                // The object keeps its identifier, GUID and type.
-                dotModelObject_t header = SetIdentifier(pointer, stored);
-                header.Type = stored.Type;
-                Marshal.StructureToPtr(header, pointer, false);
-                stored.Data = Marshal.PtrToStructure<T>(pointer);
-                Changed(stored, ChangeKind.Modify);
+                stored.Data = Modified<T>(pointer, stored);
                 return 1;
             });
+        }
+
+        /// <summary>A new object of the model for the struct at the pointer: the next ID and a new GUID, written into its header, and its type from there.</summary>
+        private StoredObject NewObject(IntPtr pointer)
+        {
+            var stored = new StoredObject { Id = ++model.LastId, Guid = Guid.NewGuid().ToString().ToUpperInvariant() };
+            stored.Type = SetIdentifier(pointer, stored).Type;
+            model.Objects.Add(stored);
+            Changed(stored, ChangeKind.Insert);
+            return stored;
+        }
+
+        /// <summary>The struct at the pointer as the object's new data: it keeps its identifier, GUID and type (written into the struct's header).</summary>
+        private T Modified<T>(IntPtr pointer, StoredObject stored)
+        {
+            dotModelObject_t header = SetIdentifier(pointer, stored);
+            header.Type = stored.Type;
+            Marshal.StructureToPtr(header, pointer, false);
+            Changed(stored, ChangeKind.Modify);
+            return Marshal.PtrToStructure<T>(pointer);
         }
 
         private static dotModelObject_t SetIdentifier(IntPtr pointer, StoredObject stored)
