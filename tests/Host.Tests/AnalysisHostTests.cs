@@ -241,6 +241,7 @@ namespace Host.Tests
             section.Select();
             AnalysisSubSection found = Assert.Single(section.AnalysisSubSections);
             Assert.True(found.ID.ID > 0);
+            Assert.Equal(found.ID.ID, subSection.ID.ID);
             var selected = new AnalysisSubSection { AnalysisModelName = name, ID = new Identifier(found.ID.ID) };
             selected.Select();
             Assert.Equal(300, selected.B);

@@ -197,6 +197,11 @@ namespace Host.Tests
             for (int i = 0; i < objects.Length; i++)
             {
                 Assert.True(objects[i].Insert());
+                Assert.Equal(Guid.Parse(new Model().GetGUIDByIdentifier(new Identifier(objects[i].Identifier.ID))), objects[i].Identifier.GUID);
+                var fresh = (BuildingHierarchyObject)Activator.CreateInstance(objects[i].GetType());
+                fresh.Identifier = new Identifier(objects[i].Identifier.ID);
+                Assert.True(fresh.Select());
+                Assert.Equal(objects[i].Identifier.GUID, fresh.Identifier.GUID);
                 objects[i].Description = "changed";
                 Assert.True(objects[i].Modify());
                 var found = (BuildingHierarchyObject)Assert.Single(Objects(selector.GetAllObjectsWithType(types[i])), listed => listed.Identifier.ID == objects[i].Identifier.ID);
@@ -287,6 +292,8 @@ namespace Host.Tests
                 var pour = new PourObject { Identifier = new Identifier(1) };
                 Assert.True(pour.Select());
                 Assert.Equal(("P1", "C30/37"), (pour.PourNumber, pour.ConcreteMixture));
+                Assert.Equal("P1", Assert.IsType<PourObject>(new Model().SelectModelObject(new Identifier(1))).PourNumber);
+                Assert.Equal("P1", Assert.IsType<PourObject>(Assert.Single(Objects(new Model().GetModelObjectSelector().GetAllObjectsWithType(ModelObject.ModelObjectEnum.POUR_OBJECT)))).PourNumber);
                 pour.ConcreteMixture = "C35/45";
                 Assert.True(pour.Modify());
                 var again = new PourObject { Identifier = new Identifier(1) };

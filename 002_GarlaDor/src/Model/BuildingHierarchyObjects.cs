@@ -40,8 +40,7 @@ namespace GarlaDor.Model
         internal void SetIdentifier(int id, string guid)
         {
             System.Guid parsed;
-            Identifier = System.Guid.TryParse(guid, out parsed) ? new Identifier(parsed) : new Identifier();
-            Identifier.ID = id;
+            Identifier = new Identifier(id, 0, System.Guid.TryParse(guid, out parsed) ? parsed : System.Guid.Empty);
         }
     }
 

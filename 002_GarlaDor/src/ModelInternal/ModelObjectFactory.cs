@@ -187,10 +187,10 @@ namespace GarlaDor.ModelInternal
                     modelObject = new ReferenceModelObject();
                     break;
                 case ModelObject.ModelObjectEnum.POUR_OBJECT:
-                    modelObject = new PourObject();
+                    modelObject = new Model.PourObject();
                     break;
                 case ModelObject.ModelObjectEnum.POUR_BREAK:
-                    modelObject = new PourBreak();
+                    modelObject = new Model.PourBreak();
                     break;
                 case ModelObject.ModelObjectEnum.POUR_UNIT:
                     modelObject = new PourUnit();
@@ -246,7 +246,7 @@ namespace GarlaDor.ModelInternal
                 // The enum name and the class name differ here; LEG_SURFACE_OBJECT maps to
                 // RebarLegSurfaceObject.
                 case ModelObject.ModelObjectEnum.LEG_SURFACE_OBJECT:
-                    modelObject = new RebarLegSurfaceObject();
+                    modelObject = new Model.RebarLegSurfaceObject();
                     break;
                 // Storey, Space, Building and Site come from the building hierarchy and building
                 // spaces namespaces imported above.

@@ -85,7 +85,7 @@ namespace GarlaDor.AnalysisInternal
 
       public void FromStruct(AnalysisSubSection P, List<dotPoint_t> dotPoints)
       {
-         // The header record is not read back here, unlike ToStruct which writes it.
+         _AnalysisObject.FromStruct(P);
          P._Type = (CrossSectionType)this._Type;
          P._SubType = (CrossSectionSubType)this._SubType;
          this._MaterialID.FromStruct(P.Material.ID);
