@@ -573,10 +573,10 @@ namespace Tekla.Technology.Scripting
       {
         _name = fullName;
 
-        // Nulls become empty strings, so a key built with a null path equals one built with an
-        // empty path; the null checks below are then always true.
-        _appBasePath           = (appBasePath ?? string.Empty);
-        _appRelativeSearchPath = (appRelativeSearchPath ?? string.Empty);
+        // Nulls fall back to the domain's paths, as in AssemblyLoadInfo, and then to empty
+        // strings; the null checks below are then always true.
+        _appBasePath           = (appBasePath ?? AppDomain.CurrentDomain.BaseDirectory ?? string.Empty);
+        _appRelativeSearchPath = (appRelativeSearchPath ?? AppDomain.CurrentDomain.RelativeSearchPath ?? string.Empty);
 
         _hashCode = _name.GetHashCode();
 
