@@ -295,11 +295,11 @@ namespace Tekla.Technology.Scripting.Compiler
         {
             var fullPath = Path.GetFullPath(location);
             var directoryPath = Path.GetDirectoryName(fullPath);
-            var destinationFormat = Path.Combine(directoryPath, ".{0:x}.deleteme");
+            var destinationFormat = ".{0:x}.deleteme";
             // Probes the candidate names one by one, so the cost grows with the number of leftover
             // files in the folder.
             var destination = Enumerable.Range(0, int.MaxValue)
-                                        .Select(i => String.Format(destinationFormat, i))
+                                        .Select(i => Path.Combine(directoryPath, String.Format(destinationFormat, i)))
                                         .FirstOrDefault(candidate => !File.Exists(candidate));
 
             if (destination == null)
