@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
@@ -204,6 +205,7 @@ namespace Tekla.Technology.Scripting
                     properties["port"] = 0;
                     properties["rejectRemoteRequests"] = true;
                     properties["secure"] = true;
+                    properties["authorizationModule"] = typeof(CurrentUserAuthorizer).AssemblyQualifiedName;
                     channel = new TcpChannel(properties, clientProvider, serverProvider);
                     break;
 
@@ -221,6 +223,29 @@ namespace Tekla.Technology.Scripting
             using (WindowsIdentity identity = WindowsIdentity.GetCurrent())
             {
                 return identity.Name;
+            }
+        }
+
+        /// <summary>
+        /// Allows only the current user to connect to the channel.
+        /// </summary>
+        [SecurityCritical]
+        private sealed class CurrentUserAuthorizer : IAuthorizeRemotingConnection
+        {
+            [SecurityCritical]
+            public bool IsConnectingEndPointAuthorized(EndPoint endPoint)
+            {
+                return true;
+            }
+
+            [SecurityCritical]
+            public bool IsConnectingIdentityAuthorized(IIdentity identity)
+            {
+                WindowsIdentity windowsIdentity = identity as WindowsIdentity;
+                using (WindowsIdentity current = WindowsIdentity.GetCurrent())
+                {
+                    return windowsIdentity != null && windowsIdentity.User != null && windowsIdentity.User.Equals(current.User);
+                }
             }
         }
 
