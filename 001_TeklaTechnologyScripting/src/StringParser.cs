@@ -239,8 +239,8 @@ namespace Tekla.Technology.Scripting
 
                 private uint GetHexValue(int minLength, int maxLength)
                 {
-                    // Reads at most maxLength characters and fails if fewer than minLength are
-                    // available before the end of the text.
+                    // Reads at most maxLength hex digits, stopping at the first other character,
+                    // and fails if fewer than minLength are found.
                     StringBuilder buffer = new StringBuilder(maxLength);
 
                     for (int i = 0; i < maxLength; i++)
@@ -251,15 +251,19 @@ namespace Tekla.Technology.Scripting
                         {
                             peek = Char.ToLower(peek);
 
-                            if (Char.IsDigit(peek) || peek >= 'a' || peek <= 'f') 
+                            if (Char.IsDigit(peek) || (peek >= 'a' && peek <= 'f')) 
                             {
                                 char pop;
                                 TryGetNextChar(out pop);
                                 buffer.Append(peek);
                             }
-                            else
+                            else if (i < minLength)
                             {
                                 throw new ArgumentException("Unrecognized escape sequence.");
+                            }
+                            else
+                            {
+                                break;
                             }
                         }
                         else if (i < minLength)
