@@ -152,6 +152,13 @@ namespace GarlaDor.Internal
         public static int OnEvent(string Param)
         {
             List<int> removeList = new List<int>();
+            ClashCheckData clashData = null;
+            if (Param == "OnClashDetected" && EventListeners.Count > 0)
+            {
+                clashData = new ClashCheckData();
+                GetDetectedClash(clashData);
+            }
+
             // Walks backwards so the indices in removeList run from high to low; removing them in
             // that order leaves the lower indices still valid.
             for (int i = EventListeners.Count - 1; i >= 0; i--)
@@ -189,11 +196,9 @@ namespace GarlaDor.Internal
                             listener.OnClashCheckDone(null, new Object[] { nClashes });
                             break;
                         case "OnClashDetected":
-                            var clashData = new ClashCheckData();
-                            // Each call takes the next clash, so with several listeners each one
-                            // may receive a different clash. If none is available, the listener
-                            // gets a ClashCheckData that was never filled in.
-                            GetDetectedClash(clashData);
+                            // The clash is taken once before the loop, so every listener receives
+                            // the same clash. If none is available, the listeners get a
+                            // ClashCheckData that was never filled in.
                             listener.OnClashDetected(null, new Object[] { clashData });
                             break;
                     }
