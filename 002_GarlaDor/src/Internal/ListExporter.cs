@@ -113,8 +113,8 @@ namespace GarlaDor.Internal
         }
 
         /// <summary>
-        /// Unlike ImportPointList, the target list is not cleared first, so items are appended to
-        /// what it already holds.
+        /// Like ImportPointList, the target list is cleared first, so it holds only the imported
+        /// items.
         /// </summary>
         public static Boolean ImportIntList(IntList IntList)
         {
@@ -122,6 +122,7 @@ namespace GarlaDor.Internal
             Boolean Completed = false;
 
             dotnetIntList_t tIntList = new dotnetIntList_t(InvokeIntListSize);
+            IntList.Clear();
             tIntList.IndexCurrentItem = 0;
 
             while (!Completed && DelegateProxy.Delegate.ImportIntListHandler(ref tIntList) > 0)
@@ -149,9 +150,8 @@ namespace GarlaDor.Internal
 
             do
             {
-                // The first pass indexes item 0 before any count check, so an empty list throws
-                // here.
-                tStringList.CurrentItem = StringList[tStringList.IndexCurrentItem];
+                // An empty list goes as the one call without an item, emptying the host's list.
+                tStringList.CurrentItem = tStringList.IndexCurrentItem < StringList.Count ? StringList[tStringList.IndexCurrentItem] : null;
                 if (DelegateProxy.Delegate.ExportStringListHandler(ref tStringList) <= 0)
                 {
                     rResult = false;
