@@ -37,17 +37,22 @@ namespace GarlaDor.Model
 			int degrees = (int)angle;
 			double dMinutes = (angle - degrees) * 60;			
 			int minutes = (int)(dMinutes);
-			double seconds = (dMinutes - minutes) * 60;			
-			if (seconds >= 60)
+			int seconds = round((dMinutes - minutes) * 60);
+			if (System.Math.Abs(seconds) >= 60)
 			{
-				minutes++;
-				seconds -= 60;
+				minutes += System.Math.Sign(seconds);
+				seconds -= 60 * System.Math.Sign(seconds);
+			}
+			if (System.Math.Abs(minutes) >= 60)
+			{
+				degrees += System.Math.Sign(minutes);
+				minutes -= 60 * System.Math.Sign(minutes);
 			}
 
 			// The flag only reports whether |angle| lies within the range. The degree, minute and
 			// second parts are returned either way.
 			var isSuccess = System.Math.Abs(angle) <= range;
-			return Tuple.Create(isSuccess, degrees, minutes, round(seconds));
+			return Tuple.Create(isSuccess, degrees, minutes, seconds);
 		}			
 
 		// For Angle Latitude, the valid range should be between from 0° to 90°
@@ -283,9 +288,10 @@ namespace GarlaDor.Model
 				TransformationPlane transformationPlane = model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
 
 				// For WORKPLANE, the origin is expressed in the current work plane. The angle is
-				// reduced by the angle between global X and the plane's X axis, which is taken
-				// from the first row of the to-global matrix. The 1000 length of the reference
-				// vector does not affect the angle.
+				// reduced by the signed angle from global X to the plane's X axis (negative when
+				// the plane is turned clockwise), which is taken from the first row of the
+				// to-global matrix. The 1000 length of the reference vector does not affect the
+				// angle.
 				Point transformedLocation = transformationPlane.TransformationMatrixToLocal.Transform(coordinateSystem.Origin);
 				coordinateSystem.Origin = transformedLocation;
 
@@ -295,6 +301,8 @@ namespace GarlaDor.Model
 				Vector unitxAxis = new Vector(1000,0,0);
 
 				double angle = unitxAxis.GetAngleBetween(transformedWorkPlaneXAxis);
+				if (transformedWorkPlane[0, 1] < 0)
+					angle = -angle;
 				angleToNorth -= angle;
 			}
 
