@@ -222,7 +222,8 @@ namespace GarlaDor.Model
     /// <summary>
     /// Fills the native group struct from this object. Throws ArgumentException when there is no
     /// polygon, the first polygon is not a Polygon or has no points, the point totals do not match
-    /// on the list path, or a spacing is neither int nor double.
+    /// on the list path, a later polygon's point count differs on the buffer path, or a spacing is
+    /// neither int nor double.
     /// </summary>
     internal virtual void ToStruct(ref GarlaDor.ModelInternal.dotRebarGroup_t P)
     {
@@ -275,6 +276,8 @@ namespace GarlaDor.Model
         for (int index1 = 0; index1 < this.Polygons.Count; ++index1)
         {
           ArrayList points = ((Polygon) this.Polygons[index1]).Points;
+          if (points.Count != polygon.Points.Count)
+            throw new ArgumentException("Rebar Group Polygons have different number of points");
           for (int index2 = 0; index2 < points.Count; ++index2)
           {
             Point point = (Point) points[index2];
