@@ -1009,6 +1009,7 @@ namespace GarlaDor.Model
             // these enums changes what the model receives for existing values.
             p.TypeBelow = (int)TypeBelow;
             p.AngleBelow = AngleBelow;
+            p.LengthBelow = LengthBelow;
             p.ContourBelow = (int)ContourBelow;
             p.FinishBelow = (int)FinishBelow;
             p.PitchBelow = PitchBelow;
@@ -1021,6 +1022,7 @@ namespace GarlaDor.Model
             p.AdditionalSizeAbove = AdditionalSizeAbove;
             p.TypeAbove = (int)TypeAbove;
             p.AngleAbove = AngleAbove;
+            p.LengthAbove = LengthAbove;
             p.ContourAbove = (int)ContourAbove;
             p.FinishAbove = (int)FinishAbove;
             p.PitchAbove = PitchAbove;
@@ -1080,6 +1082,7 @@ namespace GarlaDor.Model
             // members is kept as a raw enum value. For example, 99 becomes (WeldTypeEnum)99.
             TypeBelow = (WeldTypeEnum)(p.TypeBelow);
             AngleBelow = p.AngleBelow;
+            LengthBelow = p.LengthBelow;
             ContourBelow = (WeldContourEnum)(p.ContourBelow);
             FinishBelow = (WeldFinishEnum)(p.FinishBelow);
             PitchBelow = p.PitchBelow;
@@ -1092,6 +1095,7 @@ namespace GarlaDor.Model
             AdditionalSizeAbove = p.AdditionalSizeAbove;
             TypeAbove = (WeldTypeEnum)(p.TypeAbove);
             AngleAbove = p.AngleAbove;
+            LengthAbove = p.LengthAbove;
             ContourAbove = (WeldContourEnum)(p.ContourAbove);
             FinishAbove = (WeldFinishEnum)(p.FinishAbove);
             PitchAbove = p.PitchAbove;
