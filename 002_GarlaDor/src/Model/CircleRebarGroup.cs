@@ -84,7 +84,8 @@ namespace GarlaDor.Model
       if (this.CircleRebarGroupParametersCheck())
       {
         // ToStruct reads only the base polygon list, so the polygon has to be added before
-        // creating. Each call appends another entry.
+        // creating. The list is emptied first so it holds only this polygon.
+        this._Polygons.Clear();
         this._Polygons.Add((object) this.Polygon);
         flag = this.CreateInstance();
       }
