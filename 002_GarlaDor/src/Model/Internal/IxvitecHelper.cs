@@ -24,9 +24,9 @@ namespace GarlaDor.Model.Internal
             string currentPath = new Model().GetInfo().ModelPath;
             string fileName = Path.GetFileName(currentPath);
             string parentPath = Path.GetDirectoryName(currentPath);
-            // Copies with the defaults: errors are swallowed and read-only flags are kept, so a
-            // partial copy is not reported.
-            CopyDirectory(sourcePath, targetPath);
+            // Copies with errors raised and read-only flags kept, so a partial copy is reported
+            // to the caller.
+            CopyDirectory(sourcePath, targetPath, true);
             
             ModelHandler handler = new ModelHandler();
 #pragma warning disable CS0618
@@ -61,9 +61,8 @@ namespace GarlaDor.Model.Internal
                     {
                         try
                         {
-                            // Maps the file into the target by swapping the source root for the
-                            // target root.
-                            string sourceFile = fi.FullName.Replace(source.FullName, target.FullName);
+                            // Maps the file into the target folder under the same name.
+                            string sourceFile = Path.Combine(target.FullName, fi.Name);
                             File.Copy(fi.FullName, sourceFile, true);
                             var fileInfo = new FileInfo(sourceFile);
                             if (clearReadOnlyFlag && fileInfo.IsReadOnly)
@@ -86,7 +85,7 @@ namespace GarlaDor.Model.Internal
                     // Subfolders are copied after the files of this folder, with the same options.
                     foreach (DirectoryInfo dir in source.GetDirectories())
                     {
-                        string dirInfo = dir.FullName.Replace(source.FullName, target.FullName);
+                        string dirInfo = Path.Combine(target.FullName, dir.Name);
                         CopyDirectory(dir.FullName, dirInfo, throwExceptions, clearReadOnlyFlag, excludeRegex);
                     }
                 }
