@@ -266,7 +266,8 @@ namespace GarlaDor.Model.Internal.OverlayModel
             remove
             {
                 this.overlayModelCollectionChangedHandler -= value;
-                OverlayModelEventHandlerProxy.EventHandler.UnsubscribeEvent("OnOverlayModelCollectionChanged", this);
+                if (null == this.overlayModelCollectionChangedHandler)
+                    OverlayModelEventHandlerProxy.EventHandler.UnsubscribeEvent("OnOverlayModelCollectionChanged", this);
             }
         }
 
