@@ -52,9 +52,17 @@ namespace GarlaDor.Model.Internal
             // plane between reading and setting it. Dispose must run on the same thread, because
             // Monitor.Exit needs the owning thread.
             System.Threading.Monitor.Enter(SyncObject);
-            var handler = new Model().GetWorkPlaneHandler();
-            this.oldWorkPlane = handler.GetCurrentTransformationPlane();
-            handler.SetCurrentTransformationPlane(plane);
+            try
+            {
+                var handler = new Model().GetWorkPlaneHandler();
+                this.oldWorkPlane = handler.GetCurrentTransformationPlane();
+                handler.SetCurrentTransformationPlane(plane);
+            }
+            catch
+            {
+                System.Threading.Monitor.Exit(SyncObject);
+                throw;
+            }
         }
 
         /// <summary>
