@@ -203,12 +203,16 @@ namespace GarlaDor.Model
         }
 
         /// <summary>
-        /// RebarHook, RebarThreading, RebarLengthAdjustment and RebarCranking are used without null
-        /// checks; the constructor leaves them non-null.
+        /// RebarHook, RebarThreading, RebarLengthAdjustment and RebarCranking are recreated empty
+        /// when null, then filled from the struct.
         /// </summary>
         private void FromStruct(ref dotRebarEndDetailStrip_t dotStrip)
         {
             base.FromStruct(ref dotStrip.RebarStrip);
+            RebarHook = RebarHook ?? new RebarHookDataNullable();
+            RebarThreading = RebarThreading ?? new RebarThreadingDataNullable();
+            RebarLengthAdjustment = RebarLengthAdjustment ?? new RebarLengthAdjustmentDataNullable();
+            RebarCranking = RebarCranking ?? new RebarCrankingNullable();
             RebarHook.FromStruct(ref dotStrip.RebarHookData);
             RebarThreading.FromStruct(ref dotStrip.RebarThreading);
             RebarLengthAdjustment.FromStruct(ref dotStrip.RebarLengthAdjustment);
