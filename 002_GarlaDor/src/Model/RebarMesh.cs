@@ -386,7 +386,10 @@ namespace GarlaDor.Model
 			{
 				if (MeshType == RebarMeshTypeEnum.RECTANGULAR_MESH)
 				{
-						Polygon.Points.Insert(0, value);
+						if (Polygon.Points.Count > 0)
+							Polygon.Points[0] = value;
+						else
+							Polygon.Points.Insert(0, value);
 				}
 				else
 				{
@@ -417,7 +420,10 @@ namespace GarlaDor.Model
 			{
 				if (MeshType == RebarMeshTypeEnum.RECTANGULAR_MESH)
 				{
-						Polygon.Points.Insert(1, value);
+						if (Polygon.Points.Count > 1)
+							Polygon.Points[1] = value;
+						else
+							Polygon.Points.Insert(1, value);
 				}
 				else
 				{
@@ -903,7 +909,7 @@ namespace GarlaDor.Model
 			P.aLongitudinalDistanceMultipliers = new int[99];
 			// Index 0 is read unconditionally, which relies on the insert check having ensured the
 			// list is non-empty.
-			P.aLongitudinalDistances[0] = (double)LongitudinalDistances[0];
+			P.aLongitudinalDistances[0] = Convert.ToDouble(LongitudinalDistances[0]);
 			P.aLongitudinalDistanceMultipliers[0] = 1;
 			int index = 0;
 
@@ -922,7 +928,7 @@ namespace GarlaDor.Model
 				for (int i = 1; i < LongitudinalDistances.Count; i++)
 				{
 					// Neighbours that differ by less than 0.0001 join the current run.
-					if (Math.Abs((double)LongitudinalDistances[i] - (double)LongitudinalDistances[i - 1]) < 0.0001)
+					if (Math.Abs(Convert.ToDouble(LongitudinalDistances[i]) - Convert.ToDouble(LongitudinalDistances[i - 1])) < 0.0001)
 					{
 						P.aLongitudinalDistanceMultipliers[index]++;
 					}
@@ -939,14 +945,14 @@ namespace GarlaDor.Model
 							throw new ArgumentException("Number of spacings is incorrect");
 						}
 						P.aLongitudinalDistanceMultipliers[index] = 1;
-						P.aLongitudinalDistances[index] = (double)LongitudinalDistances[i];
+						P.aLongitudinalDistances[index] = Convert.ToDouble(LongitudinalDistances[i]);
 					}
 				}
 			}
 
 			P.aCrossDistances = new double[99];
 			P.aCrossDistanceMultipliers = new int[99];
-			P.aCrossDistances[0] = (double)CrossDistances[0];
+			P.aCrossDistances[0] = Convert.ToDouble(CrossDistances[0]);
 			P.aCrossDistanceMultipliers[0] = 1;
 			index = 0;
 			// Cross distances are also controlled by the longitudinal spacing method.
@@ -960,7 +966,7 @@ namespace GarlaDor.Model
 				P.nCrossDistances = CrossDistances.Count;
 				for (int i = 1; i < CrossDistances.Count; i++)
 				{
-					if (Math.Abs((double)CrossDistances[i] - (double)CrossDistances[i - 1]) < 0.0001)
+					if (Math.Abs(Convert.ToDouble(CrossDistances[i]) - Convert.ToDouble(CrossDistances[i - 1])) < 0.0001)
 					{
 						P.aCrossDistanceMultipliers[index]++;
 					}
@@ -975,7 +981,7 @@ namespace GarlaDor.Model
 							throw new ArgumentException("Number of spacings is incorrect");
 						}
 						P.aCrossDistanceMultipliers[index] = 1;
-						P.aCrossDistances[index] = (double)CrossDistances[i];
+						P.aCrossDistances[index] = Convert.ToDouble(CrossDistances[i]);
 					}
 				}
 			}
