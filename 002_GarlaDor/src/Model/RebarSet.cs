@@ -561,6 +561,9 @@ namespace GarlaDor.Model
                                  List<ModelInternal.dotContourPoint_t> dotContourPointList)
         {
             FromStruct(ref dotRebarSetAddition.ModelObject);
+            var fatherId = new Identifier();
+            dotRebarSetAddition.FatherId.FromStruct(fatherId);
+            Father = (fatherId.ID == 0) ? null : new Model().SelectModelObject(fatherId) as RebarSet;
             foreach (ModelInternal.dotLegFace_t dotLegFace in dotLegFaceList)
             {
                 var legFace = new RebarLegFace();
