@@ -665,13 +665,13 @@ namespace GarlaDor.Model
         {
             get
             {
-                // The angle of AxisX in the XY plane, in degrees. It is computed only when both
-                // components exceed 0.0017453292519943296 in magnitude. Otherwise 0 is returned.
+                // The angle of AxisX in the XY plane, in degrees. It is computed only when either
+                // component exceeds 0.0017453292519943296 in magnitude. Otherwise 0 is returned.
                 Vector x = this.Rotation3D.AxisX;
-                if (Math.Abs(x.X) > 0.0017453292519943296 && Math.Abs(x.Y) > 0.0017453292519943296)
+                if (Math.Abs(x.X) > 0.0017453292519943296 || Math.Abs(x.Y) > 0.0017453292519943296)
                 {
-                    // Range is -180 to 180. For example, AxisX (0.7071, 0.7071, 0) gives 45, but
-                    // AxisX (0, 1, 0) gives 0 rather than 90 because X is under the threshold.
+                    // Range is -180 to 180. For example, AxisX (0.7071, 0.7071, 0) gives 45, and
+                    // AxisX (0, 1, 0) gives 90.
                     return Math.Atan2(x.Y, x.X) * 180 / Math.PI;
                 }
                 else
