@@ -25,7 +25,7 @@ namespace GarlaDor.Model
 
         internal void ToStruct(ref dotReferenceModelObject_t P)
         {
-            P.ModelObject.Type.PrimaryType = ModelObjectEnum.REFERENCE_MODEL;
+            P.ModelObject.Type.PrimaryType = ModelObjectEnum.REFERENCE_MODEL_OBJECT;
             base.ToStruct(ref P.ModelObject);
             P.ReferenceModel.ToStruct(this._ReferenceModelId);
             P.ReferenceHierarchyFather.ToStruct(this._ReferenceHierarchyFather);
