@@ -126,14 +126,12 @@ namespace GarlaDor.ModelInternal
             {
                 _subscribeEvent = delegate (string name, IEvents listener)
                 {
-                    Instance.SubscribeEvent(name, listener);
-                    return true;
+                    return Instance.SubscribeEvent(name, listener);
                 };
             }
-            // The inner result is discarded, so this always returns true, even for a null listener
-            // or an empty name that the handler rejects.
-            Functionality.Invoke2vv(eventName, eventListener, _subscribeEvent);
-            return true;
+            // The inner result is passed back, so a name or listener that the handler rejects
+            // yields false.
+            return Functionality.Invoke2vv(eventName, eventListener, _subscribeEvent);
         }
 
         WrapperFunctionalityBase.TargetMethod2vv<string, IEvents, bool> _unsubscribeEvent;
@@ -147,7 +145,7 @@ namespace GarlaDor.ModelInternal
                     return true;
                 };
             }
-            // As with SubscribeEvent, this always returns true whatever the inner handler reports.
+            // This always returns true whatever the inner handler reports.
             Functionality.Invoke2vv(eventName, eventListener, _unsubscribeEvent);
             return true;
         }
