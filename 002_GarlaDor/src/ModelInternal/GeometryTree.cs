@@ -160,9 +160,9 @@ namespace GarlaDor.ModelInternal
             {
                 throw new System.ArgumentException("Invalid node index.");
             }
-            // Throws when toIndex can already be reached from fromIndex. That covers fromIndex ==
-            // toIndex and an edge that already exists.
-            if (!IsTransitivelyConnectedTo(fromIndex, toIndex))
+            // Throws when either node can already be reached from the other. That covers
+            // fromIndex == toIndex, an edge that already exists and an edge back to an ancestor.
+            if (!IsTransitivelyConnectedTo(fromIndex, toIndex) && !IsTransitivelyConnectedTo(toIndex, fromIndex))
             {
                 if (Edges.ContainsKey(fromIndex) == false)
                 {
