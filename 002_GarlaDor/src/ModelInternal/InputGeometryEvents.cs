@@ -37,8 +37,11 @@ namespace GarlaDor.ModelInternal
             {
                 List<ContourPoint> points = parameters[0] as List<ContourPoint>;
                 // Handlers run asynchronously on a thread-pool thread. BeginInvoke requires a
-                // single target, so only one subscriber can be attached.
-                this.PointInputChanged.BeginInvoke(points, null, null);
+                // single target, so each subscriber is invoked separately.
+                foreach (PointInputChangedDelegate handler in this.PointInputChanged.GetInvocationList())
+                {
+                    handler.BeginInvoke(points, null, null);
+                }
             }
         }
 
