@@ -59,7 +59,7 @@ namespace GarlaDor.ModelInternal
         private static string FixHexes(string json)
         {
             // Matches the first unquoted value after a colon that is a word of digits and
-            // lowercase letters but not all digits, as in {"a":1f} or {"a":-ff}. The lazy repeat
+            // lowercase hex letters but not all digits, as in {"a":1f} or {"a":-ff}. The lazy repeat
             // stops at the first such value.
             var regex = new Regex(@"^((?:[^""]* # arbitrary content before or between quotes
                         ""[^""]*"" # quoted string
@@ -68,7 +68,7 @@ namespace GarlaDor.ModelInternal
                     :-? # start of dictionary value and optional minus
                     ) # all captured for later insertion
                     (?!\b[0-9]+\b) # not decimal
-                    (\b[0-9a-z]+\b) # hex
+                    (\b[0-9a-f]+\b) # hex
                     (,|}) # comma before next element or end of dictionary
                 ", RegexOptions.IgnorePatternWhitespace);
 
