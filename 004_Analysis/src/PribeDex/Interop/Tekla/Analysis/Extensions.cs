@@ -28,13 +28,12 @@ namespace PribeDex.Interop.Tekla.Analysis
         }
 
         /// <summary>
-        /// No unit conversion here, unlike ToPoint3D: the exchange-file coordinates pass straight
-        /// into the model point, so feeding back a point made by ToPoint3D gives metre values where
-        /// the model expects millimetres.
+        /// The exchange-file coordinates are scaled from metres back to millimetres, the inverse of
+        /// ToPoint3D, so a point made by ToPoint3D maps back to the model point it came from.
         /// </summary>
         public static RandomPoint3D ToTeklaPoint(this StruXML.net.point_type_3d self)
         {
-            return new RandomPoint3D(self.x, self.y, self.z);
+            return new RandomPoint3D(self.x * 1000.0d, self.y * 1000.0d, self.z * 1000.0d);
         }
 
         // 長さ mm -> m
