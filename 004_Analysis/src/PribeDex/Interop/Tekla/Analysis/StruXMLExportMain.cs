@@ -868,8 +868,8 @@ namespace PribeDex.Interop.Tekla.Analysis
         }
 
         /// <summary>
-        /// All counters and lookup tables are rebuilt per call, but analysisModel, struXMLData and
-        /// gridPlaneLabelMap keep state from earlier calls on the same instance.
+        /// All counters and lookup tables are rebuilt per call, but analysisModel and struXMLData
+        /// keep state from earlier calls on the same instance.
         /// </summary>
         public bool SaveModel(string analysisModelName, string fileName, ProgressReport progressIn, EventReport evnIn, System.Threading.CancellationToken cancelToken)
         {
@@ -878,6 +878,7 @@ namespace PribeDex.Interop.Tekla.Analysis
 
             processed = 0;
             succeeded = 0;
+            gridPlaneLabelMap.Clear();
 
             InitStruXMLDatabase();
             CollectMaterials();
