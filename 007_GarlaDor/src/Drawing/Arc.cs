@@ -203,7 +203,7 @@ namespace GarlaDor.Drawing
 			// The side of the centre picks the long or the short arc. Coincident start and end
 			// points make length 0, and the division then yields an infinity or NaN.
 			if (cross(tmp_vector, point_center_vector).Z > 0.0)
-				result = -1.0 * (sagitta + distance_square_part) / length;
+				result = (sagitta + distance_square_part) / length;
 			else
 				result = -1.0 * (sagitta - distance_square_part) / length;
 
