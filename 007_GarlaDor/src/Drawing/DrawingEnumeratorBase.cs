@@ -105,6 +105,7 @@ public abstract class DrawingEnumeratorBase : IEnumerator
                 if (o is Drawing)
                 {
                     this.SerializedDrawings.Add(o as Drawing);
+                    this.SerializedObjects.Add(null);
                     this._ObjectIDs.Add((o as Drawing).Identifier.ID);
                 }
                 else if (o is DrawingObject)
