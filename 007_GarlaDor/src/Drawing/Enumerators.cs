@@ -170,10 +170,10 @@ namespace GarlaDor.Drawing
         {
             if (DrawingInserted != null)
             {
-                // BeginInvoke runs the handlers on a thread-pool thread, so handlers must not
-                // expect to run on the caller's thread. It also throws if more than one handler is
-                // subscribed.
-                DrawingInserted.BeginInvoke(null, null);
+                // The handlers run on a thread-pool thread, so handlers must not
+                // expect to run on the caller's thread.
+                DrawingInsertedDelegate handler = DrawingInserted;
+                System.Threading.Tasks.Task.Factory.StartNew(() => handler());
             }
         }
 
