@@ -100,9 +100,9 @@ namespace GarlaDor.Drawing
         /// <param name="SheetSize">Size of the drawing sheet
         /// </param>
         public GADrawing(string AttributeFile, Size SheetSize)
-            : this(true)
+            : this("", AttributeFile)
         {
-            // Uses the standard attributes, not the AttributeFile argument. Setting SheetSize also
+            // Uses the attributes from the AttributeFile argument. Setting SheetSize also
             // switches SizeDefinitionMode to SpecifiedSize.
             Layout.SheetSize = SheetSize;
         }
