@@ -758,6 +758,7 @@ namespace GarlaDor.Drawing
             }
         }
     }
+    [System.Serializable]
     public class LeaderLinePlacing : GarlaDor.Drawing.PlacingBase
     {
         internal LeaderLinePlacing()
