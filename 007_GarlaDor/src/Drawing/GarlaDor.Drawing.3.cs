@@ -651,7 +651,7 @@ namespace GarlaDor.Drawing
                 this.AttributeFilename = attributeFile;
                 gDetailMarkAttributes.ToStruct(this);
 
-                if (ReturnCodes.RETURN_SUCCESSFUL != DelegateProxy.Delegate.ExportDetailMarkAttributesHandler(ref gDetailMarkAttributes))
+                if (ReturnCodes.RETURN_SUCCESSFUL == DelegateProxy.Delegate.ExportDetailMarkAttributesHandler(ref gDetailMarkAttributes))
                 {
                     gDetailMarkAttributes.FromStruct(this);
 
