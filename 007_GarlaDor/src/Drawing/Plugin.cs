@@ -196,6 +196,11 @@ namespace GarlaDor.Drawing
             dotGrPlugin_t struct1 = new dotGrPlugin_t();
             struct1.ToStruct(this);
 
+            // The static lock lets only one thread at a time in this process export the lists,
+            // wait in the queue, call the handler and import the lists back. This keeps the shared
+            // export and import lists of different plugins from interleaving.
+            lock (PluginQueue)
+            {
             if (Exceptions.CheckMinimalExportValues(OperationType, struct1.DrawingObject.DatabaseObject.DrawingIdentifier.ID, struct1.DrawingObject.DatabaseObject.ViewIdentifier.ID, struct1.DrawingObject.DatabaseObject.Identifier.ID, true))
             {
                 struct1.DrawingObject.DatabaseObject.QueryType = OperationType;
@@ -223,9 +228,8 @@ namespace GarlaDor.Drawing
                 if (success == true)
                 {
 
-                    // The static lock lets only one thread at a time in this process run the queue
-                    // wait, the handler call and the list import. This keeps the shared export and
-                    // import lists of different plugins from interleaving.
+                    // The same lock is already held from before the exports; taking it again here
+                    // is harmless.
                     lock (PluginQueue)
                     {
                         if (this.WaitInPluginQueue())
@@ -294,6 +298,7 @@ namespace GarlaDor.Drawing
                         }
                     }
                 }
+            }
             }
             return success;
         }
@@ -680,14 +685,20 @@ namespace GarlaDor.Drawing
                         if (LocalStringValues.ContainsKey(indexedAttribute))
                         {
                             LocalStringValues[indexedAttribute] = s;
-                            // Stale chunks at higher indexes from a longer earlier value are not
-                            // removed here.
+                            // Stale chunks at higher indexes from a longer earlier value are
+                            // cleared after the loop.
                             continue;
                         }
                         else
                         {
                             LocalStringValues.Add(indexedAttribute, s);
                         }
+                    }
+                    string staleAttribute = GarlaDorDatabaseHelper.GetIndexedAttributeName(FieldName, i++);
+                    while (LocalStringValues.ContainsKey(staleAttribute))
+                    {
+                        LocalStringValues[staleAttribute] = string.Empty;
+                        staleAttribute = GarlaDorDatabaseHelper.GetIndexedAttributeName(FieldName, i++);
                     }
                     return;
                 }
