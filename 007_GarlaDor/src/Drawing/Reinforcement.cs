@@ -176,7 +176,7 @@ namespace GarlaDor.Drawing
         /// Initializes a new instance of the <see cref="T:GarlaDor.Drawing.ReinforcementBase.ReinforcementSingleAttributes" /> class.
         /// </summary>
         /// <param name="SkipAttributeLoading">For internal use only</param>
-        internal ReinforcementSingleAttributes(bool SkipAttributeLoading) : base(true)
+        internal ReinforcementSingleAttributes(bool SkipAttributeLoading) : base(SkipAttributeLoading)
         {
             InitializeDefaultAttributes();
         }
