@@ -138,9 +138,9 @@ namespace GarlaDor.Drawing
 			// the initializer does not go through the corner setters.
 			boundingBox.MinPoint = boundingBox.LowerLeft;
 			boundingBox.MaxPoint = boundingBox.UpperRight;
-			// Width and Height are computed from refBoundingBox alone and do not include p.
-			boundingBox.Width = Tool_ObjectGeometry.MaxX (refBoundingBox) - Tool_ObjectGeometry.MinX (refBoundingBox);
-			boundingBox.Height = Tool_ObjectGeometry.MaxY (refBoundingBox) - Tool_ObjectGeometry.MinY (refBoundingBox);
+			// Width and Height are computed from the enlarged corners, so they include p.
+			boundingBox.Width = Tool_ObjectGeometry.MaxX (boundingBox) - Tool_ObjectGeometry.MinX (boundingBox);
+			boundingBox.Height = Tool_ObjectGeometry.MaxY (boundingBox) - Tool_ObjectGeometry.MinY (boundingBox);
 			return boundingBox;
 		}
 
