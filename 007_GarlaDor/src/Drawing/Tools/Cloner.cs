@@ -58,11 +58,23 @@ namespace GarlaDor.Drawing.Tools
           objAProp = PropInfo.GetValue(objA, null);
           objBProp = PropInfo.GetValue(objB, null);
 
-          // Value types are copied directly; reference members are recursed into, so the copy
-          // lands inside the object To already holds rather than replacing it.
+          // Value types, strings and null members are copied directly; other reference members
+          // are recursed into, so the copy lands inside the object To already holds rather than
+          // replacing it.
           if (PropInfo.PropertyType.IsValueType)
           {
-            PropInfo.SetValue(objB, objAProp, null);
+            if (PropInfo.CanWrite)
+            {
+              PropInfo.SetValue(objB, objAProp, null);
+            }
+          }
+          else if (objAProp == null || objBProp == null
+            || PropInfo.PropertyType == typeof(string))
+          {
+            if (PropInfo.CanWrite)
+            {
+              PropInfo.SetValue(objB, objAProp, null);
+            }
           }
           else
           {
