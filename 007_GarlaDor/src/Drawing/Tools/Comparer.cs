@@ -175,7 +175,7 @@ namespace GarlaDor.Drawing.Tools
           }
           else if (ie1.Current is ContainerElement)
           {
-            Result &= CompareListElements(
+            Result &= (ie2.Current is ContainerElement) && CompareListElements(
               (ContainerElement)ie1.Current,
               (ContainerElement)ie2.Current);
           }
@@ -295,8 +295,8 @@ namespace GarlaDor.Drawing.Tools
           // into.
           if (PropInfo.PropertyType.IsValueType || (PropInfo.PropertyType.FullName == "System.String"))
           {
-            // A null value here throws, which the catch below reports as a difference.
-            if (objAProp.Equals(objBProp) == false)
+            // Two null values count as equal.
+            if (object.Equals(objAProp, objBProp) == false)
             {
               listOfChangedFields.Add(objAProp.GetType().Name);
               Result = false;
@@ -304,7 +304,8 @@ namespace GarlaDor.Drawing.Tools
           }
           else
           {
-            if (CompareIT(PropInfo.PropertyType, objAProp, objBProp, ref listOfChangedFields) == false)
+            if ((objAProp != null || objBProp != null) &&
+              CompareIT(PropInfo.PropertyType, objAProp, objBProp, ref listOfChangedFields) == false)
             {
               // A nested difference also adds the enclosing member's type name, so one change can
               // add several entries.
@@ -322,9 +323,9 @@ namespace GarlaDor.Drawing.Tools
           objAField = FieldInfo.GetValue(objA);
           objBField = FieldInfo.GetValue(objB);
 
-          if (FieldInfo.FieldType.IsValueType)
+          if (FieldInfo.FieldType.IsValueType || (FieldInfo.FieldType.FullName == "System.String"))
           {
-            if (objAField.Equals(objBField) == false)
+            if (object.Equals(objAField, objBField) == false)
             {
               listOfChangedFields.Add(objAField.GetType().Name);
               Result = false;
