@@ -338,17 +338,17 @@ namespace GarlaDor.Drawing.Tools
             {
                 scale = 1.0;
             }
-            // Scaling happens before the gap walk, because the boundary values are in view units.
-            point2 = new Point((origPoint.X - view.Origin.X) * scale, (origPoint.Y - view.Origin.Y) * scale, (origPoint.Z - view.Origin.Z) * scale);
-            num2 = emptyAreaOffset * scale;
-            point.X += PointInView(point2.X, (List<double>)xDir, num2);
-            point.Y += PointInView(point2.Y, (List<double>)yDir, num2);
-            point.Z += PointInView(point2.Z, (List<double>)zDir, num2);
             vector = CalculateContainerViewOffset(view);
             // The summed parent origins are sheet distances, so they are scaled into view units
             // before being removed.
             vector *= scale;
-            return (point - vector);
+            // Scaling happens before the gap walk, because the boundary values are in view units.
+            point2 = new Point((origPoint.X - view.Origin.X) * scale - vector.X, (origPoint.Y - view.Origin.Y) * scale - vector.Y, (origPoint.Z - view.Origin.Z) * scale - vector.Z);
+            num2 = emptyAreaOffset * scale;
+            point.X += PointInView(point2.X, (List<double>)xDir, num2);
+            point.Y += PointInView(point2.Y, (List<double>)yDir, num2);
+            point.Z += PointInView(point2.Z, (List<double>)zDir, num2);
+            return point;
         }
 
         /// <summary>
