@@ -300,6 +300,10 @@ namespace GarlaDor.DrawingInternal
 
                 foreach (FilterRuleInfo rule in targetAttributes)
                 {
+                    if (rule.IsMainDrawingPart)
+                    {
+                        continue;
+                    }
                     // A target with both a name and a type writes a name block joined with && and
                     // a type block joined with ||, so the name and type of one object must both
                     // match.
@@ -949,15 +953,14 @@ namespace GarlaDor.DrawingInternal
         //Filter out rules with two associative objects.
         private static void FilterRulesAboutDuplicateChamfers(int preferredRuleId,List<DisplayableAssociativityRule> menuEntries)
         {
-            // The removal calls inside this loop change menuEntries while it is being enumerated
-            // with Where. If anything is removed, the enumeration throws an
-            // InvalidOperationException.
-            foreach (DisplayableAssociativityRule entryOutter in menuEntries.Where(l => l.PointType == DisplayableAssociativityRule.AssociationType.EDGE_CHAMFER && l.SecondaryModelObjectIdentifier.ID == 0))
+            // The removal calls inside this loop change menuEntries, so the loops enumerate
+            // copies taken with ToList.
+            foreach (DisplayableAssociativityRule entryOutter in menuEntries.Where(l => l.PointType == DisplayableAssociativityRule.AssociationType.EDGE_CHAMFER && l.SecondaryModelObjectIdentifier.ID == 0).ToList())
             {
                 int outterIdentifier =  entryOutter.MainModelObjectIdentifier.ID;
                 
                 //Get the rule with pair associativity and remove it
-                var insideItems = menuEntries.Where(l => l.MainModelObjectIdentifier.ID == outterIdentifier && l.PointType == DisplayableAssociativityRule.AssociationType.EDGE_CHAMFER && l.SecondaryModelObjectIdentifier.ID != 0);
+                var insideItems = menuEntries.Where(l => l.MainModelObjectIdentifier.ID == outterIdentifier && l.PointType == DisplayableAssociativityRule.AssociationType.EDGE_CHAMFER && l.SecondaryModelObjectIdentifier.ID != 0).ToList();
                 foreach (DisplayableAssociativityRule entryInner in insideItems)
                 {
                     RemoveRuleIfNotPreferred(menuEntries, outterIdentifier, entryInner.SecondaryModelObjectIdentifier.ID, DisplayableAssociativityRule.AssociationType.EDGE_CHAMFER, preferredRuleId);
@@ -1103,11 +1106,10 @@ namespace GarlaDor.DrawingInternal
             if (TryGetDimensionStartPointAssociations(id.ID, out pointRules) && pointRules.Count > 0)
             {
                 // With a preferred rule set, only that rule is taken for this point. If no rule
-                // has that id, FirstOrDefault adds null to the list, and the caller later reads
-                // its object ids.
+                // has that id, nothing is added for this point.
                 if (dim.PreferredStartPointRuleId != 0)
                 {
-                    allDimPoints.Add(pointRules.FirstOrDefault(r => r.RuleId == dim.PreferredStartPointRuleId));
+                    allDimPoints.AddRange(pointRules.Where(r => r.RuleId == dim.PreferredStartPointRuleId).Take(1));
                 }
                 else
                 {
@@ -1122,7 +1124,7 @@ namespace GarlaDor.DrawingInternal
             {
                 if (dim.PreferredEndPointRuleId != 0)
                 {
-                    allDimPoints.Add(pointRules.FirstOrDefault(r => r.RuleId == dim.PreferredEndPointRuleId));
+                    allDimPoints.AddRange(pointRules.Where(r => r.RuleId == dim.PreferredEndPointRuleId).Take(1));
                 }
                 else
                 {
@@ -1147,6 +1149,10 @@ namespace GarlaDor.DrawingInternal
             }
             
             GarlaDor.Model.ModelObject item = ModelObjectFactory.GetCorrectInstance(model, objectId);
+            if (item == null)
+            {
+                return;
+            }
             FilterRuleInfo rule = new FilterRuleInfo();
             // The NAME report property fills ObjectName. Entries that match an existing one on
             // name, type and main-part flag are not added again, so each target shows up only once
