@@ -701,7 +701,7 @@ namespace GarlaDor.DrawingInternal
         /// <summary>
         /// Pages through the native enumerator until it reports no more objects and appends managed
         /// instances to SerializedObjects. The method always returns 1. Failures appear only as
-        /// objects missing from the list.
+        /// objects missing from the list and as trace output.
         /// </summary>
         public int ExportGetSnapshotFromDatabase(ref dotEnumerator_t Enumerator, ref List<object> SerializedObjects, bool SelectInstances)
         {
@@ -719,9 +719,9 @@ namespace GarlaDor.DrawingInternal
                         Drawing.Drawing oDrawing = null;
                         try
                         {
-                            // If creating the instance throws, nObjectToStart is not advanced and
-                            // nothing is added for that entry. The exception is swallowed and the
-                            // loop carries on with the next index.
+                            // If creating the instance throws, nothing is added for that entry, but
+                            // nObjectToStart is still advanced in the catch. The exception is traced
+                            // and the loop carries on with the next index.
                             oDrawing = Drawing.Drawing.GetCorrectInstance(new Identifier(Enumerator.aObjectIDs[i]), (Drawing.DrawingType)Enumerator.aObjectTypes[i], false);
                             // nObjectToStart counts the instances created. It is advanced before
                             // Select, so an object whose Select throws is still counted and still
@@ -740,9 +740,13 @@ namespace GarlaDor.DrawingInternal
                                 oDrawing.CachedSelect();
                             }
                         }
-                        catch
+                        catch (Exception e)
                         {
-
+                            Trace.WriteLine("Snapshot drawing entry failed: " + e.Message);
+                            if (oDrawing == null)
+                            {
+                                Enumerator.nObjectToStart++;
+                            }
                         }
 
                         if (oDrawing != null)
@@ -769,9 +773,13 @@ namespace GarlaDor.DrawingInternal
                                 oDrawingObject.Select();
                             }                            
                         }
-                        catch
+                        catch (Exception e)
                         {
-
+                            Trace.WriteLine("Snapshot drawing object entry failed: " + e.Message);
+                            if (oDrawingObject == null)
+                            {
+                                Enumerator.nObjectToStart++;
+                            }
                         }
 
                         if (oDrawingObject != null)
