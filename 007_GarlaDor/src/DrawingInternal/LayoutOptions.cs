@@ -99,9 +99,9 @@ namespace GarlaDor.DrawingInternal
             dotGrString_t str = new dotGrString_t();
             str.ToStruct(SetOptionCmd);
             dotGrString_t param = new dotGrString_t();
-            // The double is formatted with the current culture. Under a comma-decimal culture, 2.5
-            // is sent as "2,5".
-            param.ToStruct(String.Format("{0};d;{1}", (int)option, newValue));
+            // The double is formatted with the invariant culture, so 2.5
+            // is sent as "2.5".
+            param.ToStruct(String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0};d;{1}", (int)option, newValue));
 
             DbOperation(QueryTypeEnum.HANDLER_LAYOUT_EDITOR_OPERATION, str, param, out returnValue);
         }
