@@ -246,9 +246,10 @@ namespace GarlaDor.DrawingInternal
 
             dotGrString_t parameter = new dotGrString_t();
 
-            // The struct is left at its defaults, so this object's fields are not sent with the
+            // The struct is built from this object's fields so they are sent with the
             // request.
             dotGrLayTable_t dotGrTable = new dotGrLayTable_t();
+            dotGrTable.ToStruct(this);
 
             bool returnValue;
             DbOperation(QueryTypeEnum.HANDLER_TABLELAYOUT_TABLE_QUERY, command, ref dotGrTable, parameter, out returnValue);
