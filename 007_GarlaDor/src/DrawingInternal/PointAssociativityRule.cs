@@ -13,17 +13,17 @@ namespace GarlaDor.DrawingInternal
         /// </summary>
         public enum AssociationType
         {
-            DEFAULT = AssociativityPointTypeEnum.ASS_DEFAULT,
-            OBJECT = AssociativityPointTypeEnum.ASS_OBJECT,
-            CUT = AssociativityPointTypeEnum.ASS_CUT,
-            EDGE_CHAMFER = AssociativityPointTypeEnum.ASS_EDGE_CHAMFER,
-            GRID_RELATED = AssociativityPointTypeEnum.ASS_GRID_RELATED,
-            GRID_INTERSECTION = AssociativityPointTypeEnum.ASS_GRID_INTERSECTION,
-            GRID_LINE = AssociativityPointTypeEnum.ASS_GRID_LINE,
-            POUR_OBJECT = AssociativityPointTypeEnum.ASS_POUR_OBJECT,
-            POUR_BREAK = AssociativityPointTypeEnum.ASS_POUR_BREAK,
-            CENTER = AssociativityPointTypeEnum.ASS_CENTER,
-            REF_POINT = AssociativityPointTypeEnum.ASS_REF_POINT
+            DEFAULT = (int)AssociativityPointTypeEnum.ASS_DEFAULT,
+            OBJECT = (int)AssociativityPointTypeEnum.ASS_OBJECT,
+            CUT = (int)AssociativityPointTypeEnum.ASS_CUT,
+            EDGE_CHAMFER = (int)AssociativityPointTypeEnum.ASS_EDGE_CHAMFER,
+            GRID_RELATED = (int)AssociativityPointTypeEnum.ASS_GRID_RELATED,
+            GRID_INTERSECTION = (int)AssociativityPointTypeEnum.ASS_GRID_INTERSECTION,
+            GRID_LINE = (int)AssociativityPointTypeEnum.ASS_GRID_LINE,
+            POUR_OBJECT = (int)AssociativityPointTypeEnum.ASS_POUR_OBJECT,
+            POUR_BREAK = (int)AssociativityPointTypeEnum.ASS_POUR_BREAK,
+            CENTER = (int)AssociativityPointTypeEnum.ASS_CENTER,
+            REF_POINT = (int)AssociativityPointTypeEnum.ASS_REF_POINT
         }
 
         /// <summary>
