@@ -37,8 +37,9 @@ namespace GarlaDor.DrawingInternal.Tools
         }
 
         /// <summary>
-        /// Value-type members are copied directly; reference-type members are walked recursively
-        /// with their declared type.
+        /// Value-type members, strings and null members are copied directly, properties without a
+        /// setter are skipped; other reference-type members are walked recursively with their
+        /// declared type.
         /// </summary>
         static void CloneIT(Type type, object objA, ref Object objB)
         {
@@ -53,7 +54,11 @@ namespace GarlaDor.DrawingInternal.Tools
                         // Guid properties are skipped, so the new instance keeps the Guid its own
                         // constructor gave it.
                         if (prop.PropertyType.Name == "Guid") continue;
-                        else prop.SetValue(objB, objValueA, null);
+                        else if (prop.CanWrite) prop.SetValue(objB, objValueA, null);
+                    }
+                    else if (objValueA == null || objValueB == null || prop.PropertyType == typeof(string))
+                    {
+                        if (prop.CanWrite) prop.SetValue(objB, objValueA, null);
                     }
                     else CloneIT(prop.PropertyType, objValueA, ref objValueB);
                 }
@@ -64,6 +69,7 @@ namespace GarlaDor.DrawingInternal.Tools
                     Object objValueA = field.GetValue(objA);
                     Object objValueB = field.GetValue(objB);
                     if (field.FieldType.IsValueType) field.SetValue(objB, objValueA);
+                    else if (objValueA == null || objValueB == null || field.FieldType == typeof(string)) field.SetValue(objB, objValueA);
                     else CloneIT(field.FieldType, objValueA, ref objValueB);
                 }
             }
