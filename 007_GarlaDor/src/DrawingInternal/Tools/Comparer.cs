@@ -139,9 +139,9 @@ namespace GarlaDor.DrawingInternal.Tools
                     // Now compare the values that are inside ..
                     else
                     {
-                        // Only the reference element's type is checked before casting the compare
-                        // element to ContainerElement.
-                        if (ilRefList.Current is ContainerElement) equal &= CompareListElements((ContainerElement)ilRefList.Current, (ContainerElement)ilCompList.Current);
+                        // A container in the reference list equals only a container in the
+                        // compared list.
+                        if (ilRefList.Current is ContainerElement) equal &= ilCompList.Current is ContainerElement && CompareListElements((ContainerElement)ilRefList.Current, (ContainerElement)ilCompList.Current);
                         else equal &= ((ElementBase)ilRefList.Current).IsEqual(ilCompList.Current);
                     }
 
@@ -212,11 +212,11 @@ namespace GarlaDor.DrawingInternal.Tools
 
                     if (prop.PropertyType.IsValueType || prop.PropertyType.FullName == "System.String")
                     {
-                        if (!objValueA.Equals(objValueB))
+                        if (!object.Equals(objValueA, objValueB))
                         {
                             // The type name of the value is recorded, not the property name, so
                             // two differing int properties both add "Int32".
-                            listOfChangedFields.Add(objValueA.GetType().Name.ToString());
+                            listOfChangedFields.Add((objValueA ?? objValueB).GetType().Name.ToString());
                             compared = false;
                         }
                     }
@@ -224,9 +224,9 @@ namespace GarlaDor.DrawingInternal.Tools
                     {
                         // A nested difference adds entries both from the recursion and from this
                         // level.
-                        if (!CompareIT(prop.PropertyType, objValueA, objValueB, ref listOfChangedFields))
+                        if (objValueA != objValueB && (objValueA == null || objValueB == null || !CompareIT(prop.PropertyType, objValueA, objValueB, ref listOfChangedFields)))
                         {
-                            listOfChangedFields.Add(objValueA.GetType().Name.ToString());
+                            listOfChangedFields.Add((objValueA ?? objValueB).GetType().Name.ToString());
                             compared = false;
                         }
                     }
@@ -240,11 +240,11 @@ namespace GarlaDor.DrawingInternal.Tools
                     object objValueA = field.GetValue(objA);
                     object objValueB = field.GetValue(objB);
 
-                    if (field.FieldType.IsValueType)
+                    if (field.FieldType.IsValueType || field.FieldType.FullName == "System.String")
                     {
-                        if (!objValueA.Equals(objValueB))
+                        if (!object.Equals(objValueA, objValueB))
                         {
-                            listOfChangedFields.Add(objValueA.GetType().Name.ToString());
+                            listOfChangedFields.Add((objValueA ?? objValueB).GetType().Name.ToString());
                             compared = false;
                         }
                     }
