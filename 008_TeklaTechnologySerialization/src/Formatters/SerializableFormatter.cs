@@ -297,7 +297,7 @@ namespace Tekla.Technology.Serialization.Formatters
     private static MethodInfo? GetFirstMethodWithAttributeOrNull( Type type,
       Type attributeType )
     {
-      const BindingFlags bindingFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+      const BindingFlags bindingFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
       return type
         .GetMethods( bindingFlags )
