@@ -82,13 +82,19 @@ namespace Tekla.Technology.Serialization
 
         private static MemberInfo GetMember(Expression<Func<Object>> memberSelector)
         {
-            // The body must be a plain member access. Any other expression makes the cast throw.
-            return ((MemberExpression)memberSelector.Body).Member;
+            // The body must be a member access, possibly boxed. Any other expression makes the cast throw.
+            return ((MemberExpression)StripConvert(memberSelector.Body)).Member;
         }
 
         private static MemberInfo GetMember<T>(Expression<Func<T, Object>> memberSelector)
         {
-            return ((MemberExpression)memberSelector.Body).Member;
+            return ((MemberExpression)StripConvert(memberSelector.Body)).Member;
+        }
+
+        private static Expression StripConvert(Expression body)
+        {
+            UnaryExpression unary = body as UnaryExpression;
+            return unary != null && unary.NodeType == ExpressionType.Convert ? unary.Operand : body;
         }
     }
 }
