@@ -153,7 +153,9 @@ public sealed class TypeData : IEquatable<TypeData> {
 
 	private static int CalculateHashCode (TypeData @this) {
 		// args may be null
-		var args = @this.GenericTypeArguments.Aggregate(5381, (acc, item) => CombineHashCodes(acc, item?.GetHashCode() ?? 0));
+		var args = @this.IsGenericType && !@this.IsGenericTypeDefinition
+			? @this.GenericTypeArguments.Aggregate(5381, (acc, item) => CombineHashCodes(acc, item?.GetHashCode() ?? 0))
+			: 5381;
 		var nameHash = CombineHashCodes(@this.Name.GetHashCode(), args, @this.AssemblyName?.GetHashCode() ?? 0, @this.IsArray.GetHashCode());
 		return nameHash;
 	}
