@@ -52,9 +52,9 @@ namespace Tekla.Technology.Serialization.TypeResolvers
                 // closed over the resolved arguments.
                 if (resolvedTypeData.IsGenericType && GenericTypeDefinitionsByName.TryGetValue(resolvedTypeData.Name, out genericDefinitionType))
                 {
-                    // Open definitions and generic interfaces come back unclosed, because
-                    // interfaces are stored only as definitions.
-                    if (resolvedTypeData.IsGenericTypeDefinition || resolvedTypeData.IsInterface)
+                    // Open definitions come back unclosed. Closed forms, generic interfaces
+                    // included, are closed over their arguments.
+                    if (resolvedTypeData.IsGenericTypeDefinition)
                     {
                         type = genericDefinitionType;
                     }
