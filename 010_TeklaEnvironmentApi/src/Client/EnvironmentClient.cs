@@ -319,11 +319,11 @@ public class EnvironmentClient : IEnvironmentClient
     #endregion
 
     /// <summary>
-    /// apiUrl already ends with "/", so the path here begins with a double slash.
+    /// apiUrl already ends with "/", so the path here is appended directly.
     /// </summary>
     public async Task<bool> UpdateEnvironmentBlobStorage(string brimetoAccessToken, string id, string newBlobStorageId, string additionalBlobStorageIds)
     {
-        string endPointUrl = apiUrl + "/" + id + "/replaceblobstorage/" + newBlobStorageId + "/" + additionalBlobStorageIds;
+        string endPointUrl = apiUrl + id + "/replaceblobstorage/" + newBlobStorageId + "/" + additionalBlobStorageIds;
         var envData = await HttpHelpers.PutAsync(endPointUrl, brimetoAccessToken, "");
         return JsonSerializer.Deserialize<bool>(envData, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
     }
