@@ -289,7 +289,7 @@ namespace Tekla.Environment.Api.Client.Helpers
 
             long fileSize = new FileInfo(filePath).Length;
 
-            FileStream fileToUpload = File.OpenRead(filePath);
+            using FileStream fileToUpload = File.OpenRead(filePath);
 
             // The loop steps by chunk size, so a 20000000 byte file is sent in chunks of 9000000,
             // 9000000 and 2000000 bytes.
