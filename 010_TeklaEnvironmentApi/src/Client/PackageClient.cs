@@ -79,8 +79,8 @@ namespace Tekla.Environment.Api.Client
                 string downloadUrlWithoutQuery = downloadUrl?.Split('?')[0];
                 Trace.WriteLine(TraceMsgFormatter.FormatTraceMessage($"[TeklaEnvApiClient]: {packageDefinitionId} => Download Using Download Url : {downloadUrlWithoutQuery}"));
 
-                // If DownloadFileAsync returns false without throwing, the chunked fallback is
-                // skipped and the method falls through to the exception below.
+                // If DownloadFileAsync returns false without throwing, an exception is raised so
+                // the chunked fallback below is still attempted.
                 if (await HttpHelpers.DownloadFileAsync(downloadUrl, cacheManager.GetCacheFolder(), DiskCacheManager.GetFilenameFromEnvIdAndVersion(packageDefinitionId, packageVersion)))
                 {
                     Trace.WriteLine(TraceMsgFormatter.FormatTraceMessage($"[TeklaEnvApiClient]: {packageDefinitionId} => Download Completed to: {cacheManager.GetFileFromCache(packageDefinitionId, packageVersion)}"));
@@ -91,6 +91,8 @@ namespace Tekla.Environment.Api.Client
                     string fileName = cacheManager.GetFileFromCache(packageDefinitionId, packageVersion);
                     return fileName;
                 }
+
+                throw new DownloadFailedException($"Direct download did not complete: {packageDefinitionId} => {packageVersion}");
             }
             catch (Exception ex)
             {
