@@ -451,16 +451,19 @@ namespace PribeDex.Interop
       if (dialog.ShowDialog() == false)
         return;
 
+      StruXML.net.database db = StruXML.net.database.Load(dialog.FileName, false);
+      if ((db == null) || (db.sections == null) || (db.sections.section == null) || (db.sections.section.Count == 0))
+        return;
+
       // A new empty database is built, so an import replaces the current library instead of
-      // merging into it. If the chosen file fails to load, the library becomes empty and is still
-      // saved.
+      // merging into it. If the chosen file fails to load or has no sections, the current library
+      // is kept.
       this.secDb = new StruXML.net.database();
       if (this.secDb.sections == null)
         this.secDb.sections = new StruXML.net.databaseSections();
       if (this.secDb.sections.section == null)
         this.secDb.sections.section = new List<StruXML.net.section_type>();
 
-      StruXML.net.database db = StruXML.net.database.Load(dialog.FileName, false);
       if ((db != null) && (db.sections != null) && db.sections.section != null)
       {
         foreach(var sec in db.sections.section)
