@@ -659,6 +659,10 @@ namespace PribeDex.Interop.Tekla.Analysis
 				{
 					Log.WarningMessage(Properties.Resources.Cancelled);
 				}
+				else if(prevTask.IsFaulted)
+				{
+					Log.ErrorMessage(prevTask.Exception.GetBaseException().Message);
+				}
 				else
 				{
 					// An "as" cast gives null if the helper returns another list type.
@@ -678,7 +682,7 @@ namespace PribeDex.Interop.Tekla.Analysis
 		{
 			taskTokenSource = new CancellationTokenSource();
 			// Captured by the lambda. The continuation reads it only after the task has ended.
-			bool result = true;
+			bool result = false;
 			
 			var task = new Task(() => 
 				{
