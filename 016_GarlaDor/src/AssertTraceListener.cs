@@ -82,6 +82,10 @@ namespace GarlaDor
             // file-info flag adds source details.
             myTrace = new StackTrace(i, true);
             sf = myTrace.GetFrame(0);
+            if (null == sf)
+            {
+                return string.Empty;
+            }
 
             StringBuilder AssertMethodName = new StringBuilder();
             AssertMethodName.AppendFormat("{0}.{1}", sf.GetMethod().ReflectedType.FullName, sf.GetMethod().Name);
