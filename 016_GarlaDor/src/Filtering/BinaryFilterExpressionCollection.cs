@@ -39,9 +39,9 @@ namespace GarlaDor.Filtering
                 throw new ArgumentNullException("Item");
             }
 
-            // Records this group as the item's parent before the item is stored. If recording the
-            // parent throws, the list is left unchanged.
-            Item.Properties.Add("FatherExpression", this);
+            // Records this group as the item's parent, replacing a parent recorded before, so an
+            // item removed from a group or held by another can be added again.
+            Item.Properties["FatherExpression"] = this;
 
             _Items.Add(Item);
         }
@@ -52,13 +52,13 @@ namespace GarlaDor.Filtering
             {
                 throw new ArgumentNullException("Item");
             }
-            if (Index >= _Items.Count)
+            if (Index > _Items.Count)
             {
                 throw new ArgumentException("Index");
             }
 
             // The parent is recorded before the insert, as in Add.
-            Item.Properties.Add("FatherExpression", this);
+            Item.Properties["FatherExpression"] = this;
 
             _Items.Insert(Index, Item);
         }
@@ -106,7 +106,7 @@ namespace GarlaDor.Filtering
             {
                 throw new ArgumentNullException("Array");
             }
-            if (ArrayIndex >= _Items.Count)
+            if (ArrayIndex > Array.Length - _Items.Count)
             {
                 throw new ArgumentException("ArrayIndex");
             }
