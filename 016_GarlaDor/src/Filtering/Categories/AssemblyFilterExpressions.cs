@@ -82,7 +82,7 @@ namespace GarlaDor.Filtering.Categories
         public sealed class Level : StringFilterExpression
         {
             public Level()
-                : base(CategoryKey + typeof(Prefix).Name, Category, "proASSEMBLY_LEVEL", "albl_Assembly_level")
+                : base(CategoryKey + typeof(Level).Name, Category, "proASSEMBLY_LEVEL", "albl_Assembly_level")
             { }
         }
 
