@@ -95,9 +95,10 @@ namespace GarlaDor
                 // Example: extension "prt" and file "column.prt" give the key "column".
                 string name = file.Name.Substring(0, file.Name.Length - fileExtension.Length);
                 // Full paths differ between directories and are not merged. A name found in
-                // several directories therefore keeps the path from the one latest in the search
+                // several directories therefore keeps the path from the one earliest in the search
                 // order.
-                result[name] = filePath;
+                if (!result.ContainsKey(name))
+                    result[name] = filePath;
             }
             return result;
         }
@@ -382,7 +383,7 @@ namespace GarlaDor
                 string folder = folders[folderIndex];
                 // Both sides are lower-case, so the test ignores case.
                 if (!directoriesExcludedFromSearch
-                    .Any(p => p.StartsWith(folder.ToLowerInvariant()))
+                    .Any(p => folder.ToLowerInvariant() == p || folder.ToLowerInvariant().StartsWith(p + Path.DirectorySeparatorChar))
                     )
                 {
                     fileDirectories.Add(folder + Path.DirectorySeparatorChar);
