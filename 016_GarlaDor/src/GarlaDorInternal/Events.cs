@@ -18,7 +18,10 @@ public sealed class Events : MarshalByRefObject, IEvents, IDisposable
     {
       // Handlers run asynchronously through BeginInvoke, so the caller is not held up and handler
       // exceptions never reach it.
-      GarlaDorExit.BeginInvoke(null, null);
+      foreach (GarlaDorExitDelegate handler in GarlaDorExit.GetInvocationList())
+      {
+        handler.BeginInvoke(null, null);
+      }
     }
   }
 
@@ -26,7 +29,10 @@ public sealed class Events : MarshalByRefObject, IEvents, IDisposable
   {
     if (ModuleManagerUpdate != null)
     {
-      ModuleManagerUpdate.BeginInvoke(null, null);
+      foreach (ModuleManagerUpdateDelegate handler in ModuleManagerUpdate.GetInvocationList())
+      {
+        handler.BeginInvoke(null, null);
+      }
     }
   }
 
