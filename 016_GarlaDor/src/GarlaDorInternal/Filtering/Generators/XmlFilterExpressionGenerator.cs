@@ -26,9 +26,9 @@ namespace GarlaDor.GarlaDorInternal.Filtering.Generators
             }
             else
             {
-                // Any other value is written through its ToString; no characters are escaped, so a
-                // value holding < or & will produce malformed XML.
-                TextWriter.WriteLine(String.Format("<{0}>{1}</{0}>", BasicFilterExpression.GetType(), BasicFilterExpression.Value));
+                // Any other value is written through its ToString, with & and < escaped so that
+                // the element stays well-formed; other characters are written as they are.
+                TextWriter.WriteLine(String.Format("<{0}>{1}</{0}>", BasicFilterExpression.GetType(), Convert.ToString(BasicFilterExpression.Value).Replace("&", "&amp;").Replace("<", "&lt;")));
             }
         }
 
