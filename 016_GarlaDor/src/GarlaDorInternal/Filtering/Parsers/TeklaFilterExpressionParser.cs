@@ -49,7 +49,9 @@ namespace GarlaDor.GarlaDorInternal.Filtering.Parsers
 
             // Adds one bracket level around the whole expression, so that Tokenizer, which removes
             // one level, sees the original counts again. Example: first 0 and last 2 become 1 and
-            // 3. When both counts are nonzero the text is returned unchanged.
+            // 3. When both counts are nonzero each is raised by one only where the first condition's
+            // brackets close before the last condition, as in two bracketed groups joined by an
+            // operator; otherwise they already wrap the whole text and it is returned unchanged.
             if (firstParenthesisCount == 0 && lastParenthesisCount == 0)
             {
                 return UpdateParenthesis(FilterString, firstParenthesisIndex, 1, lastParenthesisIndex, 1);
@@ -61,6 +63,22 @@ namespace GarlaDor.GarlaDorInternal.Filtering.Parsers
             else if (firstParenthesisCount != 0 && lastParenthesisCount == 0)
             {
                 return UpdateParenthesis(FilterString, firstParenthesisIndex, firstParenthesisCount + 1, lastParenthesisIndex, 1);
+            }
+
+            // Opening counts follow "{" and closing counts come two places before "}", as in Tokenizer;
+            // the last condition's closing count is not read.
+            string[] tokens = FilterString.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+            int depth = 0;
+            for (int i = 0; i < Array.LastIndexOf(tokens, "}"); i++)
+            {
+                if (tokens[i] == "{")
+                {
+                    depth += int.Parse(tokens[i + 1]);
+                }
+                else if (tokens[i] == "}" && (depth -= int.Parse(tokens[i - 2])) == 0)
+                {
+                    return UpdateParenthesis(FilterString, firstParenthesisIndex, firstParenthesisCount + 1, lastParenthesisIndex, lastParenthesisCount + 1);
+                }
             }
 
             return FilterString;
