@@ -310,9 +310,8 @@ namespace GarlaDor.GarlaDorInternal.Filtering
                 foreach (string Element in NumericElements)
                 {
                     // Elements that fail to parse are skipped, and the constant is rejected only
-                    // when none parse. Parsing uses the current culture; Provider only reaches the
-                    // constructed expression.
-                    if (double.TryParse(Element, out NumericDecimalValue))
+                    // when none parse. Parsing uses Provider.
+                    if (double.TryParse(Element, NumberStyles.Float | NumberStyles.AllowThousands, Provider, out NumericDecimalValue))
                     {
                         NumericArray.Add(NumericDecimalValue);
                     }
@@ -370,9 +369,8 @@ namespace GarlaDor.GarlaDorInternal.Filtering
             string[] DateTimeElements = DateTimeConstantString.Split(Convert.ToChar(2));
             foreach (string Element in DateTimeElements)
             {
-                // Unparsable elements are skipped. Parsing uses the current culture; Provider only
-                // reaches the constructed expression.
-                if (DateTime.TryParse(Element, out DataTimeConverted))
+                // Unparsable elements are skipped. Parsing uses Provider.
+                if (DateTime.TryParse(Element, Provider, DateTimeStyles.None, out DataTimeConverted))
                 {
                     DataTimeArray.Add(DataTimeConverted);
                 }
