@@ -53,6 +53,8 @@ namespace GarlaDor.Internal
                 }
             }
  
+            try
+            {
             if (task != null)
                 task.Start();
             while (task == null || (!task.IsCompleted && !task.IsCanceled))
@@ -73,10 +75,14 @@ namespace GarlaDor.Internal
                 }
             }
  
+            }
+            finally
+            {
             // Restores the handler found on entry.
             if (existingCallback != null)
             {
                 DotNetKit.Synchronize.SetIdleCallbackHandler(existingCallback);
+            }
             }
  
             return task.IsCompleted;
