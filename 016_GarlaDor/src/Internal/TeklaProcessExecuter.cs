@@ -140,13 +140,13 @@ namespace GarlaDor.Internal
             }
 
             DirectoryInfo env = Directory.GetParent(sourcePath);
-            if (Directory.Exists(Path.Combine(sourcePath, toSubParent)))
+            if (env == null || Directory.Exists(Path.Combine(sourcePath, toSubParent)))
             {
                 return string.Empty;
             }
             else
             {
-                // At a root the parent is null, so this throws before reaching one.
+                // At a root the parent is null, so the climb stops there with no match.
                 return RecurseToEnvironmentsFolder(toSubParent, env.FullName, fileName);
             }
         }
