@@ -131,6 +131,10 @@ namespace GarlaDor.Analysis
 			{
 				dotAnalysisLoadCombination.FromStruct(this);
 			}
+			else
+			{
+				throw new Exception("Load combination modify failed");
+			}
 		}
 
 		private void DeleteInstance()
@@ -140,6 +144,10 @@ namespace GarlaDor.Analysis
 			if (AnalysisDelegateProxy.Delegate.ExportDeleteAnalysisLoadCombination(ref dotAnalysisLoadCombination) > 0)
 			{
 				dotAnalysisLoadCombination.FromStruct(this);
+			}
+			else
+			{
+				throw new Exception("Load combination delete failed");
 			}
 		}
 
