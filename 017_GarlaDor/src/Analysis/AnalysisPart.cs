@@ -527,9 +527,8 @@ namespace GarlaDor.Analysis
 						}
 					}
 
-					// This checks only the number of holes, not the number of edges in each hole.
-					// A hole with fewer stored edges than the model returns would make
-					// holeEdges[edgeIndex] throw.
+					// This checks the number of holes, and each hole's edges are copied only when
+					// the stored and model edge counts of that hole match.
 					if (edgesOfHole.Count == AnalysisArea.AreaHoles.Count)
 					{
 						int holeIndex = 0;
@@ -537,6 +536,7 @@ namespace GarlaDor.Analysis
 						{
 							List<AnalysisEdge> holeEdges = edgesOfHole[holeIndex];
 							int edgeIndex = 0;
+							if (holeEdges.Count == anaHole.Edges.Count)
 							foreach (AnalysisEdge anaEdge in anaHole.Edges)
 							{
 								anaEdge.CopyData(holeEdges[edgeIndex]);
