@@ -40,6 +40,21 @@ namespace GarlaDor.AnalysisInternal
             _PositionsY = new Double[99];
             _PositionsZ = new Double[99];
             _Magnitudes = new Double[99];
+            _NumberOfPositions = P.Positions.Count;
+            int a = 0;
+            foreach (Point point in P.Positions)
+            {
+                _PositionsX[a] = point.X;
+                _PositionsY[a] = point.Y;
+                _PositionsZ[a] = point.Z;
+                a++;
+            }
+            a = 0;
+            foreach (double magnitude in P.Magnitudes)
+            {
+                _Magnitudes[a] = magnitude;
+                a++;
+            }
         }
 
         internal void FromStruct(AnalysisDecomposedAreaLoad P)
