@@ -27,10 +27,13 @@ namespace GarlaDor.AnalysisInternal
             // The arrays are sized to 99 to match SizeConst.
             _Directions = new Int32[99];
             _Factors = new Double[99];
-            // The counts are taken from P while the arrays stay zero, so the native side receives
-            // zeroed entries.
+            // The counts and the entries are taken from P.
             _NumberOfDirections = P.Directions.Count;
             _NumberOfFactors = P.Factors.Count;
+            for (int a = 0; a < _NumberOfDirections; a++)
+                _Directions[a] = (Int32)P.Directions[a];
+            for (int a = 0; a < _NumberOfFactors; a++)
+                _Factors[a] = P.Factors[a];
         }
 
         internal void FromStruct(AnalysisDecomposedSelfweightLoad P)
