@@ -71,8 +71,7 @@ namespace GarlaDor.AnalysisInternal
         }
 
         /// <summary>
-        /// All four lists are rebuilt from numberOfGroupIds. The separate factor counts are not
-        /// used here, so each factor list comes back with as many entries as there are group IDs.
+        /// Each of the four lists is rebuilt from its own stored count.
         /// </summary>
         internal void FromStruct(GarlaDor.Analysis.AnalysisLoadCombination P)
         {
@@ -87,11 +86,11 @@ namespace GarlaDor.AnalysisInternal
             P.PartialSafetyFactors.Clear();
             for (int index = 0; index < this.numberOfGroupIds; ++index)
                 P.GroupIDs.Add(new Identifier(this.groupIds[index]));
-            for (int index = 0; index < this.numberOfGroupIds; ++index)
+            for (int index = 0; index < this.numberOfScalingFactors; ++index)
                 P.ScalingFactors.Add(this.scalingFactors[index]);
-            for (int index = 0; index < this.numberOfGroupIds; ++index)
+            for (int index = 0; index < this.numberOfReductionFactors; ++index)
                 P.ReductionFactors.Add(this.reductionFactors[index]);
-            for (int index = 0; index < this.numberOfGroupIds; ++index)
+            for (int index = 0; index < this.numberOfPartialSafetyFactors; ++index)
                 P.PartialSafetyFactors.Add(this.partialSafetyFactors[index]);
         }
     }
