@@ -931,12 +931,12 @@ namespace GarlaDor.Analysis
 		/// <param name="analysisPosition">Position</param>
 		private void AddInnerPosition(AnalysisPosition analysisPosition)
 		{
-			// Inner points are added to the outline polygon and tagged with the inner type, not
-			// placed in InnerPositions. CollectData later refills InnerPositions from the host.
+			// Inner points are tagged with the inner type and placed in InnerPositions, not in the
+			// outline polygon. CollectData later refills InnerPositions from the host.
 			analysisPosition.AnalysisObjectType = AnalysisObject.AnalysisObjectEnum.ANALYSIS_POSITION_AREA_INNER;
 			analysisPosition.FatherObjectID = FatherObjectID;
 			analysisPosition.FatherObject2ID = ID;
-			Area.Add(analysisPosition);
+			InnerPositions.Add(analysisPosition);
 		}
 		#endregion
 	}
@@ -1199,10 +1199,10 @@ namespace GarlaDor.Analysis
 			// Each added position also adds one edge. The edge is numbered by the current edge
 			// count, so edges stay numbered 0..n-1 in step with the positions.
 			analysisEdge.ID.ID = _Edges.Count;
-			// FatherObjectID is assigned twice, and only the second value, ID, remains.
+			// The edge's first parent is the area.
 			analysisEdge.FatherObjectID = FatherObject2ID;
-			// The edge is parented by this polygon's ID.
-			analysisEdge.FatherObjectID = ID;
+			// The edge's second parent is this polygon's ID.
+			analysisEdge.FatherObject2ID = ID;
 			_Edges.Add(analysisEdge);
 		}
 
