@@ -295,9 +295,8 @@ namespace GarlaDor.CatalogInternal
                     profileItemParameters[i + profileProperties.IndexToStart].ToStruct(ref profileProperties.aProperties[i]);
                 }
 
-                // Each page overwrites the result, so the method returns only the last page's
-                // outcome. An earlier failed page is not reported.
-                returnValue = DelegateProxy.Delegate.ModifyProfileItemProperties(ref profileProperties) > 0;
+                // Every page is sent, and any failed page makes the method return false.
+                returnValue = (DelegateProxy.Delegate.ModifyProfileItemProperties(ref profileProperties) > 0) && returnValue;
 
                 theCounter += 20;
             } while (theCounter < profileItemParameters.Count);
