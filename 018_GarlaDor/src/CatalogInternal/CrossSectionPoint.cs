@@ -25,25 +25,24 @@ namespace GarlaDor.CatalogInternal {
         public GarlaDor.Model.Chamfer Chamfer { get; set; }
 
         /// <summary>
-        /// Chamfer.X and Chamfer.Y are filled from the point's own X and Y, not from the chamfer's
-        /// values.
+        /// Chamfer.X and Chamfer.Y are filled from the chamfer's own X and Y values.
         /// </summary>
         internal void ToStruct(ref dotCrossSectionPoint_t P) {
             P.Chamfer.Type = (int)Chamfer.Type;
-            P.Chamfer.X = X;
-            P.Chamfer.Y = Y;
+            P.Chamfer.X = Chamfer.X;
+            P.Chamfer.Y = Chamfer.Y;
             P.Point.ToStruct(this);
         }
 
         /// <summary>
-        /// The chamfer sizes are written into this point's X and Y, and then the point struct fills
-        /// X, Y and Z again. Chamfer must be non-null, which the internal constructor does not
+        /// The chamfer sizes are written into the chamfer's X and Y, and then the point struct fills
+        /// X, Y and Z. Chamfer must be non-null, which the internal constructor does not
         /// ensure.
         /// </summary>
         internal void FromStruct(dotCrossSectionPoint_t P) {
             Chamfer.Type = (GarlaDor.Model.Chamfer.ChamferTypeEnum)P.Chamfer.Type;
-            X = P.Chamfer.X;
-            Y = P.Chamfer.Y;
+            Chamfer.X = P.Chamfer.X;
+            Chamfer.Y = P.Chamfer.Y;
             P.Point.FromStruct(this);
         }
     }
