@@ -27,9 +27,8 @@ namespace GarlaDor.CatalogInternal
 
         public int GetHashCode(Catalogs.RebarItem obj)
         {
-            // Uses the object's own hash instead of the four compared fields, so hash-based
-            // collections may not treat items that Equals calls equal as duplicates.
-            return obj.GetHashCode();
+            // Combines the four compared fields, so items that Equals calls equal share a hash.
+            return Tuple.Create(obj.Grade, obj.Size, obj.Usage, obj.Code).GetHashCode();
         }
     }
 
@@ -202,11 +201,12 @@ namespace GarlaDor.CatalogInternal
         /// <returns>A list of the available radiuses.</returns> 
         public IList<double> GetAvailableRadiuses(Reinforcement rebar)
         {    
-            // Filters only by grade, so radii for every size are returned, duplicates included. A
-            // null rebar throws NullReferenceException.
+            // Filters by grade and, once a size is set, by size, duplicates removed. A mesh keeps
+            // its sizes elsewhere, so it is filtered by grade only. A null rebar throws
+            // NullReferenceException.
             return rebarItems
-                .Where(r => r.Grade == rebar.Grade)
-                .Select(r => r.BendRadius).ToList();
+                .Where(r => r.Grade == rebar.Grade && (string.IsNullOrEmpty(rebar._Size) || r.Size == rebar._Size))
+                .Select(r => r.BendRadius).Distinct().ToList();
         }
 
         /// <summary>
