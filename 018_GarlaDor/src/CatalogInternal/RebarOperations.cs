@@ -546,6 +546,15 @@ namespace GarlaDor.CatalogInternal
 					inputLineParams.AddRange(crankParameters);
 					inputLineParams.AddRange(shorteningParameters);
 				}
+				else
+				{
+					// Any other difference keeps the item's own columns; the template only
+					// supplies widths for the columns both lines share.
+					while (formattedLineParams.Count < inputLineParams.Count)
+						formattedLineParams.Add("0");
+					if (formattedLineParams.Count > inputLineParams.Count)
+						formattedLineParams.RemoveRange(inputLineParams.Count, formattedLineParams.Count - inputLineParams.Count);
+				}
 			}
 
 			for (var i = 0; i < formattedLineParams.Count; i++)
