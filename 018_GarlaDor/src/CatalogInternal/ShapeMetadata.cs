@@ -122,9 +122,9 @@ namespace GarlaDor.CatalogInternal
         public override int GetHashCode()
         {
             // Type is not part of the hash, which is allowed because it only adds collisions.
-            // Value is hashed as an object, though, so equal objects with different value types (5
-            // and "5") can get different hashes.
-            return (Value ?? string.Empty).GetHashCode() ^ (Label ?? string.Empty).GetHashCode() ^ (Description ?? string.Empty).GetHashCode();
+            // Value is hashed through ToString, as in Equals, so equal objects with different value
+            // types (5 and "5") get the same hash.
+            return (Value?.ToString() ?? string.Empty).GetHashCode() ^ (Label ?? string.Empty).GetHashCode() ^ (Description ?? string.Empty).GetHashCode();
         }
 
         /// <summary>
