@@ -256,7 +256,7 @@ namespace GarlaDor.Catalogs
             {
                 if (!skip)
                 {
-                    if (index > 0)
+                    if (index >= 0)
                     {
                         str = Line.Substring(0, index).Split(charSeparator, StringSplitOptions.RemoveEmptyEntries);
                         skip = true;
@@ -266,9 +266,9 @@ namespace GarlaDor.Catalogs
                 }
                 else
                 {
-                    if (index > 0)
+                    if (index >= 0)
                     {
-                        str = Line.Substring(0, index).Split(stringSeparator, StringSplitOptions.RemoveEmptyEntries);
+                        str = index > 0 ? Line.Substring(0, index).Split(stringSeparator, StringSplitOptions.RemoveEmptyEntries) : new string[] { string.Empty };
                         skip = false;
                     }
                 }
