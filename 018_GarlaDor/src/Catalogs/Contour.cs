@@ -105,9 +105,8 @@ namespace GarlaDor.Catalogs
         }
 
         /// <summary>
-        /// Contours are only ever appended by FromStruct, and there is no reset. Calling Select
-        /// twice on one instance therefore leaves the first outer contour at index 0 and adds the
-        /// new ones after it.
+        /// Contours are appended by FromStruct. Select clears them after a successful first fetch,
+        /// so index 0 always holds the outer contour of the latest selection.
         /// </summary>
         internal List<m.Contour> contours = new List<m.Contour>(); // All contours, 0 is always outer.
         /// <summary>
@@ -212,6 +211,7 @@ namespace GarlaDor.Catalogs
                 // the profile has no cross section, and the method returns false.
                 if (DelegateProxy.Delegate.ExportGetProfileCrossSection(ref P) > 0)
                 {
+                    this.contours.Clear();
                     this.FromStruct(P);
                     P.Index++; // There might be more contours found.
                     // Asks for further contours one index at a time. It stops at MaxContours or at
@@ -254,6 +254,7 @@ namespace GarlaDor.Catalogs
 
                 if (DelegateProxy.Delegate.ExportGetProfileCrossSection(ref P) > 0)
                 {
+                    this.contours.Clear();
                     this.FromStruct(P);
                     P.Index++; // There might be more contours found.
                     while ((P.Index < P.MaxContours) && (DelegateProxy.Delegate.ExportGetProfileCrossSection(ref P) > 0))
@@ -429,10 +430,10 @@ namespace GarlaDor.Catalogs
         internal void ToStruct(ref dotCrossSectionPoint_t P)
         {
             P.Chamfer.Type = (int)this.Chamfer.Type;
-            // Writes this point's X and Y into the chamfer fields, and FromStruct reads them back
+            // Writes the chamfer's X and Y into the chamfer fields, and FromStruct reads them back
             // from the same fields. The two methods mirror each other.
-            P.Chamfer.X = this.X;
-            P.Chamfer.Y = this.Y;
+            P.Chamfer.X = this.Chamfer.X;
+            P.Chamfer.Y = this.Chamfer.Y;
             P.Point.ToStruct(this);
         }
 
@@ -443,9 +444,9 @@ namespace GarlaDor.Catalogs
         internal void FromStruct(dotCrossSectionPoint_t P)
         {
             this.Chamfer.Type = (m.Chamfer.ChamferTypeEnum)P.Chamfer.Type;
-            // Reads X and Y from the chamfer fields, matching where ToStruct wrote them.
-            this.X = P.Chamfer.X;
-            this.Y = P.Chamfer.Y;
+            // Reads chamfer X and Y from the chamfer fields, matching where ToStruct wrote them.
+            this.Chamfer.X = P.Chamfer.X;
+            this.Chamfer.Y = P.Chamfer.Y;
             P.Point.FromStruct(this);
         }
     }
