@@ -75,6 +75,7 @@ namespace GarlaDor.Catalogs
                 // This shares the list with the cached item in the enumerator rather than copying
                 // it, so changes to one show in the other.
                 this.files = tmpDrawingItem.Files;
+                this.type = tmpDrawingItem.Type;
 
                 ret = true;
             }
