@@ -1009,8 +1009,8 @@ namespace GarlaDor.Catalogs
         internal bool SelectParametricProfileByProfileName(string profileName)
         {
             dotcatProfileItem_t P = new dotcatProfileItem_t();
-            // The profileName argument is not read. The lookup uses the name already stored in
-            // _ProfileName.
+            // The given name is stored before ToStruct, so the native lookup uses it.
+            _ProfileName.Name = profileName;
             ToStruct(ref P);
             if (DelegateProxy.Delegate.ExportSelectParametricProfileItemByProfileName(ref P) == 1)
             {
