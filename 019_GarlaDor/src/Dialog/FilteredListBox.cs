@@ -180,13 +180,15 @@ namespace GarlaDor.Dialog
             // chosen, so the placeholder is not pinned to the top then.
             string[] items = GetFilteredItems(_filterTextBox.Text, SelectedItem, _items);
 
+            string selected = _selectedItem;
             _itemListBox.BeginUpdate();
             _itemListBox.Items.Clear();
             _itemListBox.Items.AddRange(items);
             _itemListBox.EndUpdate();
             // Reselecting after the refill keeps the highlight, since clearing the list drops the
             // selection; an item hidden by the filter stays unselected.
-            _itemListBox.SelectedItem = _selectedItem;
+            _itemListBox.SelectedItem = selected;
+            _selectedItem = selected;
         }
 
         /// <summary>
