@@ -457,11 +457,11 @@ namespace GarlaDor.Dialog
 
         private string GetString(string name)
         {
-            // With no language, or "NONE" in any letter case, the key itself is returned as its
-            // own translation.
+            // With no language, or "NONE" in any letter case, no translation is returned, so
+            // callers keep the original text.
             if (name == null || this.Language == null || StringComparer.OrdinalIgnoreCase.Equals(this.Language, "NONE"))
             {
-                return name;
+                return null;
             }
 
             return GetString(name, this.Language);
