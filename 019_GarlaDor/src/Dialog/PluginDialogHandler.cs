@@ -172,7 +172,10 @@ namespace GarlaDor.Dialog
             {
                 string fileName = assembly.GetName().Name + ".ail";
                 fileName = Localization.GetLocalizationFileFullPath(fileName);
-                localization.LoadFile(fileName);
+                if (File.Exists(fileName))
+                {
+                    localization.LoadFile(fileName);
+                }
 
                 // The installation XML file is loaded only when the installation AIL file does not
                 // exist.
