@@ -33,7 +33,7 @@ namespace GarlaDor.Dialog.UIControls
         {
             // Collection names are kept as one text joined by "|", so adding "A" and then "B"
             // gives "A|B". A name already found in that text is not added again.
-            if (!collections.Contains(newCollection))
+            if (!collections.Split('|').Contains(newCollection))
             {
                 // The first name goes in without a separator, so the text never starts with "|".
                 if (collections.Length == 0)
@@ -147,9 +147,9 @@ namespace GarlaDor.Dialog.UIControls
             // A null collection name gives an empty list rather than an error.
             if (collectionName != null)
             {
-                // A match is a test on the joined "|" text, not a lookup in a separate list.
+                // A match is a whole name within the joined "|" text, not a lookup in a separate list.
                 List<ComponentCatalogCollectionData> filteredList = componentCatalogCollectionItems.
-                    Where(cust => cust.Collections.Contains(collectionName)).ToList<ComponentCatalogCollectionData>();
+                    Where(cust => cust.Collections.Length > 0 && cust.Collections.Split('|').Contains(collectionName)).ToList<ComponentCatalogCollectionData>();
 
                 foreach (ComponentCatalogCollectionData item in filteredList)
                 {
