@@ -359,10 +359,15 @@ namespace GarlaDor.Dialog.UIControls
 
 			if (newNode == null)
 			{
-				// When no node was added, the node is looked up by key across the whole tree. The
-				// first match anywhere is returned, which may sit under a different parent. Levels
-				// deeper than 5 add nothing above and rely on this lookup alone.
-				newNode = this.componentTreeView.Nodes.Find(nodeString, true)[0];
+				// When no node was added, the node is looked up by key among fatherNode's own
+				// children. Levels deeper than 5 add nothing above, so a missing node is added here.
+				TreeNodeCollection siblings = (fatherNode == null) ? this.componentTreeView.Nodes : fatherNode.Nodes;
+				newNode = siblings[nodeString];
+				if (newNode == null)
+				{
+					newNode = this.CreateNode(nodeString);
+					siblings.Add(newNode);
+				}
 			}
 
 			return newNode;
