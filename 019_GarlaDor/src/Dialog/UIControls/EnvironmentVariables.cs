@@ -47,7 +47,7 @@ namespace GarlaDor.Dialog.UIControls
         if ((object) EnvironmentVariables._Model == null)
           ModelAccess.ConnectToModel(out EnvironmentVariables._Model);
         // The options file is read only for variables not already known to
-        // GarlaDorVariables; known ones are cached as empty.
+        // GarlaDorVariables; known ones take their value from GarlaDorVariables.
         if (!GarlaDorVariables.ContainsVariable(key))
         {
           GarlaDorVariables.Add(key);
@@ -63,9 +63,9 @@ namespace GarlaDor.Dialog.UIControls
               string line = streamReader.ReadLine();
               while (line != null)
               {
-                // Prefix matching means a key such as "XS" also matches a line for "XSBIN"; the
-                // first matching line wins.
-                if (line.StartsWith(key))
+                // Only a line whose name before "=" equals the key matches; the first matching
+                // line wins.
+                if (line.IndexOf("=") >= 0 && line.Substring(0, line.IndexOf("=")).Trim() == key)
                 {
                   variable = line.Substring(line.IndexOf("=") + 1);
                   break;
@@ -76,6 +76,8 @@ namespace GarlaDor.Dialog.UIControls
             }
           }
         }
+        else
+          variable = GarlaDorVariables.Get(key);
         if (variable == null)
           variable = "";
         EnvironmentVariables.m_List.Add(key, variable);
