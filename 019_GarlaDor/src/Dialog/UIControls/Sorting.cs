@@ -36,14 +36,14 @@ namespace GarlaDor.Dialog.UIControls
                 int len = Math.Min(x1.Length, y1.Length);
                 for (int i = 0; i < len; i++)
                 {
-                    // A pair like 'A' and 'b' differs in letter, not only in case, yet
-                    // upper-before-lower still wins, so "Ab" comes before "aa".
+                    // A pair like 'A' and 'b' differs in letter, not only in case, so the
+                    // culture comparer decides; upper-before-lower applies only to the same letter.
                     if (x1[i] != y1[i])
                     {
-                        if (Char.IsUpper(x1[i]) && Char.IsLower(y1[i]))
+                        if (Char.IsUpper(x1[i]) && Char.IsLower(y1[i]) && Char.ToLower(x1[i]) == Char.ToLower(y1[i]))
                             return -1;
 
-                        if (Char.IsUpper(y1[i]) && Char.IsLower(x1[i]))
+                        if (Char.IsUpper(y1[i]) && Char.IsLower(x1[i]) && Char.ToLower(x1[i]) == Char.ToLower(y1[i]))
                             return 1;
 
                         // Neither character is an upper/lower pair, so the culture comparer
