@@ -16,6 +16,7 @@ namespace GarlaDor.DialogInternal
 
         public static void WaitForSynchronization()
         {
+            Synchronize.syncHandle.WaitOne();
             Synchronize.syncHandle.Reset();
         }
     }
