@@ -290,7 +290,8 @@ namespace GarlaDor.Internal
                         // nObjectToStart advances by one per item read, so for batches of 10 it is
                         // 10 after the first batch and tells the core where the next batch starts.
                         att.nObjectToStart++;
-                        IntValues.Add(GetName(ref att, i), att.Values[i]);
+                        if (!IntValues.ContainsKey(GetName(ref att, i)))
+                            IntValues.Add(GetName(ref att, i), att.Values[i]);
                     }
                     // Cleared before the next request so the loop ends unless the core sets it
                     // again.
@@ -301,7 +302,8 @@ namespace GarlaDor.Internal
                 for (var i = 0; i < att.NumItems; i++)
                 {
                     att.nObjectToStart++;
-                    IntValues.Add(GetName(ref att, i), att.Values[i]);
+                    if (!IntValues.ContainsKey(GetName(ref att, i)))
+                        IntValues.Add(GetName(ref att, i), att.Values[i]);
                 }
             }
         }
@@ -321,7 +323,8 @@ namespace GarlaDor.Internal
                     for (var i = 0; i < att.NumItems; i++)
                     {
                         att.nObjectToStart++;
-                        DoubleValues.Add(GetName(ref att, i), att.Values[i]);
+                        if (!DoubleValues.ContainsKey(GetName(ref att, i)))
+                            DoubleValues.Add(GetName(ref att, i), att.Values[i]);
                     }
                     att.MoreObjectsLeft = 0;
                     manager.ExportGetPluginDoubleAttributes(ref att);
@@ -330,7 +333,8 @@ namespace GarlaDor.Internal
                 for (var i = 0; i < att.NumItems; i++)
                 {
                     att.nObjectToStart++;
-                    DoubleValues.Add(GetName(ref att, i), att.Values[i]);
+                    if (!DoubleValues.ContainsKey(GetName(ref att, i)))
+                        DoubleValues.Add(GetName(ref att, i), att.Values[i]);
                 }
             }
         }
@@ -350,7 +354,8 @@ namespace GarlaDor.Internal
                     for (var i = 0; i < att.NumItems; i++)
                     {
                         att.nObjectToStart++;
-                        StringValues.Add(GetName(ref att, i), GetValue(ref att, i));
+                        if (!StringValues.ContainsKey(GetName(ref att, i)))
+                            StringValues.Add(GetName(ref att, i), GetValue(ref att, i));
                     }
                     att.MoreObjectsLeft = 0;
                     manager.ExportGetPluginStringAttributes(ref att);
@@ -359,7 +364,8 @@ namespace GarlaDor.Internal
                 for (var i = 0; i < att.NumItems; i++)
                 {
                     att.nObjectToStart++;
-                    StringValues.Add(GetName(ref att, i), GetValue(ref att, i));
+                    if (!StringValues.ContainsKey(GetName(ref att, i)))
+                        StringValues.Add(GetName(ref att, i), GetValue(ref att, i));
                 }
             }
         }
