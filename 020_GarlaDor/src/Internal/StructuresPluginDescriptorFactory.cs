@@ -57,10 +57,12 @@ namespace GarlaDor.Internal
                 return null;
             }
 
-            // The indexer throws KeyNotFoundException when the key is absent rather than returning
-            // null, so the null check below only covers a stored null value.
+            // TryGetValue leaves the value null when the key is absent, so the null check below
+            // covers both an absent key and a stored null value.
+            Attribute[] _attributes;
+            customAttributes.TryGetValue(typeof(PluginAttribute), out _attributes);
             PluginAttribute[] _pluginAttributes =
-                (PluginAttribute[])customAttributes[typeof(PluginAttribute)];
+                (PluginAttribute[])_attributes;
             if (_pluginAttributes == null)
             {
                 return null;
