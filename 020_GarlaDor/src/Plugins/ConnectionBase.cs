@@ -222,7 +222,8 @@ namespace GarlaDor.Plugins
                             _Secondaries.Add(identifier);
                         }
                     }
-                    else if (inObj.GetInputType() == PluginBase.InputDefinition.InputTypeEnum.INPUT_POLYGON)
+                    else if (inObj.GetInputType() == PluginBase.InputDefinition.InputTypeEnum.INPUT_POLYGON
+                        && InputObjects.Count > 2)
                     {
                         inObj = (PluginBase.InputDefinition)this.InputObjects[2];
                         if (inObj.GetInputType() == PluginBase.InputDefinition.InputTypeEnum.INPUT_N_OBJECTS)
