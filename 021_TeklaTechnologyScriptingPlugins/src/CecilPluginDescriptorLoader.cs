@@ -107,8 +107,10 @@ namespace Tekla.Technology.Scripting.Plugins
                 AssemblyResolver = AssemblyResolver
             };
 
-            // Disposing the definition releases the file handle; every descriptor is built inside
-            // this block and holds copied values, not Cecil objects.
+            // Disposing the definition and the resolver releases the handles of this file and of
+            // the files resolved for it; every descriptor is built inside this block and holds
+            // copied values, not Cecil objects.
+            using (AssemblyResolver)
             using (AssemblyDefinition assemblyDef = AssemblyDefinition.ReadAssembly(fileName, readerParameters))
             {
                 ModuleDefinition moduleDef = assemblyDef.MainModule;
@@ -219,7 +221,8 @@ namespace Tekla.Technology.Scripting.Plugins
         /// IsSignatureVerificationSupported is true.
         /// </summary>
         [DllImport("mscoree.dll", CharSet = CharSet.Unicode)]
-        static extern bool StrongNameSignatureVerificationEx(string wszFilePath,bool fForceVerification, ref bool pfWasVerified);
+        [return: MarshalAs(UnmanagedType.U1)]
+        static extern bool StrongNameSignatureVerificationEx(string wszFilePath,[MarshalAs(UnmanagedType.U1)] bool fForceVerification, [MarshalAs(UnmanagedType.U1)] ref bool pfWasVerified);
 
         ///-------------------------------------------------------------------
         /// <summary>
