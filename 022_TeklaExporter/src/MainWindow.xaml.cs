@@ -26,8 +26,15 @@ namespace TeklaExporter
             // The export runs on a worker thread so the progress bar keeps animating.
             await System.Threading.Tasks.Task.Run(() =>
             {
-                Exporter exporter = new Exporter(filepath);
-                exporter.export(false);
+                try
+                {
+                    Exporter exporter = new Exporter(filepath);
+                    exporter.export(false);
+                }
+                catch (System.Exception ex)
+                {
+                    this.Dispatcher.Invoke(() => MessageBox.Show(this, ex.Message));
+                }
 
                 // Close is marshalled to the UI thread, and it also runs when export returned
                 // early.
