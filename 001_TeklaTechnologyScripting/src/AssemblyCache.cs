@@ -666,8 +666,8 @@ namespace Tekla.Technology.Scripting
       {
         _name = simpleName;
 
-        _appBasePath           = (appBasePath ?? string.Empty);
-        _appRelativeSearchPath = (appRelativeSearchPath ?? string.Empty);
+        _appBasePath           = (appBasePath ?? AppDomain.CurrentDomain.BaseDirectory ?? string.Empty);
+        _appRelativeSearchPath = (appRelativeSearchPath ?? AppDomain.CurrentDomain.RelativeSearchPath ?? string.Empty);
 
         _hashCode = _name.GetHashCode();
 
