@@ -118,7 +118,8 @@ public class EnvironmentClient : IEnvironmentClient
         }
 
         // First tries a direct download URL from the service; any exception here, including a
-        // failed request for that URL, falls back to a ranged download through the service.
+        // failed request for that URL or a direct download that does not complete, falls back to
+        // a ranged download through the service.
         try
         {
 
@@ -136,6 +137,8 @@ public class EnvironmentClient : IEnvironmentClient
                 cacheManager.CleanFilesFromCache(teklaEnv.Id, version);
                 return cacheManager.GetFileFromCache(teklaEnv.Id, version);
             }
+
+            throw new DownloadFailedException("Direct download did not complete: " + teklaEnv.Id + " => " + version);
         }
         catch (Exception ex)
         {
@@ -149,7 +152,7 @@ public class EnvironmentClient : IEnvironmentClient
                 return cacheManager.GetFileFromCache(teklaEnv.Id, version);
             }
         }
-        // Also reached when either download returns false without throwing.
+        // Also reached when the ranged download returns false without throwing.
         Trace.WriteLine(TraceMsgFormatter.FormatTraceMessage("[TeklaEnvApiClient]: " + "Failed to download: " + teklaEnv.Id + " => " + version));
         throw new DownloadFailedException("Failed to download: " + teklaEnv.Id + " => " + version);
     }
