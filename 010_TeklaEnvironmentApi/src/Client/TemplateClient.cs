@@ -117,11 +117,13 @@ namespace Tekla.Environment.Api.Client
                     this.cacheManager.CleanFilesFromCache(template.Id, version);
                     return this.cacheManager.GetFileFromCache(template.Id, version);
                 }
+
+                throw new DownloadFailedException($"Direct download did not complete: {template.Id} => {version}");
             }
             catch (Exception ex)
             {
-                // Fallback path: it is only reached when the direct attempt throws. A direct
-                // download that returns false skips it and goes straight to the exception below.
+                // Fallback path: it is reached when the direct attempt throws, a direct download
+                // that returns false included.
                 var endPointUrlToGetStorage = this.apiUrl + template.Id + $"/download/{version}";
                 Trace.WriteLine(TraceMsgFormatter.FormatTraceMessage($"[TeklaEnvApiClient]: Download Using Chunk Based Via Service : {ex.Message}"));
                 if (await HttpHelpers.ChunkDownloadFileAsync(endPointUrlToGetStorage, brimetoAccessToken, this.cacheManager.GetCacheFolder()))
