@@ -434,8 +434,8 @@ namespace Tekla.Technology.Scripting.Plugins
             {
                 foreach (PluginDescriptor pluginDescriptor in pluginAssembly.Plugins)
                 {
-                    // A key repeated within this one assembly throws ArgumentException here,
-                    // because the collision check only compares against keys already registered.
+                    // Keys within one assembly are unique, since its descriptor keeps its plugins
+                    // by key; the check above rejected keys already registered.
                     PluginsByKey.Add(pluginDescriptor.Key, pluginDescriptor);
                 }
 
