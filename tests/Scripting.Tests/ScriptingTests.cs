@@ -92,6 +92,15 @@ namespace Scripting.Tests
         }
 
         [Fact]
+        public void AReferenceWithAShortHexEscapeCompiles()
+        {
+            CompilerResults results = Compile(
+                "[assembly: Tekla.Technology.Scripting.Compiler.Reference(\"\\x53ystem.Xml.dll\")]\npublic static class Script { }\n");
+
+            Assert.False(results.HasErrors);
+        }
+
+        [Fact]
         public void AMissingReferenceStopsTheCompile()
         {
             Assert.Throws<FileNotFoundException>(() => Compile(
