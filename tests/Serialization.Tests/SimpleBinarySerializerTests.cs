@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using Tekla.Technology.Serialization;
 using Tekla.Technology.Serialization.TypeResolvers;
@@ -29,6 +30,24 @@ namespace Serialization.Tests
         public Type Kind;
         public int? Maybe;
         public decimal Price;
+    }
+
+    [Serializable]
+    public class Counted : ISerializable
+    {
+        [NonSerialized] public int Serializing;
+        public Counted() { }
+        protected Counted(SerializationInfo info, StreamingContext context) { }
+        public void GetObjectData(SerializationInfo info, StreamingContext context) { }
+        [OnSerializing]
+        protected void CountSerializing(StreamingContext context) { Serializing++; }
+    }
+
+    [Serializable]
+    public sealed class CountedPart : Counted
+    {
+        public CountedPart() { }
+        private CountedPart(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     public class NotMarked
@@ -103,6 +122,16 @@ namespace Serialization.Tests
             var pair = SimpleBinarySerializer.SerializationRoundTrip(new[] { chain, chain }, config);
             Assert.NotSame(pair[0], pair[1]);
             Assert.Equal(2, ((Box)pair[1].Tag).Width);
+        }
+
+        [Fact]
+        public void ABaseClassCallbackRunsOnce()
+        {
+            var part = new CountedPart();
+
+            SimpleBinarySerializer.Serialize<object>(part);
+
+            Assert.Equal(1, part.Serializing);
         }
 
         [Fact]
