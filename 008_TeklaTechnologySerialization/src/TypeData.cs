@@ -151,13 +151,12 @@ public sealed class TypeData : IEquatable<TypeData> {
 		return LazyAssemblyQualifiedName.Value;
 	}
 
-	private static int CalculateHashCode (TypeData @this) {
-		// args may be null
-		var args = @this.IsGenericType && !@this.IsGenericTypeDefinition
-			? @this.GenericTypeArguments.Aggregate(5381, (acc, item) => CombineHashCodes(acc, item?.GetHashCode() ?? 0))
+	private static int CalculateHashCode (TypeData typeData) {
+		// generic arguments may be null
+		var argsHash = typeData.IsGenericType && !typeData.IsGenericTypeDefinition
+			? typeData.GenericTypeArguments.Aggregate(5381, (acc, item) => CombineHashCodes(acc, item?.GetHashCode() ?? 0))
 			: 5381;
-		var nameHash = CombineHashCodes(@this.Name.GetHashCode(), args, @this.AssemblyName?.GetHashCode() ?? 0, @this.IsArray.GetHashCode());
-		return nameHash;
+		return CombineHashCodes(typeData.Name.GetHashCode(), argsHash, typeData.AssemblyName?.GetHashCode() ?? 0, typeData.IsArray.GetHashCode());
 	}
 
 	private static int CombineHashCodes (int h1, int h2) {
