@@ -246,11 +246,11 @@ public class EnvironmentClientTests : IClassFixture<ServerFixture>
     {
         public List<string> Messages { get; } = new();
 
-        public void SendMessage(string v1, string v2)
+        public void SendMessage(string level, string message)
         {
             lock (Messages)
             {
-                Messages.Add(v2);
+                Messages.Add(message);
             }
         }
     }

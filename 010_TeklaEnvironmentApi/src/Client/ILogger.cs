@@ -8,5 +8,5 @@ public interface ILogger
     /// <summary>
     /// The first argument is the level, always "info" in the deployment helper.
     /// </summary>
-    void SendMessage(string v1, string v2);
+    void SendMessage(string level, string message);
 }
