@@ -163,14 +163,14 @@ namespace Tekla.Technology.Scripting
         /// </returns>
         public object CreatePermanentInstance(string assemblyName, string typeName, object[] parameters)
         {
-            var o = _invoker.CreatePermanentInstance(assemblyName, typeName, parameters);
+            var instance = _invoker.CreatePermanentInstance(assemblyName, typeName, parameters);
 
-            // o is MarshalByRefObject
+            // instance is MarshalByRefObject
 
-            if (o != null && RemotingServices.IsTransparentProxy(o))
-                _sponsor.Register((MarshalByRefObject)o);
+            if (instance != null && RemotingServices.IsTransparentProxy(instance))
+                _sponsor.Register((MarshalByRefObject)instance);
 
-            return o;
+            return instance;
         }
 
         /// <summary>
