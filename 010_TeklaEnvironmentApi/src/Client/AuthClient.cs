@@ -39,9 +39,7 @@ namespace Tekla.Environment.Api.Client
                 OrganizationId = organizationId
             };
 
-            var response = await HttpHelpers.PostAsync(url, brimetoAccessToken, JsonSerializer.Serialize(generateApiTokenRequest));
-
-            return response;
+            return await HttpHelpers.PostAsync(url, brimetoAccessToken, JsonSerializer.Serialize(generateApiTokenRequest));
         }
 
     }

@@ -243,9 +243,7 @@ public class EnvironmentClient : IEnvironmentClient
     {
         string endPointUrlToGetStorage = apiUrl + envId + "/version/" + mainTsVersion + "/latest";
 
-        string versionString = await HttpHelpers.GetAsync(endPointUrlToGetStorage, brimetoAccessToken);
-
-        return versionString;
+        return await HttpHelpers.GetAsync(endPointUrlToGetStorage, brimetoAccessToken);
     }
     /// <summary>
     ///  This method is used to get last version of environment
@@ -254,9 +252,7 @@ public class EnvironmentClient : IEnvironmentClient
     {
         string endPointUrlToGetStorage = apiUrl + envId + "/version/" + mainTsVersion + "/latest";
 
-        string? versionString = HttpHelpers.Get(endPointUrlToGetStorage, brimetoAccessToken);
-
-        return versionString;
+        return HttpHelpers.Get(endPointUrlToGetStorage, brimetoAccessToken);
     }
     /// <summary>
     /// This method is used to get versions of environment async

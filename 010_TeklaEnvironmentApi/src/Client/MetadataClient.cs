@@ -120,8 +120,7 @@ namespace Tekla.Environment.Api.Client
 
         private static MetadataResponseBody GetMetadataResponseBodyFromJson(string responseString)
         {
-            var responseBody = JsonSerializer.Deserialize<MetadataResponseBody>(responseString, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
-            return responseBody;
+            return JsonSerializer.Deserialize<MetadataResponseBody>(responseString, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
         }
 
         #endregion

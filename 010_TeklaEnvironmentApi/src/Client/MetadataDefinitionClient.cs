@@ -104,8 +104,7 @@ namespace Tekla.Environment.Api.Client
             {
                 string url = apiUrl;
                 string responseString = await HttpHelpers.GetAsync(url, brimetoAccessToken);
-                MetadataDefinitionResponseBody[] metadataDefinitionResponseBodyList = GetMetadataDefinitionResponseBodyArrayFromJson(responseString);
-                return metadataDefinitionResponseBodyList;
+                return GetMetadataDefinitionResponseBodyArrayFromJson(responseString);
             }
             catch (Exception)
             {
@@ -146,8 +145,7 @@ namespace Tekla.Environment.Api.Client
 
         private static MetadataDefinitionResponseBody GetMetadataDefinitionResponseBodyFromJson(string responseString)
         {
-            var responseBody = JsonSerializer.Deserialize<MetadataDefinitionResponseBody>(responseString, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
-            return responseBody;
+            return JsonSerializer.Deserialize<MetadataDefinitionResponseBody>(responseString, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
         }
 
         #endregion

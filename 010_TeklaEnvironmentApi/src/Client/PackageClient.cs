@@ -43,8 +43,7 @@ namespace Tekla.Environment.Api.Client
             {
                 string url = apiUrl + packageDefinitionId + "/" + packageVersion + "/downloadUrl";
 
-                string responseString = await HttpHelpers.GetAsync(url, brimetoAccessToken);
-                return responseString;
+                return await HttpHelpers.GetAsync(url, brimetoAccessToken);
             }
             catch (Exception)
             {
@@ -88,8 +87,7 @@ namespace Tekla.Environment.Api.Client
                     // Remove unnecessary environments from the cache
                     cacheManager.CleanFilesFromCache(packageDefinitionId, packageVersion);
 
-                    string fileName = cacheManager.GetFileFromCache(packageDefinitionId, packageVersion);
-                    return fileName;
+                    return cacheManager.GetFileFromCache(packageDefinitionId, packageVersion);
                 }
 
                 throw new DownloadFailedException($"Direct download did not complete: {packageDefinitionId} => {packageVersion}");
@@ -110,8 +108,7 @@ namespace Tekla.Environment.Api.Client
                     // Remove unnecessary environments from the cache
                     cacheManager.CleanFilesFromCache(packageDefinitionId, packageVersion);
 
-                    string fileName = cacheManager.GetFileFromCache(packageDefinitionId, packageVersion);
-                    return fileName;
+                    return cacheManager.GetFileFromCache(packageDefinitionId, packageVersion);
                 }
             }
 
@@ -139,8 +136,7 @@ namespace Tekla.Environment.Api.Client
                 url = url + $"?&packageVersion={packageVersion}";
             }
 
-            string responseString = await HttpHelpers.PostAsync(url, brimetoAccessToken, JsonSerializer.Serialize(uploadBody), apiKey);
-            return responseString;
+            return await HttpHelpers.PostAsync(url, brimetoAccessToken, JsonSerializer.Serialize(uploadBody), apiKey);
         }
 
         /// <summary>
@@ -172,8 +168,7 @@ namespace Tekla.Environment.Api.Client
                 };
             }
 
-            BackgroundJobStatus jsonResponse = JsonSerializer.Deserialize<BackgroundJobStatus>(data, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
-            return jsonResponse;
+            return JsonSerializer.Deserialize<BackgroundJobStatus>(data, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
         }
     }
 }

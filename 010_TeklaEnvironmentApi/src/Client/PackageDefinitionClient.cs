@@ -132,8 +132,7 @@ namespace Tekla.Environment.Api.Client
             try
             {
                 string responseString = await HttpHelpers.GetAsync(url, brimetoAccessToken);
-                var response = JsonSerializer.Deserialize<PackageDefinitionResponseBody>(responseString, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
-                return response;
+                return JsonSerializer.Deserialize<PackageDefinitionResponseBody>(responseString, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
             }
             catch (Exception)
             {
@@ -235,8 +234,7 @@ namespace Tekla.Environment.Api.Client
         /// </summary>
         private static PackageDefinitionResponseBody GetPackageDefinitionResponseBodyFromJson(string responseString)
         {
-            var responseBody = JsonSerializer.Deserialize<PackageDefinitionResponseBody>(responseString, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
-            return responseBody;
+            return JsonSerializer.Deserialize<PackageDefinitionResponseBody>(responseString, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
         }
         #endregion
     }

@@ -80,8 +80,7 @@ namespace Tekla.Environment.Api.Client
             };
             // Case-insensitive matching lets camelCase reply fields bind to PascalCase properties;
             // the assign path above uses default options.
-            var responseBody = JsonSerializer.Deserialize<List<PermissionResponseBody>>(responseString, options);
-            return responseBody;
+            return JsonSerializer.Deserialize<List<PermissionResponseBody>>(responseString, options);
         }
 
     }
