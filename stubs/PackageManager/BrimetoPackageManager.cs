@@ -41,12 +41,12 @@ namespace Brimeto.Package.Manager
             }
             foreach (var package in Directory.GetDirectories(PackagesFolder))
             {
-                var list = Path.Combine(package, "components.txt");
-                if (!File.Exists(list))
+                var componentsFile = Path.Combine(package, "components.txt");
+                if (!File.Exists(componentsFile))
                 {
                     continue;
                 }
-                foreach (var line in File.ReadAllLines(list))
+                foreach (var line in File.ReadAllLines(componentsFile))
                 {
                     var fields = line.Split(new[] { ';' }, 3);
                     if (fields.Length == 3 && fields[0].Trim() == componentType && (fields[1].Trim() == "*" || fields[1].Trim() == mainVersion))
