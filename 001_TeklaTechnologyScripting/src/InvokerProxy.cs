@@ -35,7 +35,7 @@ namespace Tekla.Technology.Scripting
                 throw new ArgumentNullException("context");
 
             if (RemotingServices.IsTransparentProxy(invoker))
-                _sponsor.Register((MarshalByRefObject)(object)invoker);
+                _sponsor.Register((MarshalByRefObject)invoker);
 
             _invoker = invoker;
             _context = context;

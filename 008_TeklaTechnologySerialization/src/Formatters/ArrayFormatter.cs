@@ -21,7 +21,7 @@ namespace Tekla.Technology.Serialization.Formatters
             Type elementType = typeof(T).GetElementType();
             MethodInfo deserializeMethod = GenericDeserializeMethod.MakeGenericMethod(elementType);
 
-            return (DeserializerMethod<T>)(object)Delegate.CreateDelegate(typeof(DeserializerMethod<T>), deserializeMethod);
+            return (DeserializerMethod<T>)Delegate.CreateDelegate(typeof(DeserializerMethod<T>), deserializeMethod);
         }
 
         public static SerializerMethod<T> CreateSerializeDelegate<T>()
@@ -29,7 +29,7 @@ namespace Tekla.Technology.Serialization.Formatters
             Type elementType = typeof(T).GetElementType();
             MethodInfo serializeMethod = GenericSerializeMethod.MakeGenericMethod(elementType);
 
-            return (SerializerMethod<T>)(object)Delegate.CreateDelegate(typeof(SerializerMethod<T>), serializeMethod);
+            return (SerializerMethod<T>)Delegate.CreateDelegate(typeof(SerializerMethod<T>), serializeMethod);
         }
 
         private static T[] Deserialize<T>(DeserializationContext context)
