@@ -76,9 +76,9 @@ namespace Tekla.Technology.Scripting.Plugins
             
             if (probePaths != null)
             {
-                foreach (string s in probePaths)
+                foreach (string probePath in probePaths)
                 {
-                    AssemblyResolver.AddSearchDirectory(s);
+                    AssemblyResolver.AddSearchDirectory(probePath);
                 }
             }
         }
@@ -277,11 +277,11 @@ namespace Tekla.Technology.Scripting.Plugins
 
             // An entry whose walk has not finished is not yet bound and counts as not found, so
             // the caller keeps walking.
-            if (LateBoundPluginDescriptorBaseTypes.TryGetValue(baseTypeName, out LateBoundType lbt))
+            if (LateBoundPluginDescriptorBaseTypes.TryGetValue(baseTypeName, out LateBoundType lateBoundType))
             {
-                if (lbt.IsBound)
+                if (lateBoundType.IsBound)
                 {
-                    type = lbt.Type;
+                    type = lateBoundType.Type;
                     return true;
                 }
             }

@@ -419,10 +419,10 @@ namespace Tekla.Technology.Scripting.Plugins
             {
                 object key = pluginDescriptor.Key;
 
-                if (PluginsByKey.TryGetValue(key, out PluginDescriptor colidingDescriptor))
+                if (PluginsByKey.TryGetValue(key, out PluginDescriptor collidingDescriptor))
                 {
                     Trace.TraceWarning($"PluginManager: Plugin key collision avoided by skipping colliding plugin assembly");
-                    Trace.TraceWarning($"    - Existing  plugin \"{colidingDescriptor.Key}\" in \"{colidingDescriptor.PluginAssembly.Location}\"");
+                    Trace.TraceWarning($"    - Existing  plugin \"{collidingDescriptor.Key}\" in \"{collidingDescriptor.PluginAssembly.Location}\"");
                     Trace.TraceWarning($"    - Colliding plugin \"{pluginDescriptor.Key}\" in \"{pluginDescriptor.PluginAssembly.Location}\"");
 
                     skipPluginAssembly = true;
