@@ -122,14 +122,14 @@ namespace GarlaDor.ModelInternal
 		}
 
 		/// <summary>
-		/// Does not clear the list, so callers must pass an empty one or the count check ends
-		/// early.
+		/// Like ImportPointList, the list is cleared first, so it holds only the imported items.
 		/// </summary>
 		public static bool ImportIntList(IntList IntList)
 		{
 			bool Imported = false;
 			bool Over = false;
 			dotnetIntList_t Data = new dotnetIntList_t(InvokeIntListSize);
+			IntList.Clear();
 
 			ICDelegate cDelegate = DelegateProxy.Delegate;
 
@@ -186,7 +186,7 @@ namespace GarlaDor.ModelInternal
 
 			do
 			{
-				Data.CurrentItem = StringList[Data.IndexCurrentItem];
+				Data.CurrentItem = Data.IndexCurrentItem < StringList.Count ? StringList[Data.IndexCurrentItem] : null;
 
 				if (cDelegate.ExportPathListHandler(ref Data) <= 0)
 				{
@@ -265,6 +265,7 @@ namespace GarlaDor.ModelInternal
 			bool Imported = false;
 			bool Over = false;
 			dotnetDoubleList_t Data = new dotnetDoubleList_t(InvokeDoubleListSize);
+			DoubleList.Clear();
 
 			ICDelegate cDelegate = DelegateProxy.Delegate;
 
