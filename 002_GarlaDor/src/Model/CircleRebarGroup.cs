@@ -114,9 +114,12 @@ namespace GarlaDor.Model
       bool flag = false;
       if (this.CircleRebarGroupParametersCheck())
       {
-        // Replacing index 0 needs an entry already in the list, as left by Insert or a successful
-        // Select. On an empty list the indexer throws.
-        this._Polygons[0] = (object) this.Polygon;
+        // Replaces the entry left by Insert or a successful Select, or adds one when the list is
+        // empty.
+        if (this._Polygons.Count == 0)
+          this._Polygons.Add((object) this.Polygon);
+        else
+          this._Polygons[0] = (object) this.Polygon;
         flag = this.ModifyInstance();
       }
       return flag;
