@@ -58,8 +58,9 @@ namespace GarlaDor.Model
       // failed.
       if (this.CurvedRebarGroupParametersCheck())
       {
-        // The polygon must be in the base list before ToStruct runs. Each call appends another
-        // entry.
+        // The polygon must be in the base list before ToStruct runs. The list is emptied first so
+        // it holds only this polygon.
+        this._Polygons.Clear();
         this._Polygons.Add((object) this.Polygon);
         flag = this.CreateInstance();
       }
