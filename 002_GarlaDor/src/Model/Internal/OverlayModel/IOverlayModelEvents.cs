@@ -224,13 +224,11 @@ namespace GarlaDor.Model.Internal.OverlayModel
             if (_subscribeEvent == null)
                 _subscribeEvent = delegate (string name, IInternalOverlayModelEvents listener)
                 {
-                    // The inner result is discarded. Both the delegate and this method report true
-                    // whatever happened.
-                    Instance.SubscribeEvent(name, listener);
-                    return true;
+                    // The inner result is passed back, so a name or listener that the handler
+                    // rejects yields false.
+                    return Instance.SubscribeEvent(name, listener);
                 };
-            Functionality.Invoke2vv(eventName, eventListener, _subscribeEvent);
-            return true;
+            return Functionality.Invoke2vv(eventName, eventListener, _subscribeEvent);
         }
 
         public System.Boolean UnsubscribeEvent(System.String eventName, IInternalOverlayModelEvents eventListener)
