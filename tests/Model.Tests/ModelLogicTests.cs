@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text;
 using GarlaDor.Geometry3d;
 using GarlaDor.Model;
 using GarlaDor.ModelInternal;
@@ -44,6 +45,41 @@ namespace GarlaDor.Model.Tests
             Assert.IsType<LineSegment>(read[0]);
             Assert.IsType<Arc>(read[1]);
             Assert.Equal(2000, read[1].EndPoint.X, 6);
+        }
+
+        [Fact]
+        public void GeometryTreeRefusesAnEdgeBackToAnAncestor()
+        {
+            Node root = new Node(), child = new Node();
+            GeometryTree tree = new GeometryTree(root);
+            tree.AddEdge(root, child);
+
+            Assert.Throws<InvalidOperationException>(() => tree.AddEdge(child, root));
+        }
+
+        [Fact]
+        public void UserPropertiesJsonKeepsBooleansAndNullsBesideHexValues()
+        {
+            Dictionary<string, object> read = Serializer.JsonToUDAs(Encoding.UTF8.GetBytes("{\"a\":true,\"b\":null,\"c\":1f}"));
+
+            Assert.Equal(true, read["a"]);
+            Assert.Null(read["b"]);
+            Assert.Equal(31, read["c"]);
+        }
+
+        [Fact]
+        public void BasePointAngleCarriesRoundedSecondsIntoMinutesAndDegrees()
+        {
+            BasePoint basePoint = new BasePoint("Site") { Latitude = 12 + 59 / 60.0 + 59.9996 / 3600 };
+
+            Assert.Equal(Tuple.Create(true, 13, 0, 0), basePoint.GetCompoundPlaneAngleLatitude());
+        }
+
+        private sealed class Node : IGeometryNode
+        {
+            public bool IsAutomatic => false;
+            public void AcceptVisitor(IGeometryNodeVisitor visitor) { }
+            public IGeometryNode Clone() => new Node();
         }
     }
 }
