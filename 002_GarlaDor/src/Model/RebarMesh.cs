@@ -222,16 +222,15 @@ namespace GarlaDor.Model
                 if ((value == RebarMeshSpacingMethodEnum.SPACING_TYPE_SAME_DISTANCE) &&
                     (LongitudinalDistances.Count > 0))
                 {
-                    // The first entry must be a boxed double, or the unboxing throws
-                    // InvalidCastException.
-                    double first = (double)LongitudinalDistances[0];
+                    // The first entry is converted, so a boxed int is accepted as well as a double.
+                    double first = Convert.ToDouble(LongitudinalDistances[0]);
                     LongitudinalDistances.Clear();
                     LongitudinalDistances.Add(first);
                 }
 				if ((value == RebarMeshSpacingMethodEnum.SPACING_TYPE_SAME_DISTANCE) &&
 					(CrossDistances.Count > 0))
 				{
-					double first = (double)CrossDistances[0];
+					double first = Convert.ToDouble(CrossDistances[0]);
 					CrossDistances.Clear();
 					CrossDistances.Add(first);
 				}
