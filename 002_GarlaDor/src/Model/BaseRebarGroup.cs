@@ -263,9 +263,9 @@ namespace GarlaDor.Model
       if (this.Polygons.Count > 10 || polygon.Points.Count > 99)
       {
         GarlaDor.ModelInternal.PointList pList = new GarlaDor.ModelInternal.PointList();
-        foreach (object polygon1 in this.Polygons)
+        foreach (object rebarPolygon in this.Polygons)
         {
-          foreach (Point point in ((Polygon) polygon1).Points)
+          foreach (Point point in ((Polygon) rebarPolygon).Points)
             pList.Add(point);
         }
         if (pList.Count != this.Polygons.Count * polygon.Points.Count || !GarlaDor.ModelInternal.ListExporter.ExportPointList(pList))
@@ -273,17 +273,17 @@ namespace GarlaDor.Model
       }
       else
       {
-        for (int index1 = 0; index1 < this.Polygons.Count; ++index1)
+        for (int polygonIndex = 0; polygonIndex < this.Polygons.Count; ++polygonIndex)
         {
-          ArrayList points = ((Polygon) this.Polygons[index1]).Points;
+          ArrayList points = ((Polygon) this.Polygons[polygonIndex]).Points;
           if (points.Count != polygon.Points.Count)
             throw new ArgumentException("Rebar Group Polygons have different number of points");
-          for (int index2 = 0; index2 < points.Count; ++index2)
+          for (int pointIndex = 0; pointIndex < points.Count; ++pointIndex)
           {
-            Point point = (Point) points[index2];
-            P.aX[index2 + index1 * 99] = point.X;
-            P.aY[index2 + index1 * 99] = point.Y;
-            P.aZ[index2 + index1 * 99] = point.Z;
+            Point point = (Point) points[pointIndex];
+            P.aX[pointIndex + polygonIndex * 99] = point.X;
+            P.aY[pointIndex + polygonIndex * 99] = point.Y;
+            P.aZ[pointIndex + polygonIndex * 99] = point.Z;
           }
         }
       }
@@ -292,20 +292,20 @@ namespace GarlaDor.Model
       P.nSpacingValues = this.Spacings.Count;
       P.aSpacings = new double[BaseRebarGroup.MAX_REBAR_GROUP_SPACING_VALUES];
       P.aSpacingMultipliers = new int[BaseRebarGroup.MAX_REBAR_GROUP_SPACING_VALUES];
-      int index3 = 0;
+      int runIndex = 0;
       if (this.Spacings.Count > 0)
       {
-        for (int index1 = 0; index1 < this.Spacings.Count; ++index1)
+        for (int spacingIndex = 0; spacingIndex < this.Spacings.Count; ++spacingIndex)
         {
           // Integer spacings are rewritten in place as doubles, so the caller's Spacings list
           // changes. Any other type throws.
-          if (this.Spacings[index1] is int)
+          if (this.Spacings[spacingIndex] is int)
           {
-            this.Spacings[index1] = (object) Convert.ToDouble((int) this.Spacings[index1]);
+            this.Spacings[spacingIndex] = Convert.ToDouble((int) this.Spacings[spacingIndex]);
           }
           else
           {
-            if (!(this.Spacings[index1] is double))
+            if (!(this.Spacings[spacingIndex] is double))
               throw new ArgumentException("Incorrect Rebar Spacings");
           }
         }
@@ -318,24 +318,24 @@ namespace GarlaDor.Model
       // multipliers 3, 1. More distinct runs than MAX_REBAR_GROUP_SPACING_VALUES throws.
       if (this.SpacingType == BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_EXACT_SPACINGS)
       {
-        for (int index1 = 1; index1 < this.Spacings.Count; ++index1)
+        for (int spacingIndex = 1; spacingIndex < this.Spacings.Count; ++spacingIndex)
         {
-          if (Math.Abs((double) this.Spacings[index1] - (double) this.Spacings[index1 - 1]) < 0.0001)
+          if (Math.Abs((double) this.Spacings[spacingIndex] - (double) this.Spacings[spacingIndex - 1]) < 0.0001)
           {
-            ++P.aSpacingMultipliers[index3];
+            ++P.aSpacingMultipliers[runIndex];
           }
           else
           {
-            if (index3 < BaseRebarGroup.MAX_REBAR_GROUP_SPACING_VALUES - 1)
+            if (runIndex < BaseRebarGroup.MAX_REBAR_GROUP_SPACING_VALUES - 1)
             {
-              ++index3;
+              ++runIndex;
             }
             else
             {
               throw new ArgumentException("Number of spacings is incorrect");
             }
-            P.aSpacingMultipliers[index3] = 1;
-            P.aSpacings[index3] = (double) this.Spacings[index1];
+            P.aSpacingMultipliers[runIndex] = 1;
+            P.aSpacings[runIndex] = (double) this.Spacings[spacingIndex];
           }
         }
       }
@@ -361,20 +361,20 @@ namespace GarlaDor.Model
       // point list.
       if (P.nPolygons <= 10 && P.nPointsInPolygon <= 99)
       {
-        for (int index1 = 0; index1 < P.nPolygons; ++index1)
+        for (int polygonIndex = 0; polygonIndex < P.nPolygons; ++polygonIndex)
         {
           Polygon polygon = new Polygon();
           ArrayList arrayList = new ArrayList();
-          for (int index2 = 0; index2 < P.nPointsInPolygon; ++index2)
+          for (int pointIndex = 0; pointIndex < P.nPointsInPolygon; ++pointIndex)
           {
             Point point = new Point();
-            point.X = P.aX[index2 + index1 * 99];
-            point.Y = P.aY[index2 + index1 * 99];
-            point.Z = P.aZ[index2 + index1 * 99];
-            arrayList.Add((object) point);
+            point.X = P.aX[pointIndex + polygonIndex * 99];
+            point.Y = P.aY[pointIndex + polygonIndex * 99];
+            point.Z = P.aZ[pointIndex + polygonIndex * 99];
+            arrayList.Add(point);
           }
           polygon.Points = arrayList;
-          this.Polygons.Add((object) polygon);
+          this.Polygons.Add(polygon);
         }
       }
       else
@@ -382,19 +382,19 @@ namespace GarlaDor.Model
         GarlaDor.ModelInternal.PointList plist = new GarlaDor.ModelInternal.PointList();
         if (!GarlaDor.ModelInternal.ListExporter.ImportPointList(plist) || plist.Count != P.nPolygons * P.nPointsInPolygon)
           throw new ArgumentException("Incorrect Rebar Polygon");
-        for (int index1 = 0; index1 < P.nPolygons; ++index1)
+        for (int polygonIndex = 0; polygonIndex < P.nPolygons; ++polygonIndex)
         {
           Polygon polygon = new Polygon();
           ArrayList points = new ArrayList();
-          for (int index2 = 0; index2 < P.nPointsInPolygon; ++index2)
+          for (int pointIndex = 0; pointIndex < P.nPointsInPolygon; ++pointIndex)
           {
             // Imported points are packed with a stride of nPointsInPolygon, not 99. With 4 points
             // per polygon, point 1 of polygon 3 is at index 13.
-            Point point = plist[index2 + index1 * P.nPointsInPolygon];
-            points.Add((object) point);
+            Point point = plist[pointIndex + polygonIndex * P.nPointsInPolygon];
+            points.Add(point);
           }
           polygon.Points = points;
-          this.Polygons.Add((object) polygon);
+          this.Polygons.Add(polygon);
         }
       }
       this.SpacingType = (BaseRebarGroup.RebarGroupSpacingTypeEnum) P.SpacingType;
@@ -403,16 +403,16 @@ namespace GarlaDor.Model
       // Slots with multiplier 0 add nothing.
       if (this.SpacingType == BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_EXACT_SPACINGS)
       {
-        for (int index1 = 0; index1 < BaseRebarGroup.MAX_REBAR_GROUP_SPACING_VALUES; ++index1)
+        for (int runIndex = 0; runIndex < BaseRebarGroup.MAX_REBAR_GROUP_SPACING_VALUES; ++runIndex)
         {
-          for (int index2 = 0; index2 < P.aSpacingMultipliers[index1]; ++index2)
-            this.Spacings.Add((object) P.aSpacings[index1]);
+          for (int repeat = 0; repeat < P.aSpacingMultipliers[runIndex]; ++repeat)
+            this.Spacings.Add(P.aSpacings[runIndex]);
         }
       }
       else
       {
         // For every other spacing type only the first spacing value comes back.
-        this.Spacings.Add((object) P.aSpacings[0]);
+        this.Spacings.Add(P.aSpacings[0]);
       }
       P.StartPoint.FromStruct(this.StartPoint);
       P.EndPoint.FromStruct(this.EndPoint);

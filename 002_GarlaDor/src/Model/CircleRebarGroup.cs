@@ -78,7 +78,7 @@ namespace GarlaDor.Model
     /// <returns>True if the instance have been successfully created or it already existed.</returns>
     public override bool Insert()
     {
-      bool flag = false;
+      bool success = false;
       // The check throws ArgumentException on bad input instead of returning false, so false here
       // only means the model call failed.
       if (this.CircleRebarGroupParametersCheck())
@@ -86,10 +86,10 @@ namespace GarlaDor.Model
         // ToStruct reads only the base polygon list, so the polygon has to be added before
         // creating. The list is emptied first so it holds only this polygon.
         this._Polygons.Clear();
-        this._Polygons.Add((object) this.Polygon);
-        flag = this.CreateInstance();
+        this._Polygons.Add(this.Polygon);
+        success = this.CreateInstance();
       }
-      return flag;
+      return success;
     }
 
     /// <summary>
@@ -99,10 +99,10 @@ namespace GarlaDor.Model
     /// <returns>True if the instance have been successfully selected.</returns>
     public override bool Select()
     {
-      bool flag = false;
+      bool success = false;
       if ((object) this.Identifier != null && this.Identifier.IsValid())
-        flag = this.SelectInstance();
-      return flag;
+        success = this.SelectInstance();
+      return success;
     }
 
     /// <summary>
@@ -111,18 +111,18 @@ namespace GarlaDor.Model
     /// <returns>True if the instance have been successfully modified or created.</returns>
     public override bool Modify()
     {
-      bool flag = false;
+      bool success = false;
       if (this.CircleRebarGroupParametersCheck())
       {
         // Replaces the entry left by Insert or a successful Select, or adds one when the list is
         // empty.
         if (this._Polygons.Count == 0)
-          this._Polygons.Add((object) this.Polygon);
+          this._Polygons.Add(this.Polygon);
         else
-          this._Polygons[0] = (object) this.Polygon;
-        flag = this.ModifyInstance();
+          this._Polygons[0] = this.Polygon;
+        success = this.ModifyInstance();
       }
-      return flag;
+      return success;
     }
 
     /// <summary>
@@ -131,11 +131,11 @@ namespace GarlaDor.Model
     /// <returns>True if the instance have been successfully deleted from the model.</returns>
     public override bool Delete()
     {
-      bool flag = false;
+      bool success = false;
       // Delete needs a father and a valid identifier, while Select needs only the identifier.
       if (this.Father != null && this.Identifier.IsValid())
-        flag = this.DeleteInstance();
-      return flag;
+        success = this.DeleteInstance();
+      return success;
     }
 
     /// <summary>
@@ -144,29 +144,29 @@ namespace GarlaDor.Model
     /// </summary>
     private bool CircleRebarGroupParametersCheck()
     {
-      string str = string.Empty;
+      string missing = string.Empty;
       if (this.Father == null)
-        str += " - Father";
+        missing += " - Father";
       if (this.Polygon == null || this.Polygon.Points.Count != 3)
-        str += " - Polygon";
+        missing += " - Polygon";
       if (this.RadiusValues == null || this.RadiusValues.Count == 0)
-        str += " - RadiusValues";
+        missing += " - RadiusValues";
       if (this.Spacings == null)
-        str += " - Spacings";
+        missing += " - Spacings";
       if (this.StartHook == null)
-        str += " - StartHook";
+        missing += " - StartHook";
       if (this.EndHook == null)
-        str += " - EndHook";
+        missing += " - EndHook";
       if (this.StartPoint == (Point) null)
-        str += " - StartPoint";
+        missing += " - StartPoint";
       if (this.EndPoint == (Point) null)
-        str += " - EndPoint";
+        missing += " - EndPoint";
       if (string.IsNullOrEmpty(this.Size) || this.Size.Equals("0"))
-        str += " - Size";
+        missing += " - Size";
       if (string.IsNullOrEmpty(this.Grade) || this.Grade.Equals("0"))
-        str += " - Grade";
-      if (!string.IsNullOrEmpty(str))
-        throw new ArgumentException("Required information missing" + str);
+        missing += " - Grade";
+      if (!string.IsNullOrEmpty(missing))
+        throw new ArgumentException("Required information missing" + missing);
       // Runs only after the required-field check, so RadiusValues is non-null here.
       if (this.RadiusValues.Count > 99)
         throw new ArgumentException("Array too long for this type - RadiusValues");
@@ -175,7 +175,7 @@ namespace GarlaDor.Model
 
     private bool CreateInstance()
     {
-      bool flag = false;
+      bool success = false;
       ModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
       GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
       this.ToStruct(ref P);
@@ -184,14 +184,14 @@ namespace GarlaDor.Model
       if (GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportCreateRebarGroup(ref P) > 0)
       {
         this.FromStruct(ref P);
-        flag = true;
+        success = true;
       }
-      return flag;
+      return success;
     }
 
     private bool ModifyInstance()
     {
-      bool flag = false;
+      bool success = false;
       ModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
       GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
       this.ToStruct(ref P);
@@ -199,25 +199,25 @@ namespace GarlaDor.Model
       if (GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportModifyRebarGroup(ref P) > 0)
       {
         this.FromStruct(ref P);
-        flag = true;
+        success = true;
       }
-      return flag;
+      return success;
     }
 
     private bool SelectInstance()
     {
-      bool flag = false;
+      bool success = false;
       GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
       // Only the identifier is sent; everything else is read back.
       P.Reinforcement.ModelObject.Object.Identifier.ID = this.Identifier.ID;
       if (GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportSelectRebarGroup(ref P) > 0)
       {
-        flag = true;
+        success = true;
         this.FromStruct(ref P);
         // Reloads the public Polygon from the first polygon that FromStruct rebuilt.
         this.Polygon = (Polygon) this._Polygons[0];
       }
-      return flag;
+      return success;
     }
 
     internal override void ToStruct(ref GarlaDor.ModelInternal.dotRebarGroup_t P)

@@ -53,7 +53,7 @@ namespace GarlaDor.Model
     /// <returns>True if the instance have been successfully created or it already existed.</returns>
     public override bool Insert()
     {
-      bool flag = false;
+      bool success = false;
       // The check throws ArgumentException on bad input, so false here only means the model call
       // failed.
       if (this.CurvedRebarGroupParametersCheck())
@@ -61,10 +61,10 @@ namespace GarlaDor.Model
         // The polygon must be in the base list before ToStruct runs. The list is emptied first so
         // it holds only this polygon.
         this._Polygons.Clear();
-        this._Polygons.Add((object) this.Polygon);
-        flag = this.CreateInstance();
+        this._Polygons.Add(this.Polygon);
+        success = this.CreateInstance();
       }
-      return flag;
+      return success;
     }
 
     /// <summary>
@@ -74,10 +74,10 @@ namespace GarlaDor.Model
     /// <returns>True if the instance have been successfully selected.</returns>
     public override bool Select()
     {
-      bool flag = false;
+      bool success = false;
       if ((object) this.Identifier != null && this.Identifier.IsValid())
-        flag = this.SelectInstance();
-      return flag;
+        success = this.SelectInstance();
+      return success;
     }
 
     /// <summary>
@@ -86,18 +86,18 @@ namespace GarlaDor.Model
     /// <returns>True if the instance have been successfully modified or created.</returns>
     public override bool Modify()
     {
-      bool flag = false;
+      bool success = false;
       if (this.CurvedRebarGroupParametersCheck())
       {
         // Replaces the entry left by Insert or a successful Select, or adds one when the list is
         // empty.
         if (this._Polygons.Count == 0)
-          this._Polygons.Add((object) this.Polygon);
+          this._Polygons.Add(this.Polygon);
         else
-          this._Polygons[0] = (object) this.Polygon;
-        flag = this.ModifyInstance();
+          this._Polygons[0] = this.Polygon;
+        success = this.ModifyInstance();
       }
-      return flag;
+      return success;
     }
 
     /// <summary>
@@ -106,10 +106,10 @@ namespace GarlaDor.Model
     /// <returns>True if the instance have been successfully deleted from the model.</returns>
     public override bool Delete()
     {
-      bool flag = false;
+      bool success = false;
       if (this.Father != null && this.Identifier.IsValid())
-        flag = this.DeleteInstance();
-      return flag;
+        success = this.DeleteInstance();
+      return success;
     }
 
     /// <summary>
@@ -118,29 +118,29 @@ namespace GarlaDor.Model
     /// </summary>
     private bool CurvedRebarGroupParametersCheck()
     {
-      string str = string.Empty;
+      string missing = string.Empty;
       if (this.Father == null)
-        str += " - Father";
+        missing += " - Father";
       if (this.Polygon == null || this.Polygon.Points.Count != 3)
-        str += " - Polygon";
+        missing += " - Polygon";
       if (this.RadiusValues == null || this.RadiusValues.Count == 0)
-        str += " - RadiusValues";
+        missing += " - RadiusValues";
       if (this.Spacings == null)
-        str += " - Spacings";
+        missing += " - Spacings";
       if (this.StartHook == null)
-        str += " - StartHook";
+        missing += " - StartHook";
       if (this.EndHook == null)
-        str += " - EndHook";
+        missing += " - EndHook";
       if (this.StartPoint == (Point) null)
-        str += " - StartPoint";
+        missing += " - StartPoint";
       if (this.EndPoint == (Point) null)
-        str += " - EndPoint";
+        missing += " - EndPoint";
       if (string.IsNullOrEmpty(this.Size) || this.Size.Equals("0"))
-        str += " - Size";
+        missing += " - Size";
       if (string.IsNullOrEmpty(this.Grade) || this.Grade.Equals("0"))
-        str += " - Grade";
-      if (!string.IsNullOrEmpty(str))
-        throw new ArgumentException("Required information missing" + str);
+        missing += " - Grade";
+      if (!string.IsNullOrEmpty(missing))
+        throw new ArgumentException("Required information missing" + missing);
       if (this.RadiusValues.Count > 99)
         throw new ArgumentException("Array too long for this type - RadiusValues");
       return true;
@@ -148,7 +148,7 @@ namespace GarlaDor.Model
 
     private bool CreateInstance()
     {
-      bool flag = false;
+      bool success = false;
       ModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
       GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
       this.ToStruct(ref P);
@@ -156,39 +156,39 @@ namespace GarlaDor.Model
       if (GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportCreateRebarGroup(ref P) > 0)
       {
         this.FromStruct(ref P);
-        flag = true;
+        success = true;
       }
-      return flag;
+      return success;
     }
 
     private bool ModifyInstance()
     {
-      bool flag = false;
+      bool success = false;
       ModuleManager.CheckModules(ModelObjectEnum.REBARGROUP);
       GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
       this.ToStruct(ref P);
       if (GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportModifyRebarGroup(ref P) > 0)
       {
         this.FromStruct(ref P);
-        flag = true;
+        success = true;
       }
-      return flag;
+      return success;
     }
 
     private bool SelectInstance()
     {
-      bool flag = false;
+      bool success = false;
       GarlaDor.ModelInternal.dotRebarGroup_t P = new GarlaDor.ModelInternal.dotRebarGroup_t();
       // Only the identifier is sent; everything else is read back.
       P.Reinforcement.ModelObject.Object.Identifier.ID = this.Identifier.ID;
       if (GarlaDor.ModelInternal.DelegateProxy.Delegate.ExportSelectRebarGroup(ref P) > 0)
       {
-        flag = true;
+        success = true;
         this.FromStruct(ref P);
         // Reloads the public Polygon from the first rebuilt polygon.
         this.Polygon = (Polygon) this._Polygons[0];
       }
-      return flag;
+      return success;
     }
   }
 }
