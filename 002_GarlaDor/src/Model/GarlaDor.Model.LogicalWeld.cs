@@ -233,7 +233,7 @@ namespace GarlaDor.Model
 
 		private bool CreateInstance()
 		{
-			int num = 0;
+			int result = 0;
 			ModuleManager.CheckModules(ModelObjectEnum.LOGICAL_WELD);
 			// Unused slots stay 0; the select side reads 0 as the end of the list.
 			dotWeld_t dotObject = new dotWeld_t { LogicalWeld = new int[100] };
@@ -244,20 +244,20 @@ namespace GarlaDor.Model
 			ToStruct(ref dotObject);
 			if (DelegateProxy.Delegate.ExportCreateWeld(ref dotObject) > 0)
 			{
-				num = 1;
+				result = 1;
 				dotObject.ModelObject.Object.Identifier.FromStruct(Identifier);
 			}
-			return num != 0;
+			return result != 0;
 		}
 
 		private bool SelectInstance()
 		{
-			int num = 0;
+			int result = 0;
 			dotWeld_t dotObject = new dotWeld_t { LogicalWeld = new int[100] };
 			ToStruct(ref dotObject);
 			if (DelegateProxy.Delegate.ExportSelectWeld(ref dotObject) > 0)
 			{
-				num = 1;
+				result = 1;
 				// The list is replaced only after a successful select, and reading stops at the
 				// first 0 or after 100 entries.
 				_LogicalWeldList.Clear();
@@ -267,12 +267,12 @@ namespace GarlaDor.Model
 				}
 				FromStruct(ref dotObject);
 			}
-			return num != 0;
+			return result != 0;
 		}
 
 		private bool ModifyInstance()
 		{
-			int num = 0;
+			int result = 0;
 			ModuleManager.CheckModules(ModelObjectEnum.LOGICAL_WELD);
 			dotWeld_t dotObject = new dotWeld_t { LogicalWeld = new int[100] };
 			for (int i = 0; i < _LogicalWeldList.Count; i++)
@@ -282,9 +282,9 @@ namespace GarlaDor.Model
 			ToStruct(ref dotObject);
 			if (DelegateProxy.Delegate.ExportModifyWeld(ref dotObject) > 0)
 			{
-				num = 1;
+				result = 1;
 			}
-			return num != 0;
+			return result != 0;
 		}
 
 		private bool AddWeldCheck(BaseWeld Weld)

@@ -99,42 +99,42 @@ namespace GarlaDor.Model
 
 		private bool CreateInstance()
 		{
-			int num = 0;
+			int result = 0;
 			ModuleManager.CheckModules(ModelObjectEnum.POLYGON_WELD);
 			dotWeld_t dotObject = default(dotWeld_t);
 			ToStruct(ref dotObject);
 			if (DelegateProxy.Delegate.ExportCreateWeld(ref dotObject) > 0)
 			{
-				num = 1;
+				result = 1;
 				dotObject.ModelObject.Object.Identifier.FromStruct(Identifier);
 			}
-			return num != 0;
+			return result != 0;
 		}
 
 		private bool SelectInstance()
 		{
-			int num = 0;
+			int result = 0;
 			dotWeld_t dotObject = default(dotWeld_t);
 			ToStruct(ref dotObject);
 			if (DelegateProxy.Delegate.ExportSelectWeld(ref dotObject) > 0)
 			{
-				num = 1;
+				result = 1;
 				FromStruct(ref dotObject);
 			}
-			return num != 0;
+			return result != 0;
 		}
 
 		private bool ModifyInstance()
 		{
-			int num = 0;
+			int result = 0;
 			ModuleManager.CheckModules(ModelObjectEnum.POLYGON_WELD);
 			dotWeld_t dotObject = default(dotWeld_t);
 			ToStruct(ref dotObject);
 			if (DelegateProxy.Delegate.ExportModifyWeld(ref dotObject) > 0)
 			{
-				num = 1;
+				result = 1;
 			}
-			return num != 0;
+			return result != 0;
 		}
 
 		internal override void ToStruct(ref dotWeld_t p)

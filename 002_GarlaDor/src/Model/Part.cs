@@ -143,19 +143,19 @@ namespace GarlaDor.Model
 				throw new ArgumentException("Identifier not valid");
 			}
 			ArrayList arrayList = new ArrayList();
-			dotPartLine_t dotPartLine_t = default(dotPartLine_t);
-			dotPartLine_t.PartID = this.Identifier.ID;
+			dotPartLine_t partLine = default(dotPartLine_t);
+			partLine.PartID = this.Identifier.ID;
 			// 0 requests the centre line; GetReferenceLine sends 1 for the reference line.
-			dotPartLine_t.PartLineType = 0;
-			dotPartLine_t.PartLineCutted = (withCutsFittings ? 1 : 0);
-			if (DelegateProxy.Delegate.ExportGetPartLine(ref dotPartLine_t) > 0)
+			partLine.PartLineType = 0;
+			partLine.PartLineCutted = (withCutsFittings ? 1 : 0);
+			if (DelegateProxy.Delegate.ExportGetPartLine(ref partLine) > 0)
 			{
-				int num = 0;
+				int pointIndex = 0;
 				// At most 1000 points are copied, even if nPoints reports more.
-				while (num < dotPartLine_t.nPoints && num < 1000)
+				while (pointIndex < partLine.nPoints && pointIndex < 1000)
 				{
-					arrayList.Add(new Point(dotPartLine_t.aPoints[num].X, dotPartLine_t.aPoints[num].Y, dotPartLine_t.aPoints[num].Z));
-					num++;
+					arrayList.Add(new Point(partLine.aPoints[pointIndex].X, partLine.aPoints[pointIndex].Y, partLine.aPoints[pointIndex].Z));
+					pointIndex++;
 				}
 			}
 			return arrayList;
@@ -168,17 +168,17 @@ namespace GarlaDor.Model
 				throw new ArgumentException("Identifier not valid");
 			}
 			ArrayList arrayList = new ArrayList();
-			dotPartLine_t dotPartLine_t = default(dotPartLine_t);
-			dotPartLine_t.PartID = this.Identifier.ID;
-			dotPartLine_t.PartLineType = 1;
-			dotPartLine_t.PartLineCutted = (withCutsFittings ? 1 : 0);
-			if (DelegateProxy.Delegate.ExportGetPartLine(ref dotPartLine_t) > 0)
+			dotPartLine_t partLine = default(dotPartLine_t);
+			partLine.PartID = this.Identifier.ID;
+			partLine.PartLineType = 1;
+			partLine.PartLineCutted = (withCutsFittings ? 1 : 0);
+			if (DelegateProxy.Delegate.ExportGetPartLine(ref partLine) > 0)
 			{
-				int num = 0;
-				while (num < dotPartLine_t.nPoints && num < 1000)
+				int pointIndex = 0;
+				while (pointIndex < partLine.nPoints && pointIndex < 1000)
 				{
-					arrayList.Add(new Point(dotPartLine_t.aPoints[num].X, dotPartLine_t.aPoints[num].Y, dotPartLine_t.aPoints[num].Z));
-					num++;
+					arrayList.Add(new Point(partLine.aPoints[pointIndex].X, partLine.aPoints[pointIndex].Y, partLine.aPoints[pointIndex].Z));
+					pointIndex++;
 				}
 			}
 			return arrayList;
