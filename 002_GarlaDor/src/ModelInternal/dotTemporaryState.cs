@@ -25,7 +25,7 @@ namespace GarlaDor.ModelInternal
 		internal const int GET_TEMPORARY_COLOR_MAX_SIZE = 1000;
 		public static bool SetState(dotTemporaryStatesEnum State, dotTemporaryTransparenciesEnum Transparency)
 		{
-			bool flag = false;
+			bool success = false;
 			dotSetTemporaryStates_t objectInfo = new dotSetTemporaryStates_t();
 			objectInfo.State=State;
 			objectInfo.Transparency=Transparency;
@@ -37,9 +37,9 @@ namespace GarlaDor.ModelInternal
 			objectInfo.aObjectSubIDs = new uint[OBJECT_MAX_SIZE];
 			if ( DelegateProxy.Delegate.ExportSetTemporaryStates(ref objectInfo) > 0)
 			{
-				flag = true;
+				success = true;
 			}
-			return flag;
+			return success;
 		}
 
 		public static bool SetState(dotTemporaryStatesEnum State)
@@ -56,9 +56,9 @@ namespace GarlaDor.ModelInternal
 		{
 			GarlaDor.Internal.dotIdentifier_t dotIdentifier=new GarlaDor.Internal.dotIdentifier_t();
 			// State is copied to a local because the delegate takes it by ref.
-			dotTemporaryStatesEnum dotTemporaryStatesEnum = State;
+			dotTemporaryStatesEnum state = State;
 			dotIdentifier.ToStruct(MO.Identifier);
-			return DelegateProxy.Delegate.ExportSetTemporaryState(ref dotIdentifier, ref dotTemporaryStatesEnum) > 0;
+			return DelegateProxy.Delegate.ExportSetTemporaryState(ref dotIdentifier, ref state) > 0;
 		}
 
 		/// <summary>
@@ -68,11 +68,11 @@ namespace GarlaDor.ModelInternal
 		/// </summary>
 		public static bool SetState(ArrayList ModelObjects, dotTemporaryStatesEnum State, dotTemporaryTransparenciesEnum Transparency)
 		{
-			bool flag = false;
+			bool success = false;
 			if (ModelObjects != null)
 			{
-				flag = true;
-				int num = 0;
+				success = true;
+				int batchCount = 0;
 				dotSetTemporaryStates_t objectInfo= new dotSetTemporaryStates_t();
 				objectInfo.State=State;
 				objectInfo.Transparency=Transparency;
@@ -80,8 +80,8 @@ namespace GarlaDor.ModelInternal
 				objectInfo.AllObjects = 0;
 				objectInfo.aObjectIDs = new uint[OBJECT_MAX_SIZE];
 				objectInfo.aObjectSubIDs = new uint[OBJECT_MAX_SIZE];
-				ICDelegate delegate1 = DelegateProxy.Delegate;
-				for ( int i = 0; i < ModelObjects.Count && flag; i++)
+				ICDelegate cDelegate = DelegateProxy.Delegate;
+				for ( int i = 0; i < ModelObjects.Count && success; i++)
 				{
 
 					GarlaDor.Model.ModelObject mOb = ModelObjects[i] as GarlaDor.Model.ModelObject;
@@ -89,32 +89,32 @@ namespace GarlaDor.ModelInternal
 					if (mOb != null  )
 					{
 						
-						objectInfo.aObjectIDs[num] = (uint)mOb.Identifier.ID;
-						objectInfo.aObjectSubIDs[num] = (uint)mOb.Identifier.ID2;
+						objectInfo.aObjectIDs[batchCount] = (uint)mOb.Identifier.ID;
+						objectInfo.aObjectSubIDs[batchCount] = (uint)mOb.Identifier.ID2;
 						objectInfo.nObjects++;
-						num++;
+						batchCount++;
 						// A full batch is sent early only when the list is longer than one batch,
 						// so a list of exactly 5000 goes in the final call. For example, 12000
 						// objects are sent as 5000, 5000 and 2000.
-						if (num == OBJECT_MAX_SIZE && ModelObjects.Count > OBJECT_MAX_SIZE)
+						if (batchCount == OBJECT_MAX_SIZE && ModelObjects.Count > OBJECT_MAX_SIZE)
 						{
-							if (delegate1.ExportSetTemporaryStates(ref objectInfo) <= 0)
+							if (cDelegate.ExportSetTemporaryStates(ref objectInfo) <= 0)
 							{
-								flag = false;
+								success = false;
 							}
 							// The arrays are reused without clearing, and nObjects marks how many
 							// entries are current.
-							num = 0;
+							batchCount = 0;
 							objectInfo.nObjects = 0;
 						}
 					}
 				}
-				if (flag && ModelObjects.Count > 0 && num <= OBJECT_MAX_SIZE && delegate1.ExportSetTemporaryStates(ref objectInfo) <= 0)
+				if (success && ModelObjects.Count > 0 && batchCount <= OBJECT_MAX_SIZE && cDelegate.ExportSetTemporaryStates(ref objectInfo) <= 0)
 				{
-					flag = false;
+					success = false;
 				}
 			}
-			return flag;
+			return success;
 		}
 
 		/// <summary>
@@ -123,10 +123,10 @@ namespace GarlaDor.ModelInternal
 		/// </summary>
 		public static bool SetState_FAST(ArrayList ModelObjects, dotTemporaryStatesEnum State, dotTemporaryTransparenciesEnum Transparency)
 		{
-			bool flag = false;
+			bool success = false;
 			if (ModelObjects != null)
 			{
-				flag = true;
+				success = true;
 
 				dotSetTemporaryStates_t objectInfo = new dotSetTemporaryStates_t();
 				objectInfo.State = State;
@@ -149,10 +149,10 @@ namespace GarlaDor.ModelInternal
 
 				if (DelegateProxy.Delegate.ExportSetTemporaryStates_FAST(ref ids, ref objectInfo) <= 0)
 				{
-					flag = false;
+					success = false;
 				}
 			}
-			return flag;
+			return success;
 		}
 
 		public static bool SetState_FAST(ArrayList ModelObjects, dotTemporaryStatesEnum State)
@@ -165,10 +165,10 @@ namespace GarlaDor.ModelInternal
 		/// </summary>
 		public static bool SetState_FAST(List<Identifier> Identifiers, dotTemporaryStatesEnum State, dotTemporaryTransparenciesEnum Transparency)
 		{
-			bool flag = false;
+			bool success = false;
 			if (Identifiers != null)
 			{
-				flag = true;
+				success = true;
 
 				dotSetTemporaryStates_t objectInfo = new dotSetTemporaryStates_t();
 				objectInfo.State = State;
@@ -180,10 +180,10 @@ namespace GarlaDor.ModelInternal
 
 				if (DelegateProxy.Delegate.ExportSetTemporaryStates_FAST(ref Identifiers, ref objectInfo) <= 0)
 				{
-					flag = false;
+					success = false;
 				}
 			}
-			return flag;
+			return success;
 		}
 
 		public static bool SetState_FAST(List<Identifier> Identifiers, dotTemporaryStatesEnum State)
@@ -202,7 +202,7 @@ namespace GarlaDor.ModelInternal
 		/// </summary>
 		public static bool SetState(GarlaDor.Model.UI.Color Color)
 		{
-			bool flag = false;
+			bool success = false;
 			dotSetTemporaryColors_t setTemporaryColorsModelObjectIDs = new dotSetTemporaryColors_t();
 			Color.ToStruct(ref setTemporaryColorsModelObjectIDs.Color);
 			setTemporaryColorsModelObjectIDs.nObjects = 0;
@@ -211,9 +211,9 @@ namespace GarlaDor.ModelInternal
 			setTemporaryColorsModelObjectIDs.aObjectSubIDs = new uint[OBJECT_MAX_SIZE];
 			if (DelegateProxy.Delegate.ExportSetTemporaryColors(ref setTemporaryColorsModelObjectIDs) > 0)
 			{
-				flag = true;
+				success = true;
 			}
-			return flag;
+			return success;
 		}
 
 		public static bool SetColor(GarlaDor.Model.ModelObject MO, GarlaDor.Model.UI.Color Color)
@@ -231,53 +231,53 @@ namespace GarlaDor.ModelInternal
 		/// </summary>
 		public static bool SetColor(ArrayList ModelObjects, GarlaDor.Model.UI.Color Color)
 		{
-			bool flag = false;
+			bool success = false;
 			if (ModelObjects != null)
 			{
-				flag = true;
-				int num = 0;
+				success = true;
+				int batchCount = 0;
 				dotSetTemporaryColors_t objectInfo=new dotSetTemporaryColors_t();
 				Color.ToStruct(ref objectInfo.Color);
 				objectInfo.nObjects = 0;
 				objectInfo.AllObjects = 0;
 				objectInfo.aObjectIDs = new uint[OBJECT_MAX_SIZE];
 				objectInfo.aObjectSubIDs = new uint[OBJECT_MAX_SIZE];	
-				ICDelegate delegate1 = DelegateProxy.Delegate;
-				for ( int i = 0; i < ModelObjects.Count && flag; i++)
+				ICDelegate cDelegate = DelegateProxy.Delegate;
+				for ( int i = 0; i < ModelObjects.Count && success; i++)
 				{
 
 					GarlaDor.Model.ModelObject mod = ModelObjects[i] as GarlaDor.Model.ModelObject;
 					if (mod != null)
 					{
-						objectInfo.aObjectIDs[num] = (uint)mod.Identifier.ID;
-						objectInfo.aObjectSubIDs[num] = (uint)mod.Identifier.ID2;
+						objectInfo.aObjectIDs[batchCount] = (uint)mod.Identifier.ID;
+						objectInfo.aObjectSubIDs[batchCount] = (uint)mod.Identifier.ID2;
 						objectInfo.nObjects++;
-						num++;
-						if (num == OBJECT_MAX_SIZE && ModelObjects.Count > OBJECT_MAX_SIZE)
+						batchCount++;
+						if (batchCount == OBJECT_MAX_SIZE && ModelObjects.Count > OBJECT_MAX_SIZE)
 						{
-							if (delegate1.ExportSetTemporaryColors(ref objectInfo) <= 0)
+							if (cDelegate.ExportSetTemporaryColors(ref objectInfo) <= 0)
 							{
-								flag = false;
+								success = false;
 							}
-							num = 0;
+							batchCount = 0;
 							objectInfo.nObjects = 0;
 						}
 					}
 				}
-				if (flag && ModelObjects.Count > 0 && num <= OBJECT_MAX_SIZE && delegate1.ExportSetTemporaryColors(ref objectInfo) <= 0)
+				if (success && ModelObjects.Count > 0 && batchCount <= OBJECT_MAX_SIZE && cDelegate.ExportSetTemporaryColors(ref objectInfo) <= 0)
 				{
-					flag = false;
+					success = false;
 				}
 			}
-			return flag;
+			return success;
 		}
 
 		public static bool SetColor_FAST(ArrayList ModelObjects, GarlaDor.Model.UI.Color Color)
 		{
-			bool flag = false;
+			bool success = false;
 			if (ModelObjects != null)
 			{
-				flag = true;
+				success = true;
 
 				dotSetTemporaryColors_t objectInfo = new dotSetTemporaryColors_t();
 				Color.ToStruct(ref objectInfo.Color);
@@ -299,18 +299,18 @@ namespace GarlaDor.ModelInternal
 
 				if (DelegateProxy.Delegate.ExportSetTemporaryColors_FAST(ref ids, ref objectInfo) <= 0)
 				{
-					flag = false;
+					success = false;
 				}
 			}
-			return flag;
+			return success;
 		}
 
 		public static bool SetColor_FAST(List<Identifier> Identifiers, GarlaDor.Model.UI.Color Color)
 		{
-			bool flag = false;
+			bool success = false;
 			if (Identifiers != null)
 			{
-				flag = true;
+				success = true;
 
 				dotSetTemporaryColors_t objectInfo = new dotSetTemporaryColors_t();
 				Color.ToStruct(ref objectInfo.Color);
@@ -321,10 +321,10 @@ namespace GarlaDor.ModelInternal
 
 				if (DelegateProxy.Delegate.ExportSetTemporaryColors_FAST(ref Identifiers, ref objectInfo) <= 0)
 				{
-					flag = false;
+					success = false;
 				}
 			}
-			return flag;
+			return success;
 		}
 
 		/// <summary>
@@ -342,11 +342,11 @@ namespace GarlaDor.ModelInternal
 
 			dotIdentifier.ToStruct(MO.Identifier);
 
-			bool flag = DelegateProxy.Delegate.ExportGetTemporaryColor(ref dotIdentifier, ref dotColor) > 0;
+			bool success = DelegateProxy.Delegate.ExportGetTemporaryColor(ref dotIdentifier, ref dotColor) > 0;
 
 			Color.FromStruct(ref dotColor);
 
-			return flag;
+			return success;
 		}
 
 		/// <summary>
