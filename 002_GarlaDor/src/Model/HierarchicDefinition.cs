@@ -190,34 +190,34 @@ namespace GarlaDor.Model
 			dotHierarchicDefinition_t p = new dotHierarchicDefinition_t();
 			ToStruct(ref p);
 
-			dotHierarchicList_t obj = new dotHierarchicList_t();
+			dotHierarchicList_t childList = new dotHierarchicList_t();
 
-			obj.ModelFatherObject = p.ModelObject;
+			childList.ModelFatherObject = p.ModelObject;
 
 			int iterateObjects;
 
 			if (Objects.Count > 0)
 			{
-				ICDelegate dol = DelegateProxy.Delegate;
+				ICDelegate cDelegate = DelegateProxy.Delegate;
 				//one time loop if less than 255 objs or loop through  lists of 255
 				for (iterateObjects = 0; iterateObjects * 255 < Objects.Count; iterateObjects++)
 				{
-					obj = new dotHierarchicList_t();
-					obj.ModelFatherObject = p.ModelObject;
+					childList = new dotHierarchicList_t();
+					childList.ModelFatherObject = p.ModelObject;
 					switch (Action)
 					{
-						case dotObjectOperationsEnum.DOT_CREATE_OBJECT: obj.OperationType = (int)dotGraphicExportOperationEnum_t.DOT_GEOPERATION_CREATE; break;
-						case dotObjectOperationsEnum.DOT_DELETE_OBJECT: obj.OperationType = (int)dotGraphicExportOperationEnum_t.DOT_GEOPERATION_DELETE; break;
+						case dotObjectOperationsEnum.DOT_CREATE_OBJECT: childList.OperationType = (int)dotGraphicExportOperationEnum_t.DOT_GEOPERATION_CREATE; break;
+						case dotObjectOperationsEnum.DOT_DELETE_OBJECT: childList.OperationType = (int)dotGraphicExportOperationEnum_t.DOT_GEOPERATION_DELETE; break;
 						default: break;
 					}
 					// The buffer holds 256 entries, one more than a batch ever fills.
-					obj.aObjects = new int[MAX_HIERARCHIC_LIST_OBJECTS];
-					obj.nObjects = Math.Min(Objects.Count - iterateObjects * 255, 255);
+					childList.aObjects = new int[MAX_HIERARCHIC_LIST_OBJECTS];
+					childList.nObjects = Math.Min(Objects.Count - iterateObjects * 255, 255);
 					for (int j = 0; j < Objects.Count - iterateObjects * 255 && j < 255; j++)
 					{
-						obj.aObjects[j] = ((ModelObject)Objects[j + iterateObjects * 255]).Identifier.ID;
+						childList.aObjects[j] = ((ModelObject)Objects[j + iterateObjects * 255]).Identifier.ID;
 					}
-					r = dol.ExportHierarchicObjectChildrenOperation(ref obj);
+					r = cDelegate.ExportHierarchicObjectChildrenOperation(ref childList);
 				}
 			}
 			return r > 0;

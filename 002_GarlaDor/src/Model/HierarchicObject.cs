@@ -210,42 +210,42 @@ namespace GarlaDor.Model
             dotHierarchicObject_t p = new dotHierarchicObject_t();
             ToStruct(ref p);
 
-            dotHierarchicList_t obj = new dotHierarchicList_t();
+            dotHierarchicList_t childList = new dotHierarchicList_t();
 
-            obj.ModelFatherObject = p.ModelObject;
+            childList.ModelFatherObject = p.ModelObject;
 
             int iterateObjects;
 
             if (Objects.Count > 0)
             {
-                ICDelegate dol = DelegateProxy.Delegate;
+                ICDelegate cDelegate = DelegateProxy.Delegate;
                 //one time loop if less than 255 objs or loop through  lists of 255
                 for (iterateObjects = 0; iterateObjects * 255 < Objects.Count; iterateObjects++)
                 {
-                    obj = new dotHierarchicList_t();
-                    obj.ModelFatherObject = p.ModelObject;
+                    childList = new dotHierarchicList_t();
+                    childList.ModelFatherObject = p.ModelObject;
                     switch (Action)
                     {
                         case dotObjectOperationsEnum.DOT_CREATE_OBJECT:
-                            obj.OperationType = (int)dotGraphicExportOperationEnum_t.DOT_GEOPERATION_CREATE;
+                            childList.OperationType = (int)dotGraphicExportOperationEnum_t.DOT_GEOPERATION_CREATE;
                             break;
 
                         case dotObjectOperationsEnum.DOT_DELETE_OBJECT:
-                            obj.OperationType = (int)dotGraphicExportOperationEnum_t.DOT_GEOPERATION_DELETE;
+                            childList.OperationType = (int)dotGraphicExportOperationEnum_t.DOT_GEOPERATION_DELETE;
                             break;
                         default:
                             break;
                     }
                     // The buffer holds 256 entries, though a batch fills at most 255.
-                    obj.aObjects = new int[MAX_HIERARCHIC_LIST_OBJECTS];
+                    childList.aObjects = new int[MAX_HIERARCHIC_LIST_OBJECTS];
                     // Example: 300 objects give two batches, 255 identifiers from index 0 and 45
                     // from index 255.
-                    obj.nObjects = Math.Min(Objects.Count - iterateObjects * 255, 255);
+                    childList.nObjects = Math.Min(Objects.Count - iterateObjects * 255, 255);
                     for (int j = 0; j < Objects.Count - iterateObjects * 255 && j < 255; j++)
                     {
-                        obj.aObjects[j] = ((ModelObject)Objects[j + iterateObjects * 255]).Identifier.ID;
+                        childList.aObjects[j] = ((ModelObject)Objects[j + iterateObjects * 255]).Identifier.ID;
                     }
-                    r = dol.ExportHierarchicObjectChildrenOperation(ref obj);
+                    r = cDelegate.ExportHierarchicObjectChildrenOperation(ref childList);
                 }
             }
             return r > 0;

@@ -175,15 +175,15 @@ namespace GarlaDor.Model
         /// </summary>
         private bool RebarStrandParametersCheck()
         {
-            string str1 = string.Empty;
+            string missing = string.Empty;
             if (this.Father == null)
             {
-                str1 += " - Father";
+                missing += " - Father";
             }
 
             if (this.Patterns == null || this.Patterns.Count == 0)
             {
-                str1 += " - Patterns";
+                missing += " - Patterns";
             }
             else
             {
@@ -191,35 +191,35 @@ namespace GarlaDor.Model
                 // which they are sent.
                 if (this.Patterns.Count == 1 && this.StartPoint == null)
                 {
-                    str1 += " - StartPoint";
+                    missing += " - StartPoint";
                 }
 
                 if (this.Patterns.Count == 1 && this.EndPoint == null)
                 {
-                    str1 += " - EndPoint";
+                    missing += " - EndPoint";
                 }
             }
 
             // An empty unbonding list is accepted; only null is rejected.
             if (this.Unbondings == null)
             {
-                str1 += " - Unbondings";
+                missing += " - Unbondings";
             }
 
             // A size or grade of "0" counts as missing.
             if (string.IsNullOrEmpty(this.Size) || this.Size.Equals("0"))
             {
-                str1 += " - Size";
+                missing += " - Size";
             }
 
             if (string.IsNullOrEmpty(this.Grade) || this.Grade.Equals("0"))
             {
-                str1 += " - Grade";
+                missing += " - Grade";
             }
 
-            if (!string.IsNullOrEmpty(str1))
+            if (!string.IsNullOrEmpty(missing))
             {
-                throw new System.ArgumentException("Required information missing" + str1);
+                throw new System.ArgumentException("Required information missing" + missing);
             }
             else
             {
