@@ -250,9 +250,9 @@ namespace GarlaDor.DrawingInternal.Tools
                     }
                     else
                     {
-                        if (!CompareIT(field.FieldType, objValueA, objValueB, ref listOfChangedFields))
+                        if (objValueA != objValueB && (objValueA == null || objValueB == null || !CompareIT(field.FieldType, objValueA, objValueB, ref listOfChangedFields)))
                         {
-                            listOfChangedFields.Add(objValueA.GetType().Name.ToString());
+                            listOfChangedFields.Add((objValueA ?? objValueB).GetType().Name.ToString());
                             compared = false;
                         }
                     }
