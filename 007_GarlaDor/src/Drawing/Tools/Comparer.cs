@@ -271,7 +271,8 @@ namespace GarlaDor.Drawing.Tools
     /// <summary>
     /// Walks the public properties, then the public fields, of the given type. Value types and
     /// strings are compared with Equals, and other reference members are compared recursively. Each
-    /// difference adds the runtime type name of A's value, not the member name.
+    /// difference adds the runtime type name of A's value (B's where A's is null), not the member
+    /// name.
     /// </summary>
     private static bool CompareIT(
       System.Type type,
@@ -298,7 +299,7 @@ namespace GarlaDor.Drawing.Tools
             // Two null values count as equal.
             if (object.Equals(objAProp, objBProp) == false)
             {
-              listOfChangedFields.Add(objAProp.GetType().Name);
+              listOfChangedFields.Add((objAProp ?? objBProp).GetType().Name);
               Result = false;
             }
           }
@@ -309,7 +310,7 @@ namespace GarlaDor.Drawing.Tools
             {
               // A nested difference also adds the enclosing member's type name, so one change can
               // add several entries.
-              listOfChangedFields.Add(objAProp.GetType().Name);
+              listOfChangedFields.Add((objAProp ?? objBProp).GetType().Name);
               Result = false;
             }
           }
@@ -327,15 +328,16 @@ namespace GarlaDor.Drawing.Tools
           {
             if (object.Equals(objAField, objBField) == false)
             {
-              listOfChangedFields.Add(objAField.GetType().Name);
+              listOfChangedFields.Add((objAField ?? objBField).GetType().Name);
               Result = false;
             }
           }
           else
           {
-            if (CompareIT(FieldInfo.FieldType, objAField, objBField, ref listOfChangedFields) == false)
+            if (objAField != objBField && (objAField == null || objBField == null
+              || CompareIT(FieldInfo.FieldType, objAField, objBField, ref listOfChangedFields) == false))
             {
-              listOfChangedFields.Add(objAField.GetType().Name);
+              listOfChangedFields.Add((objAField ?? objBField).GetType().Name);
               Result = false;
             }
           }
