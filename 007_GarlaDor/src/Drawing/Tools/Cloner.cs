@@ -90,7 +90,8 @@ namespace GarlaDor.Drawing.Tools
           objAField = FieldInfo.GetValue(objA);
           objBField = FieldInfo.GetValue(objB);
 
-          if (FieldInfo.FieldType.IsValueType)
+          if (FieldInfo.FieldType.IsValueType || objAField == null || objBField == null
+            || FieldInfo.FieldType == typeof(string))
           {
             FieldInfo.SetValue(objB, objAField);
           }
