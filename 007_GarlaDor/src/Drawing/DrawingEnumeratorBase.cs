@@ -77,8 +77,9 @@ public abstract class DrawingEnumeratorBase : IEnumerator
 
     /// <summary>
     /// Fetches a full snapshot in one call and keeps the deserialized objects. Ids and objects are
-    /// added in the same order, so SerializedObjects[i] matches _ObjectIDs[i]. Items that are
-    /// neither Drawing nor DrawingObject are dropped from both lists.
+    /// added in the same order, so SerializedObjects[i] and SerializedDrawings[i] match
+    /// _ObjectIDs[i], the list of the other kind holding null there. Items that are neither
+    /// Drawing nor DrawingObject are dropped from all lists.
     /// </summary>
     private bool GetAllFromDB_FAST(ref dotEnumerator_t Enumerator)
     {
@@ -110,6 +111,7 @@ public abstract class DrawingEnumeratorBase : IEnumerator
                 }
                 else if (o is DrawingObject)
                 {
+                    this.SerializedDrawings.Add(null);
                     this.SerializedObjects.Add(o as DrawingObject);
                     this._ObjectIDs.Add((o as DrawingObject).Identifier.ID);
                 }
