@@ -181,7 +181,8 @@ namespace GarlaDor.Drawing
         {
             if (DrawingDeleted != null)
             {
-                DrawingDeleted.BeginInvoke(null, null);
+                DrawingDeletedDelegate handler = DrawingDeleted;
+                System.Threading.Tasks.Task.Factory.StartNew(() => handler());
             }
         }
 
@@ -189,7 +190,8 @@ namespace GarlaDor.Drawing
         {
             if (DrawingStatusChanged != null)
             {
-                DrawingStatusChanged.BeginInvoke(null, null);
+                DrawingStatusChangedDelegate handler = DrawingStatusChanged;
+                System.Threading.Tasks.Task.Factory.StartNew(() => handler());
             }
         }
 
@@ -197,7 +199,8 @@ namespace GarlaDor.Drawing
         {
             if (DrawingChanged != null)
             {
-                DrawingChanged.BeginInvoke(null, null);
+                DrawingStatusChangedDelegate handler = DrawingChanged;
+                System.Threading.Tasks.Task.Factory.StartNew(() => handler());
             }
         }
 
@@ -247,7 +250,8 @@ namespace GarlaDor.Drawing
         {
             if (DrawingReadyForIssuingChange != null)
             {
-                DrawingReadyForIssuingChange.BeginInvoke(drawingGuid, isReadyForIssuing, null, null);
+                DrawingReadyForIssuingChangeDelegate handler = DrawingReadyForIssuingChange;
+                System.Threading.Tasks.Task.Factory.StartNew(() => handler(drawingGuid, isReadyForIssuing));
             }
         }
         #endregion
