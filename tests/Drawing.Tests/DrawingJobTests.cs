@@ -90,6 +90,31 @@ namespace GarlaDor.Drawing.Tests
             }, codes.ToArray());
         }
 
+        [Fact]
+        public void DetailMarkAttributesAreLoadedAndCompared()
+        {
+            var attributes = new DetailMark.DetailMarkAttributes();
+            Assert.True(attributes.LoadAttributes("standard"));
+            Assert.Equal("D1", attributes.MarkName);
+
+            var other = new DetailMark.DetailMarkAttributes();
+            attributes.MarkName = null;
+            other.MarkName = null;
+            Assert.True(attributes.IsEqual(other));
+            other.MarkName = "D1";
+            Assert.False(attributes.IsEqual(other));
+        }
+
+        [Fact]
+        public void ArcThroughACentreKeepsTheCentresSide()
+        {
+            Arc left = new Arc(FrontView(), new Point(0, 0, 0), new Point(2, 0, 0), new Point(1, 1, 0), new Arc.ArcAttributes());
+            Arc right = new Arc(FrontView(), new Point(0, 0, 0), new Point(2, 0, 0), new Point(1, -1, 0), new Arc.ArcAttributes());
+
+            Assert.Equal(Math.Sqrt(2), Math.Abs(left.Radius), 6);
+            Assert.Equal(-left.Radius, right.Radius, 6);
+        }
+
         private sealed class FakeHost : GenericDelegateFake<ReturnDefaultStrategy>
         {
             public dotGrText_t Received;
@@ -112,6 +137,12 @@ namespace GarlaDor.Drawing.Tests
                 }
                 pText.DrawingObject.DatabaseObject.Identifier.ID = 31;
                 return ReturnValuesEnum.DOT_GR_OPERATION_OK;
+            }
+
+            public override int ExportDetailMarkAttributesHandler(ref dotGrDetailMarkAttributes_t pDetailMarkAttributes)
+            {
+                pDetailMarkAttributes.MarkName = "D1";
+                return 0;
             }
 
             public override int ExportGetDotType(ref dotGrDrawingObject_t pDrawingObject)

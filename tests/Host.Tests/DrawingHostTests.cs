@@ -26,10 +26,16 @@ namespace Host.Tests
         public void DrawingIsInsertedListedOpenedSavedClosedIssuedAndDeleted()
         {
             var inserted = new ManualResetEventSlim();
+            var insertedToo = new ManualResetEventSlim();
             var deleted = new ManualResetEventSlim();
+            var deletedOnce = new ManualResetEventSlim();
+            var deletedTwice = new ManualResetEventSlim();
             Drawing deletedDrawing = null;
             var events = new Events();
             events.DrawingInserted += () => inserted.Set();
+            events.DrawingInserted += () => insertedToo.Set();
+            events.DrawingDeleted += () => deletedOnce.Set();
+            events.DrawingDeleted += () => deletedTwice.Set();
             events.DrawingUpdated += (changed, type) =>
             {
                 if (type == Events.DrawingUpdateTypeEnum.DELETED)
@@ -43,7 +49,7 @@ namespace Host.Tests
             var drawing = new GADrawing { Name = name };
             var other = new GADrawing { Name = name + " B" };
             Assert.True(drawing.Insert() && other.Insert());
-            Assert.True(inserted.Wait(10000));
+            Assert.True(inserted.Wait(10000) && insertedToo.Wait(10000));
 
             DrawingHandler handler = DrawingHandler.Instance;
             Assert.Contains(Drawings(handler.GetDrawings()), found => found.Name == name);
@@ -62,7 +68,7 @@ namespace Host.Tests
             Assert.True(drawing.Select() && drawing.IsIssued);
             Assert.True(drawing.Delete());
             Assert.False(drawing.Select());
-            Assert.True(deleted.Wait(10000));
+            Assert.True(deleted.Wait(10000) && deletedOnce.Wait(10000) && deletedTwice.Wait(10000));
             Assert.Equal(name, deletedDrawing?.Name);
             events.UnRegister();
         }
