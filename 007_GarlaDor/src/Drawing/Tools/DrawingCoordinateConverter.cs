@@ -54,7 +54,7 @@ namespace GarlaDor.Drawing.Tools
         {
             // The result is built in two passes: the point is first mapped out of the source view
             // onto sheet coordinates, then from sheet coordinates into the destination view.
-            Point point2 = new Point();
+            Point convertedPoint = new Point();
 
             List<double> linePointsXDir = null;
             List<double> linePointsYDir = null;
@@ -64,12 +64,12 @@ namespace GarlaDor.Drawing.Tools
             // gaps.
             GetBoxes(fromView, out linePointsXDir, out linePointsYDir, out linePointsZDir);
             double viewEmptyAreaOffset = OffsetFromView(fromView);
-            point2 = CalculatePointInSheet(fromView, point, linePointsXDir, linePointsYDir, linePointsZDir, viewEmptyAreaOffset);
+            convertedPoint = CalculatePointInSheet(fromView, point, linePointsXDir, linePointsYDir, linePointsZDir, viewEmptyAreaOffset);
 
             GetBoxes(toView, out linePointsXDir, out linePointsYDir, out linePointsZDir);
             viewEmptyAreaOffset = OffsetFromView(toView);
-            point2 = CalculatePointInView(toView, point2, linePointsXDir, linePointsYDir, linePointsZDir, viewEmptyAreaOffset);
-            return point2;
+            convertedPoint = CalculatePointInView(toView, convertedPoint, linePointsXDir, linePointsYDir, linePointsZDir, viewEmptyAreaOffset);
+            return convertedPoint;
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace GarlaDor.Drawing.Tools
         {
             Point point = null;
             PointList list = new PointList();
-            List<double> fromrLinePointsXDir = null;
+            List<double> fromLinePointsXDir = null;
             List<double> fromLinePointsYDir = null;
             List<double> fromLinePointsZDir = null;
             List<double> toLinePointsXDir = null;
@@ -92,7 +92,7 @@ namespace GarlaDor.Drawing.Tools
 
             // Boundaries and offsets for both views are computed once up front and reused for
             // every point, so the views must not change while the list is converted.
-            GetBoxes(fromView, out fromrLinePointsXDir, out fromLinePointsYDir, out fromLinePointsZDir);
+            GetBoxes(fromView, out fromLinePointsXDir, out fromLinePointsYDir, out fromLinePointsZDir);
             GetBoxes(toView, out toLinePointsXDir, out toLinePointsYDir, out toLinePointsZDir);
             double fromViewEmptyAreaOffset = OffsetFromView(fromView);
             double toViewEmptyAreaOffset = OffsetFromView(toView);
@@ -101,7 +101,7 @@ namespace GarlaDor.Drawing.Tools
             // empty list.
             for (int i = 0; i < pointList.Count; i++)
             {
-                point = CalculatePointInSheet(fromView, pointList[i], fromrLinePointsXDir, fromLinePointsYDir, fromLinePointsZDir, fromViewEmptyAreaOffset);
+                point = CalculatePointInSheet(fromView, pointList[i], fromLinePointsXDir, fromLinePointsYDir, fromLinePointsZDir, fromViewEmptyAreaOffset);
                 point = CalculatePointInView(toView, point, toLinePointsXDir, toLinePointsYDir, toLinePointsZDir, toViewEmptyAreaOffset);
                 list.Add(point);
             }
@@ -116,7 +116,7 @@ namespace GarlaDor.Drawing.Tools
         /// </summary>
         private static bool GetBoxes(ViewBase currViewBase, out List<double> linePointsXDir, out List<double> linePointsYDir, out List<double> linePointsZDir)
         {
-            bool flag2 = false;
+            bool isView = false;
             linePointsXDir = new List<double>();
             linePointsYDir = new List<double>();
             linePointsZDir = new List<double>();
@@ -164,7 +164,7 @@ namespace GarlaDor.Drawing.Tools
                     linePointsXDir.Sort();
                     linePointsYDir.Sort();
                     linePointsZDir.Sort();
-                    flag2 = true;
+                    isView = true;
                 }
                 else
                 {
@@ -177,7 +177,7 @@ namespace GarlaDor.Drawing.Tools
                     linePointsZDir.Add(aaBB.MaxPoint.Z);
                 }
             }
-            return flag2;
+            return isView;
         }
 
         /// <summary>
@@ -186,16 +186,16 @@ namespace GarlaDor.Drawing.Tools
         /// </summary>
         private static double OffsetFromView(ViewBase view)
         {
-            double num = 0.0;
+            double offset = 0.0;
             if (view is View)
             {
-                num = (view as View).Attributes.Shortening.Offset;
+                offset = (view as View).Attributes.Shortening.Offset;
             }
             else
             {
-                num = 0.0;
+                offset = 0.0;
             }
-            return num;
+            return offset;
         }
 
         /// <summary>
@@ -207,42 +207,42 @@ namespace GarlaDor.Drawing.Tools
         /// </summary>
         private static bool PointInSheet(double origPoint, List<double> linePoints, ref double moveVector, ref double emptyAreaOffsetFactor)
         {
-            bool flag = false;
+            bool done = false;
             moveVector = 0.0;
             emptyAreaOffsetFactor = 0.0;
             if ((linePoints.Count > 2) && (origPoint > linePoints[1]))
             {
-                for (int i = 3; (!flag && (i < linePoints.Count)); i += 2)
+                for (int i = 3; (!done && (i < linePoints.Count)); i += 2)
                 {
-                    double num2 = linePoints[i - 1] - linePoints[i - 2];
+                    double gapLength = linePoints[i - 1] - linePoints[i - 2];
                     if (origPoint < linePoints[i - 1])
                     {
                         // The point lies inside the gap, so only the part of the gap covered so
                         // far is removed, and the factor grows by that share of the gap width.
                         moveVector = moveVector + (origPoint - linePoints[i - 2]);
-                        emptyAreaOffsetFactor = emptyAreaOffsetFactor + ((origPoint - linePoints[i - 2]) / num2);
-                        flag = true;
+                        emptyAreaOffsetFactor = emptyAreaOffsetFactor + ((origPoint - linePoints[i - 2]) / gapLength);
+                        done = true;
                     }
                     else
                     {
-                        moveVector = moveVector + num2;
+                        moveVector = moveVector + gapLength;
                         emptyAreaOffsetFactor = emptyAreaOffsetFactor + 1.0;
                         if (origPoint <= linePoints[i])
                         {
-                            flag = true;
+                            done = true;
                         }
                     }
                 }
             }
-            return flag;
+            return done;
         }
 
         private static Point CalculatePointInSheet(ViewBase view, Point origPoint, List<double> xDir, List<double> yDir, List<double> zDir, double emptyAreaOffsetMM)
         {
             double scale = 1.0;
-            Vector vector = new Vector();
+            Vector gapLengths = new Vector();
             Point p = new Point();
-            Point point2 = new Point();
+            Point gapFactors = new Point();
             Vector selfVector = new Vector();
             if (view is View)
             {
@@ -252,21 +252,21 @@ namespace GarlaDor.Drawing.Tools
             {
                 scale = 1.0;
             }
-            // The X and Y results are combined, but nothing reads the combined flag, and the Z
+            // The X and Y results are combined, but nothing reads the combined result, and the Z
             // result is ignored.
-            bool flag = PointInSheet(origPoint.X, (List<double>)xDir, ref vector.X, ref point2.X);
-            flag &= PointInSheet(origPoint.Y, (List<double>)yDir, ref vector.Y, ref point2.Y);
-            PointInSheet(origPoint.Z, (List<double>)zDir, ref vector.Z, ref point2.Z);
+            bool inside = PointInSheet(origPoint.X, (List<double>)xDir, ref gapLengths.X, ref gapFactors.X);
+            inside &= PointInSheet(origPoint.Y, (List<double>)yDir, ref gapLengths.Y, ref gapFactors.Y);
+            PointInSheet(origPoint.Z, (List<double>)zDir, ref gapLengths.Z, ref gapFactors.Z);
             // Removing the gap lengths first and then dividing by the scale gives a sheet
             // distance. Each gap passed then adds back one shortening offset. The parent view
             // origins are added last, so the result is absolute on the sheet.
-            p = origPoint - vector;
+            p = origPoint - gapLengths;
             p.X = p.X / scale;
             p.Y = p.Y / scale;
             p.Z = p.Z / scale;
-            p.X = p.X + (emptyAreaOffsetMM * point2.X);
-            p.Y = p.Y + (emptyAreaOffsetMM * point2.Y);
-            p.Z = p.Z + (emptyAreaOffsetMM * point2.Z);
+            p.X = p.X + (emptyAreaOffsetMM * gapFactors.X);
+            p.Y = p.Y + (emptyAreaOffsetMM * gapFactors.Y);
+            p.Z = p.Z + (emptyAreaOffsetMM * gapFactors.Z);
             selfVector = CalculateContainerViewOffset(view);
             return ((p + view.Origin) + selfVector);
         }
@@ -279,57 +279,57 @@ namespace GarlaDor.Drawing.Tools
         /// </summary>
         private static double PointInView(double origPoint, List<double> linePoints, double viewEmptyAreaOffset)
         {
-            double num = 0.0;
+            double result = 0.0;
             if ((linePoints.Count > 2) && (origPoint > linePoints[1]))
             {
-                bool flag = false;
-                double num2 = Math.Abs((double)(origPoint - linePoints[0]));
-                double num3 = Math.Abs((double)(linePoints[1] - linePoints[0]));
-                double num4 = num3;
-                for (int i = 3; (!flag && (i < linePoints.Count)); i += 2)
+                bool done = false;
+                double pointDistance = Math.Abs((double)(origPoint - linePoints[0]));
+                double sheetDistance = Math.Abs((double)(linePoints[1] - linePoints[0]));
+                double viewDistance = sheetDistance;
+                for (int i = 3; (!done && (i < linePoints.Count)); i += 2)
                 {
-                    double num6 = Math.Abs((double)(linePoints[i - 1] - linePoints[i - 2]));
-                    double num7 = Math.Abs((double)(linePoints[i] - linePoints[i - 1]));
-                    if (num2 > (((num3 + viewEmptyAreaOffset) + num7)))
+                    double gapLength = Math.Abs((double)(linePoints[i - 1] - linePoints[i - 2]));
+                    double spanLength = Math.Abs((double)(linePoints[i] - linePoints[i - 1]));
+                    if (pointDistance > (((sheetDistance + viewEmptyAreaOffset) + spanLength)))
                     {
-                        num3 += viewEmptyAreaOffset + num7;
-                        num4 += num6 + num7;
+                        sheetDistance += viewEmptyAreaOffset + spanLength;
+                        viewDistance += gapLength + spanLength;
                     }
                     else
                     {
-                        if (num2 < (num3 + viewEmptyAreaOffset))
+                        if (pointDistance < (sheetDistance + viewEmptyAreaOffset))
                         {
                             // If viewEmptyAreaOffset is 0, this division gives NaN or infinity.
-                            num4 += ((num2 - num3) / viewEmptyAreaOffset) * num6;
+                            viewDistance += ((pointDistance - sheetDistance) / viewEmptyAreaOffset) * gapLength;
                         }
                         else
                         {
-                            num3 += viewEmptyAreaOffset;
-                            num4 += num6 + (num2 - num3);
+                            sheetDistance += viewEmptyAreaOffset;
+                            viewDistance += gapLength + (pointDistance - sheetDistance);
                         }
-                        flag = true;
+                        done = true;
                     }
                 }
-                if (!flag)
+                if (!done)
                 {
-                    num4 += num2 - num3;
+                    viewDistance += pointDistance - sheetDistance;
                 }
-                num = linePoints[0] + num4;
+                result = linePoints[0] + viewDistance;
             }
             else
             {
-                num = origPoint;
+                result = origPoint;
             }
-            return num;
+            return result;
         }
 
         private static Point CalculatePointInView(ViewBase view, Point origPoint, List<double> xDir, List<double> yDir, List<double> zDir, double emptyAreaOffset)
         {
             Point point = new Point();
-            Point point2 = null;
+            Point scaledPoint = null;
             double scale = 1.0;
-            double num2 = 1.0;
-            Vector vector = null;
+            double scaledEmptyAreaOffset = 1.0;
+            Vector parentOffset = null;
             if (view is View)
             {
                 scale = ((view as View).Attributes.Scale);
@@ -338,16 +338,16 @@ namespace GarlaDor.Drawing.Tools
             {
                 scale = 1.0;
             }
-            vector = CalculateContainerViewOffset(view);
+            parentOffset = CalculateContainerViewOffset(view);
             // The summed parent origins are sheet distances, so they are scaled into view units
             // before being removed.
-            vector *= scale;
+            parentOffset *= scale;
             // Scaling happens before the gap walk, because the boundary values are in view units.
-            point2 = new Point((origPoint.X - view.Origin.X) * scale - vector.X, (origPoint.Y - view.Origin.Y) * scale - vector.Y, (origPoint.Z - view.Origin.Z) * scale - vector.Z);
-            num2 = emptyAreaOffset * scale;
-            point.X += PointInView(point2.X, (List<double>)xDir, num2);
-            point.Y += PointInView(point2.Y, (List<double>)yDir, num2);
-            point.Z += PointInView(point2.Z, (List<double>)zDir, num2);
+            scaledPoint = new Point((origPoint.X - view.Origin.X) * scale - parentOffset.X, (origPoint.Y - view.Origin.Y) * scale - parentOffset.Y, (origPoint.Z - view.Origin.Z) * scale - parentOffset.Z);
+            scaledEmptyAreaOffset = emptyAreaOffset * scale;
+            point.X += PointInView(scaledPoint.X, (List<double>)xDir, scaledEmptyAreaOffset);
+            point.Y += PointInView(scaledPoint.Y, (List<double>)yDir, scaledEmptyAreaOffset);
+            point.Z += PointInView(scaledPoint.Z, (List<double>)zDir, scaledEmptyAreaOffset);
             return point;
         }
 
