@@ -193,17 +193,17 @@ namespace GarlaDor.Drawing
         {
             bool success = false;
 
-            dotGrPlugin_t struct1 = new dotGrPlugin_t();
-            struct1.ToStruct(this);
+            dotGrPlugin_t pluginStruct = new dotGrPlugin_t();
+            pluginStruct.ToStruct(this);
 
             // The static lock lets only one thread at a time in this process export the lists,
             // wait in the queue, call the handler and import the lists back. This keeps the shared
             // export and import lists of different plugins from interleaving.
             lock (PluginQueue)
             {
-            if (Exceptions.CheckMinimalExportValues(OperationType, struct1.DrawingObject.DatabaseObject.DrawingIdentifier.ID, struct1.DrawingObject.DatabaseObject.ViewIdentifier.ID, struct1.DrawingObject.DatabaseObject.Identifier.ID, true))
+            if (Exceptions.CheckMinimalExportValues(OperationType, pluginStruct.DrawingObject.DatabaseObject.DrawingIdentifier.ID, pluginStruct.DrawingObject.DatabaseObject.ViewIdentifier.ID, pluginStruct.DrawingObject.DatabaseObject.Identifier.ID, true))
             {
-                struct1.DrawingObject.DatabaseObject.QueryType = OperationType;
+                pluginStruct.DrawingObject.DatabaseObject.QueryType = OperationType;
                 success = true;
 
                 // The picker input is exported only on insert. Select, modify and delete do not
@@ -235,7 +235,7 @@ namespace GarlaDor.Drawing
                         if (this.WaitInPluginQueue())
                         {
 
-                            ReturnValuesEnum error = DelegateProxy.Delegate.ExportPluginHandler(ref struct1, ref Filename, Applyvalues);
+                            ReturnValuesEnum error = DelegateProxy.Delegate.ExportPluginHandler(ref pluginStruct, ref Filename, Applyvalues);
 
                             if (error == ReturnValuesEnum.DOT_GR_SUCCESS)
                             {
@@ -255,10 +255,10 @@ namespace GarlaDor.Drawing
                                     // and the plugin is selected again by name to read it back. An
                                     // invalid picker input reported at that point is thrown rather
                                     // than returned as false.
-                                    struct1.DrawingObject.DatabaseObject.Identifier = new dotIdentifier_t();
-                                    struct1.DrawingObject.DatabaseObject.QueryType = QueryTypeEnum.QUERY_SELECT;
-                                    struct1.Name = Name;
-                                    error = DelegateProxy.Delegate.ExportPluginHandler(ref struct1, ref Filename, Applyvalues);
+                                    pluginStruct.DrawingObject.DatabaseObject.Identifier = new dotIdentifier_t();
+                                    pluginStruct.DrawingObject.DatabaseObject.QueryType = QueryTypeEnum.QUERY_SELECT;
+                                    pluginStruct.Name = Name;
+                                    error = DelegateProxy.Delegate.ExportPluginHandler(ref pluginStruct, ref Filename, Applyvalues);
                                     if (error != ReturnValuesEnum.DOT_GR_SUCCESS)
                                     {
                                         if (error == ReturnValuesEnum.DOT_GR_ERROR_INVALID_PICKER_INPUT)
@@ -274,7 +274,7 @@ namespace GarlaDor.Drawing
                                     // The object is refreshed from the struct only after every
                                     // step has succeeded. A failed call leaves its fields and
                                     // cache unchanged.
-                                    struct1.FromStruct(this);
+                                    pluginStruct.FromStruct(this);
 
                                     
                                     //Retrive All plugin attributes in case there is a read operation.

@@ -42,11 +42,11 @@ namespace GarlaDor.Drawing
         {            
             // The load request is sent with only the client ID and the query type set. The library
             // names come back through the shared import list.
-            dotGrSymbol_t struct1;
-            struct1 = new dotGrSymbol_t();
-            struct1.DrawingObject.DatabaseObject.ClientId = dotClientId_t.GetClientId();
-            struct1.DrawingObject.DatabaseObject.QueryType = QueryTypeEnum.LOAD_SYMBOL_LIBRARIES;
-            DelegateProxy.Delegate.ExportSymbolHandler(ref struct1);
+            dotGrSymbol_t symbolStruct;
+            symbolStruct = new dotGrSymbol_t();
+            symbolStruct.DrawingObject.DatabaseObject.ClientId = dotClientId_t.GetClientId();
+            symbolStruct.DrawingObject.DatabaseObject.QueryType = QueryTypeEnum.LOAD_SYMBOL_LIBRARIES;
+            DelegateProxy.Delegate.ExportSymbolHandler(ref symbolStruct);
 
             // The argument is an initial size for the list and does not limit how many libraries
             // can be imported.
