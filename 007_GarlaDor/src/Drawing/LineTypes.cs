@@ -145,14 +145,14 @@ public abstract class LineTypes : IIsEqual, ICloneable
     /// </summary>
     public static bool operator ==(LineTypes a, LineTypes b)
     {
-        bool flag = ((object)a == null);
-        bool flag2 = ((object)b == null);
-        if (flag && flag2)
+        bool aIsNull = ((object)a == null);
+        bool bIsNull = ((object)b == null);
+        if (aIsNull && bIsNull)
         {
             return true;
         }
 
-        if (flag || flag2)
+        if (aIsNull || bIsNull)
         {
             return false;
         }
@@ -241,14 +241,14 @@ public class NormalLineType : LineTypes, ICloneable
 
     public static bool operator ==(NormalLineType a, NormalLineType b)
     {
-        bool flag = ((object)a == null);
-        bool flag2 = ((object)b == null);
-        if (flag && flag2)
+        bool aIsNull = ((object)a == null);
+        bool bIsNull = ((object)b == null);
+        if (aIsNull && bIsNull)
         {
             return true;
         }
 
-        if (flag || flag2)
+        if (aIsNull || bIsNull)
         {
             return false;
         }
@@ -363,14 +363,14 @@ public class CustomLineType : LineTypes, ICloneable
 
     public static bool operator ==(CustomLineType a, CustomLineType b)
     {
-        bool flag = ((object)a == null);
-        bool flag2 = ((object)b == null);
-        if (flag && flag2)
+        bool aIsNull = ((object)a == null);
+        bool bIsNull = ((object)b == null);
+        if (aIsNull && bIsNull)
         {
             return true;
         }
 
-        if (flag || flag2)
+        if (aIsNull || bIsNull)
         {
             return false;
         }
