@@ -39,12 +39,12 @@ namespace GarlaDor.Drawing
         /// </summary>
         public override bool IsEqual(object ObjectToCompare)
         {
-            bool flag = true;
+            bool isEqual = true;
             AngleDimensionAttributes attributes = ObjectToCompare as AngleDimensionAttributes;
             if (attributes != null)
             {
-                flag &= this.TriangleBase == attributes.TriangleBase;
-                return (flag && (this.Type == attributes.Type));
+                isEqual &= this.TriangleBase == attributes.TriangleBase;
+                return (isEqual && (this.Type == attributes.Type));
             }
             return false;
         }
@@ -55,7 +55,7 @@ namespace GarlaDor.Drawing
         /// </summary>
         public override bool LoadAttributes(string AttributeFile)
         {
-            bool flag = false;
+            bool loaded = false;
             dotGrAngleDimensionAttributes_t attributes = default(dotGrAngleDimensionAttributes_t);
             // The file name is stored before the struct is filled, so the struct carries the
             // requested file.
@@ -66,9 +66,9 @@ namespace GarlaDor.Drawing
             if (0 != GarlaDor.DrawingInternal.DelegateProxy.Delegate.ExportAngleDimensionAttributesHandler(ref attributes))
             {
                 attributes.FromStruct(this);
-                flag = true;
+                loaded = true;
             }
-            return flag;
+            return loaded;
         }
 
         AngleTypes _Type = AngleTypes.AngleOnSide;

@@ -38,14 +38,14 @@ namespace GarlaDor.Drawing
         /// </summary>
         public override bool IsEqual(object ObjectToCompare)
         {
-            bool flag = true;
+            bool isEqual = true;
             ArrowheadAttributes attributes = ObjectToCompare as ArrowheadAttributes;
             if (attributes != null)
             {
-                flag &= this.ArrowPosition == attributes.ArrowPosition;
-                flag &= this.Head == attributes.Head;
-                flag &= new Double(this.Height).Equals((Double)attributes.Height);
-                return (flag && new Double(this.Width).Equals((Double)attributes.Width));
+                isEqual &= this.ArrowPosition == attributes.ArrowPosition;
+                isEqual &= this.Head == attributes.Head;
+                isEqual &= new Double(this.Height).Equals((Double)attributes.Height);
+                return (isEqual && new Double(this.Width).Equals((Double)attributes.Width));
             }
             return false;
         }

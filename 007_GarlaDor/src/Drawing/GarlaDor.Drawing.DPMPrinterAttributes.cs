@@ -24,26 +24,26 @@ namespace GarlaDor.Drawing
         /// </summary>
         public override bool IsEqual(object ObjectToCompare)
         {
-            bool flag = true;
+            bool isEqual = true;
             DPMPrinterAttributes attributes = ObjectToCompare as DPMPrinterAttributes;
             if (attributes != null)
             {
-                flag &= this.OutputType == attributes.OutputType;
+                isEqual &= this.OutputType == attributes.OutputType;
                 // ToLower throws if either name has been set to null. The setters do not reject
                 // null.
-                flag &= this.PrinterName.ToLower() == attributes.PrinterName.ToLower();
-                flag &= this.PaperSize == attributes.PaperSize;
-                flag &= this.ScalingMethod == attributes.ScalingMethod;
+                isEqual &= this.PrinterName.ToLower() == attributes.PrinterName.ToLower();
+                isEqual &= this.PaperSize == attributes.PaperSize;
+                isEqual &= this.ScalingMethod == attributes.ScalingMethod;
                 // The scale factor uses double.Equals, so a tiny rounding difference counts as
                 // unequal. NaN, however, equals NaN.
-                flag &= this.ScaleFactor.Equals(attributes.ScaleFactor);
-                flag &= this.Orientation == attributes.Orientation;
-                flag &= this.NumberOfCopies == attributes.NumberOfCopies;
-                flag &= this.ColorMode == attributes.ColorMode;
-                flag &= this.OutputFileName.ToLower() == attributes.OutputFileName.ToLower();
-                flag &= this.OpenFileWhenFinished == attributes.OpenFileWhenFinished;
+                isEqual &= this.ScaleFactor.Equals(attributes.ScaleFactor);
+                isEqual &= this.Orientation == attributes.Orientation;
+                isEqual &= this.NumberOfCopies == attributes.NumberOfCopies;
+                isEqual &= this.ColorMode == attributes.ColorMode;
+                isEqual &= this.OutputFileName.ToLower() == attributes.OutputFileName.ToLower();
+                isEqual &= this.OpenFileWhenFinished == attributes.OpenFileWhenFinished;
                 // PrintToMultipleSheet is the last setting checked.
-                return (flag && (this.PrintToMultipleSheet == attributes.PrintToMultipleSheet));
+                return (isEqual && (this.PrintToMultipleSheet == attributes.PrintToMultipleSheet));
             }
             return false;
         }

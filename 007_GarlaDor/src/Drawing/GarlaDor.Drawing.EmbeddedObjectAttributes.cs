@@ -39,7 +39,7 @@ namespace GarlaDor.Drawing
         /// </summary>
         public override bool LoadAttributes(string AttributeFile)
         {
-            bool flag = false;
+            bool loaded = false;
             dotGrEmbeddedObjectAttributes_t attributes = default(dotGrEmbeddedObjectAttributes_t);
             base.AttributeFilename = AttributeFile;
             attributes.ToStruct(this);
@@ -47,9 +47,9 @@ namespace GarlaDor.Drawing
             if (0 == DelegateProxy.Delegate.ExportEmbeddedObjectAttributesHandler(ref attributes))
             {
                 attributes.FromStruct(this);
-                flag = true;
+                loaded = true;
             }
-            return flag;
+            return loaded;
         }
 
         /// <summary>

@@ -56,16 +56,16 @@ namespace GarlaDor.Drawing
         /// </summary>
         public override bool IsEqual(object ObjectToCompare)
         {
-            bool flag = true;
+            bool isEqual = true;
             FontAttributes attributes = ObjectToCompare as FontAttributes;
             if (attributes != null)
             {
-                flag &= this.Color == attributes.Color;
-                flag &= new Double(this.Height).Equals((Double)attributes.Height);
-                flag &= this.Name == attributes.Name;
-                flag &= this.Italic == attributes.Italic;
-                flag &= this.Bold == attributes.Bold;
-                return (flag && (this.Underlined == attributes.Underlined));
+                isEqual &= this.Color == attributes.Color;
+                isEqual &= new Double(this.Height).Equals((Double)attributes.Height);
+                isEqual &= this.Name == attributes.Name;
+                isEqual &= this.Italic == attributes.Italic;
+                isEqual &= this.Bold == attributes.Bold;
+                return (isEqual && (this.Underlined == attributes.Underlined));
             }
             return false;
         }

@@ -36,14 +36,14 @@ namespace GarlaDor.Drawing
 
         public override bool IsEqual(object ObjectToCompare)
         {
-            bool flag = true;
+            bool isEqual = true;
             LineTypeAttributes attributes = ObjectToCompare as LineTypeAttributes;
             if (attributes != null)
             {
                 // Type is compared with the LineTypes IsEqual method. Color is compared as an enum
                 // value.
-                flag &= this.Type.IsEqual(attributes.Type);
-                return (flag && (this._Color == attributes._Color));
+                isEqual &= this.Type.IsEqual(attributes.Type);
+                return (isEqual && (this._Color == attributes._Color));
             }
             return false;
         }

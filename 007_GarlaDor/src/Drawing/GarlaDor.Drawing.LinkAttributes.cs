@@ -31,16 +31,16 @@ namespace GarlaDor.Drawing
         /// </summary>
         public override bool LoadAttributes(string AttributeFile)
         {
-            bool flag = false;
+            bool loaded = false;
             dotGrLinkAttributes_t attributes = default(dotGrLinkAttributes_t);
             base.AttributeFilename = AttributeFile;
             attributes.ToStruct(this);
             if (0 == DelegateProxy.Delegate.ExportLinkAttributesHandler(ref attributes))
             {
                 attributes.FromStruct(this);
-                flag = true;
+                loaded = true;
             }
-            return flag;
+            return loaded;
         }
 
         public override bool IsEqual(object ObjectToCompare)

@@ -24,19 +24,19 @@ namespace GarlaDor.Drawing
         /// </summary>
         public override bool IsEqual(object ObjectToCompare)
         {
-            bool flag = true;
+            bool isEqual = true;
             ModelObjectHatchAttributes attributes = ObjectToCompare as ModelObjectHatchAttributes;
             if (attributes != null)
             {
-                flag &= this.hatchAutomaticScaling == attributes.hatchAutomaticScaling;
-                flag &= base.Name == attributes.Name;
-                flag &= base.Color == attributes.Color;
-                flag &= base.BackgroundColor == attributes.BackgroundColor;
-                flag &= base.DrawBackgroundColor == attributes.DrawBackgroundColor;
-                flag &= new Double(base.Angle).Equals((Double)attributes.Angle);
-                flag &= base.FactorType == attributes.FactorType;
-                flag &= new Double(base.ScaleX).Equals((Double)attributes.ScaleX);
-                return (flag && new Double(base.ScaleY).Equals((Double)attributes.ScaleY));
+                isEqual &= this.hatchAutomaticScaling == attributes.hatchAutomaticScaling;
+                isEqual &= base.Name == attributes.Name;
+                isEqual &= base.Color == attributes.Color;
+                isEqual &= base.BackgroundColor == attributes.BackgroundColor;
+                isEqual &= base.DrawBackgroundColor == attributes.DrawBackgroundColor;
+                isEqual &= new Double(base.Angle).Equals((Double)attributes.Angle);
+                isEqual &= base.FactorType == attributes.FactorType;
+                isEqual &= new Double(base.ScaleX).Equals((Double)attributes.ScaleX);
+                return (isEqual && new Double(base.ScaleY).Equals((Double)attributes.ScaleY));
             }
             return false;
         }

@@ -36,13 +36,13 @@ namespace GarlaDor.Drawing
 
         public override bool IsEqual(object ObjectToCompare)
         {
-            bool flag = true;
+            bool isEqual = true;
             PlacingAttributes attributes = ObjectToCompare as PlacingAttributes;
             if (attributes != null)
             {
-                flag &= this.IsFixed == attributes.IsFixed;
-                flag &= this.PlacingDistance.IsEqual(attributes.PlacingDistance);
-                return (flag && this.PlacingQuarter.IsEqual(attributes.PlacingQuarter));
+                isEqual &= this.IsFixed == attributes.IsFixed;
+                isEqual &= this.PlacingDistance.IsEqual(attributes.PlacingDistance);
+                return (isEqual && this.PlacingQuarter.IsEqual(attributes.PlacingQuarter));
             }
             return false;
         }

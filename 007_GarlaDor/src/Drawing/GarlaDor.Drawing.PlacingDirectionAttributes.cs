@@ -27,12 +27,12 @@ namespace GarlaDor.Drawing
         /// </summary>
         public override bool IsEqual(object ObjectToCompare)
         {
-            bool flag = true;
+            bool isEqual = true;
             PlacingDirectionAttributes attributes = ObjectToCompare as PlacingDirectionAttributes;
             if (attributes != null)
             {
-                flag &= this.Positive == attributes.Positive;
-                return (flag && (this.Negative == attributes.Negative));
+                isEqual &= this.Positive == attributes.Positive;
+                return (isEqual && (this.Negative == attributes.Negative));
             }
             return false;
         }

@@ -36,13 +36,13 @@ namespace GarlaDor.Drawing
         /// </summary>
         public override bool IsEqual(object ObjectToCompare)
         {
-            bool flag = true;
+            bool isEqual = true;
             PlacingDistanceAttributes attributes = ObjectToCompare as PlacingDistanceAttributes;
             if (attributes != null)
             {
-                flag &= Comparer.AreEqual(this.SearchMargin, attributes.SearchMargin);
-                flag &= Comparer.AreEqual(this.MinimalDistance, attributes.MinimalDistance);
-                return (flag && Comparer.AreEqual(this.MaximalDistance, attributes.MaximalDistance));
+                isEqual &= Comparer.AreEqual(this.SearchMargin, attributes.SearchMargin);
+                isEqual &= Comparer.AreEqual(this.MinimalDistance, attributes.MinimalDistance);
+                return (isEqual && Comparer.AreEqual(this.MaximalDistance, attributes.MaximalDistance));
             }
             return false;
         }
