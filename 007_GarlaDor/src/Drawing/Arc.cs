@@ -139,14 +139,12 @@ namespace GarlaDor.Drawing
 		/// </summary>
 		private Point cross(Point Point1, Point Point2)
 		{
-			Point ReturnValue = new Point() { X = Point1.Y * Point2.Z - Point1.Z * Point2.Y, Y = Point1.Z * Point2.X - Point1.X * Point2.Z, Z = Point1.X * Point2.Y - Point1.Y * Point2.X };
-			return ReturnValue;
+			return new Point() { X = Point1.Y * Point2.Z - Point1.Z * Point2.Y, Y = Point1.Z * Point2.X - Point1.X * Point2.Z, Z = Point1.X * Point2.Y - Point1.Y * Point2.X };
 		}
 
 		private Point vecminus(Point Point1, Point Point2)
 		{
-			Point ReturnValue = new Point() { X = Point1.X - Point2.X, Y = Point1.Y - Point2.Y, Z = Point1.Z - Point2.Z };
-			return ReturnValue;
+			return new Point() { X = Point1.X - Point2.X, Y = Point1.Y - Point2.Y, Z = Point1.Z - Point2.Z };
 		}
 
 		private double dot(Point Point1, Point Point2)

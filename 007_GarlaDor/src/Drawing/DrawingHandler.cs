@@ -196,8 +196,7 @@ namespace GarlaDor.Drawing
 		/// <returns><see cref="DrawingEnumerator"/> object.</returns>
 		public DrawingEnumerator GetDrawings()
 		{
-			DrawingEnumerator ret = new DrawingEnumerator(DrawingEnumeratorBase.EnumeratorTypeEnum.ALL_OBJECTS, DrawingEnumeratorBase.EnumeratorSubTypeEnum.ALL_CHILDREN);
-			return ret;
+			return new DrawingEnumerator(DrawingEnumeratorBase.EnumeratorTypeEnum.ALL_OBJECTS, DrawingEnumeratorBase.EnumeratorSubTypeEnum.ALL_CHILDREN);
 		}
 		/// <summary>
 		/// Returns DrawingEnumerator object that enumerates the annotation drawings.

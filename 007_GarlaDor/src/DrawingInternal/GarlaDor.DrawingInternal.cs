@@ -635,8 +635,7 @@ namespace GarlaDor.DrawingInternal
         {
             // The true argument selects the constructor that skips loading attributes. The three
             // identifiers are then set directly on the new object.
-            var item = new View(true) { Identifier = identifier, ViewIdentifier = viewIdentifier, DrawingIdentifier = drawingIdentifier };
-            return item;
+            return new View(true) { Identifier = identifier, ViewIdentifier = viewIdentifier, DrawingIdentifier = drawingIdentifier };
         }
 
 /// <summary>
