@@ -41,6 +41,27 @@ namespace GarlaDor.Tests
         }
 
         [Fact]
+        public void SavedFilterOfTwoBracketedGroupsParsesBothGroups()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "garlador-groups-" + System.Guid.NewGuid().ToString("N") + ".SObjGrp");
+            File.WriteAllText(file, "TITLE_OBJECT_GROUP\n{\n    COUNT 4\n"
+                + "    SECTION_OBJECT_GROUP\n    {\n        1 1 co_part proNAME albl_Name == 0 A 0 &&\n    }\n"
+                + "    SECTION_OBJECT_GROUP\n    {\n        0 1 co_part proNAME albl_Name == 0 B 1 ||\n    }\n"
+                + "    SECTION_OBJECT_GROUP\n    {\n        1 1 co_part proNAME albl_Name == 0 C 0 &&\n    }\n"
+                + "    SECTION_OBJECT_GROUP\n    {\n        0 1 co_part proNAME albl_Name == 0 D 1 0\n    }\n}\n");
+            try
+            {
+                string text = new Filter(file).ToString();
+                Assert.StartsWith("((Part.Name == A && Part.Name == B", text);
+                Assert.EndsWith(") || (Part.Name == C && Part.Name == D))", text);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void NestingBeyondNineParenthesesCannotBeWritten()
         {
             FilterExpression nested = PartName("A");
