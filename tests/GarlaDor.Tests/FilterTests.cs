@@ -62,6 +62,17 @@ namespace GarlaDor.Tests
         }
 
         [Fact]
+        public void ItemRemovedFromAGroupCanBeAddedAgain()
+        {
+            var group = new BinaryFilterExpressionCollection();
+            var item = new BinaryFilterExpressionItem(PartName("A"));
+            group.Insert(0, item);
+            group.Remove(item);
+            group.Add(item);
+            Assert.Same(item, Assert.Single(group));
+        }
+
+        [Fact]
         public void NestingBeyondNineParenthesesCannotBeWritten()
         {
             FilterExpression nested = PartName("A");
