@@ -176,12 +176,16 @@ namespace Host.Tests
         {
             InsertModel();
             var combination = new AnalysisLoadCombination { AnalysisModelName = name, Name = "ULS 1" };
+            combination.GroupIDs.AddRange(new[] { new Identifier(11), new Identifier(12) });
+            combination.ScalingFactors.Add(1.35);
             combination.Insert();
             combination.Name = "ULS 2";
             combination.Modify();
             var selected = new AnalysisLoadCombination { AnalysisModelName = name, ID = new Identifier(combination.ID.ID) };
             selected.Select();
             Assert.Equal("ULS 2", selected.Name);
+            Assert.Equal(new[] { 1.35 }, selected.ScalingFactors);
+            Assert.Empty(selected.PartialSafetyFactors);
 
             foreach (var (position, x, value) in new[] { (AnalysisResult.ResultPositionEnum.POSITION_BEAM_END_POINT, 6000.0, 2.0), (AnalysisResult.ResultPositionEnum.POSITION_BEAM_START_POINT, 0.0, 1.0) })
             {
@@ -197,6 +201,8 @@ namespace Host.Tests
             Assert.True(AnalysisResult.Delete(AnalysisResult.ObjectTypeEnum.OBJECT_TYPE_PART, 77));
             Assert.False(query.QueryAnalysisResult());
             selected.Delete();
+            Assert.ThrowsAny<Exception>(() => selected.Delete());
+            Assert.ThrowsAny<Exception>(() => selected.Modify());
             var model = new AnalysisModel { AnalysisModelName = name };
             model.Select();
             Assert.Equal(0, model.AnalysisLoadCombinations.GetSize());
