@@ -214,11 +214,11 @@ namespace GarlaDor.Geometry3d
     {
       // ElementAtOrDefault returns null outside the list, so the first and last curves are checked
       // only against the one neighbour they have.
-      ICurve curve1 = this.finalGeometry.ElementAtOrDefault<ICurve>(index - 1);
-      ICurve curve2 = this.finalGeometry.ElementAtOrDefault<ICurve>(index + 1);
-      bool flag1 = curve1 == null || Point.AreEqual(curve1.EndPoint, curve.StartPoint);
-      bool flag2 = curve2 == null || Point.AreEqual(curve2.StartPoint, curve.EndPoint);
-      return flag1 & flag2;
+      ICurve previousCurve = this.finalGeometry.ElementAtOrDefault<ICurve>(index - 1);
+      ICurve nextCurve = this.finalGeometry.ElementAtOrDefault<ICurve>(index + 1);
+      bool connectedToPrevious = previousCurve == null || Point.AreEqual(previousCurve.EndPoint, curve.StartPoint);
+      bool connectedToNext = nextCurve == null || Point.AreEqual(nextCurve.StartPoint, curve.EndPoint);
+      return connectedToPrevious & connectedToNext;
     }
 
     private PolycurveGeometryBuilder Replace(int index, ICurve curveToInsert)
