@@ -195,8 +195,7 @@ namespace GarlaDor.Analysis
                 list.Add(pos);
             }
 
-            AnalysisObjectEnumerator analyticEnumerator = new AnalysisObjectEnumerator(list);
-            return analyticEnumerator;
+            return new AnalysisObjectEnumerator(list);
         }
         private AnalysisObjectEnumerator CreateMemberEnumerator()
         {
@@ -207,8 +206,7 @@ namespace GarlaDor.Analysis
                 list.Add(member);
             }
 
-            AnalysisObjectEnumerator analyticEnumerator = new AnalysisObjectEnumerator(list);
-            return analyticEnumerator;
+            return new AnalysisObjectEnumerator(list);
         }
         /// <summary>
         /// Rebuilds the nested objects from the host. Only the names survive: material and profiles

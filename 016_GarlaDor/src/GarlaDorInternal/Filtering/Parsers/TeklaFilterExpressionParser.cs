@@ -454,9 +454,7 @@ namespace GarlaDor.GarlaDorInternal.Filtering.Parsers
             GetSectionTokenContent(BinaryFilterExpressionString, ref leftParenthesis, ref rightParenthesis, ref enabled, ref category, ref property, ref binaryOperator, ref value, ref booleanOperator);
             // Category and property are joined with '+' so that ParseLeftOperand can split them
             // again.
-            string[] tockensToken = { category + '+' + property, binaryOperator, value };
-
-            return tockensToken;
+            return new string[] { category + '+' + property, binaryOperator, value };
         }
 
         /// <summary>
