@@ -144,7 +144,7 @@ namespace GarlaDor.Analysis
 
             var DotObject = new DotAnalysisCrossSection();
             // Holds the name entered by the caller, because the host may return an empty one.
-            string temp = this.Name;
+            string callerName = this.Name;
             DotObject.ToStruct(this);
             if (AnalysisDelegateProxy.Delegate.ExportSelectAnalysisCrossSection(ref DotObject) > 0)
             {
@@ -152,9 +152,9 @@ namespace GarlaDor.Analysis
                 CollectData();
                 // Restores the caller's name when the host returned an empty one, so a later
                 // Select by name still works.
-                if (this.Name == string.Empty && temp != string.Empty)
+                if (this.Name == string.Empty && callerName != string.Empty)
                 {
-                    Name = temp;
+                    Name = callerName;
                 }
             }
             else

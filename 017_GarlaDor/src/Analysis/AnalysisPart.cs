@@ -451,18 +451,18 @@ namespace GarlaDor.Analysis
 			List<List<AnalysisMember>> memberLists = new List<List<AnalysisMember>>();
 			List<List<AnalysisEdge>> edgesOfAreas = new List<List<AnalysisEdge>>();
 			List<List<List<AnalysisEdge>>> edgesOfHoles = new List<List<List<AnalysisEdge>>>();
-			foreach (AnalysisBar AnalysisBar in this.AnalysisBars)
+			foreach (AnalysisBar analysisBar in this.AnalysisBars)
 			{
-				memberLists.Add(AnalysisBar.Members);
+				memberLists.Add(analysisBar.Members);
 			}
-			foreach (AnalysisArea AnalysisArea in this.AnalysisAreas)
+			foreach (AnalysisArea analysisArea in this.AnalysisAreas)
 			{
 				List<List<AnalysisEdge>> holesOfArea = new List<List<AnalysisEdge>>();
-				foreach (AnalysisAreaPolygon hole in AnalysisArea.AreaHoles)
+				foreach (AnalysisAreaPolygon hole in analysisArea.AreaHoles)
 				{
 					holesOfArea.Add(hole.Edges);
 				}
-				edgesOfAreas.Add(AnalysisArea.Area.Edges);
+				edgesOfAreas.Add(analysisArea.Area.Edges);
 				edgesOfHoles.Add(holesOfArea);
 			}
 
@@ -492,13 +492,13 @@ namespace GarlaDor.Analysis
 			if (memberLists.Count == this.AnalysisBars.Count)
 			{
 				int barIndex = 0;
-				foreach (AnalysisBar AnalysisBar in this.AnalysisBars)
+				foreach (AnalysisBar analysisBar in this.AnalysisBars)
 				{
 					List<AnalysisMember> members = memberLists[barIndex];
-					if (members.Count == AnalysisBar.Members.Count)
+					if (members.Count == analysisBar.Members.Count)
 					{
 						int memberIndex = 0;
-						foreach (AnalysisMember anaMember in AnalysisBar.Members)
+						foreach (AnalysisMember anaMember in analysisBar.Members)
 						{
 							anaMember.CopyData(members[memberIndex]);
 							anaMember.Modify();
@@ -511,15 +511,15 @@ namespace GarlaDor.Analysis
 			if (edgesOfAreas.Count == this.AnalysisAreas.Count && edgesOfHoles.Count == this.AnalysisAreas.Count)
 			{
 				int areaIndex = 0;
-				foreach (AnalysisArea AnalysisArea in this.AnalysisAreas)
+				foreach (AnalysisArea analysisArea in this.AnalysisAreas)
 				{
 					List<AnalysisEdge> edgesOfArea = edgesOfAreas[areaIndex];
 					List<List<AnalysisEdge>> edgesOfHole = edgesOfHoles[areaIndex];
 
-					if (edgesOfArea.Count == AnalysisArea.Area.Edges.Count)
+					if (edgesOfArea.Count == analysisArea.Area.Edges.Count)
 					{
 						int edgeIndex = 0;
-						foreach (AnalysisEdge anaEdge in AnalysisArea.Area.Edges)
+						foreach (AnalysisEdge anaEdge in analysisArea.Area.Edges)
 						{
 							anaEdge.CopyData(edgesOfArea[edgeIndex]);
 							anaEdge.Modify();
@@ -529,10 +529,10 @@ namespace GarlaDor.Analysis
 
 					// This checks the number of holes, and each hole's edges are copied only when
 					// the stored and model edge counts of that hole match.
-					if (edgesOfHole.Count == AnalysisArea.AreaHoles.Count)
+					if (edgesOfHole.Count == analysisArea.AreaHoles.Count)
 					{
 						int holeIndex = 0;
-						foreach (AnalysisAreaPolygon anaHole in AnalysisArea.AreaHoles)
+						foreach (AnalysisAreaPolygon anaHole in analysisArea.AreaHoles)
 						{
 							List<AnalysisEdge> holeEdges = edgesOfHole[holeIndex];
 							int edgeIndex = 0;
