@@ -87,14 +87,14 @@ namespace GarlaDor.Dialog.UIControls
                     {
                         if (x1[i] != y1[i])
                         {
-                            if (Char.IsUpper(x1[i]) && Char.IsLower(y1[i]))
+                            if (Char.IsUpper(x1[i]) && Char.IsLower(y1[i]) && Char.ToLower(x1[i]) == Char.ToLower(y1[i]))
                                 return -1;
 
-                            if (Char.IsUpper(y1[i]) && Char.IsLower(x1[i]))
+                            if (Char.IsUpper(y1[i]) && Char.IsLower(x1[i]) && Char.ToLower(x1[i]) == Char.ToLower(y1[i]))
                                 return 1;
 
-                            // Unlike CompareLikeTekla, the loop stops at the first differing
-                            // character and leaves the rest to the culture comparer.
+                            // As in CompareLikeTekla, any other pair leaves the order to the
+                            // culture comparer.
                             break;
                         }
                     }
