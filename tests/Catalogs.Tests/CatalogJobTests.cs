@@ -154,6 +154,21 @@ namespace GarlaDor.Catalogs.Tests
             Assert.True(rebars.MoveNext());
             Assert.Equal("12", rebars.Current.Size);
             Assert.True(new RebarItem().Select("A500HW", "12", 24));
+
+            // A quoted first field and an empty quoted field each stay one column.
+            File.WriteAllLines(Path.Combine(host.ModelPath, "rebar_database.inp"), new[]
+            {
+                "\"EN\" A500HW 16 Main 16 16.5 32 1.58 201 0 32 160 0 32 160 0 32 160",
+                "EN A500HW 20 Main 20 20.5 40 2.47 314 0 40 200 0 40 200 0 40 200 800 10 \"\" 60 5",
+            });
+            rebars = new CatalogHandler().GetRebarItems();
+            Assert.Equal(2, rebars.GetSize());
+            Assert.True(rebars.MoveNext());
+            Assert.Equal("EN", rebars.Current.Code);
+            Assert.Equal(0, rebars.Current.LapLength);
+            Assert.True(rebars.MoveNext());
+            Assert.Equal("", rebars.Current.CrankedLengthType);
+            Assert.Equal(60, rebars.Current.CrankedLength);
             Directory.Delete(host.ModelPath, true);
         }
 
