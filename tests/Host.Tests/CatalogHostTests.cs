@@ -50,6 +50,9 @@ namespace Host.Tests
             Assert.Equal(4, section.OuterSurface.Count);
             Assert.Equal(95, section.OuterSurface[2].Y);
             Assert.Single(section.InnerSurfaces);
+            // Selecting again gives the same contours, not the earlier ones and the new.
+            Assert.True(section.Select());
+            Assert.Single(section.InnerSurfaces);
         }
 
         [Fact]
