@@ -134,6 +134,13 @@ namespace GarlaDor.Dialog.Tests
                 form.Controls.Add(label);
                 localization.Localize(form);
                 Assert.Equal("Speichern", label.Text);
+
+                // With no language the texts stay as they are.
+                Label plain = new Label { Text = "Save as" };
+                form.Controls.Add(plain);
+                localization.Language = "NONE";
+                localization.Localize(form);
+                Assert.Equal("Save as", plain.Text);
             }
         }
 
