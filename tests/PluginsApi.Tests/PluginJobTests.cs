@@ -47,6 +47,9 @@ namespace GarlaDor.Plugins.Tests
             Assert.Equal("PluginsApi.BeamForm", beam.UIDescription);
             Assert.Equal((int)PluginBase.InputObjectDependency.GEOMETRICALLY_DEPENDENT, beam.DependencyType);
 
+            // PositionConnection, which has no Plugin attribute, does not keep these from being found.
+            Assert.DoesNotContain(Host.Added, p => p.Name == typeof(PositionConnection).FullName);
+
             // Without attributes: dependent, coordinate system from the first point, symbol drawn.
             var plain = Host.Added.Single(p => p.Name == "PluginsApi.Plain");
             Assert.Equal(1, plain.DependencyType);
@@ -138,6 +141,16 @@ namespace GarlaDor.Plugins.Tests
         }
 
         [Fact]
+        public void APositionConnectionWithAPolygonAndNoSecondariesHasNone()
+        {
+            var polygon = new ArrayList { new Point(0, 0, 0), new Point(1000, 0, 0), new Point(1000, 1000, 0) };
+            var input = new ArrayList { new PluginBase.InputDefinition(new Identifier(5)), new PluginBase.InputDefinition(polygon) };
+
+            Assert.True(new PositionConnection().DoRun(input));
+            Assert.Empty(PositionConnection.LastSecondaries);
+        }
+
+        [Fact]
         public void APluginWithoutASinglePublicConstructorOrAnUnknownOneDoesNotStart()
         {
             Assert.False(InternalPlugins.InstantiateAndSetAsCurrentPlugin("PluginsApi.Plain", null));
@@ -154,6 +167,9 @@ namespace GarlaDor.Plugins.Tests
             {
                 var data = new BeamData();
                 DataStorage.Init(new StructuresDataStorage());
+                DataStorage.WriteTo(data);
+                Assert.Equal(head + "tail", data.Name);
+                // Written again from the same storage, as before a drawing plug-in's Run.
                 DataStorage.WriteTo(data);
                 Assert.Equal(head + "tail", data.Name);
             }

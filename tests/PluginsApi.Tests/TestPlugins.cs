@@ -62,6 +62,21 @@ namespace GarlaDor.Plugins.Tests
         public override bool Run(List<InputDefinition> Input) => true;
     }
 
+    /// <summary>
+    /// A connection without a Plugin attribute: not registered, while the plug-ins beside it are.
+    /// Run keeps the secondaries it sees.
+    /// </summary>
+    public class PositionConnection : ConnectionBase
+    {
+        public static List<Identifier> LastSecondaries;
+
+        public override bool Run()
+        {
+            LastSecondaries = Secondaries;
+            return true;
+        }
+    }
+
     [Plugin("PluginsApi.Mark")]
     public class MarkPlugin : DrawingPluginBase
     {
