@@ -31,10 +31,10 @@ namespace GarlaDor.Dialog
 				IAppSettingsHelper registryKey = FormBorders.GetRegistryKey(form);
 				// ClientSize is stored rather than Size, so the restored dialog keeps its content
 				// area even if border thickness differs.
-				registryKey.SetValue("width", form.ClientSize.Width);
-				registryKey.SetValue("height", form.ClientSize.Height);
-				registryKey.SetValue("x", form.Location.X);
-				registryKey.SetValue("y", form.Location.Y);
+				registryKey.SetValue(WIDTH_STRING, form.ClientSize.Width);
+				registryKey.SetValue(HEIGHT_STRING, form.ClientSize.Height);
+				registryKey.SetValue(X_STRING, form.Location.X);
+				registryKey.SetValue(Y_STRING, form.Location.Y);
 			}
 		}
 		public static void StoreFormSizeAndLocation(Window window)
@@ -48,10 +48,10 @@ namespace GarlaDor.Dialog
 				IAppSettingsHelper registryKey = FormBorders.GetRegistryKey(window);
 				// WPF Width, Height, Left and Top are device-independent units, unlike the pixel
 				// values stored for forms.
-				registryKey.SetValue("width", window.Width);
-				registryKey.SetValue("height", window.Height);
-				registryKey.SetValue("x", window.Left);
-				registryKey.SetValue("y", window.Top);
+				registryKey.SetValue(WIDTH_STRING, window.Width);
+				registryKey.SetValue(HEIGHT_STRING, window.Height);
+				registryKey.SetValue(X_STRING, window.Left);
+				registryKey.SetValue(Y_STRING, window.Top);
 			}
 		}
 		public static void RestoreFormSizeAndLocation(Form form)
@@ -117,50 +117,50 @@ namespace GarlaDor.Dialog
 		}
 		private static void RestorePosition(Form form, IAppSettingsHelper DialogRegistry)
 		{
-			int value = DialogRegistry.GetValue("width", 0);
-			int value2 = DialogRegistry.GetValue("height", 0);
-			int value3 = DialogRegistry.GetValue("x", 0);
-			int value4 = DialogRegistry.GetValue("y", 0);
+			int width = DialogRegistry.GetValue(WIDTH_STRING, 0);
+			int height = DialogRegistry.GetValue(HEIGHT_STRING, 0);
+			int x = DialogRegistry.GetValue(X_STRING, 0);
+			int y = DialogRegistry.GetValue(Y_STRING, 0);
 			// Zero width and height together mean nothing was stored; a fixed-border form keeps
 			// its designed size.
-			bool flag = value != 0 || value2 != 0;
-			if (flag)
+			bool restoreSize = width != 0 || height != 0;
+			if (restoreSize)
 			{
 				FormBorderStyle formBorderStyle = form.FormBorderStyle;
-				flag = (formBorderStyle == FormBorderStyle.Sizable || formBorderStyle == FormBorderStyle.SizableToolWindow);
+				restoreSize = (formBorderStyle == FormBorderStyle.Sizable || formBorderStyle == FormBorderStyle.SizableToolWindow);
 			}
-			if (flag)
+			if (restoreSize)
 			{
-				form.ClientSize = new System.Drawing.Size(value, value2);
+				form.ClientSize = new System.Drawing.Size(width, height);
 			}
 			// A stored location of exactly (0, 0) is treated as absent and left to the form's own
 			// start position.
-			if (value3 != 0 || value4 != 0)
+			if (x != 0 || y != 0)
 			{
 				// Without Manual the form's StartPosition would override the restored Location
 				// when it is shown.
 				form.StartPosition = FormStartPosition.Manual;
-				form.Location = new System.Drawing.Point(value3, value4);
+				form.Location = new System.Drawing.Point(x, y);
 			}
 		}
 		private static void RestorePosition(Window window, IAppSettingsHelper DialogRegistry)
 		{
-			int value = DialogRegistry.GetValue("width", 0);
-			int value2 = DialogRegistry.GetValue("height", 0);
-			int value3 = DialogRegistry.GetValue("x", 0);
-			int value4 = DialogRegistry.GetValue("y", 0);
-			if ((value != 0 || value2 != 0) && window.ResizeMode != System.Windows.ResizeMode.NoResize)
+			int width = DialogRegistry.GetValue(WIDTH_STRING, 0);
+			int height = DialogRegistry.GetValue(HEIGHT_STRING, 0);
+			int x = DialogRegistry.GetValue(X_STRING, 0);
+			int y = DialogRegistry.GetValue(Y_STRING, 0);
+			if ((width != 0 || height != 0) && window.ResizeMode != System.Windows.ResizeMode.NoResize)
 			{
-				window.Width = (double)value;
-				window.Height = (double)value2;
+				window.Width = width;
+				window.Height = height;
 			}
-			if (value3 != 0 || value4 != 0)
+			if (x != 0 || y != 0)
 			{
 				// Manual startup location is needed, or WPF recentres the window and ignores Left
 				// and Top.
 				window.WindowStartupLocation = System.Windows.WindowStartupLocation.Manual;
-				window.Left = (double)value3;
-				window.Top = (double)value4;
+				window.Left = x;
+				window.Top = y;
 			}
 		}
 		private static void FixPosition(Window window)
