@@ -44,7 +44,7 @@ namespace GarlaDor.Dialog.UIControls
         {
           // Failures are logged and swallowed; callers then get the last cached file set, which
           // may still be built from an empty model path.
-          Console.WriteLine("Exception:\n{0}\n{1}", (object) ex.Message, (object) ex.StackTrace);
+          Console.WriteLine("Exception:\n{0}\n{1}", ex.Message, ex.StackTrace);
         }
         return EnvironmentFiles._files;
       }
@@ -130,7 +130,7 @@ namespace GarlaDor.Dialog.UIControls
       // everything is sorted with the application's own ordering.
       List<string> uDAFiles = EnvironmentFiles.GetAttributeFiles(fileExtension);
       EnvironmentFilesHelpers.PopulateAttributeFileList(fileExtension, fileList, uDAFiles);
-      fileList.Sort((Comparison<string>) ((lhs, rhs) => TeklaSort.CompareLikeTekla(lhs, rhs)));
+      fileList.Sort((lhs, rhs) => TeklaSort.CompareLikeTekla(lhs, rhs));
       return fileList;
     }
 
@@ -141,10 +141,10 @@ namespace GarlaDor.Dialog.UIControls
       FileInfo attributeFile = EnvironmentFiles.GetAttributeFile(EnvironmentFiles.files.PropertyFileDirectories, fileName);
       if (attributeFile != null)
         return attributeFile;
-      string str = GarlaDor.GarlaDorInternal.Operation.dotExportGetAttributeFile(fileName, GarlaDor.GarlaDorInternal.Operation.SharingAttributeFileLocationType.ANY);
-      if (string.IsNullOrEmpty(str) || !System.IO.File.Exists(str))
-        return (FileInfo) null;
-      return new FileInfo(str);
+      string filePath = GarlaDor.GarlaDorInternal.Operation.dotExportGetAttributeFile(fileName, GarlaDor.GarlaDorInternal.Operation.SharingAttributeFileLocationType.ANY);
+      if (string.IsNullOrEmpty(filePath) || !System.IO.File.Exists(filePath))
+        return null;
+      return new FileInfo(filePath);
     }
 
     [Obsolete("Deprecated. Please use GetAttributeFile(string fileName) instead.", false)]
@@ -162,9 +162,9 @@ namespace GarlaDor.Dialog.UIControls
       }
       catch (Exception ex)
       {
-        Console.WriteLine("Exception:\n{0}\n{1}", (object) ex.Message, (object) ex.StackTrace);
+        Console.WriteLine("Exception:\n{0}\n{1}", ex.Message, ex.StackTrace);
       }
-      return (FileInfo) null;
+      return null;
     }
   }
 }

@@ -23,18 +23,18 @@ namespace GarlaDor.Dialog.UIControls
 
     public static string GetEnvironmentVariable(string variableName)
     {
-      bool shouldClosa;
-      EnvironmentVariables._Model = ModelAccess.ConnectToModel(out shouldClosa);
-      // Lookups happen only when the connection reports shouldClosa; otherwise null is returned
-      // without touching the cache.
-      if (shouldClosa)
+      bool connected;
+      EnvironmentVariables._Model = ModelAccess.ConnectToModel(out connected);
+      // Lookups happen only when the model is connected; otherwise null is returned without
+      // touching the cache.
+      if (connected)
       {
         if (EnvironmentVariables.m_List.ContainsKey(variableName))
           return EnvironmentVariables.m_List[variableName];
         EnvironmentVariables.Add(variableName);
         return EnvironmentVariables.Get(variableName);
       }
-      return (string) null;
+      return null;
     }
 
     public static void Add(string key)
@@ -44,7 +44,7 @@ namespace GarlaDor.Dialog.UIControls
       string variable = string.Empty;
       try
       {
-        if ((object) EnvironmentVariables._Model == null)
+        if (EnvironmentVariables._Model == null)
           ModelAccess.ConnectToModel(out EnvironmentVariables._Model);
         // The options file is read only for variables not already known to
         // GarlaDorVariables; known ones take their value from GarlaDorVariables.
@@ -56,10 +56,10 @@ namespace GarlaDor.Dialog.UIControls
           {
             // XSBIN is joined without a separator, so it must end with one, e.g. "C:\bin\" gives
             // "C:\bin\options_user.ini".
-            string str = EnvironmentVariables.m_List["XSBIN"] + "options_" + EnvironmentVariables.m_List["USERNAME"] + ".ini";
-            if (File.Exists(str))
+            string optionsFile = EnvironmentVariables.m_List["XSBIN"] + "options_" + EnvironmentVariables.m_List["USERNAME"] + ".ini";
+            if (File.Exists(optionsFile))
             {
-              StreamReader streamReader = File.OpenText(str);
+              StreamReader streamReader = File.OpenText(optionsFile);
               string line = streamReader.ReadLine();
               while (line != null)
               {

@@ -54,8 +54,8 @@ namespace GarlaDor.Dialog.UIControls
     {
       if (Info == null)
         throw new ArgumentNullException("info");
-      Info.AddValue("Name", (object) this._name);
-      Info.AddValue("Picture", (object) this._image, typeof (Image));
+      Info.AddValue("Name", this._name);
+      Info.AddValue("Picture", this._image, typeof (Image));
     }
 
     /// <summary>
