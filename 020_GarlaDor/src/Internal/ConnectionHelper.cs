@@ -19,7 +19,7 @@ namespace GarlaDor.Internal
         /// </summary>
         public override bool AddPlugin(StructuresPluginDescriptor structuresPlugin)
         {
-            bool flag=false;
+            bool added=false;
 
             dotConnectionType_t ct=new dotConnectionType_t();
             // Marks the definition as a connection, and SeamInputType starts at 0 so a plugin
@@ -74,10 +74,10 @@ namespace GarlaDor.Internal
 
             if(DelegateProxy.Delegate.ExportAddPlugin(ref pd,ref ct)>0)
             {
-              flag=true;
+              added=true;
             }
 
-            return flag;
+            return added;
         }
         public override bool SetCurrentPlugin(ITsInvoker Invoker, object currentPlugin)
         {

@@ -15,7 +15,7 @@ namespace GarlaDor.Internal
 
         public override bool AddPlugin(StructuresPluginDescriptor structuresPlugin)
         {
-            bool flag=false;
+            bool added=false;
 
             // The connection-type struct is left at its defaults, because ExportAddPlugin requires
             // it even for custom parts.
@@ -48,10 +48,10 @@ namespace GarlaDor.Internal
 
             if(DelegateProxy.Delegate.ExportAddPlugin(ref pd,ref ct)>0)
             {
-              flag=true;
+              added=true;
             }
 
-            return flag;
+            return added;
         }
         public override bool SetCurrentPlugin(ITsInvoker Invoker, object currentPlugin)
         {
