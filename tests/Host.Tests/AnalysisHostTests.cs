@@ -349,6 +349,7 @@ namespace Host.Tests
             Assert.Equal((slabtype.W, model.Objects[1].Guid, 0.25), (wall.type, wall.guid, wall.slab_part[0].thickness[0].val));
             Assert.Equal(new[] { "+0.000", "+3.000" }, written.entities.storeys.Select(storey => storey.name));
             Assert.Equal(new[] { 0.0, 3.0 }, written.entities.storeys.Select(storey => storey.origo.z));
+            Assert.Equal(new[] { 8.0, 8.0 }, written.entities.storeys.Select(storey => storey.dimension_x));
             Directory.Delete(folder, true);
         }
 
