@@ -1,6 +1,6 @@
 using System;
 
-using RandomPoint3D = GarlaDor.Geometry3d.Point;
+using ModelPoint3D = GarlaDor.Geometry3d.Point;
 using Point3D = PribeDex.Geometry.Point3D;
 using Vector3D = PribeDex.Geometry.Vector3D;
 
@@ -8,22 +8,21 @@ namespace PribeDex.Interop.Tekla.Analysis
 {
     public static class Extensions
     {
-        public static Point3D ToPoint3D(this RandomPoint3D point)
+        public static Point3D ToPoint3D(this ModelPoint3D point)
         {
             return new Point3D(ToMeter(point.X), ToMeter(point.Y), ToMeter(point.Z));
         }
 
         /// <summary>
-        /// The vector is cast to the model point type to read its components, then scaled from
-        /// millimetres to metres like a point.
+        /// The vector's components are scaled from millimetres to metres like a point.
         /// </summary>
         public static Vector3D ToVector3D(this global::GarlaDor.Geometry3d.Vector vector)
         {
             return new Vector3D
                 (
-                    ToMeter(((RandomPoint3D)vector).X),
-                    ToMeter(((RandomPoint3D)vector).Y),
-                    ToMeter(((RandomPoint3D)vector).Z)
+                    ToMeter(vector.X),
+                    ToMeter(vector.Y),
+                    ToMeter(vector.Z)
                 );
         }
 
@@ -31,9 +30,9 @@ namespace PribeDex.Interop.Tekla.Analysis
         /// The exchange-file coordinates are scaled from metres back to millimetres, the inverse of
         /// ToPoint3D, so a point made by ToPoint3D maps back to the model point it came from.
         /// </summary>
-        public static RandomPoint3D ToTeklaPoint(this StruXML.net.point_type_3d self)
+        public static ModelPoint3D ToTeklaPoint(this StruXML.net.point_type_3d self)
         {
-            return new RandomPoint3D(self.x * 1000.0d, self.y * 1000.0d, self.z * 1000.0d);
+            return new ModelPoint3D(self.x * 1000.0d, self.y * 1000.0d, self.z * 1000.0d);
         }
 
         // 長さ mm -> m
