@@ -786,8 +786,7 @@ namespace PribeDex.Interop.Tekla.Analysis
             // Construction failures are swallowed and reported as a null return.
             try
             {
-                var so = new StruXMLExport(settings, matMap, secMap, matDb, secDb, standard);
-                return so;
+                return new StruXMLExport(settings, matMap, secMap, matDb, secDb, standard);
             }
             catch { }
             return null;
