@@ -76,9 +76,9 @@ namespace Tekla.Technology.Scripting.Plugins
             
             if (probePaths != null)
             {
-                foreach (string s in probePaths)
+                foreach (string probePath in probePaths)
                 {
-                    AssemblyResolver.AddSearchDirectory(s);
+                    AssemblyResolver.AddSearchDirectory(probePath);
                 }
             }
         }
@@ -107,8 +107,10 @@ namespace Tekla.Technology.Scripting.Plugins
                 AssemblyResolver = AssemblyResolver
             };
 
-            // Disposing the definition releases the file handle; every descriptor is built inside
-            // this block and holds copied values, not Cecil objects.
+            // Disposing the definition and the resolver releases the handles of this file and of
+            // the files resolved for it; every descriptor is built inside this block and holds
+            // copied values, not Cecil objects.
+            using (AssemblyResolver)
             using (AssemblyDefinition assemblyDef = AssemblyDefinition.ReadAssembly(fileName, readerParameters))
             {
                 ModuleDefinition moduleDef = assemblyDef.MainModule;
@@ -219,7 +221,8 @@ namespace Tekla.Technology.Scripting.Plugins
         /// IsSignatureVerificationSupported is true.
         /// </summary>
         [DllImport("mscoree.dll", CharSet = CharSet.Unicode)]
-        static extern bool StrongNameSignatureVerificationEx(string wszFilePath,bool fForceVerification, ref bool pfWasVerified);
+        [return: MarshalAs(UnmanagedType.U1)]
+        static extern bool StrongNameSignatureVerificationEx(string wszFilePath,[MarshalAs(UnmanagedType.U1)] bool fForceVerification, [MarshalAs(UnmanagedType.U1)] ref bool pfWasVerified);
 
         ///-------------------------------------------------------------------
         /// <summary>
@@ -274,11 +277,11 @@ namespace Tekla.Technology.Scripting.Plugins
 
             // An entry whose walk has not finished is not yet bound and counts as not found, so
             // the caller keeps walking.
-            if (LateBoundPluginDescriptorBaseTypes.TryGetValue(baseTypeName, out LateBoundType lbt))
+            if (LateBoundPluginDescriptorBaseTypes.TryGetValue(baseTypeName, out LateBoundType lateBoundType))
             {
-                if (lbt.IsBound)
+                if (lateBoundType.IsBound)
                 {
-                    type = lbt.Type;
+                    type = lateBoundType.Type;
                     return true;
                 }
             }

@@ -139,14 +139,12 @@ namespace GarlaDor.Drawing
 		/// </summary>
 		private Point cross(Point Point1, Point Point2)
 		{
-			Point ReturnValue = new Point() { X = Point1.Y * Point2.Z - Point1.Z * Point2.Y, Y = Point1.Z * Point2.X - Point1.X * Point2.Z, Z = Point1.X * Point2.Y - Point1.Y * Point2.X };
-			return ReturnValue;
+			return new Point() { X = Point1.Y * Point2.Z - Point1.Z * Point2.Y, Y = Point1.Z * Point2.X - Point1.X * Point2.Z, Z = Point1.X * Point2.Y - Point1.Y * Point2.X };
 		}
 
 		private Point vecminus(Point Point1, Point Point2)
 		{
-			Point ReturnValue = new Point() { X = Point1.X - Point2.X, Y = Point1.Y - Point2.Y, Z = Point1.Z - Point2.Z };
-			return ReturnValue;
+			return new Point() { X = Point1.X - Point2.X, Y = Point1.Y - Point2.Y, Z = Point1.Z - Point2.Z };
 		}
 
 		private double dot(Point Point1, Point Point2)
@@ -203,7 +201,7 @@ namespace GarlaDor.Drawing
 			// The side of the centre picks the long or the short arc. Coincident start and end
 			// points make length 0, and the division then yields an infinity or NaN.
 			if (cross(tmp_vector, point_center_vector).Z > 0.0)
-				result = -1.0 * (sagitta + distance_square_part) / length;
+				result = (sagitta + distance_square_part) / length;
 			else
 				result = -1.0 * (sagitta - distance_square_part) / length;
 

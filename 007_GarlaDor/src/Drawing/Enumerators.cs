@@ -170,10 +170,10 @@ namespace GarlaDor.Drawing
         {
             if (DrawingInserted != null)
             {
-                // BeginInvoke runs the handlers on a thread-pool thread, so handlers must not
-                // expect to run on the caller's thread. It also throws if more than one handler is
-                // subscribed.
-                DrawingInserted.BeginInvoke(null, null);
+                // The handlers run on a thread-pool thread, so handlers must not
+                // expect to run on the caller's thread.
+                DrawingInsertedDelegate handler = DrawingInserted;
+                System.Threading.Tasks.Task.Factory.StartNew(() => handler());
             }
         }
 
@@ -181,7 +181,8 @@ namespace GarlaDor.Drawing
         {
             if (DrawingDeleted != null)
             {
-                DrawingDeleted.BeginInvoke(null, null);
+                DrawingDeletedDelegate handler = DrawingDeleted;
+                System.Threading.Tasks.Task.Factory.StartNew(() => handler());
             }
         }
 
@@ -189,7 +190,8 @@ namespace GarlaDor.Drawing
         {
             if (DrawingStatusChanged != null)
             {
-                DrawingStatusChanged.BeginInvoke(null, null);
+                DrawingStatusChangedDelegate handler = DrawingStatusChanged;
+                System.Threading.Tasks.Task.Factory.StartNew(() => handler());
             }
         }
 
@@ -197,7 +199,8 @@ namespace GarlaDor.Drawing
         {
             if (DrawingChanged != null)
             {
-                DrawingChanged.BeginInvoke(null, null);
+                DrawingStatusChangedDelegate handler = DrawingChanged;
+                System.Threading.Tasks.Task.Factory.StartNew(() => handler());
             }
         }
 
@@ -247,7 +250,8 @@ namespace GarlaDor.Drawing
         {
             if (DrawingReadyForIssuingChange != null)
             {
-                DrawingReadyForIssuingChange.BeginInvoke(drawingGuid, isReadyForIssuing, null, null);
+                DrawingReadyForIssuingChangeDelegate handler = DrawingReadyForIssuingChange;
+                System.Threading.Tasks.Task.Factory.StartNew(() => handler(drawingGuid, isReadyForIssuing));
             }
         }
         #endregion

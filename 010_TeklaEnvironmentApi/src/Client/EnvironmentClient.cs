@@ -118,7 +118,8 @@ public class EnvironmentClient : IEnvironmentClient
         }
 
         // First tries a direct download URL from the service; any exception here, including a
-        // failed request for that URL, falls back to a ranged download through the service.
+        // failed request for that URL or a direct download that does not complete, falls back to
+        // a ranged download through the service.
         try
         {
 
@@ -136,6 +137,8 @@ public class EnvironmentClient : IEnvironmentClient
                 cacheManager.CleanFilesFromCache(teklaEnv.Id, version);
                 return cacheManager.GetFileFromCache(teklaEnv.Id, version);
             }
+
+            throw new DownloadFailedException("Direct download did not complete: " + teklaEnv.Id + " => " + version);
         }
         catch (Exception ex)
         {
@@ -149,7 +152,7 @@ public class EnvironmentClient : IEnvironmentClient
                 return cacheManager.GetFileFromCache(teklaEnv.Id, version);
             }
         }
-        // Also reached when either download returns false without throwing.
+        // Also reached when the ranged download returns false without throwing.
         Trace.WriteLine(TraceMsgFormatter.FormatTraceMessage("[TeklaEnvApiClient]: " + "Failed to download: " + teklaEnv.Id + " => " + version));
         throw new DownloadFailedException("Failed to download: " + teklaEnv.Id + " => " + version);
     }
@@ -240,9 +243,7 @@ public class EnvironmentClient : IEnvironmentClient
     {
         string endPointUrlToGetStorage = apiUrl + envId + "/version/" + mainTsVersion + "/latest";
 
-        string versionString = await HttpHelpers.GetAsync(endPointUrlToGetStorage, brimetoAccessToken);
-
-        return versionString;
+        return await HttpHelpers.GetAsync(endPointUrlToGetStorage, brimetoAccessToken);
     }
     /// <summary>
     ///  This method is used to get last version of environment
@@ -251,9 +252,7 @@ public class EnvironmentClient : IEnvironmentClient
     {
         string endPointUrlToGetStorage = apiUrl + envId + "/version/" + mainTsVersion + "/latest";
 
-        string? versionString = HttpHelpers.Get(endPointUrlToGetStorage, brimetoAccessToken);
-
-        return versionString;
+        return HttpHelpers.Get(endPointUrlToGetStorage, brimetoAccessToken);
     }
     /// <summary>
     /// This method is used to get versions of environment async
@@ -319,11 +318,11 @@ public class EnvironmentClient : IEnvironmentClient
     #endregion
 
     /// <summary>
-    /// apiUrl already ends with "/", so the path here begins with a double slash.
+    /// apiUrl already ends with "/", so the path here is appended directly.
     /// </summary>
     public async Task<bool> UpdateEnvironmentBlobStorage(string brimetoAccessToken, string id, string newBlobStorageId, string additionalBlobStorageIds)
     {
-        string endPointUrl = apiUrl + "/" + id + "/replaceblobstorage/" + newBlobStorageId + "/" + additionalBlobStorageIds;
+        string endPointUrl = apiUrl + id + "/replaceblobstorage/" + newBlobStorageId + "/" + additionalBlobStorageIds;
         var envData = await HttpHelpers.PutAsync(endPointUrl, brimetoAccessToken, "");
         return JsonSerializer.Deserialize<bool>(envData, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
     }

@@ -43,8 +43,7 @@ namespace Tekla.Environment.Api.Client
             {
                 string url = apiUrl + packageDefinitionId + "/" + packageVersion + "/downloadUrl";
 
-                string responseString = await HttpHelpers.GetAsync(url, brimetoAccessToken);
-                return responseString;
+                return await HttpHelpers.GetAsync(url, brimetoAccessToken);
             }
             catch (Exception)
             {
@@ -79,8 +78,8 @@ namespace Tekla.Environment.Api.Client
                 string downloadUrlWithoutQuery = downloadUrl?.Split('?')[0];
                 Trace.WriteLine(TraceMsgFormatter.FormatTraceMessage($"[TeklaEnvApiClient]: {packageDefinitionId} => Download Using Download Url : {downloadUrlWithoutQuery}"));
 
-                // If DownloadFileAsync returns false without throwing, the chunked fallback is
-                // skipped and the method falls through to the exception below.
+                // If DownloadFileAsync returns false without throwing, an exception is raised so
+                // the chunked fallback below is still attempted.
                 if (await HttpHelpers.DownloadFileAsync(downloadUrl, cacheManager.GetCacheFolder(), DiskCacheManager.GetFilenameFromEnvIdAndVersion(packageDefinitionId, packageVersion)))
                 {
                     Trace.WriteLine(TraceMsgFormatter.FormatTraceMessage($"[TeklaEnvApiClient]: {packageDefinitionId} => Download Completed to: {cacheManager.GetFileFromCache(packageDefinitionId, packageVersion)}"));
@@ -88,9 +87,10 @@ namespace Tekla.Environment.Api.Client
                     // Remove unnecessary environments from the cache
                     cacheManager.CleanFilesFromCache(packageDefinitionId, packageVersion);
 
-                    string fileName = cacheManager.GetFileFromCache(packageDefinitionId, packageVersion);
-                    return fileName;
+                    return cacheManager.GetFileFromCache(packageDefinitionId, packageVersion);
                 }
+
+                throw new DownloadFailedException($"Direct download did not complete: {packageDefinitionId} => {packageVersion}");
             }
             catch (Exception ex)
             {
@@ -108,8 +108,7 @@ namespace Tekla.Environment.Api.Client
                     // Remove unnecessary environments from the cache
                     cacheManager.CleanFilesFromCache(packageDefinitionId, packageVersion);
 
-                    string fileName = cacheManager.GetFileFromCache(packageDefinitionId, packageVersion);
-                    return fileName;
+                    return cacheManager.GetFileFromCache(packageDefinitionId, packageVersion);
                 }
             }
 
@@ -137,8 +136,7 @@ namespace Tekla.Environment.Api.Client
                 url = url + $"?&packageVersion={packageVersion}";
             }
 
-            string responseString = await HttpHelpers.PostAsync(url, brimetoAccessToken, JsonSerializer.Serialize(uploadBody), apiKey);
-            return responseString;
+            return await HttpHelpers.PostAsync(url, brimetoAccessToken, JsonSerializer.Serialize(uploadBody), apiKey);
         }
 
         /// <summary>
@@ -170,8 +168,7 @@ namespace Tekla.Environment.Api.Client
                 };
             }
 
-            BackgroundJobStatus jsonResponse = JsonSerializer.Deserialize<BackgroundJobStatus>(data, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
-            return jsonResponse;
+            return JsonSerializer.Deserialize<BackgroundJobStatus>(data, new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
         }
     }
 }

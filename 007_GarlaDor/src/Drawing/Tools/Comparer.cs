@@ -175,7 +175,7 @@ namespace GarlaDor.Drawing.Tools
           }
           else if (ie1.Current is ContainerElement)
           {
-            Result &= CompareListElements(
+            Result &= (ie2.Current is ContainerElement) && CompareListElements(
               (ContainerElement)ie1.Current,
               (ContainerElement)ie2.Current);
           }
@@ -271,7 +271,8 @@ namespace GarlaDor.Drawing.Tools
     /// <summary>
     /// Walks the public properties, then the public fields, of the given type. Value types and
     /// strings are compared with Equals, and other reference members are compared recursively. Each
-    /// difference adds the runtime type name of A's value, not the member name.
+    /// difference adds the runtime type name of A's value (B's where A's is null), not the member
+    /// name.
     /// </summary>
     private static bool CompareIT(
       System.Type type,
@@ -295,20 +296,21 @@ namespace GarlaDor.Drawing.Tools
           // into.
           if (PropInfo.PropertyType.IsValueType || (PropInfo.PropertyType.FullName == "System.String"))
           {
-            // A null value here throws, which the catch below reports as a difference.
-            if (objAProp.Equals(objBProp) == false)
+            // Two null values count as equal.
+            if (object.Equals(objAProp, objBProp) == false)
             {
-              listOfChangedFields.Add(objAProp.GetType().Name);
+              listOfChangedFields.Add((objAProp ?? objBProp).GetType().Name);
               Result = false;
             }
           }
           else
           {
-            if (CompareIT(PropInfo.PropertyType, objAProp, objBProp, ref listOfChangedFields) == false)
+            if ((objAProp != null || objBProp != null) &&
+              CompareIT(PropInfo.PropertyType, objAProp, objBProp, ref listOfChangedFields) == false)
             {
               // A nested difference also adds the enclosing member's type name, so one change can
               // add several entries.
-              listOfChangedFields.Add(objAProp.GetType().Name);
+              listOfChangedFields.Add((objAProp ?? objBProp).GetType().Name);
               Result = false;
             }
           }
@@ -322,19 +324,20 @@ namespace GarlaDor.Drawing.Tools
           objAField = FieldInfo.GetValue(objA);
           objBField = FieldInfo.GetValue(objB);
 
-          if (FieldInfo.FieldType.IsValueType)
+          if (FieldInfo.FieldType.IsValueType || (FieldInfo.FieldType.FullName == "System.String"))
           {
-            if (objAField.Equals(objBField) == false)
+            if (object.Equals(objAField, objBField) == false)
             {
-              listOfChangedFields.Add(objAField.GetType().Name);
+              listOfChangedFields.Add((objAField ?? objBField).GetType().Name);
               Result = false;
             }
           }
           else
           {
-            if (CompareIT(FieldInfo.FieldType, objAField, objBField, ref listOfChangedFields) == false)
+            if (objAField != objBField && (objAField == null || objBField == null
+              || CompareIT(FieldInfo.FieldType, objAField, objBField, ref listOfChangedFields) == false))
             {
-              listOfChangedFields.Add(objAField.GetType().Name);
+              listOfChangedFields.Add((objAField ?? objBField).GetType().Name);
               Result = false;
             }
           }
