@@ -61,14 +61,7 @@ namespace GarlaDor.Drawing.Tools
           // Value types, strings and null members are copied directly; other reference members
           // are recursed into, so the copy lands inside the object To already holds rather than
           // replacing it.
-          if (PropInfo.PropertyType.IsValueType)
-          {
-            if (PropInfo.CanWrite)
-            {
-              PropInfo.SetValue(objB, objAProp, null);
-            }
-          }
-          else if (objAProp == null || objBProp == null
+          if (PropInfo.PropertyType.IsValueType || objAProp == null || objBProp == null
             || PropInfo.PropertyType == typeof(string))
           {
             if (PropInfo.CanWrite)

@@ -68,8 +68,7 @@ namespace GarlaDor.DrawingInternal.Tools
                 {
                     Object objValueA = field.GetValue(objA);
                     Object objValueB = field.GetValue(objB);
-                    if (field.FieldType.IsValueType) field.SetValue(objB, objValueA);
-                    else if (objValueA == null || objValueB == null || field.FieldType == typeof(string)) field.SetValue(objB, objValueA);
+                    if (field.FieldType.IsValueType || objValueA == null || objValueB == null || field.FieldType == typeof(string)) field.SetValue(objB, objValueA);
                     else CloneIT(field.FieldType, objValueA, ref objValueB);
                 }
             }
