@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using GarlaDor;
 using GarlaDor.Geometry3d;
 using GarlaDor.Internal;
@@ -7,6 +8,7 @@ using GarlaDor.Model;
 using GarlaDor.ModelInternal;
 using GarlaDor.RemotingHelper;
 using Xunit;
+using Operation = GarlaDor.Model.Operations.Operation;
 
 namespace GarlaDor.Model.Tests
 {
@@ -99,6 +101,22 @@ namespace GarlaDor.Model.Tests
         {
             Assert.True(new Model().CommitChanges("import"));
             Assert.Equal("import", host.CommitMessage);
+        }
+
+        [Fact]
+        public void RefusedIfc4ExportKeepsTheExistingFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(path, "kept");
+            try
+            {
+                Assert.False(Operation.CreateIFC4ExportFromAll(path, Operation.IFCExportViewTypeEnum.REFERENCE_VIEW, null, Operation.ExportBasePoint.GLOBAL, "Name", "ByObjectClass", new Operation.IFCExportFlags(), null));
+                Assert.True(File.Exists(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
         [Fact]

@@ -681,15 +681,6 @@ namespace GarlaDor.Model.Operations
                                                               IFCExportFlags flags,
                                                               string basePointGuid)
         {
-            // Any existing file at the target path is deleted before the name, extension and view
-            // type checks. It is therefore gone even when a later check returns false. If the
-            // delete throws, for example on a locked file, the exception goes to the catch in the
-            // calling export method, which logs it and returns false.
-            if (File.Exists(fullPathAndFileName))
-            {
-                File.Delete(fullPathAndFileName);
-            }
-
             if (string.IsNullOrWhiteSpace(fullPathAndFileName))
             {
                 GarlaDor.ModelInternal.Operation.dotWriteToSessionLog($"Ifc4 export: Invalid target file name and path.");
@@ -711,6 +702,15 @@ namespace GarlaDor.Model.Operations
             {
                 GarlaDor.ModelInternal.Operation.dotWriteToSessionLog($"Ifc4 export: View type is undefined.");
                 return false;
+            }
+
+            // Any existing file at the target path is deleted only after the name, extension and
+            // view type checks have passed, so a rejected export leaves it in place. If the
+            // delete throws, for example on a locked file, the exception goes to the catch in the
+            // calling export method, which logs it and returns false.
+            if (File.Exists(fullPathAndFileName))
+            {
+                File.Delete(fullPathAndFileName);
             }
             return true;
         }
