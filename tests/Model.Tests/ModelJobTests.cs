@@ -104,6 +104,15 @@ namespace GarlaDor.Model.Tests
         }
 
         [Fact]
+        public void SetVisibilityLeavesTheCallersListWhole()
+        {
+            List<ModelObject> objects = new List<ModelObject> { new Beam { Identifier = new Identifier(7) } };
+
+            dotTemporaryState.SetVisibiliy(objects, false);
+            Assert.Single(objects);
+        }
+
+        [Fact]
         public void RefusedIfc4ExportKeepsTheExistingFile()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");

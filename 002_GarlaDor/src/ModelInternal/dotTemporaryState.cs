@@ -436,6 +436,8 @@ namespace GarlaDor.ModelInternal
 			bool result = false;
 			
 			setTemp.AllObjects = 0;
+			// The batches are taken from a copy, so the caller's list keeps its objects.
+			modelObjects = new List<GarlaDor.Model.ModelObject>(modelObjects);
 
 			// A non-null empty list still makes one call with nObjects = 0.
 			do
