@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using GarlaDor.Geometry3d;
 using GarlaDor.Model;
@@ -55,6 +57,21 @@ namespace GarlaDor.Model.Tests
             tree.AddEdge(root, child);
 
             Assert.Throws<InvalidOperationException>(() => tree.AddEdge(child, root));
+        }
+
+        [Fact]
+        public void GeometryTreeKeepsItsNodesThroughBinarySerialization()
+        {
+            GeometryTree tree = new GeometryTree(new PolygonNode(new Contour()));
+            tree.AddEdge(tree.Root, new PolygonNode(new Contour()));
+            MemoryStream stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, tree);
+            stream.Position = 0;
+            GeometryTree read = (GeometryTree)new BinaryFormatter().Deserialize(stream);
+
+            Assert.IsType<PolygonNode>(read.Root);
+            Assert.Equal(0, read.GetNodeId(read.Root));
+            Assert.Equal(1, read.GetNodeId(read.GetChildren(read.Root)[0]));
         }
 
         [Fact]

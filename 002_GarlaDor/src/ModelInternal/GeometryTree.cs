@@ -22,11 +22,10 @@ namespace GarlaDor.ModelInternal
         public const int InvalidGeometryNodeId = -1;
 
         /// <summary>
-        /// Not written by binary serialization, unlike Edges and NodeIdToParentId.
+        /// Written by binary serialization together with Edges and NodeIdToParentId, so a read
+        /// tree keeps its nodes.
         /// </summary>
-        [NonSerialized]
         private Dictionary<int, IGeometryNode> _NodesById = new Dictionary<int, IGeometryNode>();
-        [NonSerialized]
         private Dictionary<IGeometryNode, int> _NodesId = new Dictionary<IGeometryNode, int>();
         /// <summary>
         /// Undocumented, internal use only
