@@ -13,6 +13,7 @@ namespace Host.Tests
         public void ProgramVersionSessionAndModelOptionsComeFromTheHost()
         {
             Assert.Equal(TsBuildTypes.RELEASE, GarlaDorInfo.GetTsBuildType());
+            Assert.False(GarlaDor.ModelInternal.ModelTestingFeaturesHandler.IsAvailable());
             Assert.True(Guid.TryParse(GarlaDorTrackingInfo.GetSessionID(), out _));
 
             int status = 0;

@@ -44,8 +44,8 @@ namespace GarlaDor.ModelInternal
 
         public static bool IsAvailable()
         {
-            // True only when the build type is RELEASE.
-            return GarlaDorInfo.GetTsBuildType() == TsBuildTypes.RELEASE;
+            // False when the build type is RELEASE, so the testing features stay out of shipped builds.
+            return GarlaDorInfo.GetTsBuildType() != TsBuildTypes.RELEASE;
         }
 
         public static bool GetPartExtrema(int PartId, ref dotPoint_t pMin, ref dotPoint_t pMax)
