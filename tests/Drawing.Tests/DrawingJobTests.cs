@@ -115,6 +115,19 @@ namespace GarlaDor.Drawing.Tests
             Assert.Equal(-left.Radius, right.Radius, 6);
         }
 
+        [Fact]
+        public void LinkFrameBoxesFollowTheirKind()
+        {
+            LinkFrameAttributes frame = new LinkFrameAttributes { Width = 4, Height = 2, Angle = 90 };
+
+            RectangleBoundingBox objectAligned = frame.GetObjectAlignedBoundingBox();
+            Assert.Equal(4, objectAligned.Width, 6);
+            Assert.Equal(90, objectAligned.AngleToAxis, 6);
+            RectangleBoundingBox axisAligned = frame.GetAxisAlignedBoundingBox();
+            Assert.Equal(2, axisAligned.Width, 6);
+            Assert.Equal(4, axisAligned.Height, 6);
+        }
+
         private sealed class FakeHost : GenericDelegateFake<ReturnDefaultStrategy>
         {
             public dotGrText_t Received;

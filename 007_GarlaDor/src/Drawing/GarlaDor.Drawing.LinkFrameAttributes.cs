@@ -24,12 +24,12 @@ namespace GarlaDor.Drawing
         {
             // Both bounding boxes are built from the insertion point, width, height and angle.
             // They start as 0 and the origin.
-            return Tool_ObjectGeometry.GetAxisAlignedBoundingBox(this.InsertionPoint, this.Width, this.Height, this.Angle);
+            return Tool_ObjectGeometry.GetObjectAlignedBoundingBox(this.InsertionPoint, this.Width, this.Height, this.Angle);
         }
 
         public RectangleBoundingBox GetAxisAlignedBoundingBox()
         {
-            return Tool_ObjectGeometry.GetObjectAlignedBoundingBox(this.InsertionPoint, this.Width, this.Height, this.Angle);
+            return Tool_ObjectGeometry.GetAxisAlignedBoundingBox(this.InsertionPoint, this.Width, this.Height, this.Angle);
         }
 
         LineTypeAttributes _LineType = new LineTypeAttributes();
