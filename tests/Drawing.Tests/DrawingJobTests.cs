@@ -54,6 +54,18 @@ namespace GarlaDor.Drawing.Tests
         }
 
         [Fact]
+        public void LeaderLineRefusedByHostReportsFailure()
+        {
+            host.ObjectType = DrawingObject.ObjectTypes.LEADERLINE;
+            LeaderLine line = (LeaderLine)DrawingObject.GetDrawingObject(new Identifier(14), new Identifier(3));
+            line.SetView(FrontView());
+
+            host.Refuse = true;
+            Assert.False(line.Select());
+            Assert.False(line.Modify());
+        }
+
+        [Fact]
         public void InsertHyperLinkCarriesItsAddress()
         {
             HyperLink link = new HyperLink(FrontView(), new Point(0, 0, 0), new Uri("https://example.org/spec"), "spec");
@@ -139,6 +151,11 @@ namespace GarlaDor.Drawing.Tests
             {
                 ReceivedLink = pLink;
                 return ReturnValuesEnum.DOT_GR_OPERATION_OK;
+            }
+
+            public override ReturnValuesEnum ExportLeaderLineHandler(ref dotGrLeaderLine_t pLeaderLine)
+            {
+                return Refuse ? ReturnValuesEnum.DOT_GR_OPERATION_FAILED : ReturnValuesEnum.DOT_GR_OPERATION_OK;
             }
 
             public override ReturnValuesEnum ExportTextHandler(ref dotGrText_t pText)

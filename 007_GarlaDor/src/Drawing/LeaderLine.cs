@@ -269,10 +269,6 @@ namespace GarlaDor.Drawing
       // When this check fails, the method returns false without calling the host.
       if (Exceptions.CheckMinimalExportValues(OperationType, LeaderLineT.DrawingObject.DatabaseObject.DrawingIdentifier.ID, LeaderLineT.DrawingObject.DatabaseObject.ViewIdentifier.ID, LeaderLineT.DrawingObject.DatabaseObject.Identifier.ID, true))
       {
-        // From here the method returns true even when the handler below does not return 0, so the
-        // result does not tell whether the host call worked.
-        ReturnValue = true;
-
         LeaderLineT.DrawingObject.DatabaseObject.QueryType = OperationType;
         // Only an update sends the elbow points ahead of the call, because the struct does not
         // carry the variable-length list.
@@ -281,9 +277,11 @@ namespace GarlaDor.Drawing
           ListExporter.ExportPointList(this.ElbowPoints);
         }
 
-        // A handler result of 0 is the path where the object is refreshed from the host.
+        // A handler result of 0 is the only path that returns true and refreshes the object from
+        // the host.
         if ((int)DelegateProxy.Delegate.ExportLeaderLineHandler( ref LeaderLineT ) == 0)
         {
+          ReturnValue = true;
           // The old list is cleared before the imported one replaces it, so any caller still
           // holding the old list sees it emptied.
           this.ElbowPoints.Clear();
