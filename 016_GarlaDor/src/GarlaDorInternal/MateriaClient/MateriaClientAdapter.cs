@@ -244,9 +244,9 @@ namespace GarlaDor.GarlaDorInternal.MateriaClient
 
         private Task<bool> Connecting()
         {
-            // Only the Disconnected status starts a sign-in; otherwise the result is true without
+            // Any status but Connected starts a sign-in; a connected status gives true without
             // a new connection attempt.
-            if (ConnectionStatus == ConnectionEnum.Disconnected)
+            if (ConnectionStatus != ConnectionEnum.Connected)
             {
                 var credentialsTask = Operation.GetAtcUserAsync(true);
 
@@ -260,17 +260,19 @@ namespace GarlaDor.GarlaDorInternal.MateriaClient
                     }
 
                     // Reading credentials.Result rethrows a failed sign-in as an
-                    // AggregateException, which faults the returned task.
+                    // AggregateException, which faults the returned task. The status is None while
+                    // the attempt waits, so a disconnect reported after it can be told apart.
+                    ConnectionStatus = ConnectionEnum.None;
                     if (NativeAPI.Connect(credentials.Result.Value.IdToken, credentials.Result.Value.AccessToken) == false)
                     {
                         return false;
                     }
 
                     // wait for graph informations received
-                    while (ConnectionStatus != ConnectionEnum.Connected)
+                    while (ConnectionStatus == ConnectionEnum.None)
                     {
                         // Blocks this continuation thread, polling every 100 ms, until
-                        // OnConnectionChanged reports connected and not busy.
+                        // OnConnectionChanged reports connected and not busy, or disconnected.
                         Thread.Sleep(100);
                     }
 
