@@ -45,6 +45,10 @@ namespace GarlaDor.Tests
             Assert.True(GarlaDorSettings.GetOptions(ref clash));
             Assert.Equal(1.0, clash.BoltHeadDiameter);
             Assert.Equal(12.0, clash.NutThickness);
+
+            var units = new GarlaDorSettingsHelper.ModelingUnitsDecimals();
+            Assert.True(GarlaDorSettingsHelper.GetUnitsDecimalSettings(ref units));
+            Assert.Equal(GarlaDorSettingsHelper.ModelingUnitsDecimals.DeformationUnitEnum.FT, units.DeformationUnit);
         }
 
         [Fact]

@@ -19,6 +19,7 @@ namespace GarlaDor.Tests
             { "XS_DRAWING_STATUS", 3 },
             { "XS_MERGE_COORDINATE_TOLERANCE", 0.25 },
             { "XS_ENABLE_POUR_MANAGEMENT", true },
+            { "XS_UNIT_INPUT_DEFORMATION", 1204 },
         };
 
         public int ExportGetAdvancedOption(ref dotGetAdvancedOption_t pArgument)

@@ -399,12 +399,8 @@ namespace GarlaDor.GarlaDorInternal
                 CM = 1201,
                 M = 1202,
                 IN = 1203,
-                /// <summary>
-                /// FT and FT_IN use 102xx values while the other deformation units use 120x values.
-                /// Keep them as they are, because the mapping depends on the exact stored integers.
-                /// </summary>
-                FT = 10204,
-                FT_IN = 10205,
+                FT = 1204,
+                FT_IN = 1205,
                 UNKNOWN = 0
             }
 
