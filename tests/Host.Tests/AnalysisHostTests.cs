@@ -186,6 +186,7 @@ namespace Host.Tests
             Assert.Equal("ULS 2", selected.Name);
             Assert.Equal(new[] { 1.35 }, selected.ScalingFactors);
             Assert.Empty(selected.PartialSafetyFactors);
+            Assert.Throws<Exception>(() => new AnalysisLoadCombination { AnalysisModelName = name + " missing", Name = "ULS 3" }.Insert());
 
             foreach (var (position, x, value) in new[] { (AnalysisResult.ResultPositionEnum.POSITION_BEAM_END_POINT, 6000.0, 2.0), (AnalysisResult.ResultPositionEnum.POSITION_BEAM_START_POINT, 0.0, 1.0) })
             {

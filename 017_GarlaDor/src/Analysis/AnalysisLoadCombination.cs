@@ -105,11 +105,13 @@ namespace GarlaDor.Analysis
 		{
 			DotAnalysisLoadCombination dotAnalysisLoadCombination = default(DotAnalysisLoadCombination);
 			dotAnalysisLoadCombination.ToStruct(this);
-			// Unlike the other classes, a non-positive host result does not throw: the object is
-			// simply left unchanged, so callers cannot detect failure here.
 			if (AnalysisDelegateProxy.Delegate.ExportInsertAnalysisLoadCombination(ref dotAnalysisLoadCombination) > 0)
 			{
 				dotAnalysisLoadCombination.FromStruct(this);
+			}
+			else
+			{
+				throw new Exception("Load combination insert failed");
 			}
 		}
 
