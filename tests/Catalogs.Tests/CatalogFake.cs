@@ -132,6 +132,13 @@ namespace GarlaDor.Catalogs.Tests
             return 1;
         }
 
+        public override int InsertShape(ref dotcatShape_t input, ref dotcatShape_t result, bool allowGeoDuplicates)
+        {
+            result = input;
+            result.TypeGuid.aGuid = "ID-" + input.Name.aName;
+            return 1;
+        }
+
         public override int ExportEnumeratePrinters(ref dotcatPrinterItemEnumerator_t e)
         {
             e.aPrinterItemNames = new dotcatPrinterName_t[100];

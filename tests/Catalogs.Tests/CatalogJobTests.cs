@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using GarlaDor.CatalogInternal;
+using GarlaDor.Geometry3d;
 using GarlaDor.RemotingHelper;
 using Xunit;
 using ModelDelegateFake = GarlaDor.ModelInternal.GenericDelegateFake<GarlaDor.RemotingHelper.ReturnDefaultStrategy>;
@@ -15,12 +17,14 @@ namespace GarlaDor.Catalogs.Tests
     public sealed class CatalogJobTests
     {
         private readonly CatalogFake host = new CatalogFake();
+        private readonly ShapeModelFake model;
 
         public CatalogJobTests()
         {
             CDelegateSetter.SetInstanceForUnitTesting(host);
             // Shapes read their handle points through the model interface.
-            ModelDelegateSetter.SetInstanceForUnitTesting(new ModelDelegateFake());
+            model = new ShapeModelFake();
+            ModelDelegateSetter.SetInstanceForUnitTesting(model);
         }
 
         [Fact]
@@ -103,6 +107,21 @@ namespace GarlaDor.Catalogs.Tests
             Assert.True(shape.Select("Window_900"));
             Assert.Equal("ID-WINDOW-900", shape.Guid);
             Assert.False(new ShapeItem().Select("Door"));
+        }
+
+        [Fact]
+        public void InsertedShapeReadsTheHandlePointsOfItsNewGuid()
+        {
+            model.HandlePoints["ID-Door_800"] = new List<Point> { new Point(400, 0, 2100) };
+            model.HandlePoints["ID-Door_900"] = new List<Point> { new Point(450, 0, 2100) };
+
+            ShapeItem door = new ShapeItem { Name = "Door_800" };
+            Assert.True(door.Insert());
+            Assert.Equal("ID-Door_800", door.Guid);
+            Assert.Equal(400, Assert.Single(door.HandlePoints).X);
+            door = new ShapeItem { Name = "Door_900" };
+            Assert.True(door.InsertOrGetGuidsOfShapesWithMatchingGeometry(out _));
+            Assert.Equal(450, Assert.Single(door.HandlePoints).X);
         }
 
         [Fact]
@@ -193,6 +212,18 @@ namespace GarlaDor.Catalogs.Tests
             Assert.Equal(6000, meshes.Current.Length);
             Assert.True(new MeshItem().Select("Q257", "B500A"));
             Directory.Delete(host.ModelPath, true);
+        }
+
+        /// <summary>The model interface as far as shapes go: handle points by shape Guid.</summary>
+        private sealed class ShapeModelFake : ModelDelegateFake
+        {
+            public Dictionary<string, List<Point>> HandlePoints = new Dictionary<string, List<Point>>();
+
+            public override bool ExportGetHandlePoints(GarlaDor.ModelInternal.dotClientId_t clientId, string guid, ref List<Point> handlePoints)
+            {
+                handlePoints = HandlePoints.TryGetValue(guid, out List<Point> points) ? points : new List<Point>();
+                return true;
+            }
         }
     }
 }

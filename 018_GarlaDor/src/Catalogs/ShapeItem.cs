@@ -223,13 +223,13 @@ namespace GarlaDor.Catalogs
             dotcatShape_t insertedShape = new dotcatShape_t();
             dotcatShape_t newShape = ToStruct();
             var result = (ShapeInsertResult)DelegateProxy.Delegate.InsertShape(ref newShape, ref insertedShape, false);
-            // Handle points are read using the Guid as it stands before FromStruct. On a first
-            // insert this is the Guid the object already had, not the one the catalog assigned.
-            HandlePoints = Operation.GetHandlePoints(Guid);
             switch (result)
             {
                 case ShapeInsertResult.Ok:
                     FromStruct(insertedShape);
+                    // Handle points are read after FromStruct so that the Guid just assigned by
+                    // the catalog is used.
+                    HandlePoints = Operation.GetHandlePoints(Guid);
                     return true;
                 case ShapeInsertResult.NoResult:
                 case ShapeInsertResult.SystemFail:
@@ -623,13 +623,13 @@ namespace GarlaDor.Catalogs
             dotcatShape_t tmpShape = this.ToStruct();
             dotcatShape_t outShape = new dotcatShape_t();
             var result = (ShapeInsertResult) DelegateProxy.Delegate.InsertShape(ref tmpShape, ref outShape, allowGeoDuplicates);
-            // Handle points are read with the Guid as it stands before FromStruct applies the
-            // inserted result.
-            HandlePoints = Operation.GetHandlePoints(Guid);
             switch(result)
             {
                 case ShapeInsertResult.Ok:
                     this.FromStruct(outShape);
+                    // Handle points are read after FromStruct applies the inserted result, so the
+                    // Guid the catalog assigned is used.
+                    HandlePoints = Operation.GetHandlePoints(Guid);
                     return true;
                 case ShapeInsertResult.NoResult:
                 case ShapeInsertResult.SystemFail:
