@@ -132,10 +132,28 @@ namespace GarlaDor.Catalogs.Tests
             return 1;
         }
 
+        /// <summary>The model's shape metadata by shape Guid: key and four value strings for each entry.</summary>
+        public Dictionary<string, List<string>> ShapeMetadata = new Dictionary<string, List<string>>();
+
         public override int InsertShape(ref dotcatShape_t input, ref dotcatShape_t result, bool allowGeoDuplicates)
         {
             result = input;
             result.TypeGuid.aGuid = "ID-" + input.Name.aName;
+            return 1;
+        }
+
+        /// <summary>A modify or rename that drops the shape's metadata, as the native one may.</summary>
+        public override int ModifyShape(ref dotcatShape_t input, ref dotcatShape_t result)
+        {
+            result = input;
+            ShapeMetadata.Remove(input.TypeGuid.aGuid);
+            return 1;
+        }
+
+        public override int RenameShape(ref dotcatShape_t input, string name)
+        {
+            input.Name.aName = name;
+            ShapeMetadata.Remove(input.TypeGuid.aGuid);
             return 1;
         }
 

@@ -22,8 +22,8 @@ namespace GarlaDor.Catalogs.Tests
         public CatalogJobTests()
         {
             CDelegateSetter.SetInstanceForUnitTesting(host);
-            // Shapes read their handle points through the model interface.
-            model = new ShapeModelFake();
+            // Shapes read their handle points and metadata through the model interface.
+            model = new ShapeModelFake(host.ShapeMetadata);
             ModelDelegateSetter.SetInstanceForUnitTesting(model);
         }
 
@@ -125,6 +125,21 @@ namespace GarlaDor.Catalogs.Tests
         }
 
         [Fact]
+        public void ModifyAndRenameKeepTheShapesMetadata()
+        {
+            List<string> width = new List<string> { "WIDTH", "900", "12", "Width", "Frame width" };
+            ShapeItem shape = new ShapeItem();
+            Assert.True(shape.Select("Window_900"));
+
+            host.ShapeMetadata["ID-WINDOW-900"] = new List<string>(width);
+            Assert.True(shape.Modify());
+            Assert.Equal(width, host.ShapeMetadata["ID-WINDOW-900"]);
+            Assert.True(shape.Rename("Window_910"));
+            Assert.Equal("Window_910", shape.Name);
+            Assert.Equal(width, host.ShapeMetadata["ID-WINDOW-900"]);
+        }
+
+        [Fact]
         public void EnumeratePrinters()
         {
             PrinterItemEnumerator printers = new CatalogHandler().GetPrinterItems();
@@ -214,14 +229,66 @@ namespace GarlaDor.Catalogs.Tests
             Directory.Delete(host.ModelPath, true);
         }
 
-        /// <summary>The model interface as far as shapes go: handle points by shape Guid.</summary>
+        /// <summary>
+        /// The model interface as far as shapes go: handle points by shape Guid, and the shape
+        /// metadata of the catalog fake, read and appended through the host's string list.
+        /// </summary>
         private sealed class ShapeModelFake : ModelDelegateFake
         {
             public Dictionary<string, List<Point>> HandlePoints = new Dictionary<string, List<Point>>();
+            private readonly Dictionary<string, List<string>> metadata;
+            private readonly Queue<string> imported = new Queue<string>();
+            private readonly List<string> exported = new List<string>();
+
+            public ShapeModelFake(Dictionary<string, List<string>> metadata)
+            {
+                this.metadata = metadata;
+            }
 
             public override bool ExportGetHandlePoints(GarlaDor.ModelInternal.dotClientId_t clientId, string guid, ref List<Point> handlePoints)
             {
                 handlePoints = HandlePoints.TryGetValue(guid, out List<Point> points) ? points : new List<Point>();
+                return true;
+            }
+
+            public override int ExportGetShapeMetadata(string guid, ref GarlaDor.ModelInternal.dotClientId_t clientId)
+            {
+                imported.Clear();
+                metadata.TryGetValue(guid, out List<string> entries);
+                (entries ?? new List<string>()).ForEach(imported.Enqueue);
+                return 1;
+            }
+
+            public override int ImportStringListHandler(ref GarlaDor.ModelInternal.dotnetStringList_t list)
+            {
+                if (imported.Count == 0)
+                {
+                    return 0;
+                }
+                list.CurrentItem = imported.Dequeue();
+                return 1;
+            }
+
+            public override int ExportStringListHandler(ref GarlaDor.ModelInternal.dotnetStringList_t list)
+            {
+                if (list.IndexCurrentItem == 0)
+                {
+                    exported.Clear();
+                }
+                if (list.CurrentItem != null)
+                {
+                    exported.Add(list.CurrentItem);
+                }
+                return 1;
+            }
+
+            public override bool ExportAppendMetadata(string guid, ref GarlaDor.ModelInternal.dotClientId_t clientId)
+            {
+                if (!metadata.ContainsKey(guid))
+                {
+                    metadata[guid] = new List<string>();
+                }
+                metadata[guid].AddRange(exported);
                 return true;
             }
         }

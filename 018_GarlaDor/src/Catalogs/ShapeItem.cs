@@ -295,18 +295,18 @@ namespace GarlaDor.Catalogs
         {
             dotcatShape_t modifiedShape = new dotcatShape_t();
             dotcatShape_t tmpShape = ToStruct();
-            // Current handle points are captured before the native modify so they can be written
-            // back afterwards.
+            // Current handle points and metadata are captured before the native modify so they
+            // can be written back afterwards.
             HandlePoints = Operation.GetHandlePoints(Guid);
+            var metadata = ShapeHandler.GetAllShapeMetadata(this.Guid);
             var result = (ShapeInsertResult)DelegateProxy.Delegate.ModifyShape(ref tmpShape, ref modifiedShape);
             switch (result)
             {
                 case ShapeInsertResult.Ok:
                     FromStruct(modifiedShape);
-                    // Metadata is read and re-appended under the Guid after the modify, then the
-                    // captured handle points are restored. Together these steps carry metadata and
-                    // handle points across the change.
-                    var metadata = ShapeHandler.GetAllShapeMetadata(this.Guid);
+                    // The captured metadata is re-appended under the Guid after the modify, then
+                    // the captured handle points are restored. Together these steps carry metadata
+                    // and handle points across the change.
                     ShapeHandler.AppendMetadata(this.Guid, metadata);
                     SetHandlePoints(HandlePoints);
                     return true;
@@ -386,15 +386,15 @@ namespace GarlaDor.Catalogs
             }
 
             dotcatShape_t modifiedShape = this.ToStruct();
-            // Handle points are captured before renaming and rewritten under the Guid afterwards,
-            // the same way Modify does it.
+            // Handle points and metadata are captured before renaming and rewritten under the Guid
+            // afterwards, the same way Modify does it.
             HandlePoints = Operation.GetHandlePoints(Guid);
+            var metadata = ShapeHandler.GetAllShapeMetadata(this.Guid);
             var result = (ShapeInsertResult)DelegateProxy.Delegate.RenameShape(ref modifiedShape, newName);
             switch (result)
             {
                 case ShapeInsertResult.Ok:
                     FromStruct(modifiedShape);
-                    var metadata = ShapeHandler.GetAllShapeMetadata(this.Guid);
                     ShapeHandler.AppendMetadata(this.Guid, metadata);
                     SetHandlePoints(HandlePoints);
                     return true;
