@@ -55,8 +55,12 @@ namespace GarlaDor.Catalogs.Tests
             Assert.Throws<ArgumentException>(() => ShapeHandler.AddMetadataKeyVal("ID-1", "WIDTH", value));
             model.Answer = 4;
             Assert.Throws<ArgumentException>(() => ShapeHandler.UpdateMetadataKeyVal("ID-1", "WIDTH", value));
-            Assert.Throws<InvalidOperationException>(() => ShapeHandler.AddMetadataKeyVal("ID-1", "WIDTH", null));
             Assert.False(ShapeHandler.AddMetadataKeyVal("ID-1", "", value));
+            // A null value sends the key with an empty value list, as the one call without an item.
+            model.Answer = 1;
+            Assert.True(ShapeHandler.AddMetadataKeyVal("ID-1", "DEPTH", null));
+            Assert.Null(Assert.Single(model.Exported));
+            Assert.True(ShapeHandler.UpdateMetadataKeyVal("ID-1", "DEPTH", null));
         }
 
         [Fact]

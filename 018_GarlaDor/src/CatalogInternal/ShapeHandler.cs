@@ -382,13 +382,8 @@ namespace GarlaDor.CatalogInternal
                 return false;
             }
 
-            // A null value leaves the result at Fail, so a null value throws
-            // InvalidOperationException instead of reaching the database.
-            var result = Operation.ShapeMetadataResult.NoResult;
-            if (value != null)
-            {
-                result = ModelInternal.Operation.AddShapeMetadataKeyVal(guid, key, value.ConvertToStringList());
-            }
+            // A null value goes as an empty value list, so the key alone reaches the database.
+            var result = ModelInternal.Operation.AddShapeMetadataKeyVal(guid, key, value?.ConvertToStringList() ?? new List<string>());
             switch (result)
             {
                 case Operation.ShapeMetadataResult.OK:
@@ -420,13 +415,8 @@ namespace GarlaDor.CatalogInternal
                 return false;
             }
 
-            // As in AddMetadataKeyVal, a null newValue becomes Fail and throws
-            // InvalidOperationException.
-            var result = Operation.ShapeMetadataResult.NoResult;
-            if (newValue != null)
-            {
-                result = ModelInternal.Operation.UpdateShapeMetadata(guid, key, newValue.ConvertToStringList());
-            }
+            // As in AddMetadataKeyVal, a null newValue goes as an empty value list.
+            var result = ModelInternal.Operation.UpdateShapeMetadata(guid, key, newValue?.ConvertToStringList() ?? new List<string>());
 
             switch (result)
             {
