@@ -629,8 +629,8 @@ namespace PribeDex.Interop.Tekla.Analysis
 			teklaModelMaterials.Clear();
 			teklaModelSections.Clear();
 
-			// A new token source is made for every run. The work itself is not given the token, so
-			// cancelling only changes how completion is reported once the work ends.
+			// A new token source is made for every run. The helpers give its token to the work,
+			// which stops at its next check once it is cancelled.
 			taskTokenSource = new CancellationTokenSource();
 
 			var task = new Task<object[]>(() => 
@@ -700,9 +700,10 @@ namespace PribeDex.Interop.Tekla.Analysis
 		{
 			Dispatcher.BeginInvoke((Action)(() =>
             {
-				// A cancelled export goes back to InputMode, so the user can try again. A finished
-				// or failed export moves to CloseMode.
-				if(taskTokenSource.Token.IsCancellationRequested)
+				// An export stopped by a cancel goes back to InputMode, so the user can try again. A
+				// finished or failed export moves to CloseMode; one that wrote its file is finished
+				// even when Stop came after its last cancel check.
+				if(!result && taskTokenSource.Token.IsCancellationRequested)
 				{
 					Log.WarningMessage(Properties.Resources.Cancelled);
 					this.InputMode();
