@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.NetworkInformation;
 using System.Threading;
 using System.Threading.Tasks;
 using EnvironmentServer;
@@ -230,6 +231,24 @@ public class EnvironmentClientTests : IClassFixture<ServerFixture>
         {
             Assert.Equal(new[] { true, false }, changes);
         }
+    }
+
+    [Fact]
+    public async Task RepeatedRequestsShareOneConnection()
+    {
+        var server = ServerFixture.Start(Path.Combine(fixture.Folder, "connections"));
+        server.AddToken(Token, "user-1", "org-1", DateTime.UtcNow.AddHours(1));
+        var client = new EnvironmentClient(server.BaseUrl, fixture.Cache);
+        for (int i = 0; i < 10; i++)
+        {
+            await client.GetEnvironmentsAsync(Token);
+            client.GetEnvironments(Token, "2023.0");
+        }
+
+        int port = new Uri(server.BaseUrl).Port;
+        int open = IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections().Count(c => c.RemoteEndPoint.Port == port && c.State == TcpState.Established);
+        server.Stop();
+        Assert.InRange(open, 0, 1);
     }
 
     [Fact]

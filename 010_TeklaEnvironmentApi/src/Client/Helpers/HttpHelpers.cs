@@ -20,6 +20,12 @@ namespace Tekla.Environment.Api.Client.Helpers
     internal static class HttpHelpers
     {
         /// <summary>
+        /// The one handler under every HttpClient made here, so the calls reuse its connections; the
+        /// clients leave it open. Cookies are off, so no call sends what the service set on another.
+        /// </summary>
+        private static readonly HttpClientHandler sharedHandler = new HttpClientHandler { UseCookies = false };
+
+        /// <summary>
         /// Size in bytes of one download range and one upload chunk; files up to this size are
         /// uploaded in a single request.
         /// </summary>
@@ -28,7 +34,7 @@ namespace Tekla.Environment.Api.Client.Helpers
         internal static async Task<string> GetAsync(string fullApiUrl, string bearerToken)
         {
 
-            HttpClient client = new();
+            HttpClient client = new(sharedHandler, false);
 
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
 
@@ -46,7 +52,7 @@ namespace Tekla.Environment.Api.Client.Helpers
         /// </summary>
         internal static string Get(string fullApiUrl, string bearerToken)
         {
-            var client = new HttpClient();
+            var client = new HttpClient(sharedHandler, false);
 
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
 
@@ -64,7 +70,7 @@ namespace Tekla.Environment.Api.Client.Helpers
 
         internal static async Task<string> PutAsync(string fullApiUrl, string bearerToken, string jsonBody)
         {
-            HttpClient client = new();
+            HttpClient client = new(sharedHandler, false);
 
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
             StringContent content = new(jsonBody, Encoding.UTF8, "application/json");
@@ -78,7 +84,7 @@ namespace Tekla.Environment.Api.Client.Helpers
 
         internal static async Task<string> PostAsync(string fullApiUrl, string bearerToken, string jsonBody)
         {
-            HttpClient client = new();
+            HttpClient client = new(sharedHandler, false);
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
             StringContent content = new(jsonBody, Encoding.UTF8, "application/json");
             HttpResponseMessage response = await client.PostAsync(fullApiUrl, content);
@@ -92,7 +98,7 @@ namespace Tekla.Environment.Api.Client.Helpers
         /// </summary>
         internal static async Task<string> PostAsync(string fullApiUrl, string bearerToken, string jsonBody, string apiKey)
         {
-            HttpClient client = new();
+            HttpClient client = new(sharedHandler, false);
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
             if (!string.IsNullOrEmpty(apiKey))
             {
@@ -108,7 +114,7 @@ namespace Tekla.Environment.Api.Client.Helpers
 
         internal static async Task<string> PatchAsync(string fullApiUrl, string bearerToken, string jsonBody, string mediaType = "application/json")
         {
-            HttpClient client = new();
+            HttpClient client = new(sharedHandler, false);
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
             HttpRequestMessage request = new(new HttpMethod("PATCH"), fullApiUrl)
             {
@@ -131,7 +137,7 @@ namespace Tekla.Environment.Api.Client.Helpers
         /// </summary>
         internal static async Task<string> DeleteAsync(string fullApiUrl, string jsonBody, string bearerToken)
         {
-            HttpClient client = new();
+            HttpClient client = new(sharedHandler, false);
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
             HttpRequestMessage request = new(HttpMethod.Delete, fullApiUrl);
             if (jsonBody != null)
@@ -147,7 +153,7 @@ namespace Tekla.Environment.Api.Client.Helpers
 
         internal static async Task<bool> DownloadFileAsync(string fullApiUrl, string destinationDirectory, string fileName)
         {
-            HttpClient client = new();
+            HttpClient client = new(sharedHandler, false);
             HttpResponseMessage response = await client.GetAsync(fullApiUrl);
 
             if (response.IsSuccessStatusCode)
@@ -169,7 +175,7 @@ namespace Tekla.Environment.Api.Client.Helpers
         /// </summary>
         internal static async Task<bool> ChunkDownloadFileAsync(string fullApiUrl, string brimetoAccessToken, string destinationDirectory)
         {
-            HttpClient client = new();
+            HttpClient client = new(sharedHandler, false);
 
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", brimetoAccessToken);
 
@@ -256,7 +262,7 @@ namespace Tekla.Environment.Api.Client.Helpers
 
                 HttpContent fileStreamContent = new StreamContent(fileToUpload);
 
-                HttpClient client = new();
+                HttpClient client = new(sharedHandler, false);
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", brimetoAccessToken);
                 using (var formData = new MultipartFormDataContent())
             {
@@ -317,7 +323,7 @@ namespace Tekla.Environment.Api.Client.Helpers
                     Content = formData
                 };
 
-                HttpClient client = new HttpClient();
+                HttpClient client = new HttpClient(sharedHandler, false);
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", brimetoAccessToken);
 
                 var response = await client.SendAsync(request);
@@ -328,7 +334,7 @@ namespace Tekla.Environment.Api.Client.Helpers
                 }
             }
 
-            HttpClient finalizeClient = new HttpClient();
+            HttpClient finalizeClient = new HttpClient(sharedHandler, false);
             finalizeClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", brimetoAccessToken);
 
             // The query string from the caller already holds a "?", so the reference is appended
